@@ -9,169 +9,169 @@ using System.Runtime.InteropServices;
     public class Asn : CkObject
     {
         private IntPtr m_pObj;
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_CreateW();
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_DisposeW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getBoolValueW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_putBoolValueW(IntPtr objHandle, int newPropVal);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getConstructedW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_contentStrW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_putContentStrW(IntPtr objHandle, string newPropVal);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_debugLogFilePathW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_putDebugLogFilePathW(IntPtr objHandle, string newPropVal);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getIntValueW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_putIntValueW(IntPtr objHandle, int newPropVal);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_lastErrorHtmlW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_lastErrorTextW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_lastErrorXmlW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getLastMethodSuccessW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_putLastMethodSuccessW(IntPtr objHandle, int newPropVal);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getNumSubItemsW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_tagW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getTagValueW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_getVerboseLoggingW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern void CkAsnU_putVerboseLoggingW(IntPtr objHandle, int newPropVal);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_versionW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendBigIntW(IntPtr objHandle, string encodedBytes, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendBitsW(IntPtr objHandle, string encodedBytes, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendBoolW(IntPtr objHandle, int value);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendContextConstructedW(IntPtr objHandle, int tag);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendContextPrimitiveW(IntPtr objHandle, int tag, string encodedBytes, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendIntW(IntPtr objHandle, int value);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendNullW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendOctetsW(IntPtr objHandle, string encodedBytes, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendOidW(IntPtr objHandle, string oid);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendSequenceW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendSequence2W(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_AppendSequenceRW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendSetW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendSet2W(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_AppendSetRW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendStringW(IntPtr objHandle, string strType, string value);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_AppendTimeW(IntPtr objHandle, string timeFormat, string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_asnToXmlW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_DeleteSubItemW(IntPtr objHandle, int index);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_GetBinaryDerW(IntPtr objHandle, IntPtr outBytes);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_getEncodedContentW(IntPtr objHandle, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_getEncodedDerW(IntPtr objHandle, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_GetLastSubItemW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern IntPtr CkAsnU_GetSubItemW(IntPtr objHandle, int index);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_LoadAsnXmlW(IntPtr objHandle, string xmlStr);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_LoadBdW(IntPtr objHandle, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_LoadBinaryW(IntPtr objHandle, IntPtr derBytes);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_LoadBinaryFileW(IntPtr objHandle, string path);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_LoadEncodedW(IntPtr objHandle, string asnContent, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_SaveLastErrorW(IntPtr objHandle, string path);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_SetEncodedContentW(IntPtr objHandle, string encodedBytes, string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_WriteBdW(IntPtr objHandle, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 
         private static extern int CkAsnU_WriteBinaryDerW(IntPtr objHandle, string path);
 

@@ -8,175 +8,175 @@ namespace Chilkat {
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_CreateW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_CreateW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_CreateW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern IntPtr CkAuthAwsU_CreateW();
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_DisposeW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_DisposeW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_DisposeW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_DisposeW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_accessKeyW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_accessKeyW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_accessKeyW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_accessKeyW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putAccessKeyW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putAccessKeyW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putAccessKeyW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putAccessKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_canonicalizedResourceV2W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_canonicalizedResourceV2W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_canonicalizedResourceV2W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_canonicalizedResourceV2W(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putCanonicalizedResourceV2W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putCanonicalizedResourceV2W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putCanonicalizedResourceV2W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putCanonicalizedResourceV2W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_debugLogFilePathW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_lastErrorHtmlW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_lastErrorTextW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_lastErrorTextW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_lastErrorTextW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_lastErrorTextW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_lastErrorXmlW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAwsU_getLastMethodSuccessW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_precomputedMd5W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_precomputedMd5W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_precomputedMd5W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_precomputedMd5W(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putPrecomputedMd5W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putPrecomputedMd5W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putPrecomputedMd5W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putPrecomputedMd5W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_precomputedSha256W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_precomputedSha256W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_precomputedSha256W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_precomputedSha256W(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putPrecomputedSha256W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putPrecomputedSha256W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putPrecomputedSha256W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putPrecomputedSha256W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_regionW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_regionW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_regionW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_regionW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putRegionW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putRegionW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putRegionW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putRegionW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_secretKeyW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_secretKeyW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_secretKeyW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_secretKeyW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putSecretKeyW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putSecretKeyW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putSecretKeyW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putSecretKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_serviceNameW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_serviceNameW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_serviceNameW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_serviceNameW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putServiceNameW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putServiceNameW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putServiceNameW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putServiceNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_getSignatureVersionW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_getSignatureVersionW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_getSignatureVersionW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAwsU_getSignatureVersionW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putSignatureVersionW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putSignatureVersionW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putSignatureVersionW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putSignatureVersionW(IntPtr pObj, int newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAwsU_getVerboseLoggingW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAwsU_putVerboseLoggingW(IntPtr pObj, int newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_versionW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_versionW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_versionW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAwsU_versionW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAwsU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAwsU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAwsU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAwsU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String path);
 

@@ -8,205 +8,205 @@ namespace Chilkat {
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_Create2W", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_Create2W", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_Create2W", CharSet=CharSet.Unicode)]
 		#endif
 		static extern IntPtr CkAuthAzureADU_Create2W(int bCallbackOwned);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_setupReturnedObjCb(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_DisposeW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_DisposeW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_DisposeW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_DisposeW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_accessTokenW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_accessTokenW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_accessTokenW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_accessTokenW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putAccessTokenW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putAccessTokenW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putAccessTokenW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putAccessTokenW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_clientIdW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_clientIdW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_clientIdW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_clientIdW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putClientIdW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putClientIdW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putClientIdW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putClientIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_clientSecretW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_clientSecretW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_clientSecretW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_clientSecretW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putClientSecretW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putClientSecretW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putClientSecretW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putClientSecretW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_debugLogFilePathW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_lastErrorHtmlW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_lastErrorTextW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_lastErrorTextW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_lastErrorTextW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_lastErrorTextW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_lastErrorXmlW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_getLastMethodSuccessW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_getNumSecondsRemainingW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_getNumSecondsRemainingW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_getNumSecondsRemainingW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_getNumSecondsRemainingW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_resourceW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_resourceW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_resourceW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_resourceW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putResourceW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putResourceW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putResourceW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putResourceW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_tenantIdW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_tenantIdW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_tenantIdW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_tenantIdW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putTenantIdW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putTenantIdW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putTenantIdW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putTenantIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_getValidW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_getValidW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_getValidW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_getValidW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_getVerboseLoggingW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_putVerboseLoggingW(IntPtr pObj, int newVal);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_versionW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_versionW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_versionW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern /* System.IntPtr */ IntPtr CkAuthAzureADU_versionW(IntPtr pObj);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_ObtainAccessTokenW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_ObtainAccessTokenW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_ObtainAccessTokenW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_ObtainAccessTokenW(IntPtr pObj, IntPtr connection);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_ObtainAccessTokenAsyncW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_ObtainAccessTokenAsyncW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_ObtainAccessTokenAsyncW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern IntPtr CkAuthAzureADU_ObtainAccessTokenAsyncW(IntPtr pObj, IntPtr connection);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern int CkAuthAzureADU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] /* string */ String path);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
 		#if __APPLE__
 			[DllImport("mivoLin-9_5_0.dylib", EntryPoint="CkAuthAzureADU_setFnTextDataW", CharSet=CharSet.Unicode)]
 		#else
-			[DllImport("mivoLin-9_5_0", EntryPoint="CkAuthAzureADU_setFnTextDataW", CharSet=CharSet.Unicode)]
+			[DllImport(ChilkatConst.DllPath, EntryPoint="CkAuthAzureADU_setFnTextDataW", CharSet=CharSet.Unicode)]
 		#endif
 		static extern void CkAuthAzureADU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 

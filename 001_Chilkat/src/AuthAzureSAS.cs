@@ -18,47 +18,47 @@ namespace Chilkat {
 	    	/// Every entry point is bound to the same native library by name. The W suffix and the
 	    	/// LPWStr parameters mean strings travel as UTF-16.
 	    	/// </summary>
-	    	[DllImport("mivoLin-9_5_0")]
+	    	[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_CreateW();
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_DisposeW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_accessKeyW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_putAccessKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_debugLogFilePathW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_lastErrorHtmlW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_lastErrorTextW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_lastErrorXmlW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureSASU_getLastMethodSuccessW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_stringToSignW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_putStringToSignW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureSASU_getVerboseLoggingW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_putVerboseLoggingW(IntPtr pObj, int newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_versionW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureSASU_ClearW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureSASU_generateTokenW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureSASU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureSASU_SetNonTokenParamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String name, [MarshalAs(UnmanagedType.LPWStr)] String value);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureSASU_SetTokenParamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String name, [MarshalAs(UnmanagedType.LPWStr)] String authParamName, [MarshalAs(UnmanagedType.LPWStr)] String value);
 
 

@@ -18,51 +18,51 @@ namespace Chilkat {
 	    	/// All imports bind by name to the same native library. Strings are marshalled as
 	    	/// UTF-16 pointers.
 	    	/// </summary>
-	    	[DllImport("mivoLin-9_5_0")]
+	    	[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_CreateW();
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_DisposeW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_accessKeyW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putAccessKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_accountW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putAccountW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_debugLogFilePathW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_lastErrorHtmlW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_lastErrorTextW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_lastErrorXmlW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureStorageU_getLastMethodSuccessW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_schemeW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putSchemeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_serviceW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putServiceW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureStorageU_getVerboseLoggingW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putVerboseLoggingW(IntPtr pObj, int newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_versionW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern IntPtr CkAuthAzureStorageU_xMsVersionW(IntPtr pObj);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern void CkAuthAzureStorageU_putXMsVersionW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-			[DllImport("mivoLin-9_5_0")]
+			[DllImport(ChilkatConst.DllPath)]
 				static extern int CkAuthAzureStorageU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path);
 
 

@@ -9,65 +9,65 @@ using System.Runtime.InteropServices;
 public class BinData : CkObject
     {
     private IntPtr m_pObj;
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_CreateW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_CreateW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBinDataU_CreateW();
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_DisposeW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_DisposeW", CharSet = CharSet.Unicode)]
     static extern void CkBinDataU_DisposeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_getLastMethodSuccessW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
     static extern void CkBinDataU_putLastMethodSuccessW(IntPtr pObj, int val);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_getNumBytesW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_getNumBytesW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_getNumBytesW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendBdW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendBdW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendBdW(IntPtr pObj, IntPtr binData);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendBinaryW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendBinaryW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendBinaryW(IntPtr pObj, IntPtr data);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendBomW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendBomW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendBomW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string charset);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendByteW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendByteW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendByteW(IntPtr pObj, int byteValue);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendEncodedW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendEncodedW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendEncodedW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string encData, [MarshalAs( UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendEncodedSbW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendEncodedSbW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendEncodedSbW(IntPtr pObj, IntPtr sb, [MarshalAs( UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendInt2W", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendInt2W", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendInt2W(IntPtr pObj, int value, int littleEndian);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendInt4W", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendInt4W", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendInt4W(IntPtr pObj, int value, int littleEndian);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendPaddedW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendPaddedW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendPaddedW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string str, [MarshalAs( UnmanagedType.LPWStr)] string charset, int padWithSpace, int fieldLen);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendSbW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendSbW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendSbW(IntPtr pObj, IntPtr sb, [MarshalAs( UnmanagedType.LPWStr)] string charset);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_AppendStringW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_AppendStringW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_AppendStringW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string str, [MarshalAs( UnmanagedType.LPWStr)] string charset);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_ClearW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_ClearW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_ClearW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_ContentsEqualW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_ContentsEqualW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_ContentsEqualW(IntPtr pObj, IntPtr binData);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_GetBinaryW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_GetBinaryW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_GetBinaryW(IntPtr pObj, IntPtr retval);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_GetBinaryChunkW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_GetBinaryChunkW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_GetBinaryChunkW(IntPtr pObj, int offset, int numBytes, IntPtr retval);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_getEncodedW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_getEncodedW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBinDataU_getEncodedW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_getEncodedChunkW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_getEncodedChunkW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBinDataU_getEncodedChunkW(IntPtr pObj, int offset, int numBytes, [MarshalAs( UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_GetEncodedSbW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_GetEncodedSbW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_GetEncodedSbW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string encoding, IntPtr sb);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_getStringW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_getStringW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBinDataU_getStringW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string charset);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_LoadBinaryW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_LoadBinaryW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_LoadBinaryW(IntPtr pObj, IntPtr data);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_LoadEncodedW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_LoadEncodedW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_LoadEncodedW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string encData, [MarshalAs( UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_LoadFileW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_LoadFileW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_LoadFileW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string path);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_RemoveChunkW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_RemoveChunkW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_RemoveChunkW(IntPtr pObj, int offset, int numBytes);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_SecureClearW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_SecureClearW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_SecureClearW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBinDataU_WriteFileW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBinDataU_WriteFileW", CharSet = CharSet.Unicode)]
     static extern int CkBinDataU_WriteFileW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string path);
     private bool m_needDisposal = false;
     /// <summary>

@@ -9,45 +9,45 @@ using System.Runtime.InteropServices;
 public class Bounce : CkObject
     {
     private IntPtr m_pObj;
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_CreateW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_CreateW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_CreateW();
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_DisposeW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_DisposeW", CharSet = CharSet.Unicode)]
     static extern void CkBounceU_DisposeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_bounceAddressW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_bounceAddressW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_bounceAddressW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_bounceDataW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_bounceDataW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_bounceDataW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_getBounceTypeW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_getBounceTypeW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_getBounceTypeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_debugLogFilePathW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_debugLogFilePathW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
     static extern void CkBounceU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string val);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_lastErrorHtmlW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_lastErrorTextW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_lastErrorTextW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_lastErrorTextW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_lastErrorXmlW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_lastErrorXmlW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_getLastMethodSuccessW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
     static extern void CkBounceU_putLastMethodSuccessW(IntPtr pObj, int val);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_getVerboseLoggingW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
     static extern void CkBounceU_putVerboseLoggingW(IntPtr pObj, int val);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_versionW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_versionW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkBounceU_versionW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_ExamineEmailW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_ExamineEmailW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_ExamineEmailW(IntPtr pObj, IntPtr email);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_ExamineEmlW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_ExamineEmlW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_ExamineEmlW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string emlFilename);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_ExamineMimeW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_ExamineMimeW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_ExamineMimeW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string mimeText);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_SaveLastErrorW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_SaveLastErrorW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string path);
-    [DllImport("mivoLin-9_5_0", EntryPoint = "CkBounceU_UnlockComponentW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint = "CkBounceU_UnlockComponentW", CharSet = CharSet.Unicode)]
     static extern int CkBounceU_UnlockComponentW(IntPtr pObj, [MarshalAs( UnmanagedType.LPWStr)] string unlockCode);
     private bool m_needDisposal = false;
     /// <summary>

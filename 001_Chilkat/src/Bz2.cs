@@ -9,87 +9,87 @@ namespace Chilkat {
 public class Bz2 : CkObject
 {
     private IntPtr m_pObj;
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_Create2W(int bCallbackOwned);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_setupReturnedObjCb(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_DisposeW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_getAbortCurrentW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_putAbortCurrentW(IntPtr pObj, int newVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_debugLogFilePathW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_putDebugLogFilePathW(IntPtr pObj, string newVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_getHeartbeatMsW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_putHeartbeatMsW(IntPtr pObj, int newVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_lastErrorHtmlW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_lastErrorTextW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_lastErrorXmlW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_getLastMethodSuccessW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_putLastMethodSuccessW(IntPtr pObj, int newVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_getVerboseLoggingW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_putVerboseLoggingW(IntPtr pObj, int newVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_versionW(IntPtr pObj);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_CompressFileW(IntPtr pObj, string inFilename, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_CompressFileAsyncW(IntPtr pObj, string inFilename, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_CompressFileToMemW(IntPtr pObj, string inFilename, IntPtr pRetVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_CompressFileToMemAsyncW(IntPtr pObj, string inFilename);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_CompressMemoryW(IntPtr pObj, IntPtr inData, IntPtr pRetVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_CompressMemoryAsyncW(IntPtr pObj, IntPtr inData);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_CompressMemToFileW(IntPtr pObj, IntPtr inData, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_CompressMemToFileAsyncW(IntPtr pObj, IntPtr inData, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_SaveLastErrorW(IntPtr pObj, string path);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_UncompressFileW(IntPtr pObj, string inFilename, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_UncompressFileAsyncW(IntPtr pObj, string inFilename, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_UncompressFileToMemW(IntPtr pObj, string inFilename, IntPtr pRetVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_UncompressFileToMemAsyncW(IntPtr pObj, string inFilename);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_UncompressMemoryW(IntPtr pObj, IntPtr inData, IntPtr pRetVal);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_UncompressMemoryAsyncW(IntPtr pObj, IntPtr inData);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_UncompressMemToFileW(IntPtr pObj, IntPtr inData, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern IntPtr CkBz2U_UncompressMemToFileAsyncW(IntPtr pObj, IntPtr inData, string toPath);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern int CkBz2U_UnlockComponentW(IntPtr pObj, string regCode);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateFn);
     /// <summary>
     /// True while this wrapper still has to release m_pObj. It is cleared exactly once in

@@ -13,130 +13,130 @@ namespace Chilkat {
 	{
 		private IntPtr m_pObj;
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_CreateW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_CreateW")]
 		private static extern IntPtr CkCacheU_CreateW();
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DisposeW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DisposeW")]
 		private static extern void CkCacheU_DisposeW(IntPtr handle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_debugLogFilePathW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_debugLogFilePathW")]
 		private static extern IntPtr CkCacheU_debugLogFilePathW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putDebugLogFilePathW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putDebugLogFilePathW")]
 		private static extern void CkCacheU_putDebugLogFilePathW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastErrorHtmlW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastErrorHtmlW")]
 		private static extern IntPtr CkCacheU_lastErrorHtmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastErrorTextW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastErrorTextW")]
 		private static extern IntPtr CkCacheU_lastErrorTextW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastErrorXmlW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastErrorXmlW")]
 		private static extern IntPtr CkCacheU_lastErrorXmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastEtagFetchedW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastEtagFetchedW")]
 		private static extern IntPtr CkCacheU_lastEtagFetchedW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastExpirationFetchedStrW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastExpirationFetchedStrW")]
 		private static extern IntPtr CkCacheU_lastExpirationFetchedStrW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getLastHitExpiredW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getLastHitExpiredW")]
 		private static extern int CkCacheU_getLastHitExpiredW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastKeyFetchedW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_lastKeyFetchedW")]
 		private static extern IntPtr CkCacheU_lastKeyFetchedW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getLastMethodSuccessW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getLastMethodSuccessW")]
 		private static extern int CkCacheU_getLastMethodSuccessW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putLastMethodSuccessW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putLastMethodSuccessW")]
 		private static extern void CkCacheU_putLastMethodSuccessW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getLevelW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getLevelW")]
 		private static extern int CkCacheU_getLevelW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putLevelW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putLevelW")]
 		private static extern void CkCacheU_putLevelW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getNumRootsW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getNumRootsW")]
 		private static extern int CkCacheU_getNumRootsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getVerboseLoggingW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getVerboseLoggingW")]
 		private static extern int CkCacheU_getVerboseLoggingW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putVerboseLoggingW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_putVerboseLoggingW")]
 		private static extern void CkCacheU_putVerboseLoggingW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_versionW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_versionW")]
 		private static extern IntPtr CkCacheU_versionW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_AddRootW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_AddRootW")]
 		private static extern void CkCacheU_AddRootW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteAllW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteAllW")]
 		private static extern int CkCacheU_DeleteAllW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteAllExpiredW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteAllExpiredW")]
 		private static extern int CkCacheU_DeleteAllExpiredW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteFromCacheW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteFromCacheW")]
 		private static extern int CkCacheU_DeleteFromCacheW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteOlderDtW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteOlderDtW")]
 		private static extern int CkCacheU_DeleteOlderDtW(IntPtr objHandle, IntPtr dateTime);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteOlderStrW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_DeleteOlderStrW")]
 		private static extern int CkCacheU_DeleteOlderStrW(IntPtr objHandle, string dateTimeStr);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_FetchFromCacheW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_FetchFromCacheW")]
 		private static extern int CkCacheU_FetchFromCacheW(IntPtr objHandle, string key, IntPtr outBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_fetchTextW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_fetchTextW")]
 		private static extern IntPtr CkCacheU_fetchTextW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getEtagW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getEtagW")]
 		private static extern IntPtr CkCacheU_getEtagW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_GetExpirationDtW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_GetExpirationDtW")]
 		private static extern IntPtr CkCacheU_GetExpirationDtW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getExpirationStrW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getExpirationStrW")]
 		private static extern IntPtr CkCacheU_getExpirationStrW(IntPtr objHandle, string url);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getFilenameW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getFilenameW")]
 		private static extern IntPtr CkCacheU_getFilenameW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getRootW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_getRootW")]
 		private static extern IntPtr CkCacheU_getRootW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_IsCachedW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_IsCachedW")]
 		private static extern int CkCacheU_IsCachedW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveLastErrorW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveLastErrorW")]
 		private static extern int CkCacheU_SaveLastErrorW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveTextDtW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveTextDtW")]
 		private static extern int CkCacheU_SaveTextDtW(IntPtr objHandle, string key, IntPtr expireDateTime, string eTag, string itemTextData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveTextNoExpireW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveTextNoExpireW")]
 		private static extern int CkCacheU_SaveTextNoExpireW(IntPtr objHandle, string key, string eTag, string itemTextData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveTextStrW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveTextStrW")]
 		private static extern int CkCacheU_SaveTextStrW(IntPtr objHandle, string key, string expireDateTime, string eTag, string itemTextData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveToCacheDtW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveToCacheDtW")]
 		private static extern int CkCacheU_SaveToCacheDtW(IntPtr objHandle, string key, IntPtr expireDateTime, string eTag, IntPtr itemData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveToCacheNoExpireW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveToCacheNoExpireW")]
 		private static extern int CkCacheU_SaveToCacheNoExpireW(IntPtr objHandle, string key, string eTag, IntPtr itemData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveToCacheStrW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_SaveToCacheStrW")]
 		private static extern int CkCacheU_SaveToCacheStrW(IntPtr objHandle, string key, string expireDateTime, string eTag, IntPtr itemData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_UpdateExpirationDtW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_UpdateExpirationDtW")]
 		private static extern int CkCacheU_UpdateExpirationDtW(IntPtr objHandle, string key, IntPtr expireDateTime);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_UpdateExpirationStrW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkCacheU_UpdateExpirationStrW")]
 		private static extern int CkCacheU_UpdateExpirationStrW(IntPtr objHandle, string key, string expireDateTime);
 
 

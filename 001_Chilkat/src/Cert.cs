@@ -9,221 +9,221 @@ namespace Chilkat {
 	    /// All imports use CharSet.Unicode, and string parameters are marshalled as LPWStr. Text
 	    /// crosses the boundary as UTF-16, and the W entry points expect exactly that.
 	    /// </summary>
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_CreateW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_CreateW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_CreateW();
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_DisposeW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_DisposeW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_DisposeW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_authorityKeyIdW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_authorityKeyIdW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_authorityKeyIdW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getAvoidWindowsPkAccessW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_putAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_putAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_putAvoidWindowsPkAccessW(IntPtr pObj, int newVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getCertVersionW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getCertVersionW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getCertVersionW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_cspNameW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_cspNameW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_cspNameW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_debugLogFilePathW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getExpiredW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getExpiredW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getExpiredW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getForClientAuthenticationW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getForClientAuthenticationW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getForClientAuthenticationW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getForCodeSigningW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getForCodeSigningW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getForCodeSigningW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getForSecureEmailW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getForSecureEmailW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getForSecureEmailW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getForServerAuthenticationW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getForServerAuthenticationW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getForServerAuthenticationW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getForTimeStampingW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getForTimeStampingW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getForTimeStampingW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getHasKeyContainerW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getHasKeyContainerW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getHasKeyContainerW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getIntendedKeyUsageW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getIntendedKeyUsageW", CharSet=CharSet.Unicode)]
 	    static extern uint CkCertU_getIntendedKeyUsageW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getIsRootW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getIsRootW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getIsRootW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerCW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerCW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerCW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerCNW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerCNW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerCNW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerDNW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerDNW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerDNW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerEW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerEW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerEW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerLW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerLW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerLW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerOW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerOW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerOW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerOUW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerOUW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerOUW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_issuerSW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_issuerSW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_issuerSW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_keyContainerNameW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_keyContainerNameW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_keyContainerNameW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_lastErrorHtmlW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_lastErrorTextW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_lastErrorTextW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_lastErrorTextW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_lastErrorXmlW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getLastMethodSuccessW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getMachineKeysetW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getMachineKeysetW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getMachineKeysetW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ocspUrlW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ocspUrlW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_ocspUrlW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getPrivateKeyExportableW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getPrivateKeyExportableW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getPrivateKeyExportableW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getRevokedW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getRevokedW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getRevokedW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_rfc822NameW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_rfc822NameW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_rfc822NameW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getSelfSignedW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getSelfSignedW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getSelfSignedW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_serialDecimalW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_serialDecimalW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_serialDecimalW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_serialNumberW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_serialNumberW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_serialNumberW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_sha1ThumbprintW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_sha1ThumbprintW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_sha1ThumbprintW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getSignatureVerifiedW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getSignatureVerifiedW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getSignatureVerifiedW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getSilentW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getSilentW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getSilentW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getSmartCardNoDialogW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getSmartCardNoDialogW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getSmartCardNoDialogW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_putSmartCardNoDialogW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_putSmartCardNoDialogW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_putSmartCardNoDialogW(IntPtr pObj, int newVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_smartCardPinW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_smartCardPinW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_smartCardPinW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_putSmartCardPinW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_putSmartCardPinW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_putSmartCardPinW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectCW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectCW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectCW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectCNW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectCNW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectCNW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectDNW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectDNW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectDNW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectEW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectEW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectEW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectKeyIdW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectKeyIdW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectKeyIdW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectLW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectLW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectLW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectOW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectOW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectOW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectOUW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectOUW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectOUW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_subjectSW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_subjectSW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_subjectSW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getTrustedRootW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getTrustedRootW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getTrustedRootW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_validFromStrW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_validFromStrW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_validFromStrW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_validToStrW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_validToStrW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_validToStrW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_getVerboseLoggingW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 	    static extern void CkCertU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_versionW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_versionW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_versionW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_CheckRevokedW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_CheckRevokedW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_CheckRevokedW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_CheckSmartCardPinW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_CheckSmartCardPinW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_CheckSmartCardPinW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportCertDerW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportCertDerW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportCertDerW(IntPtr pObj, IntPtr pRetVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportCertDerBdW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportCertDerBdW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportCertDerBdW(IntPtr pObj, IntPtr cerData);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportCertDerFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportCertDerFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportCertDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_exportCertPemW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_exportCertPemW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_exportCertPemW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportCertPemFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportCertPemFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportCertPemFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_exportCertXmlW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_exportCertXmlW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_exportCertXmlW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportPrivateKeyW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportPrivateKeyW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_ExportPrivateKeyW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportPublicKeyW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportPublicKeyW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_ExportPublicKeyW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportToPfxBdW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportToPfxBdW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportToPfxBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string password, int includeCertChain, IntPtr pfxData);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportToPfxDataW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportToPfxDataW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportToPfxDataW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string password, int includeCertChain, IntPtr pRetVal);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_ExportToPfxFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_ExportToPfxFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_ExportToPfxFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pfxFilename, [MarshalAs(UnmanagedType.LPWStr)] string pfxPassword, int bIncludeCertChain);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_FindIssuerW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_FindIssuerW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_FindIssuerW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_GetCertChainW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_GetCertChainW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_GetCertChainW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getEncodedW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getEncodedW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_getEncodedW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getExtensionAsXmlW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getExtensionAsXmlW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_getExtensionAsXmlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oid);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getPrivateKeyPemW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getPrivateKeyPemW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_getPrivateKeyPemW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_getSpkiFingerprintW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_getSpkiFingerprintW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_getSpkiFingerprintW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string hashAlg, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_GetValidFromDtW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_GetValidFromDtW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_GetValidFromDtW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_GetValidToDtW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_GetValidToDtW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_GetValidToDtW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_hashOfW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_hashOfW", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_hashOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string part, [MarshalAs(UnmanagedType.LPWStr)] string hashAlg, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_HasPrivateKeyW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_HasPrivateKeyW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_HasPrivateKeyW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LinkPrivateKeyW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LinkPrivateKeyW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LinkPrivateKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string keyContainerName, int bMachineKeyset, int bForSigning);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadByCommonNameW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadByCommonNameW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadByCommonNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string cn);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadByEmailAddressW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadByEmailAddressW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadByEmailAddressW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string emailAddress);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadByIssuerAndSerialNumberW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadByIssuerAndSerialNumberW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadByIssuerAndSerialNumberW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string issuerCN, [MarshalAs(UnmanagedType.LPWStr)] string serialNumber);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadFromBase64W", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadFromBase64W", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadFromBase64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encodedCert);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadFromBdW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadFromBdW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadFromBdW(IntPtr pObj, IntPtr certBytes);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadFromBinaryW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadFromBinaryW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadFromBinaryW(IntPtr pObj, IntPtr data);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadFromFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadFromFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadFromFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadFromSmartcardW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadFromSmartcardW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadFromSmartcardW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string csp);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadPemW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadPemW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string strPem);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadPfxBdW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadPfxBdW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadPfxBdW(IntPtr pObj, IntPtr pfxData, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadPfxDataW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadPfxDataW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadPfxDataW(IntPtr pObj, IntPtr pfxData, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadPfxFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadPfxFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadPfxFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pfxPath, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_LoadTaskResultW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_LoadTaskResultW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_LoadTaskResultW(IntPtr pObj, IntPtr task);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_PemFileToDerFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_PemFileToDerFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_PemFileToDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string fromPath, [MarshalAs(UnmanagedType.LPWStr)] string toPath);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_SaveToFileW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_SaveToFileW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_SaveToFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_SetFromEncodedW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_SetFromEncodedW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_SetFromEncodedW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encodedCert);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_SetPrivateKeyW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_SetPrivateKeyW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_SetPrivateKeyW(IntPtr pObj, IntPtr privKey);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_SetPrivateKeyPemW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_SetPrivateKeyPemW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_SetPrivateKeyPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string privKeyPem);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_UseCertVaultW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_UseCertVaultW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_UseCertVaultW(IntPtr pObj, IntPtr vault);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_VerifySignatureW", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_VerifySignatureW", CharSet=CharSet.Unicode)]
 	    static extern int CkCertU_VerifySignatureW(IntPtr pObj);
-	    [DllImport("mivoLin-9_5_0", EntryPoint="CkCertU_x509PKIPathv1W", CharSet=CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, EntryPoint="CkCertU_x509PKIPathv1W", CharSet=CharSet.Unicode)]
 	    static extern IntPtr CkCertU_x509PKIPathv1W(IntPtr pObj);
 
 		/// <summary>

@@ -19,45 +19,45 @@ public class CertChain  : CkObject {
 	/// Every entry point uses the wide-character ("W") variant with CharSet.Unicode, so strings
 	/// cross as UTF-16 and returned IntPtr strings are read back through ckFromUni.
 	/// </summary>
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_CreateW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_CreateW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_CreateW();
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_DisposeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_DisposeW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertChainU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertChainU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_lastErrorTextW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_lastErrorTextW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertChainU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_getNumCertsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_getNumCertsW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_getNumCertsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_getNumExpiredCertsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_getNumExpiredCertsW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_getNumExpiredCertsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_getReachesRootW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_getReachesRootW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_getReachesRootW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertChainU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_versionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_versionW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_GetCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_GetCertW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertChainU_GetCertW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_IsRootTrustedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_IsRootTrustedW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_IsRootTrustedW(IntPtr pObj, IntPtr trustedRoots);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_LoadX5CW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_LoadX5CW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_LoadX5CW(IntPtr pObj, IntPtr jwk);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertChainU_VerifyCertSignaturesW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertChainU_VerifyCertSignaturesW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertChainU_VerifyCertSignaturesW(IntPtr pObj);
 
 

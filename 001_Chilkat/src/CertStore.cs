@@ -19,91 +19,91 @@ public class CertStore  : CkObject {
 	/// Entry points use the UTF-16 ("W") variants; strings returned as IntPtr are converted with
 	/// ckFromUni.
 	/// </summary>
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_CreateW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_CreateW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_CreateW();
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_DisposeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_DisposeW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertStoreU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_getAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_getAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_getAvoidWindowsPkAccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_putAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_putAvoidWindowsPkAccessW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertStoreU_putAvoidWindowsPkAccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertStoreU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_lastErrorTextW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_lastErrorTextW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertStoreU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_getNumCertificatesW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_getNumCertificatesW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_getNumCertificatesW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_getNumEmailCertsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_getNumEmailCertsW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_getNumEmailCertsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 	private static extern void CkCertStoreU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_versionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_versionW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_AddCertificateW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_AddCertificateW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_AddCertificateW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_CreateFileStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_CreateFileStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_CreateFileStoreW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string filename);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_CreateMemoryStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_CreateMemoryStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_CreateMemoryStoreW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_CreateRegistryStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_CreateRegistryStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_CreateRegistryStoreW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string regRoot, [MarshalAs(UnmanagedType.LPWStr)] string regPath);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertByKeyContainerW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertByKeyContainerW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertByKeyContainerW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertByRfc822NameW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertByRfc822NameW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertByRfc822NameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertBySerialW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertBySerialW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertBySerialW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertBySha1ThumbprintW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertBySha1ThumbprintW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertBySha1ThumbprintW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertBySubjectW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertBySubjectW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertBySubjectW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertBySubjectCNW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertBySubjectCNW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertBySubjectCNW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertBySubjectEW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertBySubjectEW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertBySubjectEW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertBySubjectOW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertBySubjectOW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertBySubjectOW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_FindCertForEmailW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_FindCertForEmailW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_FindCertForEmailW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string emailAddress);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_GetCertificateW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_GetCertificateW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_GetCertificateW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_GetEmailCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_GetEmailCertW", CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkCertStoreU_GetEmailCertW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_LoadPemFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_LoadPemFileW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_LoadPemFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pemPath);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_LoadPemStrW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_LoadPemStrW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_LoadPemStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pemString);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_LoadPfxDataW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_LoadPfxDataW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_LoadPfxDataW(IntPtr pObj, IntPtr pfxData, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_LoadPfxFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_LoadPfxFileW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_LoadPfxFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pfxFilename, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_OpenCurrentUserStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_OpenCurrentUserStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_OpenCurrentUserStoreW(IntPtr pObj, int readOnly);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_OpenFileStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_OpenFileStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_OpenFileStoreW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string filename, int readOnly);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_OpenLocalSystemStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_OpenLocalSystemStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_OpenLocalSystemStoreW(IntPtr pObj, int readOnly);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_OpenRegistryStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_OpenRegistryStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_OpenRegistryStoreW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string regRoot, [MarshalAs(UnmanagedType.LPWStr)] string regPath, int readOnly);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_OpenSmartcardW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_OpenSmartcardW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_OpenSmartcardW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string csp);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_OpenWindowsStoreW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_OpenWindowsStoreW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_OpenWindowsStoreW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string storeLocation, [MarshalAs(UnmanagedType.LPWStr)] string storeName, int readOnly);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_RemoveCertificateW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_RemoveCertificateW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_RemoveCertificateW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkCertStoreU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkCertStoreU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 	private static extern int CkCertStoreU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
 

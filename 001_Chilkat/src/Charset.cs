@@ -23,185 +23,185 @@ namespace Chilkat {
 		/// Every entry point binds to the same native library with Unicode marshalling, matching
 		/// the W-suffixed functions that take wide strings.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_CreateW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_CreateW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_CreateW();
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_DisposeW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_DisposeW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_DisposeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_altToCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_altToCharsetW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_altToCharsetW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putAltToCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putAltToCharsetW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putAltToCharsetW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_debugLogFilePathW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_debugLogFilePathW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_getErrorActionW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_getErrorActionW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_getErrorActionW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putErrorActionW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putErrorActionW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putErrorActionW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_fromCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_fromCharsetW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_fromCharsetW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putFromCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putFromCharsetW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putFromCharsetW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastErrorHtmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastErrorTextW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastErrorTextW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastErrorTextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastErrorXmlW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastErrorXmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastInputAsHexW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastInputAsHexW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastInputAsHexW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastInputAsQPW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastInputAsQPW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastInputAsQPW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_getLastMethodSuccessW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastOutputAsHexW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastOutputAsHexW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastOutputAsHexW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lastOutputAsQPW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lastOutputAsQPW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lastOutputAsQPW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_getSaveLastW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_getSaveLastW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_getSaveLastW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putSaveLastW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putSaveLastW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putSaveLastW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_toCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_toCharsetW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_toCharsetW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putToCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putToCharsetW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putToCharsetW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_getVerboseLoggingW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_versionW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_versionW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_versionW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_CharsetToCodePageW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_CharsetToCodePageW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_CharsetToCodePageW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String charsetName);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_codePageToCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_codePageToCharsetW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_codePageToCharsetW(IntPtr pObj, int codePage);
 
 		/// <summary>
 		/// The byte-data arguments are opaque native handles, not raw arrays. The managed side
 		/// creates and disposes them around each call.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertDataW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertDataW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertDataW(IntPtr pObj, IntPtr inData, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inPath, [MarshalAs(UnmanagedType.LPWStr)] String destPath);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertFileNoPreambleW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertFileNoPreambleW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertFileNoPreambleW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inPath, [MarshalAs(UnmanagedType.LPWStr)] String destPath);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertFromUnicodeW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertFromUnicodeW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertFromUnicodeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inData, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertFromUtf16W", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertFromUtf16W", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertFromUtf16W(IntPtr pObj, IntPtr uniData, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertHtmlW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertHtmlW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertHtmlW(IntPtr pObj, IntPtr inData, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertHtmlFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertHtmlFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertHtmlFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inPath, [MarshalAs(UnmanagedType.LPWStr)] String destPath);
 
 		/// <summary>
 		/// Unlike ConvertDataW, this returns a string pointer instead of filling an output handle.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_convertToUnicodeW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_convertToUnicodeW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_convertToUnicodeW(IntPtr pObj, IntPtr inData);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ConvertToUtf16W", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ConvertToUtf16W", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ConvertToUtf16W(IntPtr pObj, IntPtr mbData, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_entityEncodeDecW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_entityEncodeDecW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_entityEncodeDecW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String str);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_entityEncodeHexW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_entityEncodeHexW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_entityEncodeHexW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String str);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_getHtmlCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_getHtmlCharsetW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_getHtmlCharsetW(IntPtr pObj, IntPtr inData);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_getHtmlFileCharsetW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_getHtmlFileCharsetW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_getHtmlFileCharsetW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String htmlFilePath);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_htmlDecodeToStrW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_htmlDecodeToStrW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_htmlDecodeToStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inStr);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_HtmlEntityDecodeW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_HtmlEntityDecodeW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_HtmlEntityDecodeW(IntPtr pObj, IntPtr inHtml, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_HtmlEntityDecodeFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_HtmlEntityDecodeFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_HtmlEntityDecodeFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inPath, [MarshalAs(UnmanagedType.LPWStr)] String destPath);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_IsUnlockedW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_IsUnlockedW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_IsUnlockedW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_lowerCaseW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_lowerCaseW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_lowerCaseW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inStr);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_ReadFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_ReadFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_ReadFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path, IntPtr pRetVal);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_readFileToStringW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_readFileToStringW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_readFileToStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path, [MarshalAs(UnmanagedType.LPWStr)] String charset);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_SaveLastErrorW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_SetErrorBytesW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_SetErrorBytesW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_SetErrorBytesW(IntPtr pObj, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_SetErrorStringW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_SetErrorStringW", CharSet = CharSet.Unicode)]
 		private static extern void CkCharsetU_SetErrorStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String str, [MarshalAs(UnmanagedType.LPWStr)] String charset);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_UnlockComponentW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_UnlockComponentW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_UnlockComponentW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String unlockCode);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_upperCaseW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_upperCaseW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_upperCaseW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inStr);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_urlDecodeStrW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_urlDecodeStrW", CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCharsetU_urlDecodeStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String inStr);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_VerifyDataW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_VerifyDataW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_VerifyDataW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String charset, IntPtr inData);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_VerifyFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_VerifyFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_VerifyFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String charset, [MarshalAs(UnmanagedType.LPWStr)] String path);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_WriteFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_WriteFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_WriteFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path, IntPtr byteData);
 
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkCharsetU_WriteStringToFileW", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkCharsetU_WriteStringToFileW", CharSet = CharSet.Unicode)]
 		private static extern int CkCharsetU_WriteStringToFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String textData, [MarshalAs(UnmanagedType.LPWStr)] String path, [MarshalAs(UnmanagedType.LPWStr)] String charset);
 
 

@@ -14,127 +14,127 @@ namespace Chilkat {
 		/// </summary>
 		private IntPtr m_pObj;
 		
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_CreateW();
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkDateTimeU_DisposeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_debugLogFilePathW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkDateTimeU_putDebugLogFilePathW(IntPtr pObj, string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_getIsDstW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_lastErrorHtmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_lastErrorTextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_lastErrorXmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_getLastMethodSuccessW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkDateTimeU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_getUtcOffsetW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_getVerboseLoggingW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkDateTimeU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_versionW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_AddDaysW(IntPtr pObj, int numDays);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_AddSecondsW(IntPtr pObj, int numSeconds);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkDateTimeU_DeSerializeW(IntPtr pObj, string serializedDateTime);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_DiffSecondsW(IntPtr pObj, IntPtr dateTimeArg);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_ExpiresWithinW(IntPtr pObj, int n, string units);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern long CkDateTimeU_GetAsDateTimeTicksW(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_getAsIso8601W(IntPtr pObj, string formatStr, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern double CkDateTimeU_GetAsOleDateW(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_getAsRfc822W(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_getAsTimestampW(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern uint CkDateTimeU_GetAsUnixTimeW(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern long CkDateTimeU_GetAsUnixTime64W(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_getAsUnixTimeStrW(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_GetDtObjW(IntPtr pObj, int bLocal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_LoadTaskResultW(IntPtr pObj, IntPtr task);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_OlderThanW(IntPtr pObj, int n, string units);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SaveLastErrorW(IntPtr pObj, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkDateTimeU_serializeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromCurrentSystemTimeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromDateTimeTicksW(IntPtr pObj, int bLocal, long ticks);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromDtObjW(IntPtr pObj, IntPtr dt);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromNtpTimeW(IntPtr pObj, int ntpSeconds);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromOleDateW(IntPtr pObj, int bLocal, double dt);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromRfc822W(IntPtr pObj, string rfc822Str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromTimestampW(IntPtr pObj, string timestamp);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromUnixTimeW(IntPtr pObj, int bLocal, uint t);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkDateTimeU_SetFromUnixTime64W(IntPtr pObj, int bLocal, long t);
 
 

@@ -28,7 +28,7 @@ namespace Chilkat {
 		}
 
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Ansi)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Ansi)]
 		private static extern IntPtr CkByteData_CreateA();
 
 		/// <summary>
@@ -39,17 +39,17 @@ namespace Chilkat {
 			return CkByteData_CreateA();
 		}
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Ansi)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Ansi)]
 		private static extern void CkByteData_DisposeA(IntPtr pObj);
 
 		public void disposeCkByteData(IntPtr hByteData) {
 			CkByteData_DisposeA(hByteData);
 		}
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Ansi)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Ansi)]
 		private static extern uint CkByteData_getSize(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Ansi)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Ansi)]
 		private static extern IntPtr CkByteData_getData(IntPtr pObj);
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace Chilkat {
 		return bytes;
 		}
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Ansi)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Ansi)]
 		private static extern void CkByteData_borrowData(IntPtr pObj, IntPtr pBytes, uint numBytes);
 
 		/// <summary>

@@ -11,227 +11,227 @@ namespace Chilkat {
     public class Compression : CkObject {
         private IntPtr m_pObj;
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_Create2W(int bCallbackOwned);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_setupReturnedObjCb(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkCompressionU_DisposeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_algorithmW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putAlgorithmW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_charsetW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putCharsetW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_debugLogFilePathW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_getDeflateLevelW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putDeflateLevelW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_encodingModeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putEncodingModeW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_getHeartbeatMsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putHeartbeatMsW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_lastErrorHtmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_lastErrorTextW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_lastErrorXmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_getVerboseLoggingW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_putVerboseLoggingW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_versionW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_BeginCompressBytesW(IntPtr pObj, IntPtr data, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginCompressBytesAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_beginCompressBytesENCW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginCompressBytesENCAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_BeginCompressStringW(IntPtr pObj, string str, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginCompressStringAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_beginCompressStringENCW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginCompressStringENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_BeginDecompressBytesW(IntPtr pObj, IntPtr data, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginDecompressBytesAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_BeginDecompressBytesENCW(IntPtr pObj, string str, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginDecompressBytesENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_beginDecompressStringW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginDecompressStringAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_beginDecompressStringENCW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_BeginDecompressStringENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_CompressBdW(IntPtr pObj, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressBdAsyncW(IntPtr pObj, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_CompressBytesW(IntPtr pObj, IntPtr data, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressBytesAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_compressBytesENCW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressBytesENCAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_CompressFileW(IntPtr pObj, string srcPath, string destPath);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressFileAsyncW(IntPtr pObj, string srcPath, string destPath);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_CompressSbW(IntPtr pObj, IntPtr sb, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressSbAsyncW(IntPtr pObj, IntPtr sb, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_CompressStreamW(IntPtr pObj, IntPtr strm);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressStreamAsyncW(IntPtr pObj, IntPtr strm);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_CompressStringW(IntPtr pObj, string str, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressStringAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_compressStringENCW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_CompressStringENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_DecompressBdW(IntPtr pObj, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressBdAsyncW(IntPtr pObj, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_DecompressBytesW(IntPtr pObj, IntPtr data, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressBytesAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_DecompressBytesENCW(IntPtr pObj, string encodedCompressedData, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressBytesENCAsyncW(IntPtr pObj, string encodedCompressedData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_DecompressFileW(IntPtr pObj, string srcPath, string destPath);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressFileAsyncW(IntPtr pObj, string srcPath, string destPath);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_DecompressSbW(IntPtr pObj, IntPtr binData, IntPtr sb);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressSbAsyncW(IntPtr pObj, IntPtr binData, IntPtr sb);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_DecompressStreamW(IntPtr pObj, IntPtr strm);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressStreamAsyncW(IntPtr pObj, IntPtr strm);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_decompressStringW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressStringAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_decompressStringENCW(IntPtr pObj, string encodedCompressedData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_DecompressStringENCAsyncW(IntPtr pObj, string encodedCompressedData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_EndCompressBytesW(IntPtr pObj, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndCompressBytesAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_endCompressBytesENCW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndCompressBytesENCAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_EndCompressStringW(IntPtr pObj, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndCompressStringAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_endCompressStringENCW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndCompressStringENCAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_EndDecompressBytesW(IntPtr pObj, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndDecompressBytesAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_EndDecompressBytesENCW(IntPtr pObj, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndDecompressBytesENCAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_endDecompressStringW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndDecompressStringAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_endDecompressStringENCW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_EndDecompressStringENCAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_MoreCompressBytesW(IntPtr pObj, IntPtr data, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreCompressBytesAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_moreCompressBytesENCW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreCompressBytesENCAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_MoreCompressStringW(IntPtr pObj, string str, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreCompressStringAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_moreCompressStringENCW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreCompressStringENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_MoreDecompressBytesW(IntPtr pObj, IntPtr data, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreDecompressBytesAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_MoreDecompressBytesENCW(IntPtr pObj, string str, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreDecompressBytesENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_moreDecompressStringW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreDecompressStringAsyncW(IntPtr pObj, IntPtr data);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_moreDecompressStringENCW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCompressionU_MoreDecompressStringENCAsyncW(IntPtr pObj, string str);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_SaveLastErrorW(IntPtr pObj, string path);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCompressionU_UnlockComponentW(IntPtr pObj, string unlockCode);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCompressionU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 		private bool m_needDisposal = false;

@@ -11,788 +11,788 @@ namespace Chilkat {
 		/// functions ending in W are the wide-character entry points. Returned strings come back as
 		/// IntPtr and are converted with ckFromUni, not marshalled as string.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_Create2W(int bCallbackOwned);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_setupReturnedObjCb(IntPtr impl);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_DisposeW(IntPtr handle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getAbortCurrentW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putAbortCurrentW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getBCryptWorkFactorW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putBCryptWorkFactorW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getBlockSizeW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getCadesEnabledW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCadesEnabledW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_cadesSigPolicyHashW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCadesSigPolicyHashW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_cadesSigPolicyIdW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCadesSigPolicyIdW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_cadesSigPolicyUriW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCadesSigPolicyUriW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_charsetW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCharsetW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_cipherModeW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCipherModeW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_cmsOptionsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCmsOptionsW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_compressionAlgorithmW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCompressionAlgorithmW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_cryptAlgorithmW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putCryptAlgorithmW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_debugLogFilePathW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putDebugLogFilePathW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encodingModeW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putEncodingModeW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getFirstChunkW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putFirstChunkW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hashAlgorithmW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putHashAlgorithmW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getHavalRoundsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putHavalRoundsW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getHeartbeatMsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putHeartbeatMsW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getIncludeCertChainW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putIncludeCertChainW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getInitialCountW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putInitialCountW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getIterationCountW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putIterationCountW(IntPtr objHandle, int newPropVal);
 
 		/// <summary>
 		/// Byte properties use an in/out byte-data object instead of a raw array: the getter fills
 		/// outPropVal, and the setter reads newPropVal.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_getIVW(IntPtr objHandle, IntPtr outPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putIVW(IntPtr objHandle, IntPtr newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getKeyLengthW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putKeyLengthW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getLastChunkW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putLastChunkW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_lastErrorHtmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_lastErrorTextW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_lastErrorXmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getLastMethodSuccessW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putLastMethodSuccessW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_macAlgorithmW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putMacAlgorithmW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getNumSignerCertsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_oaepHashW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putOaepHashW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_oaepMgfHashW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putOaepMgfHashW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getOaepPaddingW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putOaepPaddingW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getPaddingSchemeW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putPaddingSchemeW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_pbesAlgorithmW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putPbesAlgorithmW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_pbesPasswordW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putPbesPasswordW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_pkcs7CryptAlgW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putPkcs7CryptAlgW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getRc2EffectiveKeyLengthW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putRc2EffectiveKeyLengthW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_getSaltW(IntPtr objHandle, IntPtr outPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putSaltW(IntPtr objHandle, IntPtr newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_getSecretKeyW(IntPtr objHandle, IntPtr outPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putSecretKeyW(IntPtr objHandle, IntPtr newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_signingAlgW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putSigningAlgW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_signingAttributesW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putSigningAttributesW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_uuFilenameW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putUuFilenameW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_uuModeW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putUuModeW(IntPtr objHandle, string newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_getVerboseLoggingW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_putVerboseLoggingW(IntPtr objHandle, int newPropVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_versionW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_AddEncryptCertW(IntPtr objHandle, IntPtr cert);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_AddPfxSourceDataW(IntPtr objHandle, IntPtr pfxBytes, string pfxPassword);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_AddPfxSourceFileW(IntPtr objHandle, string pfxFilePath, string pfxPassword);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_aesKeyUnwrapW(IntPtr objHandle, string kek, string wrappedKeyData, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_aesKeyWrapW(IntPtr objHandle, string kek, string keyData, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_bCryptHashW(IntPtr objHandle, string password);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_BCryptVerifyW(IntPtr objHandle, string password, string bcryptHash);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_bytesToStringW(IntPtr objHandle, IntPtr inData, string charset);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_ByteSwap4321W(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CkDecryptFileW(IntPtr objHandle, string srcFile, string destFile);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_CkDecryptFileAsyncW(IntPtr objHandle, string srcFile, string destFile);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CkEncryptFileW(IntPtr objHandle, string srcFile, string destFile);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_CkEncryptFileAsyncW(IntPtr objHandle, string srcFile, string destFile);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_ClearEncryptCertsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CompressBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_compressBytesENCW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CompressStringW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_compressStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern uint CkCrypt2U_CrcBytesW(IntPtr objHandle, string crcAlg, IntPtr byteData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern uint CkCrypt2U_CrcFileW(IntPtr objHandle, string crcAlg, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_CrcFileAsyncW(IntPtr objHandle, string crcAlg, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CreateDetachedSignatureW(IntPtr objHandle, string inFilePath, string sigFilePath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CreateP7MW(IntPtr objHandle, string inFilename, string p7mPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_CreateP7MAsyncW(IntPtr objHandle, string inFilename, string p7mPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_CreateP7SW(IntPtr objHandle, string inFilename, string p7sPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_CreateP7SAsyncW(IntPtr objHandle, string inFilename, string p7sPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecodeW(IntPtr objHandle, string str, string encoding, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_decodeStringW(IntPtr objHandle, string inStr, string charset, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecryptBdW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecryptBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecryptBytesENCW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_decryptEncodedW(IntPtr objHandle, string encodedEncryptedData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecryptSbW(IntPtr objHandle, IntPtr bdIn, IntPtr sbOut);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecryptSecureENCW(IntPtr objHandle, string cipherText, IntPtr secureStr);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_DecryptStreamW(IntPtr objHandle, IntPtr strm);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_DecryptStreamAsyncW(IntPtr objHandle, IntPtr strm);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_decryptStringW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_decryptStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encodeW(IntPtr objHandle, IntPtr byteData, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encodeIntW(IntPtr objHandle, int value, int numBytes, int littleEndian, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encodeStringW(IntPtr objHandle, string strToEncode, string charsetName, string toEncodingName);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_EncryptBdW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_EncryptBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encryptBytesENCW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encryptEncodedW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_EncryptSbW(IntPtr objHandle, IntPtr sbIn, IntPtr bdOut);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encryptSecureENCW(IntPtr objHandle, IntPtr secureStr);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_EncryptStreamW(IntPtr objHandle, IntPtr strm);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_EncryptStreamAsyncW(IntPtr objHandle, IntPtr strm);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_EncryptStringW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_encryptStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_genEncodedSecretKeyW(IntPtr objHandle, string password, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_GenerateSecretKeyW(IntPtr objHandle, string password, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_generateUuidW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_genRandomBytesENCW(IntPtr objHandle, int numBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_GetDecryptCertW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_getEncodedAadW(IntPtr objHandle, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_getEncodedAuthTagW(IntPtr objHandle, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_getEncodedIVW(IntPtr objHandle, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_getEncodedKeyW(IntPtr objHandle, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_getEncodedSaltW(IntPtr objHandle, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_GetLastCertW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_getSignatureSigningTimeStrW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_GetSignedAttributesW(IntPtr objHandle, int signerIndex, IntPtr pkcs7Der, IntPtr sbJson);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_GetSignerCertW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_GetSignerCertChainW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hashBdENCW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashBeginBytesW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashBeginStringW(IntPtr objHandle, string strData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hashBytesENCW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashFileW(IntPtr objHandle, string path, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_HashFileAsyncW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hashFileENCW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_HashFileENCAsyncW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashFinalW(IntPtr objHandle, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hashFinalENCW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashMoreBytesW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashMoreStringW(IntPtr objHandle, string strData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HashStringW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hashStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HasSignatureSigningTimeW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HmacBytesW(IntPtr objHandle, IntPtr inBytes, IntPtr outBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hmacBytesENCW(IntPtr objHandle, IntPtr inBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_HmacStringW(IntPtr objHandle, string inText, IntPtr outBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hmacStringENCW(IntPtr objHandle, string inText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_hotpW(IntPtr objHandle, string secret, string secretEnc, string counterHex, int numDigits, int truncOffset, string hashAlg);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_InflateBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_InflateBytesENCW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_inflateStringW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_inflateStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_IsUnlockedW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_LastJsonDataW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_LoadTaskCallerW(IntPtr objHandle, IntPtr task);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_macBdENCW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_MacBytesW(IntPtr objHandle, IntPtr inBytes, IntPtr outBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_macBytesENCW(IntPtr objHandle, IntPtr inBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_MacStringW(IntPtr objHandle, string inText, IntPtr outBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_macStringENCW(IntPtr objHandle, string inText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_mySqlAesDecryptW(IntPtr objHandle, string strEncryptedHex, string strPassword);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_mySqlAesEncryptW(IntPtr objHandle, string strData, string strPassword);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_OpaqueSignBdW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_OpaqueSignBdAsyncW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_OpaqueSignBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_OpaqueSignBytesAsyncW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_opaqueSignBytesENCW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_OpaqueSignBytesENCAsyncW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_OpaqueSignStringW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_OpaqueSignStringAsyncW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_opaqueSignStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_OpaqueSignStringENCAsyncW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_OpaqueVerifyBdW(IntPtr objHandle, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_OpaqueVerifyBytesW(IntPtr objHandle, IntPtr p7s, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_OpaqueVerifyBytesENCW(IntPtr objHandle, string p7s, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_opaqueVerifyStringW(IntPtr objHandle, IntPtr p7s);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_opaqueVerifyStringENCW(IntPtr objHandle, string p7s);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_pbkdf1W(IntPtr objHandle, string password, string charset, string hashAlg, string salt, int iterationCount, int outputKeyBitLen, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_pbkdf2W(IntPtr objHandle, string password, string charset, string hashAlg, string salt, int iterationCount, int outputKeyBitLen, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_pkcs7ExtractDigestW(IntPtr objHandle, int signerIndex, string pkcs7);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_RandomizeIVW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_RandomizeKeyW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_ReadFileW(IntPtr objHandle, string filename, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_reEncodeW(IntPtr objHandle, string encodedData, string fromEncoding, string toEncoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SaveLastErrorW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetCSPW(IntPtr objHandle, IntPtr csp);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetDecryptCertW(IntPtr objHandle, IntPtr cert);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetDecryptCert2W(IntPtr objHandle, IntPtr cert, IntPtr key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetEncodedAadW(IntPtr objHandle, string aadStr, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetEncodedAuthTagW(IntPtr objHandle, string authTagStr, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetEncodedIVW(IntPtr objHandle, string ivStr, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetEncodedKeyW(IntPtr objHandle, string keyStr, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetEncodedSaltW(IntPtr objHandle, string saltStr, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetEncryptCertW(IntPtr objHandle, IntPtr cert);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetHmacKeyBytesW(IntPtr objHandle, IntPtr keyBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetHmacKeyEncodedW(IntPtr objHandle, string key, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetHmacKeyStringW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetMacKeyBytesW(IntPtr objHandle, IntPtr keyBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetMacKeyEncodedW(IntPtr objHandle, string key, string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetMacKeyStringW(IntPtr objHandle, string key);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetSecretKeyViaPasswordW(IntPtr objHandle, string password);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetSigningCertW(IntPtr objHandle, IntPtr cert);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetSigningCert2W(IntPtr objHandle, IntPtr cert, IntPtr privateKey);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetTsaHttpObjW(IntPtr objHandle, IntPtr http);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetVerifyCertW(IntPtr objHandle, IntPtr cert);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_signBdENCW(IntPtr objHandle, IntPtr dataToSign);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_SignBdENCAsyncW(IntPtr objHandle, IntPtr dataToSign);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SignBytesW(IntPtr objHandle, IntPtr data, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_SignBytesAsyncW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_signBytesENCW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_SignBytesENCAsyncW(IntPtr objHandle, IntPtr data);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_signSbENCW(IntPtr objHandle, IntPtr sb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_SignSbENCAsyncW(IntPtr objHandle, IntPtr sb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SignStringW(IntPtr objHandle, string str, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_SignStringAsyncW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_signStringENCW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_SignStringENCAsyncW(IntPtr objHandle, string str);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_StringToBytesW(IntPtr objHandle, string inStr, string charset, IntPtr outData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_totpW(IntPtr objHandle, string secret, string secretEnc, string t0, string tNow, int tStep, int numDigits, int truncOffset, string hashAlg);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_trimEndingWithW(IntPtr objHandle, string inStr, string ending);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_UnlockComponentW(IntPtr objHandle, string unlockCode);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_UseCertVaultW(IntPtr objHandle, IntPtr vault);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyBdENCW(IntPtr objHandle, IntPtr data, string encodedSig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyBytesW(IntPtr objHandle, IntPtr data, IntPtr sig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyBytesENCW(IntPtr objHandle, IntPtr data, string encodedSig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyDetachedSignatureW(IntPtr objHandle, string inFilename, string p7sFilename);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyP7MW(IntPtr objHandle, string p7mPath, string destPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyP7SW(IntPtr objHandle, string inFilename, string p7sFilename);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifySbENCW(IntPtr objHandle, IntPtr sb, string encodedSig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyStringW(IntPtr objHandle, string str, IntPtr sig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_VerifyStringENCW(IntPtr objHandle, string str, string encodedSig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_WriteFileW(IntPtr objHandle, string filename, IntPtr fileData);
 
 
@@ -2824,19 +2824,19 @@ namespace Chilkat {
 		/// Native entry points that register the callbacks. The delegate is marshalled as a
 		/// function pointer, so it must not be collected while registered.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_setFnAbortCheckW(IntPtr objHandle, Crypt2.AbortCheck func);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_setFnPercentDoneW(IntPtr objHandle, Crypt2.PercentDone func);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_setFnProgressInfoW(IntPtr objHandle, Crypt2.ProgressInfo func);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_setFnTaskIdCompletedW(IntPtr objHandle, Crypt2.TaskIdCompleted func);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_setFnTextDataW(IntPtr objHandle, Crypt2.TextData func);
 
 	}

@@ -10,75 +10,75 @@ namespace Chilkat {
 	{
 		private IntPtr m_pObj;
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_CreateW();
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_DisposeW(IntPtr handle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_commonNameW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putCommonNameW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_companyW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putCompanyW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_companyDivisionW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putCompanyDivisionW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_countryW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putCountryW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_debugLogFilePathW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putDebugLogFilePathW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_emailAddressW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putEmailAddressW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_hashAlgorithmW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putHashAlgorithmW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_lastErrorHtmlW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_lastErrorTextW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_lastErrorXmlW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_getLastMethodSuccessW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putLastMethodSuccessW(IntPtr objHandle, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_localityW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putLocalityW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_stateW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putStateW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_getVerboseLoggingW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsrU_putVerboseLoggingW(IntPtr objHandle, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_versionW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_GenCsrBdW(IntPtr objHandle, IntPtr privKey, IntPtr csrData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_genCsrPemW(IntPtr objHandle, IntPtr privKey);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_GetPublicKeyW(IntPtr objHandle, IntPtr pubkey);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsrU_getSubjectFieldW(IntPtr objHandle, string oid);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_LoadCsrPemW(IntPtr objHandle, string csrPemStr);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_SaveLastErrorW(IntPtr objHandle, string path);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsrU_SetSubjectFieldW(IntPtr objHandle, string oid, string value, string asnType);
 
 		private bool m_needDisposal = false;

@@ -13,97 +13,97 @@ namespace Chilkat {
 
 		private IntPtr m_pObj;
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_CreateW();
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_DisposeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getAutoTrimW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putAutoTrimW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getCrlfW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putCrlfW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_debugLogFilePathW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_delimiterW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putDelimiterW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getEnableQuotesW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putEnableQuotesW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getEscapeBackslashW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putEscapeBackslashW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getHasColumnNamesW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putHasColumnNamesW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_lastErrorHtmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_lastErrorTextW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_lastErrorXmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getNumColumnsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getNumRowsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_getVerboseLoggingW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkCsvU_putVerboseLoggingW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_versionW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_DeleteColumnW(IntPtr pObj, int index);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_DeleteColumnByNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string columnName);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_DeleteRowW(IntPtr pObj, int index);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_getCellW(IntPtr pObj, int row, int col);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_getCellByNameW(IntPtr pObj, int rowIndex, [MarshalAs(UnmanagedType.LPWStr)]string columnName);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_getColumnNameW(IntPtr pObj, int index);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_GetIndexW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string columnName);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_GetNumColsW(IntPtr pObj, int row);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_LoadFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string path);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_LoadFile2W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string filename, [MarshalAs(UnmanagedType.LPWStr)]string charset);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_LoadFromStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string csvData);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_RowMatchesW(IntPtr pObj, int rowIndex, [MarshalAs(UnmanagedType.LPWStr)]string matchPattern, int caseSensitive);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SaveFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string path);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SaveFile2W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string filename, [MarshalAs(UnmanagedType.LPWStr)]string charset);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string path);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkCsvU_saveToStringW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SetCellW(IntPtr pObj, int row, int col, [MarshalAs(UnmanagedType.LPWStr)]string content);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SetCellByNameW(IntPtr pObj, int rowIndex, [MarshalAs(UnmanagedType.LPWStr)]string columnName, [MarshalAs(UnmanagedType.LPWStr)]string contentStr);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SetColumnNameW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)]string columnName);
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkCsvU_SortByColumnW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string columnName, int ascending, int caseSensitive);
 
         private bool m_needDisposal = false;

@@ -11,57 +11,57 @@ namespace Chilkat {
 	public class DirTree : CkObject {
 		private IntPtr m_pObj;
 
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_CreateW();
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkDirTreeU_DisposeW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_baseDirW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkDirTreeU_putBaseDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_debugLogFilePathW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkDirTreeU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_getDoneIteratingW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_getFileSize32W(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern long CkDirTreeU_getFileSize64W(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_fullPathW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_fullUncPathW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_getIsDirectoryW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_lastErrorHtmlW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_lastErrorTextW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_lastErrorXmlW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkDirTreeU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_getRecurseW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkDirTreeU_putRecurseW(IntPtr pObj, int newVal);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_relativePathW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_getVerboseLoggingW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkDirTreeU_putVerboseLoggingW(IntPtr pObj, int newVal);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkDirTreeU_versionW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_AdvancePositionW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_BeginIterateW(IntPtr pObj);
-		[DllImport ("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport (ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkDirTreeU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
 		/// <summary>

@@ -12,153 +12,153 @@ public class Dkim : CkObject
 	/// Every import binds to the same native library name and marshals strings as UTF-16, matching
 	/// the W-suffixed entry points.
 	/// </summary>
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_Create2W(int bCallbackOwned);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_setupReturnedObjCb(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_getAbortCurrentW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putAbortCurrentW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_dkimAlgW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDkimAlgW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_getDkimBodyLengthCountW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDkimBodyLengthCountW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_dkimCanonW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDkimCanonW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_dkimDomainW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDkimDomainW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_dkimHeadersW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDkimHeadersW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_dkimSelectorW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDkimSelectorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_domainKeyAlgW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDomainKeyAlgW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_domainKeyCanonW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDomainKeyCanonW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_domainKeyDomainW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDomainKeyDomainW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_domainKeyHeadersW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDomainKeyHeadersW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_domainKeySelectorW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putDomainKeySelectorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_getHeartbeatMsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putHeartbeatMsW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_verifyInfoW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_AddDkimSignatureW(IntPtr pObj, IntPtr mimeIn, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_AddDomainKeySignatureW(IntPtr pObj, IntPtr mimeIn, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_DkimSignW(IntPtr pObj, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_DkimVerifyW(IntPtr pObj, int sigIndex, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_DomainKeySignW(IntPtr pObj, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_DomainKeyVerifyW(IntPtr pObj, int sigIndex, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadDkimPkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string privateKey, [MarshalAs(UnmanagedType.LPWStr)] string optionalPassword);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadDkimPkBytesW(IntPtr pObj, IntPtr privateKeyDer, [MarshalAs(UnmanagedType.LPWStr)] string optionalPassword);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadDkimPkFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string privateKeyFilePath, [MarshalAs(UnmanagedType.LPWStr)] string optionalPassword);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadDomainKeyPkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string privateKey, [MarshalAs(UnmanagedType.LPWStr)] string optionalPassword);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadDomainKeyPkBytesW(IntPtr pObj, IntPtr privateKeyDer, [MarshalAs(UnmanagedType.LPWStr)] string optionalPassword);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadDomainKeyPkFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string privateKeyFilePath, [MarshalAs(UnmanagedType.LPWStr)] string optionalPassword);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadPublicKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string selector, [MarshalAs(UnmanagedType.LPWStr)] string domain, [MarshalAs(UnmanagedType.LPWStr)] string publicKey);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadPublicKeyFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string selector, [MarshalAs(UnmanagedType.LPWStr)] string domain, [MarshalAs(UnmanagedType.LPWStr)] string publicKeyFilepath);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_NumDkimSignaturesW(IntPtr pObj, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_NumDkimSigsW(IntPtr pObj, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_NumDomainKeySignaturesW(IntPtr pObj, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_NumDomainKeySigsW(IntPtr pObj, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_PrefetchPublicKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string selector, [MarshalAs(UnmanagedType.LPWStr)] string domain);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_PrefetchPublicKeyAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string selector, [MarshalAs(UnmanagedType.LPWStr)] string domain);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_SetDkimPrivateKeyW(IntPtr pObj, IntPtr privateKey);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_SetDomainKeyPrivateKeyW(IntPtr pObj, IntPtr privateKey);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_UnlockComponentW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string unlockCode);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_VerifyDkimSignatureW(IntPtr pObj, int sigIndex, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_VerifyDkimSignatureAsyncW(IntPtr pObj, int sigIndex, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern int CkDkimU_VerifyDomainKeySignatureW(IntPtr pObj, int sigIndex, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern IntPtr CkDkimU_VerifyDomainKeySignatureAsyncW(IntPtr pObj, int sigIndex, IntPtr mimeData);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-	[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 	private static extern void CkDkimU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 	/// <summary>

@@ -13,121 +13,121 @@ public class Dsa : CkObject
 	/// </summary>
 	IntPtr m_pObj;
 
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_CreateW();
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_getGroupSizeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_putGroupSizeW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_getHashW(IntPtr pObj, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_putHashW(IntPtr pObj, IntPtr pNewVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_hexGW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_hexPW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_hexQW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_hexXW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_hexYW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_getSignatureW(IntPtr pObj, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_putSignatureW(IntPtr pObj, IntPtr pNewVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern void CkDsaU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromDerW(IntPtr pObj, IntPtr derData);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromEncryptedPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string password, [MarshalAs(UnmanagedType.LPWStr)] string pemData);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pemData);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromPublicDerW(IntPtr pObj, IntPtr derData);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromPublicDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromPublicPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pemData);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_FromXmlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string xmlKey);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_GenKeyW(IntPtr pObj, int numBits);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_GenKeyFromParamsDerW(IntPtr pObj, IntPtr derBytes);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_GenKeyFromParamsDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_GenKeyFromParamsPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pem);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_GenKeyFromParamsPemFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_getEncodedHashW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_getEncodedSignatureW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_loadTextW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SaveTextW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string strToSave, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SetEncodedHashW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding, [MarshalAs(UnmanagedType.LPWStr)] string encodedHash);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SetEncodedSignatureW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding, [MarshalAs(UnmanagedType.LPWStr)] string encodedSig);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SetEncodedSignatureRSW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding, [MarshalAs(UnmanagedType.LPWStr)] string encodedR, [MarshalAs(UnmanagedType.LPWStr)] string encodedS);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SetKeyExplicitW(IntPtr pObj, int groupSizeInBytes, [MarshalAs(UnmanagedType.LPWStr)] string pHex, [MarshalAs(UnmanagedType.LPWStr)] string qHex, [MarshalAs(UnmanagedType.LPWStr)] string gHex, [MarshalAs(UnmanagedType.LPWStr)] string xHex);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SetPubKeyExplicitW(IntPtr pObj, int groupSizeInBytes, [MarshalAs(UnmanagedType.LPWStr)] string pHex, [MarshalAs(UnmanagedType.LPWStr)] string qHex, [MarshalAs(UnmanagedType.LPWStr)] string gHex, [MarshalAs(UnmanagedType.LPWStr)] string yHex);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_SignHashW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_ToDerW(IntPtr pObj, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_ToDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_toEncryptedPemW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_toPemW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_ToPublicDerW(IntPtr pObj, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_ToPublicDerFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_toPublicPemW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern IntPtr CkDsaU_toXmlW(IntPtr pObj, int bPublicOnly);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_UnlockComponentW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string unlockCode);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_VerifyW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	static extern int CkDsaU_VerifyKeyW(IntPtr pObj);
 
 	/// <summary>

@@ -8,71 +8,71 @@ namespace Chilkat {
     /// </summary>
     public class DtObj : CkObject {
         private IntPtr m_pObj;
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_CreateW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_CreateW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_CreateW();
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_DisposeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_DisposeW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_DisposeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getDayW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getDayW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getDayW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putDayW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putDayW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putDayW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_debugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getHourW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getHourW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getHourW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putHourW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putHourW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putHourW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_lastErrorTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_lastErrorTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_lastErrorXmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getMinuteW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getMinuteW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getMinuteW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putMinuteW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putMinuteW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putMinuteW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getMonthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getMonthW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getMonthW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putMonthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putMonthW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putMonthW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getSecondW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getSecondW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getSecondW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putSecondW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putSecondW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putSecondW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getStructTmMonthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getStructTmMonthW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getStructTmMonthW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putStructTmMonthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putStructTmMonthW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putStructTmMonthW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getStructTmYearW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getStructTmYearW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getStructTmYearW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putStructTmYearW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putStructTmYearW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putStructTmYearW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getUtcW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getUtcW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getUtcW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putUtcW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putUtcW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putUtcW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_versionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_versionW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_getYearW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_getYearW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_getYearW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_putYearW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_putYearW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_putYearW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_DeSerializeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_DeSerializeW", CharSet = CharSet.Unicode)]
         private static extern void CkDtObjU_DeSerializeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String serializedDtObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_SaveLastErrorW", CharSet = CharSet.Unicode)]
         private static extern int CkDtObjU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDtObjU_serializeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDtObjU_serializeW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkDtObjU_serializeW(IntPtr pObj);
         /// <summary>
         /// Set only once a handle has been stored. disposeUnmanaged clears it so the native dispose

@@ -9,41 +9,41 @@ namespace Chilkat {
     /// </summary>
     public class Ecc : CkObject {
         private IntPtr m_pObj;
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_CreateW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_CreateW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_CreateW();
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_DisposeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_DisposeW", CharSet = CharSet.Unicode)]
         private static extern void CkEccU_DisposeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_debugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern void CkEccU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_lastErrorTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_lastErrorTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_lastErrorXmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern int CkEccU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern void CkEccU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern int CkEccU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern void CkEccU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_versionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_versionW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_GenEccKeyW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_GenEccKeyW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_GenEccKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String curveName, IntPtr prng);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_GenEccKey2W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_GenEccKey2W", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_GenEccKey2W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String curveName, [MarshalAs(UnmanagedType.LPWStr)] String encodedK, [MarshalAs(UnmanagedType.LPWStr)] String encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_SaveLastErrorW", CharSet = CharSet.Unicode)]
         private static extern int CkEccU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_sharedSecretENCW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_sharedSecretENCW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_sharedSecretENCW(IntPtr pObj, IntPtr privKey, IntPtr pubKey, [MarshalAs(UnmanagedType.LPWStr)] String encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_signHashENCW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_signHashENCW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkEccU_signHashENCW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String encodedHash, [MarshalAs(UnmanagedType.LPWStr)] String encoding, IntPtr privkey, IntPtr prng);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEccU_VerifyHashENCW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEccU_VerifyHashENCW", CharSet = CharSet.Unicode)]
         private static extern int CkEccU_VerifyHashENCW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] String encodedHash, [MarshalAs(UnmanagedType.LPWStr)] String encodedSig, [MarshalAs(UnmanagedType.LPWStr)] String encoding, IntPtr pubkey);
         /// <summary>
         /// Set only while this wrapper owns a live handle. It is cleared on the first disposal so

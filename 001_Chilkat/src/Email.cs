@@ -20,547 +20,547 @@ public class Email : Chilkat.CkObject
     /// points. Strings returned as IntPtr are converted back with ckFromUni. Functions that return
     /// int use zero for false or failure and nonzero for true or success.
     /// </summary>
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_CreateW();
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_DisposeW(IntPtr handle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_bodyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putBodyW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_bounceAddressW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putBounceAddressW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_charsetW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putCharsetW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_debugLogFilePathW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putDebugLogFilePathW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getDecryptedW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_emailDateStrW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putEmailDateStrW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_encryptedByW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_fileDistListW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putFileDistListW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_fromW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putFromW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_fromAddressW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putFromAddressW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_fromNameW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putFromNameW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_headerW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_languageW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_lastErrorHtmlW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_lastErrorTextW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_lastErrorXmlW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getLastMethodSuccessW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putLastMethodSuccessW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_localDateStrW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putLocalDateStrW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_mailerW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putMailerW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumAlternativesW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumAttachedMessagesW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumAttachmentsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumBccW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumCCW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumDaysOldW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumDigestsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumHeaderFieldsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumRelatedItemsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumReplacePatternsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumReportsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getNumToW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_oaepHashW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putOaepHashW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_oaepMgfHashW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putOaepMgfHashW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getOaepPaddingW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putOaepPaddingW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getOverwriteExistingW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putOverwriteExistingW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_pkcs7CryptAlgW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putPkcs7CryptAlgW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getPkcs7KeyLengthW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putPkcs7KeyLengthW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_preferredCharsetW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putPreferredCharsetW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getPrependHeadersW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putPrependHeadersW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getReceivedEncryptedW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getReceivedSignedW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_replyToW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putReplyToW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getReturnReceiptW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putReturnReceiptW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getSendEncryptedW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putSendEncryptedW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_senderW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putSenderW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getSendSignedW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putSendSignedW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getSignaturesValidW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_signedByW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_signingAlgW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putSigningAlgW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_signingHashAlgW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putSigningHashAlgW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getSizeW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_subjectW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putSubjectW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_uidlW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_uncommonOptionsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putUncommonOptionsW(IntPtr objHandle, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getUnpackUseRelPathsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putUnpackUseRelPathsW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_getVerboseLoggingW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_putVerboseLoggingW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_versionW(IntPtr objHandle);
     /// <summary>
     /// Object arguments such as BinData, Cert and StringBuilder are passed as their native handles.
     /// The wrappers substitute IntPtr.Zero when the managed reference is null.
     /// </summary>
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddAttachmentBdW(IntPtr objHandle, string filename, IntPtr binData, string contentType);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AddAttachmentHeaderW(IntPtr objHandle, int index, string fieldName, string fieldValue);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddBccW(IntPtr objHandle, string friendlyName, string emailAddress);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddCCW(IntPtr objHandle, string friendlyName, string emailAddress);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddDataAttachmentW(IntPtr objHandle, string fileName, IntPtr content);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddDataAttachment2W(IntPtr objHandle, string fileName, IntPtr content, string contentType);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddEncryptCertW(IntPtr objHandle, IntPtr cert);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_addFileAttachmentW(IntPtr objHandle, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddFileAttachment2W(IntPtr objHandle, string path, string contentType);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AddHeaderFieldW(IntPtr objHandle, string fieldName, string fieldValue);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AddHeaderField2W(IntPtr objHandle, string fieldName, string fieldValue);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddHtmlAlternativeBodyW(IntPtr objHandle, string body);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddiCalendarAlternativeBodyW(IntPtr objHandle, string icalContent, string methodName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddMultipleBccW(IntPtr objHandle, string commaSeparatedAddresses);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddMultipleCCW(IntPtr objHandle, string commaSeparatedAddresses);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddMultipleToW(IntPtr objHandle, string commaSeparatedAddresses);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddPfxSourceDataW(IntPtr objHandle, IntPtr pfxBytes, string pfxPassword);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddPfxSourceFileW(IntPtr objHandle, string pfxFilePath, string pfxPassword);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddPlainTextAlternativeBodyW(IntPtr objHandle, string body);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_addRelatedBdW(IntPtr objHandle, string filename, IntPtr binData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddRelatedBd2W(IntPtr objHandle, IntPtr binData, string fileNameInHtml);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_addRelatedDataW(IntPtr objHandle, string fileName, IntPtr inData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AddRelatedData2W(IntPtr objHandle, IntPtr inData, string fileNameInHtml);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_addRelatedFileW(IntPtr objHandle, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddRelatedFile2W(IntPtr objHandle, string filenameOnDisk, string filenameInHtml);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AddRelatedHeaderW(IntPtr objHandle, int index, string fieldName, string fieldValue);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_addRelatedStringW(IntPtr objHandle, string nameInHtml, string str, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AddRelatedString2W(IntPtr objHandle, string fileNameInHtml, string content, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddStringAttachmentW(IntPtr objHandle, string path, string content);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddStringAttachment2W(IntPtr objHandle, string path, string content, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AddToW(IntPtr objHandle, string friendlyName, string emailAddress);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AesDecryptW(IntPtr objHandle, string password);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AesEncryptW(IntPtr objHandle, string password);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_AppendToBodyW(IntPtr objHandle, string str);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_ApplyFixupsW(IntPtr objHandle, string fixups);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AspUnpackW(IntPtr objHandle, string prefix, string saveDir, string urlPath, int cleanFiles);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AspUnpack2W(IntPtr objHandle, string prefix, string saveDir, string urlPath, int cleanFiles, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_AttachMessageW(IntPtr objHandle, IntPtr mimeBytes);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_bEncodeBytesW(IntPtr objHandle, IntPtr inData, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_bEncodeStringW(IntPtr objHandle, string str, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_ClearW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_ClearBccW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_ClearCCW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_ClearEncryptCertsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_ClearToW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_CloneW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_computeGlobalKeyW(IntPtr objHandle, string encoding, int bFold);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_computeGlobalKey2W(IntPtr objHandle, string encoding, int bFold);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_ConvertInlineImagesW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_CreateDsnW(IntPtr objHandle, string humanReadableMessage, string xmlStatusFields, int bHeaderOnly);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_CreateForwardW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_CreateMdnW(IntPtr objHandle, string humanReadableMessage, string xmlStatusFields, int bHeaderOnly);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_CreateReplyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_createTempMhtW(IntPtr objHandle, string inFilename);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_DropAttachmentsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_DropRelatedItemW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_DropRelatedItemsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_DropSingleAttachmentW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_FindIssuerW(IntPtr objHandle, IntPtr cert);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_generateFilenameW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAlternativeBodyW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetAlternativeBodyBdW(IntPtr objHandle, int index, IntPtr binData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAlternativeBodyByContentTypeW(IntPtr objHandle, string contentType);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAlternativeContentTypeW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAltHeaderFieldW(IntPtr objHandle, int index, string fieldName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetAttachedMessageW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachedMessageAttrW(IntPtr objHandle, int index, string fieldName, string attrName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachedMessageFilenameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentAttrW(IntPtr objHandle, int index, string fieldName, string attrName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetAttachmentBdW(IntPtr objHandle, int index, IntPtr binData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentContentIDW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentContentTypeW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetAttachmentDataW(IntPtr objHandle, int index, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentFilenameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentHeaderW(IntPtr objHandle, int attachIndex, string fieldName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetAttachmentSizeW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentStringW(IntPtr objHandle, int index, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getAttachmentStringCrLfW(IntPtr objHandle, int index, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getBccW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getBccAddrW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getBccNameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getCCW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getCcAddrW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getCcNameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getDeliveryStatusInfoW(IntPtr objHandle, string fieldName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetDigestW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetDsnFinalRecipientsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetDtW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetEncryptCertW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetEncryptedByCertW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetFileContentW(IntPtr objHandle, string path, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getHeaderFieldW(IntPtr objHandle, string fieldName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getHeaderFieldNameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getHeaderFieldValueW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getHtmlBodyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetImapUidW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetLinkedDomainsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetMbHeaderFieldW(IntPtr objHandle, string fieldName, string charset, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetMbHtmlBodyW(IntPtr objHandle, string charset, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetMbPlainTextBodyW(IntPtr objHandle, string charset, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getMimeW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetMimeBdW(IntPtr objHandle, IntPtr bindat);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetMimeBinaryW(IntPtr objHandle, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetMimeSbW(IntPtr objHandle, IntPtr sb);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetNthBinaryPartOfTypeW(IntPtr objHandle, int index, string contentType, int inlineOnly, int excludeAttachments, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getNthTextPartOfTypeW(IntPtr objHandle, int index, string contentType, int inlineOnly, int excludeAttachments);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetNumPartsOfTypeW(IntPtr objHandle, string contentType, int inlineOnly, int excludeAttachments);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getPlainTextBodyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedAttrW(IntPtr objHandle, int index, string fieldName, string attrName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedContentIDW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedContentLocationW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedContentTypeW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_GetRelatedDataW(IntPtr objHandle, int index, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedFilenameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedStringW(IntPtr objHandle, int index, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getRelatedStringCrLfW(IntPtr objHandle, int index, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getReplacePatternW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getReplaceStringW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getReplaceString2W(IntPtr objHandle, string pattern);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getReportW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetSignedByCertW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetSignedByCertChainW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_GetSigningCertW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getToW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getToAddrW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getToNameW(IntPtr objHandle, int index);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_getXmlW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_HasHeaderMatchingW(IntPtr objHandle, string fieldName, string valuePattern, int caseSensitive);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_HasHtmlBodyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_HasPlainTextBodyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_IsMultipartReportW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_LoadEmlW(IntPtr objHandle, string mimePath);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_LoadTaskResultW(IntPtr objHandle, IntPtr task);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_LoadXmlW(IntPtr objHandle, string xmlPath);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_LoadXmlStringW(IntPtr objHandle, string xmlStr);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_qEncodeBytesW(IntPtr objHandle, IntPtr inData, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkEmailU_qEncodeStringW(IntPtr objHandle, string str, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_RemoveAttachedMessageW(IntPtr objHandle, int idx);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_RemoveAttachedMessagesW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_RemoveAttachmentPathsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_RemoveHeaderFieldW(IntPtr objHandle, string fieldName);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_RemoveHtmlAlternativeW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_RemovePlainTextAlternativeW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SaveAllAttachmentsW(IntPtr objHandle, string dirPath);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SaveAttachedFileW(IntPtr objHandle, int index, string dirPath);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SaveEmlW(IntPtr objHandle, string emlFilePath);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SaveLastErrorW(IntPtr objHandle, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SaveRelatedItemW(IntPtr objHandle, int index, string dirPath);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SaveXmlW(IntPtr objHandle, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetAttachmentCharsetW(IntPtr objHandle, int index, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetAttachmentDispositionW(IntPtr objHandle, int index, string disposition);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetAttachmentFilenameW(IntPtr objHandle, int index, string filename);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetBinaryBodyW(IntPtr objHandle, IntPtr byteData, string contentType, string disposition, string filename);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetCSPW(IntPtr objHandle, IntPtr csp);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetDecryptCertW(IntPtr objHandle, IntPtr cert);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetDecryptCert2W(IntPtr objHandle, IntPtr cert, IntPtr key);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetDtW(IntPtr objHandle, IntPtr dt);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_SetEdifactBodyW(IntPtr objHandle, string message, string name, string filename, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetEncryptCertW(IntPtr objHandle, IntPtr cert);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetFromMimeBdW(IntPtr objHandle, IntPtr bindat);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetFromMimeBytesW(IntPtr objHandle, IntPtr mimeBytes);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetFromMimeBytes2W(IntPtr objHandle, IntPtr mimeBytes, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetFromMimeSbW(IntPtr objHandle, IntPtr sb);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetFromMimeTextW(IntPtr objHandle, string mimeText);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetFromXmlTextW(IntPtr objHandle, string xmlStr);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_SetHtmlBodyW(IntPtr objHandle, string html);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetMbHtmlBodyW(IntPtr objHandle, string charset, IntPtr inData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetMbPlainTextBodyW(IntPtr objHandle, string charset, IntPtr inData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetRelatedFilenameW(IntPtr objHandle, int index, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetReplacePatternW(IntPtr objHandle, string pattern, string replaceString);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetSigningCertW(IntPtr objHandle, IntPtr cert);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_SetSigningCert2W(IntPtr objHandle, IntPtr cert, IntPtr key);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_SetTextBodyW(IntPtr objHandle, string bodyText, string contentType);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_UidlEqualsW(IntPtr objHandle, IntPtr e);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_UnpackHtmlW(IntPtr objHandle, string unpackDir, string htmlFilename, string partsSubdir);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkEmailU_UnSpamifyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_UnzipAttachmentsW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_UseCertVaultW(IntPtr objHandle, IntPtr vault);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkEmailU_ZipAttachmentsW(IntPtr objHandle, string zipFilename);
 
 	/// <summary>

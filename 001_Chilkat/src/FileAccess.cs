@@ -9,163 +9,163 @@ namespace Chilkat {
         /// All imports use CharSet.Unicode, so every string argument is marshalled as UTF-16. The
         /// W-suffixed entry points are the ones that expect that.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_CreateW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_CreateW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_CreateW();
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_DisposeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_DisposeW", CharSet=CharSet.Unicode)]
         static extern void CkFileAccessU_DisposeW(IntPtr pObj);
 
         /// <summary>
         /// Functions returning IntPtr give back a native string pointer, which the properties and
         /// methods turn into a managed string with ckFromUni.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_currentDirW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_currentDirW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_currentDirW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_debugLogFilePathW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
         static extern void CkFileAccessU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getEndOfFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getEndOfFileW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_getEndOfFileW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getFileOpenErrorW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getFileOpenErrorW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_getFileOpenErrorW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_fileOpenErrorMsgW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_fileOpenErrorMsgW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_fileOpenErrorMsgW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_lastErrorTextW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_lastErrorTextW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_lastErrorXmlW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
         static extern void CkFileAccessU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getLockFileOnOpenW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getLockFileOnOpenW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_getLockFileOnOpenW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_putLockFileOnOpenW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_putLockFileOnOpenW", CharSet=CharSet.Unicode)]
         static extern void CkFileAccessU_putLockFileOnOpenW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
         static extern void CkFileAccessU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_versionW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_versionW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_AppendAnsiW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_AppendAnsiW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_AppendAnsiW(IntPtr pObj, string text);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_AppendBdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_AppendBdW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_AppendBdW(IntPtr pObj, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_AppendSbW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_AppendSbW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_AppendSbW(IntPtr pObj, IntPtr sb, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_AppendTextW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_AppendTextW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_AppendTextW(IntPtr pObj, string str, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_AppendUnicodeBOMW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_AppendUnicodeBOMW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_AppendUnicodeBOMW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_AppendUtf8BOMW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_AppendUtf8BOMW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_AppendUtf8BOMW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_DirAutoCreateW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_DirAutoCreateW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_DirAutoCreateW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_DirCreateW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_DirCreateW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_DirCreateW(IntPtr pObj, string dirPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_DirDeleteW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_DirDeleteW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_DirDeleteW(IntPtr pObj, string dirPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_DirEnsureExistsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_DirEnsureExistsW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_DirEnsureExistsW(IntPtr pObj, string dirPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileCloseW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileCloseW", CharSet=CharSet.Unicode)]
         static extern void CkFileAccessU_FileCloseW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileContentsEqualW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileContentsEqualW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileContentsEqualW(IntPtr pObj, string filePath1, string filePath2);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileCopyW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileCopyW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileCopyW(IntPtr pObj, string existingFilepath, string newFilepath, int failIfExists);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileDeleteW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileDeleteW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileDeleteW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileExistsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileExistsW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileExistsW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileExists3W", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileExists3W", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileExists3W(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileOpenW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileOpenW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileOpenW(IntPtr pObj, string filePath, uint accessMode, uint shareMode, uint createDisposition, uint attributes);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileReadW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileReadW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileReadW(IntPtr pObj, int maxNumBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileReadBdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileReadBdW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileReadBdW(IntPtr pObj, int maxNumBytes, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileRenameW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileRenameW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileRenameW(IntPtr pObj, string existingFilepath, string newFilepath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileSeekW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileSeekW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileSeekW(IntPtr pObj, int offset, int origin);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileSizeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileSizeW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileSizeW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_fileSizeStrW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_fileSizeStrW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_fileSizeStrW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileTypeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileTypeW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileTypeW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileWriteW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileWriteW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileWriteW(IntPtr pObj, IntPtr data);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_FileWriteBdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_FileWriteBdW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_FileWriteBdW(IntPtr pObj, IntPtr binData, int offset, int numBytes);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_genBlockIdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_genBlockIdW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_genBlockIdW(IntPtr pObj, int index, int length, string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getDirectoryNameW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getDirectoryNameW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_getDirectoryNameW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getExtensionW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getExtensionW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_getExtensionW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getFileNameW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getFileNameW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_getFileNameW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getFileNameWithoutExtensionW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getFileNameWithoutExtensionW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_getFileNameWithoutExtensionW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_GetFileTimeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_GetFileTimeW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_GetFileTimeW(IntPtr pObj, string path, int which);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_GetLastModifiedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_GetLastModifiedW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_GetLastModifiedW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_GetNumBlocksW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_GetNumBlocksW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_GetNumBlocksW(IntPtr pObj, int blockSize);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_getTempFilenameW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_getTempFilenameW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_getTempFilenameW(IntPtr pObj, string dirPath, string prefix);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_OpenForAppendW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_OpenForAppendW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_OpenForAppendW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_OpenForReadW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_OpenForReadW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_OpenForReadW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_OpenForReadWriteW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_OpenForReadWriteW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_OpenForReadWriteW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_OpenForWriteW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_OpenForWriteW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_OpenForWriteW(IntPtr pObj, string filePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_readBinaryToEncodedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_readBinaryToEncodedW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_readBinaryToEncodedW(IntPtr pObj, string filePath, string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_ReadBlockW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_ReadBlockW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_ReadBlockW(IntPtr pObj, int blockIndex, int blockSize, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_ReadBlockBdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_ReadBlockBdW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_ReadBlockBdW(IntPtr pObj, int blockIndex, int blockSize, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_ReadEntireFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_ReadEntireFileW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_ReadEntireFileW(IntPtr pObj, string filePath, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_readEntireTextFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_readEntireTextFileW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_readEntireTextFileW(IntPtr pObj, string filePath, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_ReadNextFragmentW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_ReadNextFragmentW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_ReadNextFragmentW(IntPtr pObj, int startAtBeginning, string beginMarker, string endMarker, string charset, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_ReassembleFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_ReassembleFileW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_ReassembleFileW(IntPtr pObj, string partsDirPath, string partPrefix, string partExtension, string reassembledFilename);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_ReplaceStringsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_ReplaceStringsW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_ReplaceStringsW(IntPtr pObj, string filePath, string charset, string existingString, string replacementString);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_SaveLastErrorW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_SaveLastErrorW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_SetCurrentDirW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_SetCurrentDirW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_SetCurrentDirW(IntPtr pObj, string dirPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_SetFileTimesW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_SetFileTimesW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_SetFileTimesW(IntPtr pObj, string filePath, IntPtr createTime, IntPtr lastAccessTime, IntPtr lastModTime);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_SetLastModifiedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_SetLastModifiedW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_SetLastModifiedW(IntPtr pObj, string filePath, IntPtr lastModified);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_SplitFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_SplitFileW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_SplitFileW(IntPtr pObj, string fileToSplit, string partPrefix, string partExtension, int partSize, string destDir);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_SymlinkCreateW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_SymlinkCreateW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_SymlinkCreateW(IntPtr pObj, string targetPath, string linkPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_symlinkTargetW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_symlinkTargetW", CharSet=CharSet.Unicode)]
         static extern IntPtr CkFileAccessU_symlinkTargetW(IntPtr pObj, string linkPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_TreeDeleteW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_TreeDeleteW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_TreeDeleteW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_TruncateW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_TruncateW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_TruncateW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_WriteEntireFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_WriteEntireFileW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_WriteEntireFileW(IntPtr pObj, string filePath, IntPtr fileData);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkFileAccessU_WriteEntireTextFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkFileAccessU_WriteEntireTextFileW", CharSet=CharSet.Unicode)]
         static extern int CkFileAccessU_WriteEntireTextFileW(IntPtr pObj, string filePath, string textData, string charset, int includedPreamble);
         
 

@@ -4,764 +4,764 @@ namespace Chilkat
     {
 		private System.IntPtr m_pObj;
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_Create2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_Create2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_Create2W(int bCallbackOwned);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setupReturnedObjCb", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setupReturnedObjCb", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setupReturnedObjCb(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_DisposeW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAbortCurrentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAbortCurrentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAbortCurrentW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAbortCurrentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAbortCurrentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAbortCurrentW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_accountW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_accountW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_accountW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAccountW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAccountW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAccountW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getActivePortRangeEndW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getActivePortRangeEndW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getActivePortRangeEndW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putActivePortRangeEndW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putActivePortRangeEndW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putActivePortRangeEndW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getActivePortRangeStartW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getActivePortRangeStartW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getActivePortRangeStartW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putActivePortRangeStartW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putActivePortRangeStartW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putActivePortRangeStartW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAllocateSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAllocateSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern uint CkFtp2U_getAllocateSizeW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAllocateSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAllocateSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAllocateSizeW(System.IntPtr pObj, uint newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAllowMlsdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAllowMlsdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAllowMlsdW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAllowMlsdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAllowMlsdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAllowMlsdW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAsyncBytesReceivedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAsyncBytesReceivedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern uint CkFtp2U_getAsyncBytesReceivedW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAsyncBytesReceived64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAsyncBytesReceived64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern long CkFtp2U_getAsyncBytesReceived64W(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAsyncBytesSentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAsyncBytesSentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern uint CkFtp2U_getAsyncBytesSentW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAsyncBytesSent64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAsyncBytesSent64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern long CkFtp2U_getAsyncBytesSent64W(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAuthSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAuthSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAuthSslW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAuthSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAuthSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAuthSslW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAuthTlsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAuthTlsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAuthTlsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAuthTlsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAuthTlsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAuthTlsW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoFeatW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoFeatW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoFeatW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoFeatW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoFeatW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoFeatW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoFixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoFixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoFixW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoFixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoFixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoFixW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoGetSizeForProgressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoGetSizeForProgressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoGetSizeForProgressW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoGetSizeForProgressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoGetSizeForProgressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoGetSizeForProgressW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoOptsUtf8W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoOptsUtf8W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoOptsUtf8W(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoOptsUtf8W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoOptsUtf8W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoOptsUtf8W(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoSetUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoSetUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoSetUseEpsvW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoSetUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoSetUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoSetUseEpsvW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoSystW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoSystW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoSystW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoSystW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoSystW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoSystW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getAutoXcrcW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getAutoXcrcW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getAutoXcrcW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putAutoXcrcW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putAutoXcrcW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putAutoXcrcW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getBandwidthThrottleDownW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getBandwidthThrottleDownW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getBandwidthThrottleDownW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putBandwidthThrottleDownW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putBandwidthThrottleDownW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putBandwidthThrottleDownW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getBandwidthThrottleUpW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getBandwidthThrottleUpW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getBandwidthThrottleUpW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putBandwidthThrottleUpW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putBandwidthThrottleUpW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putBandwidthThrottleUpW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_clientIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_clientIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_clientIpAddressW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putClientIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putClientIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putClientIpAddressW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_commandCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_commandCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_commandCharsetW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putCommandCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putCommandCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putCommandCharsetW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getConnectFailReasonW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getConnectFailReasonW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getConnectFailReasonW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getConnectTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getConnectTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getConnectTimeoutW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putConnectTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putConnectTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putConnectTimeoutW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getConnectVerifiedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getConnectVerifiedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getConnectVerifiedW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getCrlfModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getCrlfModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getCrlfModeW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putCrlfModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putCrlfModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putCrlfModeW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_dataProtectionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_dataProtectionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_dataProtectionW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putDataProtectionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putDataProtectionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putDataProtectionW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_debugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_debugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_debugLogFilePathW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putDebugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putDebugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putDebugLogFilePathW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_dirListingCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_dirListingCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_dirListingCharsetW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putDirListingCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putDirListingCharsetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putDirListingCharsetW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getDownloadTransferRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getDownloadTransferRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getDownloadTransferRateW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_forcePortIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_forcePortIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_forcePortIpAddressW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putForcePortIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putForcePortIpAddressW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putForcePortIpAddressW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_greetingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_greetingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_greetingW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getHasModeZW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getHasModeZW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getHasModeZW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getHeartbeatMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getHeartbeatMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getHeartbeatMsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHeartbeatMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHeartbeatMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHeartbeatMsW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_hostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_hostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_hostnameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHostnameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_httpProxyAuthMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_httpProxyAuthMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_httpProxyAuthMethodW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHttpProxyAuthMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHttpProxyAuthMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHttpProxyAuthMethodW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_httpProxyDomainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_httpProxyDomainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_httpProxyDomainW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHttpProxyDomainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHttpProxyDomainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHttpProxyDomainW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_httpProxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_httpProxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_httpProxyHostnameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHttpProxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHttpProxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHttpProxyHostnameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_httpProxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_httpProxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_httpProxyPasswordW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHttpProxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHttpProxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHttpProxyPasswordW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getHttpProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getHttpProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getHttpProxyPortW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHttpProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHttpProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHttpProxyPortW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_httpProxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_httpProxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_httpProxyUsernameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putHttpProxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putHttpProxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putHttpProxyUsernameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getIdleTimeoutMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getIdleTimeoutMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getIdleTimeoutMsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putIdleTimeoutMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putIdleTimeoutMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putIdleTimeoutMsW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getIsConnectedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getIsConnectedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getIsConnectedW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getKeepSessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getKeepSessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getKeepSessionLogW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putKeepSessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putKeepSessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putKeepSessionLogW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getLargeFileMeasuresW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getLargeFileMeasuresW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getLargeFileMeasuresW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putLargeFileMeasuresW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putLargeFileMeasuresW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putLargeFileMeasuresW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_lastErrorHtmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_lastErrorHtmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_lastErrorHtmlW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_lastErrorTextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_lastErrorTextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_lastErrorTextW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_lastErrorXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_lastErrorXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_lastErrorXmlW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getLastMethodSuccessW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putLastMethodSuccessW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_lastReplyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_lastReplyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_lastReplyW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_listPatternW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_listPatternW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_listPatternW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putListPatternW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putListPatternW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putListPatternW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getLoginVerifiedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getLoginVerifiedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getLoginVerifiedW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getNumFilesAndDirsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getNumFilesAndDirsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getNumFilesAndDirsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPartialTransferW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPartialTransferW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPartialTransferW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPassiveW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPassiveW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPassiveW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPassiveW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPassiveW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPassiveW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPassiveUseHostAddrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPassiveUseHostAddrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPassiveUseHostAddrW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPassiveUseHostAddrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPassiveUseHostAddrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPassiveUseHostAddrW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_passwordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_passwordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_passwordW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPasswordW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPercentDoneScaleW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPercentDoneScaleW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPercentDoneScaleW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPercentDoneScaleW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPercentDoneScaleW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPercentDoneScaleW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPortW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPortW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPreferIpv6W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPreferIpv6W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPreferIpv6W(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPreferIpv6W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPreferIpv6W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPreferIpv6W(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPreferNlstW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPreferNlstW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getPreferNlstW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putPreferNlstW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putPreferNlstW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putPreferNlstW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getProgressMonSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getProgressMonSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getProgressMonSizeW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProgressMonSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProgressMonSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProgressMonSizeW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getProgressMonSize64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getProgressMonSize64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern long CkFtp2U_getProgressMonSize64W(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProgressMonSize64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProgressMonSize64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProgressMonSize64W(System.IntPtr pObj, long newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_proxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_proxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_proxyHostnameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProxyHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProxyHostnameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getProxyMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getProxyMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getProxyMethodW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProxyMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProxyMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProxyMethodW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_proxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_proxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_proxyPasswordW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProxyPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProxyPasswordW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getProxyPortW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProxyPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProxyPortW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_proxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_proxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_proxyUsernameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putProxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putProxyUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putProxyUsernameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getReadTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getReadTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getReadTimeoutW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putReadTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putReadTimeoutW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putReadTimeoutW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getRequireSslCertVerifyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getRequireSslCertVerifyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getRequireSslCertVerifyW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putRequireSslCertVerifyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putRequireSslCertVerifyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putRequireSslCertVerifyW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getRestartNextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getRestartNextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getRestartNextW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putRestartNextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putRestartNextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putRestartNextW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_sessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_sessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_sessionLogW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_socksHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_socksHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_socksHostnameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSocksHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSocksHostnameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSocksHostnameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_socksPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_socksPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_socksPasswordW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSocksPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSocksPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSocksPasswordW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSocksPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSocksPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSocksPortW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSocksPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSocksPortW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSocksPortW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_socksUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_socksUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_socksUsernameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSocksUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSocksUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSocksUsernameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSocksVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSocksVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSocksVersionW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSocksVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSocksVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSocksVersionW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSoRcvBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSoRcvBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSoRcvBufW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSoRcvBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSoRcvBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSoRcvBufW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSoSndBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSoSndBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSoSndBufW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSoSndBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSoSndBufW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSoSndBufW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSslW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSslW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSslW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_sslAllowedCiphersW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_sslAllowedCiphersW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_sslAllowedCiphersW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSslAllowedCiphersW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSslAllowedCiphersW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSslAllowedCiphersW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_sslProtocolW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_sslProtocolW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_sslProtocolW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSslProtocolW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSslProtocolW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSslProtocolW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSslServerCertVerifiedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSslServerCertVerifiedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSslServerCertVerifiedW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSyncCreateAllLocalDirsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSyncCreateAllLocalDirsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getSyncCreateAllLocalDirsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSyncCreateAllLocalDirsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSyncCreateAllLocalDirsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSyncCreateAllLocalDirsW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_syncedFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_syncedFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_syncedFilesW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSyncedFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSyncedFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSyncedFilesW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_syncMustMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_syncMustMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_syncMustMatchW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSyncMustMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSyncMustMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSyncMustMatchW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_syncMustMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_syncMustMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_syncMustMatchDirW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSyncMustMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSyncMustMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSyncMustMatchDirW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_syncMustNotMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_syncMustNotMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_syncMustNotMatchW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSyncMustNotMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSyncMustNotMatchW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSyncMustNotMatchW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_syncMustNotMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_syncMustNotMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_syncMustNotMatchDirW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putSyncMustNotMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putSyncMustNotMatchDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putSyncMustNotMatchDirW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_syncPreviewW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_syncPreviewW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_syncPreviewW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_tlsCipherSuiteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_tlsCipherSuiteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_tlsCipherSuiteW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_tlsPinSetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_tlsPinSetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_tlsPinSetW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putTlsPinSetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putTlsPinSetW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putTlsPinSetW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_tlsVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_tlsVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_tlsVersionW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_uncommonOptionsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_uncommonOptionsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_uncommonOptionsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putUncommonOptionsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putUncommonOptionsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putUncommonOptionsW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getUploadTransferRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getUploadTransferRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getUploadTransferRateW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getUseEpsvW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putUseEpsvW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putUseEpsvW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_usernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_usernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_usernameW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putUsernameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putUsernameW(System.IntPtr pObj, string newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_getVerboseLoggingW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_putVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_putVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_putVerboseLoggingW(System.IntPtr pObj, int newVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_versionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_versionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_versionW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_AppendFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_AppendFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_AppendFileW(System.IntPtr pObj, string localFilePath, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_AppendFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_AppendFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_AppendFileAsyncW(System.IntPtr pObj, string localFilePath, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_AppendFileFromBinaryDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_AppendFileFromBinaryDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_AppendFileFromBinaryDataW(System.IntPtr pObj, string remoteFilename, System.IntPtr content);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_AppendFileFromBinaryDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_AppendFileFromBinaryDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_AppendFileFromBinaryDataAsyncW(System.IntPtr pObj, string remoteFilename, System.IntPtr content);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_AppendFileFromTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_AppendFileFromTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_AppendFileFromTextDataW(System.IntPtr pObj, string remoteFilename, string textData, string charset);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_AppendFileFromTextDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_AppendFileFromTextDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_AppendFileFromTextDataAsyncW(System.IntPtr pObj, string remoteFilename, string textData, string charset);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ChangeRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ChangeRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_ChangeRemoteDirW(System.IntPtr pObj, string remoteDirPath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ChangeRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ChangeRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_ChangeRemoteDirAsyncW(System.IntPtr pObj, string remoteDirPath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_CheckConnectionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_CheckConnectionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_CheckConnectionW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_CheckConnectionAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_CheckConnectionAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_CheckConnectionAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ClearControlChannelW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ClearControlChannelW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_ClearControlChannelW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ClearControlChannelAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ClearControlChannelAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_ClearControlChannelAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ClearDirCacheW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ClearDirCacheW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_ClearDirCacheW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ClearSessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ClearSessionLogW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_ClearSessionLogW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ConnectW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ConnectW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_ConnectW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ConnectAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ConnectAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_ConnectAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ConnectOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ConnectOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_ConnectOnlyW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ConnectOnlyAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ConnectOnlyAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_ConnectOnlyAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ConvertToTlsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ConvertToTlsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_ConvertToTlsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_ConvertToTlsAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_ConvertToTlsAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_ConvertToTlsAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_createPlanW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_createPlanW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_createPlanW(System.IntPtr pObj, string localDir);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_CreatePlanAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_CreatePlanAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_CreatePlanAsyncW(System.IntPtr pObj, string localDir);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_CreateRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_CreateRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_CreateRemoteDirW(System.IntPtr pObj, string remoteDirPath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_CreateRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_CreateRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_CreateRemoteDirAsyncW(System.IntPtr pObj, string remoteDirPath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DeleteMatchingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DeleteMatchingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_DeleteMatchingW(System.IntPtr pObj, string remotePattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DeleteMatchingAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DeleteMatchingAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DeleteMatchingAsyncW(System.IntPtr pObj, string remotePattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DeleteRemoteFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DeleteRemoteFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_DeleteRemoteFileW(System.IntPtr pObj, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DeleteRemoteFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DeleteRemoteFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DeleteRemoteFileAsyncW(System.IntPtr pObj, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DeleteTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DeleteTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_DeleteTreeW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DeleteTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DeleteTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DeleteTreeAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DetermineProxyMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DetermineProxyMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_DetermineProxyMethodW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DetermineProxyMethodAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DetermineProxyMethodAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DetermineProxyMethodAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_determineSettingsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_determineSettingsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_determineSettingsW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DetermineSettingsAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DetermineSettingsAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DetermineSettingsAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_dirTreeXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_dirTreeXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_dirTreeXmlW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DirTreeXmlAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DirTreeXmlAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DirTreeXmlAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DisconnectW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DisconnectW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_DisconnectW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DisconnectAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DisconnectAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DisconnectAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DownloadTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DownloadTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_DownloadTreeW(System.IntPtr pObj, string localRoot);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_DownloadTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_DownloadTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_DownloadTreeAsyncW(System.IntPtr pObj, string localRoot);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_featW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_featW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_featW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_FeatAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_FeatAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_FeatAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCreateDtW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCreateDtW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCreateDtW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCreateDtAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCreateDtAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCreateDtAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCreateDtByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCreateDtByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCreateDtByNameW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCreateDtByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCreateDtByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCreateDtByNameAsyncW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getCreateTimeByNameStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getCreateTimeByNameStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getCreateTimeByNameStrW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCreateTimeByNameStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCreateTimeByNameStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCreateTimeByNameStrAsyncW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getCreateTimeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getCreateTimeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getCreateTimeStrW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCreateTimeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCreateTimeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCreateTimeStrAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getCurrentRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getCurrentRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getCurrentRemoteDirW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetCurrentRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetCurrentRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetCurrentRemoteDirAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetDirCountW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetDirCountW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetDirCountW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetDirCountAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetDirCountAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetDirCountAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetFileW(System.IntPtr pObj, string remoteFilePath, string localFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetFileAsyncW(System.IntPtr pObj, string remoteFilePath, string localFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileBdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileBdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetFileBdW(System.IntPtr pObj, string remoteFilePath, System.IntPtr binData);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileBdAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileBdAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetFileBdAsyncW(System.IntPtr pObj, string remoteFilePath, System.IntPtr binData);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getFilenameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getFilenameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getFilenameW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFilenameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFilenameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetFilenameAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetFileSbW(System.IntPtr pObj, string remoteFilePath, string charset, System.IntPtr sb);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileSbAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileSbAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetFileSbAsyncW(System.IntPtr pObj, string remoteFilePath, string charset, System.IntPtr sb);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileToStreamW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileToStreamW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetFileToStreamW(System.IntPtr pObj, string remoteFilePath, System.IntPtr toStream);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetFileToStreamAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetFileToStreamAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetFileToStreamAsyncW(System.IntPtr pObj, string remoteFilePath, System.IntPtr toStream);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getGroupW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getGroupW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getGroupW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetGroupAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetGroupAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetGroupAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetIsDirectoryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetIsDirectoryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetIsDirectoryW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetIsDirectoryAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetIsDirectoryAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetIsDirectoryAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetIsSymbolicLinkW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetIsSymbolicLinkW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetIsSymbolicLinkW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetIsSymbolicLinkAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetIsSymbolicLinkAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetIsSymbolicLinkAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetLastModDtW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetLastModDtW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetLastModDtW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetLastModDtAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetLastModDtAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetLastModDtAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetLastModDtByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetLastModDtByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetLastModDtByNameW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetLastModDtByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetLastModDtByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetLastModDtByNameAsyncW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getLastModifiedTimeByNameStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getLastModifiedTimeByNameStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getLastModifiedTimeByNameStrW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetLastModifiedTimeByNameStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetLastModifiedTimeByNameStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetLastModifiedTimeByNameStrAsyncW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getLastModifiedTimeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getLastModifiedTimeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getLastModifiedTimeStrW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetLastModifiedTimeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetLastModifiedTimeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetLastModifiedTimeStrAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getOwnerW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getOwnerW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getOwnerW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetOwnerAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetOwnerAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetOwnerAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPermissionsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPermissionsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getPermissionsW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetPermissionsAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetPermissionsAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetPermissionsAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getPermTypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getPermTypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getPermTypeW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetPermTypeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetPermTypeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetPermTypeAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetRemoteFileBinaryDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetRemoteFileBinaryDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetRemoteFileBinaryDataW(System.IntPtr pObj, string remoteFilename, System.IntPtr pRetVal);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetRemoteFileBinaryDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetRemoteFileBinaryDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetRemoteFileBinaryDataAsyncW(System.IntPtr pObj, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getRemoteFileTextCW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getRemoteFileTextCW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getRemoteFileTextCW(System.IntPtr pObj, string remoteFilename, string charset);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetRemoteFileTextCAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetRemoteFileTextCAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetRemoteFileTextCAsyncW(System.IntPtr pObj, string remoteFilename, string charset);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getRemoteFileTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getRemoteFileTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getRemoteFileTextDataW(System.IntPtr pObj, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetRemoteFileTextDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetRemoteFileTextDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetRemoteFileTextDataAsyncW(System.IntPtr pObj, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetSizeW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetSizeAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSize64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSize64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern long CkFtp2U_GetSize64W(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_GetSizeByNameW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetSizeByNameAsyncW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeByName64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeByName64W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern long CkFtp2U_GetSizeByName64W(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSizeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSizeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getSizeStrW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetSizeStrAsyncW(System.IntPtr pObj, int index);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getSizeStrByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getSizeStrByNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getSizeStrByNameW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSizeStrByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSizeStrByNameAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetSizeStrByNameAsyncW(System.IntPtr pObj, string filename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetSslServerCertW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetSslServerCertW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetSslServerCertW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getTextDirListingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getTextDirListingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getTextDirListingW(System.IntPtr pObj, string pattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetTextDirListingAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetTextDirListingAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetTextDirListingAsyncW(System.IntPtr pObj, string pattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_getXmlDirListingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_getXmlDirListingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_getXmlDirListingW(System.IntPtr pObj, string pattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_GetXmlDirListingAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_GetXmlDirListingAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_GetXmlDirListingAsyncW(System.IntPtr pObj, string pattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_IsUnlockedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_IsUnlockedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_IsUnlockedW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_LargeFileUploadW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_LargeFileUploadW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_LargeFileUploadW(System.IntPtr pObj, string localPath, string remotePath, int chunkSize);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_LargeFileUploadAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_LargeFileUploadAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_LargeFileUploadAsyncW(System.IntPtr pObj, string localPath, string remotePath, int chunkSize);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_LoadTaskCallerW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_LoadTaskCallerW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_LoadTaskCallerW(System.IntPtr pObj, System.IntPtr task);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_LoginAfterConnectOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_LoginAfterConnectOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_LoginAfterConnectOnlyW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_LoginAfterConnectOnlyAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_LoginAfterConnectOnlyAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_LoginAfterConnectOnlyAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_MGetFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_MGetFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_MGetFilesW(System.IntPtr pObj, string remotePattern, string localDir);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_MGetFilesAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_MGetFilesAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_MGetFilesAsyncW(System.IntPtr pObj, string remotePattern, string localDir);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_MPutFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_MPutFilesW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_MPutFilesW(System.IntPtr pObj, string pattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_MPutFilesAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_MPutFilesAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_MPutFilesAsyncW(System.IntPtr pObj, string pattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_nlstXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_nlstXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_nlstXmlW(System.IntPtr pObj, string remoteDirPattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_NlstXmlAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_NlstXmlAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_NlstXmlAsyncW(System.IntPtr pObj, string remoteDirPattern);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_NoopW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_NoopW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_NoopW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_NoopAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_NoopAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_NoopAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutFileW(System.IntPtr pObj, string localFilePath, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutFileAsyncW(System.IntPtr pObj, string localFilePath, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileBdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileBdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutFileBdW(System.IntPtr pObj, System.IntPtr binData, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileBdAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileBdAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutFileBdAsyncW(System.IntPtr pObj, System.IntPtr binData, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileFromBinaryDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileFromBinaryDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutFileFromBinaryDataW(System.IntPtr pObj, string remoteFilename, System.IntPtr content);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileFromBinaryDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileFromBinaryDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutFileFromBinaryDataAsyncW(System.IntPtr pObj, string remoteFilename, System.IntPtr content);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileFromTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileFromTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutFileFromTextDataW(System.IntPtr pObj, string remoteFilename, string textData, string charset);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileFromTextDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileFromTextDataAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutFileFromTextDataAsyncW(System.IntPtr pObj, string remoteFilename, string textData, string charset);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutFileSbW(System.IntPtr pObj, System.IntPtr sb, string charset, int includeBom, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutFileSbAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutFileSbAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutFileSbAsyncW(System.IntPtr pObj, System.IntPtr sb, string charset, int includeBom, string remoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutPlanW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutPlanW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutPlanW(System.IntPtr pObj, string plan, string alreadyDoneFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutPlanAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutPlanAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutPlanAsyncW(System.IntPtr pObj, string plan, string alreadyDoneFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_PutTreeW(System.IntPtr pObj, string localDir);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_PutTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_PutTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_PutTreeAsyncW(System.IntPtr pObj, string localDir);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_QuoteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_QuoteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_QuoteW(System.IntPtr pObj, string cmd);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_QuoteAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_QuoteAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_QuoteAsyncW(System.IntPtr pObj, string cmd);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_RemoveRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_RemoveRemoteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_RemoveRemoteDirW(System.IntPtr pObj, string remoteDirPath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_RemoveRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_RemoveRemoteDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_RemoveRemoteDirAsyncW(System.IntPtr pObj, string remoteDirPath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_RenameRemoteFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_RenameRemoteFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_RenameRemoteFileW(System.IntPtr pObj, string existingRemoteFilePath, string newRemoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_RenameRemoteFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_RenameRemoteFileAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_RenameRemoteFileAsyncW(System.IntPtr pObj, string existingRemoteFilePath, string newRemoteFilePath);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SaveLastErrorW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SaveLastErrorW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SaveLastErrorW(System.IntPtr pObj, string path);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_sendCommandW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_sendCommandW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_sendCommandW(System.IntPtr pObj, string cmd);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SendCommandAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SendCommandAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SendCommandAsyncW(System.IntPtr pObj, string cmd);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetModeZW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetModeZW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetModeZW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetModeZAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetModeZAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SetModeZAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetOldestDateStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetOldestDateStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_SetOldestDateStrW(System.IntPtr pObj, string oldestDateTimeStr);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetOptionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetOptionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetOptionW(System.IntPtr pObj, string option);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetPasswordW(System.IntPtr pObj, System.IntPtr password);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetRemoteFileDateTimeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetRemoteFileDateTimeStrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetRemoteFileDateTimeStrW(System.IntPtr pObj, string dateTimeStr, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetRemoteFileDateTimeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetRemoteFileDateTimeStrAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SetRemoteFileDateTimeStrAsyncW(System.IntPtr pObj, string dateTimeStr, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetRemoteFileDtW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetRemoteFileDtW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetRemoteFileDtW(System.IntPtr pObj, System.IntPtr dt, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetRemoteFileDtAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetRemoteFileDtAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SetRemoteFileDtAsyncW(System.IntPtr pObj, System.IntPtr dt, string remoteFilename);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetSecurePasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetSecurePasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetSecurePasswordW(System.IntPtr pObj, System.IntPtr password);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetSslCertRequirementW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetSslCertRequirementW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_SetSslCertRequirementW(System.IntPtr pObj, string reqName, string reqValue);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetSslClientCertW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetSslClientCertW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetSslClientCertW(System.IntPtr pObj, System.IntPtr cert);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetSslClientCertPemW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetSslClientCertPemW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetSslClientCertPemW(System.IntPtr pObj, string pemDataOrFilename, string pemPassword);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetSslClientCertPfxW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetSslClientCertPfxW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetSslClientCertPfxW(System.IntPtr pObj, string pfxFilename, string pfxPassword);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetTypeAsciiW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetTypeAsciiW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetTypeAsciiW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetTypeAsciiAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetTypeAsciiAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SetTypeAsciiAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetTypeBinaryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetTypeBinaryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SetTypeBinaryW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SetTypeBinaryAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SetTypeBinaryAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SetTypeBinaryAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SiteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SiteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SiteW(System.IntPtr pObj, string siteCommand);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SiteAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SiteAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SiteAsyncW(System.IntPtr pObj, string siteCommand);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SleepMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SleepMsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_SleepMsW(System.IntPtr pObj, int millisec);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_statW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_statW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_statW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_StatAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_StatAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_StatAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncDeleteRemoteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncDeleteRemoteW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SyncDeleteRemoteW(System.IntPtr pObj, string localRoot);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncDeleteRemoteAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncDeleteRemoteAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SyncDeleteRemoteAsyncW(System.IntPtr pObj, string localRoot);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncLocalDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncLocalDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SyncLocalDirW(System.IntPtr pObj, string localRoot, int mode);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncLocalDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncLocalDirAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SyncLocalDirAsyncW(System.IntPtr pObj, string localRoot, int mode);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncLocalTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncLocalTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SyncLocalTreeW(System.IntPtr pObj, string localRoot, int mode);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncLocalTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncLocalTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SyncLocalTreeAsyncW(System.IntPtr pObj, string localRoot, int mode);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncRemoteTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncRemoteTreeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SyncRemoteTreeW(System.IntPtr pObj, string localRoot, int mode);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncRemoteTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncRemoteTreeAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SyncRemoteTreeAsyncW(System.IntPtr pObj, string localRoot, int mode);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncRemoteTree2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncRemoteTree2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_SyncRemoteTree2W(System.IntPtr pObj, string localDirPath, int mode, int bDescend, int bPreviewOnly);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SyncRemoteTree2AsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SyncRemoteTree2AsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SyncRemoteTree2AsyncW(System.IntPtr pObj, string localDirPath, int mode, int bDescend, int bPreviewOnly);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_systW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_systW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_systW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_SystAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_SystAsyncW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern System.IntPtr CkFtp2U_SystAsyncW(System.IntPtr pObj);
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_UnlockComponentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_UnlockComponentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkFtp2U_UnlockComponentW(System.IntPtr pObj, string unlockCode);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnAbortCheckW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnAbortCheckW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnAbortCheckW(System.IntPtr pObj, AbortCheck delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnBeginDownloadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnBeginDownloadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnBeginDownloadFileW(System.IntPtr pObj, BeginDownloadFile delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnBeginUploadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnBeginUploadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnBeginUploadFileW(System.IntPtr pObj, BeginUploadFile delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnDownloadRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnDownloadRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnDownloadRateW(System.IntPtr pObj, DownloadRate delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnEndDownloadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnEndDownloadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnEndDownloadFileW(System.IntPtr pObj, EndDownloadFile delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnEndUploadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnEndUploadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnEndUploadFileW(System.IntPtr pObj, EndUploadFile delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnPercentDoneW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnPercentDoneW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnPercentDoneW(System.IntPtr pObj, PercentDone delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnProgressInfoW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnProgressInfoW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnProgressInfoW(System.IntPtr pObj, ProgressInfo delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnTaskIdCompletedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnTaskIdCompletedW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnTaskIdCompletedW(System.IntPtr pObj, TaskIdCompleted delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnTextDataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnTextDataW(System.IntPtr pObj, TextData delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnUploadRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnUploadRateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnUploadRateW(System.IntPtr pObj, UploadRate delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnVerifyDeleteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnVerifyDeleteDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnVerifyDeleteDirW(System.IntPtr pObj, VerifyDeleteDir delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnVerifyDeleteFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnVerifyDeleteFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnVerifyDeleteFileW(System.IntPtr pObj, VerifyDeleteFile delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnVerifyDownloadDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnVerifyDownloadDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnVerifyDownloadDirW(System.IntPtr pObj, VerifyDownloadDir delegateFn);
 
-		[System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkFtp2U_setFnVerifyUploadDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkFtp2U_setFnVerifyUploadDirW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkFtp2U_setFnVerifyUploadDirW(System.IntPtr pObj, VerifyUploadDir delegateFn);
 
 		// Callbacks

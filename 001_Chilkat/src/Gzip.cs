@@ -7,171 +7,171 @@ namespace Chilkat {
 	public class Gzip : CkObject
 	{
 		private IntPtr m_pObj;
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_Create2W", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_Create2W", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_Create2W(int bCallbackOwned);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_setupReturnedObjCb", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setupReturnedObjCb", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setupReturnedObjCb(IntPtr objPtr);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_DisposeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_DisposeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_DisposeW(IntPtr handle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getAbortCurrentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getAbortCurrentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_getAbortCurrentW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putAbortCurrentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putAbortCurrentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putAbortCurrentW(IntPtr objHandle, int value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_commentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_commentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_commentW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putCommentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putCommentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putCommentW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getCompressionLevelW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getCompressionLevelW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_getCompressionLevelW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putCompressionLevelW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putCompressionLevelW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putCompressionLevelW(IntPtr objHandle, int value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_debugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_debugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_debugLogFilePathW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putDebugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putDebugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putDebugLogFilePathW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getExtraDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getExtraDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_getExtraDataW(IntPtr objHandle, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putExtraDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putExtraDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putExtraDataW(IntPtr objHandle, IntPtr byteData);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_filenameW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_filenameW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_filenameW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putFilenameW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putFilenameW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putFilenameW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getHeartbeatMsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getHeartbeatMsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_getHeartbeatMsW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putHeartbeatMsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putHeartbeatMsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putHeartbeatMsW(IntPtr objHandle, int value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_lastErrorHtmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_lastErrorHtmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_lastErrorHtmlW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_lastErrorTextW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_lastErrorTextW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_lastErrorTextW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_lastErrorXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_lastErrorXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_lastErrorXmlW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_getLastMethodSuccessW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putLastMethodSuccessW(IntPtr objHandle, int value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_lastModStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_lastModStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_lastModStrW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putLastModStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putLastModStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putLastModStrW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getUseCurrentDateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getUseCurrentDateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_getUseCurrentDateW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putUseCurrentDateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putUseCurrentDateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putUseCurrentDateW(IntPtr objHandle, int value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_getVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_getVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_getVerboseLoggingW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_putVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_putVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_putVerboseLoggingW(IntPtr objHandle, int value);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_versionW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_versionW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_versionW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressBdW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressBdW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressBdW(IntPtr objHandle, IntPtr inout);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressBdAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressBdAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressBdAsyncW(IntPtr objHandle, IntPtr inout);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressFileAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressFile2W", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressFile2W", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressFile2W(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename, [MarshalAs(UnmanagedType.LPWStr)] string embeddedFilename, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressFile2AsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressFile2AsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressFile2AsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename, [MarshalAs(UnmanagedType.LPWStr)] string embeddedFilename, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressFileToMemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressFileToMemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressFileToMemW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressFileToMemAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressFileToMemAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressFileToMemAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressMemoryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressMemoryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressMemoryW(IntPtr objHandle, IntPtr inData, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressMemoryAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressMemoryAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressMemoryAsyncW(IntPtr objHandle, IntPtr inData);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressMemToFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressMemToFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressMemToFileW(IntPtr objHandle, IntPtr inData, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressMemToFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressMemToFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressMemToFileAsyncW(IntPtr objHandle, IntPtr inData, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressStringW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inStr, [MarshalAs(UnmanagedType.LPWStr)] string destCharset, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressStringAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressStringAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressStringAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inStr, [MarshalAs(UnmanagedType.LPWStr)] string destCharset);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_compressStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_compressStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_compressStringENCW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inStr, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressStringToFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressStringToFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_CompressStringToFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inStr, [MarshalAs(UnmanagedType.LPWStr)] string destCharset, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_CompressStringToFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_CompressStringToFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_CompressStringToFileAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inStr, [MarshalAs(UnmanagedType.LPWStr)] string destCharset, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_DecodeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_DecodeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_DecodeW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string str, [MarshalAs(UnmanagedType.LPWStr)] string encoding, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_deflateStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_deflateStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_deflateStringENCW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inString, [MarshalAs(UnmanagedType.LPWStr)] string charsetName, [MarshalAs(UnmanagedType.LPWStr)] string outputEncoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_encodeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_encodeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_encodeW(IntPtr objHandle, IntPtr byteData, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_ExamineFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_ExamineFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_ExamineFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inGzFilename);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_ExamineMemoryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_ExamineMemoryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_ExamineMemoryW(IntPtr objHandle, IntPtr inGzData);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_GetDtW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_GetDtW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_GetDtW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_inflateStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_inflateStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_inflateStringENCW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inString, [MarshalAs(UnmanagedType.LPWStr)] string convertFromCharset, [MarshalAs(UnmanagedType.LPWStr)] string inputEncoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_IsUnlockedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_IsUnlockedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_IsUnlockedW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_LoadTaskCallerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_LoadTaskCallerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_LoadTaskCallerW(IntPtr objHandle, IntPtr task);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_ReadFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_ReadFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_ReadFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_SaveLastErrorW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_SaveLastErrorW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_SaveLastErrorW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_SetDtW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_SetDtW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_SetDtW(IntPtr objHandle, IntPtr dtObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressBdW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressBdW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UncompressBdW(IntPtr objHandle, IntPtr inout);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressBdAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressBdAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressBdAsyncW(IntPtr objHandle, IntPtr inout);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UncompressFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string srcPath, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressFileAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string srcPath, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressFileToMemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressFileToMemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UncompressFileToMemW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressFileToMemAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressFileToMemAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressFileToMemAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inFilename);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_uncompressFileToStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_uncompressFileToStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_uncompressFileToStringW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string gzFilename, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressFileToStringAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressFileToStringAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressFileToStringAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string gzFilename, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressMemoryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressMemoryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UncompressMemoryW(IntPtr objHandle, IntPtr inData, IntPtr outBytes);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressMemoryAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressMemoryAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressMemoryAsyncW(IntPtr objHandle, IntPtr inData);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressMemToFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressMemToFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UncompressMemToFileW(IntPtr objHandle, IntPtr inData, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressMemToFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressMemToFileAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressMemToFileAsyncW(IntPtr objHandle, IntPtr inData, [MarshalAs(UnmanagedType.LPWStr)] string destPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_uncompressStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_uncompressStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_uncompressStringW(IntPtr objHandle, IntPtr inData, [MarshalAs(UnmanagedType.LPWStr)] string inCharset);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UncompressStringAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UncompressStringAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UncompressStringAsyncW(IntPtr objHandle, IntPtr inData, [MarshalAs(UnmanagedType.LPWStr)] string inCharset);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_uncompressStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_uncompressStringENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_uncompressStringENCW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string inStr, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UnlockComponentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UnlockComponentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UnlockComponentW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string unlockCode);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UnTarGzW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UnTarGzW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_UnTarGzW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string tgzFilename, [MarshalAs(UnmanagedType.LPWStr)] string destDir, int bNoAbsolute);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_UnTarGzAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_UnTarGzAsyncW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_UnTarGzAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string tgzFilename, [MarshalAs(UnmanagedType.LPWStr)] string destDir, int bNoAbsolute);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_WriteFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_WriteFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern int CkGzipU_WriteFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path, IntPtr binaryData);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_xfdlToXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_xfdlToXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern IntPtr CkGzipU_xfdlToXmlW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string xfldData);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_setFnAbortCheckW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setFnAbortCheckW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setFnAbortCheckW(IntPtr objCallbacks, AbortCheck callbackFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_setFnPercentDoneW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setFnPercentDoneW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setFnPercentDoneW(IntPtr objCallbacks, PercentDone callbackFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_setFnProgressInfoW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setFnProgressInfoW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setFnProgressInfoW(IntPtr objCallbacks, ProgressInfo callbackFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_setFnTaskIdCompletedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setFnTaskIdCompletedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setFnTaskIdCompletedW(IntPtr objCallbacks, TaskIdCompleted callbackFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint = "CkGzipU_setFnTextDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setFnTextDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setFnTextDataW(IntPtr objCallbacks, TextData callbackFn);
 		bool m_needDisposal = false;
 

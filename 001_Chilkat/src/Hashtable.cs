@@ -7,55 +7,55 @@ namespace Chilkat {
     /// </summary>
     public class Hashtable : CkObject
 {
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_CreateW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_CreateW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkHashtableU_CreateW();
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_DisposeW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_DisposeW", CharSet = CharSet.Unicode)]
     static extern void CkHashtableU_DisposeW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_getLastMethodSuccessW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
     static extern void CkHashtableU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_AddFromXmlSbW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_AddFromXmlSbW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_AddFromXmlSbW(IntPtr pObj, IntPtr sbXml);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_AddIntW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_AddIntW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_AddIntW(IntPtr pObj, string key, int value);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_AddQueryParamsW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_AddQueryParamsW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_AddQueryParamsW(IntPtr pObj, string queryParams);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_AddStrW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_AddStrW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_AddStrW(IntPtr pObj, string key, string value);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_ClearW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_ClearW", CharSet = CharSet.Unicode)]
     static extern void CkHashtableU_ClearW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_ClearWithNewCapacityW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_ClearWithNewCapacityW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_ClearWithNewCapacityW(IntPtr pObj, int capacity);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_ContainsW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_ContainsW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_ContainsW(IntPtr pObj, string key);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_ContainsIntKeyW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_ContainsIntKeyW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_ContainsIntKeyW(IntPtr pObj, int key);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_GetKeysW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_GetKeysW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_GetKeysW(IntPtr pObj, IntPtr strTable);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_LookupIntW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_LookupIntW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_LookupIntW(IntPtr pObj, string key);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_lookupStrW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_lookupStrW", CharSet = CharSet.Unicode)]
     static extern IntPtr CkHashtableU_lookupStrW(IntPtr pObj, string key);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_RemoveW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_RemoveW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_RemoveW(IntPtr pObj, string key);
 
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkHashtableU_ToXmlSbW", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkHashtableU_ToXmlSbW", CharSet = CharSet.Unicode)]
     static extern int CkHashtableU_ToXmlSbW(IntPtr pObj, IntPtr sbXml);
 
     IntPtr m_pObj = IntPtr.Zero;

@@ -4,76 +4,76 @@ namespace Chilkat {
 
     public class HtmlToText : CkObject
     {
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_CreateW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_CreateW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_CreateW();
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_DisposeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_DisposeW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_DisposeW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_debugLogFilePathW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_debugLogFilePathW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_putDebugLogFilePathW(IntPtr pObj, string newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_getDecodeHtmlEntitiesW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_getDecodeHtmlEntitiesW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_getDecodeHtmlEntitiesW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_putDecodeHtmlEntitiesW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_putDecodeHtmlEntitiesW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_putDecodeHtmlEntitiesW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_lastErrorHtmlW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_lastErrorTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_lastErrorTextW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_lastErrorTextW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_lastErrorXmlW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_lastErrorXmlW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_getLastMethodSuccessW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_getRightMarginW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_getRightMarginW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_getRightMarginW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_putRightMarginW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_putRightMarginW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_putRightMarginW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_getSuppressLinksW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_getSuppressLinksW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_getSuppressLinksW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_putSuppressLinksW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_putSuppressLinksW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_putSuppressLinksW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_getVerboseLoggingW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
         static extern void CkHtmlToTextU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_versionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_versionW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_versionW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_IsUnlockedW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_IsUnlockedW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_IsUnlockedW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_readFileToStringW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_readFileToStringW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_readFileToStringW(IntPtr pObj, string filename, string srcCharset);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_SaveLastErrorW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_SaveLastErrorW(IntPtr pObj, string path);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_toTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_toTextW", CharSet = CharSet.Unicode)]
         static extern IntPtr CkHtmlToTextU_toTextW(IntPtr pObj, string html);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_UnlockComponentW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_UnlockComponentW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_UnlockComponentW(IntPtr pObj, string code);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkHtmlToTextU_WriteStringToFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkHtmlToTextU_WriteStringToFileW", CharSet = CharSet.Unicode)]
         static extern int CkHtmlToTextU_WriteStringToFileW(IntPtr pObj, string stringToWrite, string filename, string charset);
 
         IntPtr m_pObj = IntPtr.Zero;

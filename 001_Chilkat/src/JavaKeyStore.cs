@@ -13,174 +13,174 @@ namespace Chilkat {
         private IntPtr m_pObj;
 
         // Import the functions from the native library.
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_CreateW();
 
         /// <summary>
         /// EntryPoint names the native export explicitly. It matches the method name, so renaming
         /// the managed method does not change which function is called.
         /// </summary>
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJavaKeyStoreU_DisposeW")]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJavaKeyStoreU_DisposeW")]
         private static extern void CkJavaKeyStoreU_DisposeW(IntPtr handle);
 
         /// <summary>
         /// String getters return a native pointer to a wide string rather than a managed string.
         /// The pointer is converted by ckFromUni in the property.
         /// </summary>
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_debugLogFilePathW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkJavaKeyStoreU_putDebugLogFilePathW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string propVal);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_lastErrorHtmlW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_lastErrorTextW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_lastErrorXmlW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getLastMethodSuccessW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkJavaKeyStoreU_putLastMethodSuccessW(IntPtr objHandle, int propVal);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getNumPrivateKeysW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getNumSecretKeysW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getNumTrustedCertsW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getRequireCompleteChainW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkJavaKeyStoreU_putRequireCompleteChainW(IntPtr objHandle, int propVal);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getVerboseLoggingW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkJavaKeyStoreU_putVerboseLoggingW(IntPtr objHandle, int propVal);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_getVerifyKeyedDigestW(IntPtr objHandle);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkJavaKeyStoreU_putVerifyKeyedDigestW(IntPtr objHandle, int propVal);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_versionW(IntPtr objHandle);
 
         /// <summary>
         /// Wrapped objects cross the boundary as raw IntPtr handles. Strings are marshalled as
         /// UTF-16 LPWStr.
         /// </summary>
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_AddPfxW(IntPtr objHandle, IntPtr pfx, [MarshalAs(UnmanagedType.LPWStr)] string _alias, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_AddPrivateKeyW(IntPtr objHandle, IntPtr cert, [MarshalAs(UnmanagedType.LPWStr)] string _alias, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_AddSecretKeyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string encodedKeyBytes, [MarshalAs(UnmanagedType.LPWStr)] string encoding, [MarshalAs(UnmanagedType.LPWStr)] string algorithm, [MarshalAs(UnmanagedType.LPWStr)] string _alias, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_AddTrustedCertW(IntPtr objHandle, IntPtr cert, [MarshalAs(UnmanagedType.LPWStr)] string _alias);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_ChangePasswordW(IntPtr objHandle, int index, [MarshalAs(UnmanagedType.LPWStr)] string oldPassword, [MarshalAs(UnmanagedType.LPWStr)] string newPassword);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_FindCertChainW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string _alias, int caseSensitive);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_FindPrivateKeyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, [MarshalAs(UnmanagedType.LPWStr)] string _alias, int caseSensitive);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_FindTrustedCertW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string _alias, int caseSensitive);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_GetCertChainW(IntPtr objHandle, int index);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_GetPrivateKeyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, int index);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_getPrivateKeyAliasW(IntPtr objHandle, int index);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_getSecretKeyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, int index, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_getSecretKeyAliasW(IntPtr objHandle, int index);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_GetTrustedCertW(IntPtr objHandle, int index);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_getTrustedCertAliasW(IntPtr objHandle, int index);
 
         /// <summary>
         /// Native results are ints, where zero means failure. The public wrappers turn them into
         /// bool with != 0.
         /// </summary>
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_LoadBdW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr bd);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_LoadBinaryW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr jksData);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_LoadEncodedW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, [MarshalAs(UnmanagedType.LPWStr)] string jksEncData, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_LoadFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_LoadJwkSetW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr jwkSet);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_RemoveEntryW(IntPtr objHandle, int entryType, int index);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_SaveLastErrorW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_SetAliasW(IntPtr objHandle, int entryType, int index, [MarshalAs(UnmanagedType.LPWStr)] string _alias);
 
         /// <summary>
         /// outData is a native byte container that the native call fills. The caller creates it and
         /// disposes it afterwards.
         /// </summary>
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_ToBinaryW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr outData);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_toEncodedStringW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_ToFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_ToJwkSetW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr sbJwkSet);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_ToPemW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkJavaKeyStoreU_ToPfxW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_UnlockComponentW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string unlockCode);
 
-        [DllImport ("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport (ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkJavaKeyStoreU_UseCertVaultW(IntPtr objHandle, IntPtr vault);
 
         // End of the functions from the native library.

@@ -10,39 +10,39 @@ namespace Chilkat {
 		/// Every import names the same native library and marshals strings as Unicode, matching the
 		/// W-suffixed entry points.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_CreateW();
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_DisposeW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_debugLogFilePathW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_putDebugLogFilePathW(IntPtr objHandle, string newVal);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_getEmitCompactW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_putEmitCompactW(IntPtr objHandle, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_getEmitCrlfW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_putEmitCrlfW(IntPtr objHandle, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_lastErrorHtmlW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_lastErrorTextW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_lastErrorXmlW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_getLastMethodSuccessW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_putLastMethodSuccessW(IntPtr objHandle, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_getSizeW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_getVerboseLoggingW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_putVerboseLoggingW(IntPtr objHandle, int newVal);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_versionW(IntPtr objHandle);
 
 		private IntPtr m_pObj;
@@ -229,71 +229,71 @@ namespace Chilkat {
 		/// <summary>
 		/// These imports back the public methods below. Int results use nonzero for true.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddArrayAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddBoolAtW(IntPtr objHandle, int index, int value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddIntAtW(IntPtr objHandle, int index, int value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddNullAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddNumberAtW(IntPtr objHandle, int index, string numericStr);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddObjectAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddObjectCopyAtW(IntPtr objHandle, int index, IntPtr jsonObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AddStringAtW(IntPtr objHandle, int index, string value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_AppendArrayItemsW(IntPtr objHandle, IntPtr jarr);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_ArrayAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_BoolAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkJsonArrayU_ClearW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_DateAtW(IntPtr objHandle, int index, IntPtr dateTime);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_DeleteAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_DtAtW(IntPtr objHandle, int index, int bLocal, IntPtr dt);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_emitW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_EmitSbW(IntPtr objHandle, IntPtr sb);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_FindObjectW(IntPtr objHandle, string name, string value, int caseSensitive);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_FindStringW(IntPtr objHandle, string value, int caseSensitive);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_IntAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_IsNullAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_LoadW(IntPtr objHandle, string jsonArray);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_LoadSbW(IntPtr objHandle, IntPtr sb);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_ObjectAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SaveLastErrorW(IntPtr objHandle, string path);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SetBoolAtW(IntPtr objHandle, int index, int value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SetIntAtW(IntPtr objHandle, int index, int value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SetNullAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SetNumberAtW(IntPtr objHandle, int index, string value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SetStringAtW(IntPtr objHandle, int index, string value);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkJsonArrayU_stringAtW(IntPtr objHandle, int index);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_SwapW(IntPtr objHandle, int index1, int index2);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkJsonArrayU_TypeAtW(IntPtr objHandle, int index);
 
 		/// <summary>

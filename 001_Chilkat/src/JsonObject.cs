@@ -24,229 +24,229 @@ namespace Chilkat {
 		/// </summary>
 		private IntPtr m_pObj = IntPtr.Zero;
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkJsonObjectU_CreateW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkJsonObjectU_CreateW")]
 		private static extern IntPtr CkJsonObjectU_CreateW();
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint = "CkJsonObjectU_DisposeW")]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint = "CkJsonObjectU_DisposeW")]
 		private static extern void CkJsonObjectU_DisposeW(IntPtr handle);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_debugLogFilePathW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_debugLogFilePathW")]
 		        static extern IntPtr CkJsonObjectU_debugLogFilePathW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putDebugLogFilePathW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putDebugLogFilePathW")]
 		        static extern void CkJsonObjectU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_delimiterCharW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_delimiterCharW")]
 		        static extern IntPtr CkJsonObjectU_delimiterCharW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putDelimiterCharW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putDelimiterCharW")]
 		        static extern void CkJsonObjectU_putDelimiterCharW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getEmitCompactW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getEmitCompactW")]
 		        static extern int CkJsonObjectU_getEmitCompactW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putEmitCompactW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putEmitCompactW")]
 		        static extern void CkJsonObjectU_putEmitCompactW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getEmitCrLfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getEmitCrLfW")]
 		        static extern int CkJsonObjectU_getEmitCrLfW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putEmitCrLfW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putEmitCrLfW")]
 		        static extern void CkJsonObjectU_putEmitCrLfW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getIW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getIW")]
 		        static extern int CkJsonObjectU_getIW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putIW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putIW")]
 		        static extern void CkJsonObjectU_putIW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getJW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getJW")]
 		        static extern int CkJsonObjectU_getJW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putJW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putJW")]
 		        static extern void CkJsonObjectU_putJW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getKW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getKW")]
 		        static extern int CkJsonObjectU_getKW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putKW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putKW")]
 		        static extern void CkJsonObjectU_putKW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_lastErrorHtmlW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_lastErrorHtmlW")]
 		        static extern IntPtr CkJsonObjectU_lastErrorHtmlW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_lastErrorTextW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_lastErrorTextW")]
 		        static extern IntPtr CkJsonObjectU_lastErrorTextW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_lastErrorXmlW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_lastErrorXmlW")]
 		        static extern IntPtr CkJsonObjectU_lastErrorXmlW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getLastMethodSuccessW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getLastMethodSuccessW")]
 		        static extern int CkJsonObjectU_getLastMethodSuccessW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putLastMethodSuccessW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putLastMethodSuccessW")]
 		        static extern void CkJsonObjectU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_pathPrefixW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_pathPrefixW")]
 		        static extern IntPtr CkJsonObjectU_pathPrefixW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putPathPrefixW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putPathPrefixW")]
 		        static extern void CkJsonObjectU_putPathPrefixW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getSizeW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getSizeW")]
 		        static extern int CkJsonObjectU_getSizeW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getVerboseLoggingW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_getVerboseLoggingW")]
 		        static extern int CkJsonObjectU_getVerboseLoggingW(IntPtr pObj);
-		    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putVerboseLoggingW")]
+		    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_putVerboseLoggingW")]
 		        static extern void CkJsonObjectU_putVerboseLoggingW(IntPtr pObj, int newVal);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_versionW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_versionW")]
 		        static extern IntPtr CkJsonObjectU_versionW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddArrayAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddArrayAtW")]
 		        static extern int CkJsonObjectU_AddArrayAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddArrayCopyAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddArrayCopyAtW")]
 		        static extern int CkJsonObjectU_AddArrayCopyAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name, IntPtr jarr);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddBoolAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddBoolAtW")]
 		        static extern int CkJsonObjectU_AddBoolAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddIntAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddIntAtW")]
 		        static extern int CkJsonObjectU_AddIntAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddNullAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddNullAtW")]
 		        static extern int CkJsonObjectU_AddNullAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddNumberAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddNumberAtW")]
 		        static extern int CkJsonObjectU_AddNumberAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string numericStr);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddObjectAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddObjectAtW")]
 		        static extern int CkJsonObjectU_AddObjectAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddObjectCopyAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddObjectCopyAtW")]
 		        static extern int CkJsonObjectU_AddObjectCopyAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name, IntPtr jsonObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddStringAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AddStringAtW")]
 		        static extern int CkJsonObjectU_AddStringAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendArrayW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendArrayW")]
 		        static extern IntPtr CkJsonObjectU_AppendArrayW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendArrayCopyW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendArrayCopyW")]
 		        static extern int CkJsonObjectU_AppendArrayCopyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, IntPtr jarr);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendBoolW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendBoolW")]
 		        static extern int CkJsonObjectU_AppendBoolW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendIntW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendIntW")]
 		        static extern int CkJsonObjectU_AppendIntW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendObjectW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendObjectW")]
 		        static extern IntPtr CkJsonObjectU_AppendObjectW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendObjectCopyW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendObjectCopyW")]
 		        static extern int CkJsonObjectU_AppendObjectCopyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, IntPtr jsonObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendStringW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendStringW")]
 		        static extern int CkJsonObjectU_AppendStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendStringArrayW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_AppendStringArrayW")]
 		        static extern int CkJsonObjectU_AppendStringArrayW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, IntPtr values);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ArrayAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ArrayAtW")]
 		        static extern IntPtr CkJsonObjectU_ArrayAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ArrayOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ArrayOfW")]
 		        static extern IntPtr CkJsonObjectU_ArrayOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_BoolAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_BoolAtW")]
 		        static extern int CkJsonObjectU_BoolAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_BoolOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_BoolOfW")]
 		        static extern int CkJsonObjectU_BoolOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_BytesOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_BytesOfW")]
 		        static extern int CkJsonObjectU_BytesOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string encoding, IntPtr bd);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ClearW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ClearW")]
 		        static extern void CkJsonObjectU_ClearW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_CloneW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_CloneW")]
 		        static extern IntPtr CkJsonObjectU_CloneW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DateOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DateOfW")]
 		        static extern int CkJsonObjectU_DateOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, IntPtr dateTime);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DeleteW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DeleteW")]
 		        static extern int CkJsonObjectU_DeleteW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DeleteAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DeleteAtW")]
 		        static extern int CkJsonObjectU_DeleteAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DtOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_DtOfW")]
 		        static extern int CkJsonObjectU_DtOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, int bLocal, IntPtr dt);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_emitW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_emitW")]
 		        static extern IntPtr CkJsonObjectU_emitW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_EmitBdW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_EmitBdW")]
 		        static extern int CkJsonObjectU_EmitBdW(IntPtr pObj, IntPtr bd);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_EmitSbW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_EmitSbW")]
 		        static extern int CkJsonObjectU_EmitSbW(IntPtr pObj, IntPtr sb);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_emitWithSubsW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_emitWithSubsW")]
 		        static extern IntPtr CkJsonObjectU_emitWithSubsW(IntPtr pObj, IntPtr subs, int omitEmpty);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FindObjectWithMemberW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FindObjectWithMemberW")]
 		        static extern IntPtr CkJsonObjectU_FindObjectWithMemberW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FindRecordW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FindRecordW")]
 		        static extern IntPtr CkJsonObjectU_FindRecordW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string arrayPath, [MarshalAs(UnmanagedType.LPWStr)] string relPath, [MarshalAs(UnmanagedType.LPWStr)] string value, int caseSensitive);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_findRecordStringW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_findRecordStringW")]
 		        static extern IntPtr CkJsonObjectU_findRecordStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string arrayPath, [MarshalAs(UnmanagedType.LPWStr)] string relPath, [MarshalAs(UnmanagedType.LPWStr)] string value, int caseSensitive, [MarshalAs(UnmanagedType.LPWStr)] string retRelPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FirebaseApplyEventW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FirebaseApplyEventW")]
 		        static extern int CkJsonObjectU_FirebaseApplyEventW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string data);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FirebasePatchW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FirebasePatchW")]
 		        static extern int CkJsonObjectU_FirebasePatchW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string jsonData);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FirebasePutW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_FirebasePutW")]
 		        static extern int CkJsonObjectU_FirebasePutW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_GetDocRootW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_GetDocRootW")]
 		        static extern IntPtr CkJsonObjectU_GetDocRootW(IntPtr pObj);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_HasMemberW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_HasMemberW")]
 		        static extern int CkJsonObjectU_HasMemberW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IndexOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IndexOfW")]
 		        static extern int CkJsonObjectU_IndexOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IntAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IntAtW")]
 		        static extern int CkJsonObjectU_IntAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IntOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IntOfW")]
 		        static extern int CkJsonObjectU_IntOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IsNullAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IsNullAtW")]
 		        static extern int CkJsonObjectU_IsNullAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IsNullOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_IsNullOfW")]
 		        static extern int CkJsonObjectU_IsNullOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_JsonTypeOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_JsonTypeOfW")]
 		        static extern int CkJsonObjectU_JsonTypeOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadW")]
 		        static extern int CkJsonObjectU_LoadW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string json);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadBdW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadBdW")]
 		        static extern int CkJsonObjectU_LoadBdW(IntPtr pObj, IntPtr bd);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadFileW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadFileW")]
 		        static extern int CkJsonObjectU_LoadFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadPredefinedW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadPredefinedW")]
 		        static extern int CkJsonObjectU_LoadPredefinedW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadSbW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_LoadSbW")]
 		        static extern int CkJsonObjectU_LoadSbW(IntPtr pObj, IntPtr sb);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_MoveMemberW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_MoveMemberW")]
 		        static extern int CkJsonObjectU_MoveMemberW(IntPtr pObj, int fromIndex, int toIndex);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_nameAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_nameAtW")]
 		        static extern IntPtr CkJsonObjectU_nameAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ObjectAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ObjectAtW")]
 		        static extern IntPtr CkJsonObjectU_ObjectAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ObjectOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_ObjectOfW")]
 		        static extern IntPtr CkJsonObjectU_ObjectOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_PredefineW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_PredefineW")]
 		        static extern int CkJsonObjectU_PredefineW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_RenameW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_RenameW")]
 		        static extern int CkJsonObjectU_RenameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldName, [MarshalAs(UnmanagedType.LPWStr)] string newName);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_RenameAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_RenameAtW")]
 		        static extern int CkJsonObjectU_RenameAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string name);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SaveLastErrorW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SaveLastErrorW")]
 		        static extern int CkJsonObjectU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetBoolAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetBoolAtW")]
 		        static extern int CkJsonObjectU_SetBoolAtW(IntPtr pObj, int index, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetBoolOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetBoolOfW")]
 		        static extern int CkJsonObjectU_SetBoolOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetIntAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetIntAtW")]
 		        static extern int CkJsonObjectU_SetIntAtW(IntPtr pObj, int index, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetIntOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetIntOfW")]
 		        static extern int CkJsonObjectU_SetIntOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNullAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNullAtW")]
 		        static extern int CkJsonObjectU_SetNullAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNullOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNullOfW")]
 		        static extern int CkJsonObjectU_SetNullOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNumberAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNumberAtW")]
 		        static extern int CkJsonObjectU_SetNumberAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNumberOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetNumberOfW")]
 		        static extern int CkJsonObjectU_SetNumberOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetStringAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetStringAtW")]
 		        static extern int CkJsonObjectU_SetStringAtW(IntPtr pObj, int index, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetStringOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SetStringOfW")]
 		        static extern int CkJsonObjectU_SetStringOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SizeOfArrayW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SizeOfArrayW")]
 		        static extern int CkJsonObjectU_SizeOfArrayW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_stringAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_stringAtW")]
 		        static extern IntPtr CkJsonObjectU_stringAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_stringOfW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_stringOfW")]
 		        static extern IntPtr CkJsonObjectU_stringOfW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_StringOfSbW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_StringOfSbW")]
 		        static extern int CkJsonObjectU_StringOfSbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, IntPtr sb);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SwapW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_SwapW")]
 		        static extern int CkJsonObjectU_SwapW(IntPtr pObj, int index1, int index2);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_TypeAtW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_TypeAtW")]
 		        static extern int CkJsonObjectU_TypeAtW(IntPtr pObj, int index);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateBdW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateBdW")]
 		        static extern int CkJsonObjectU_UpdateBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string encoding, IntPtr bd);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateBoolW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateBoolW")]
 		        static extern int CkJsonObjectU_UpdateBoolW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateIntW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateIntW")]
 		        static extern int CkJsonObjectU_UpdateIntW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, int value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNewArrayW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNewArrayW")]
 		        static extern int CkJsonObjectU_UpdateNewArrayW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNewObjectW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNewObjectW")]
 		        static extern int CkJsonObjectU_UpdateNewObjectW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNullW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNullW")]
 		        static extern int CkJsonObjectU_UpdateNullW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNumberW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateNumberW")]
 		        static extern int CkJsonObjectU_UpdateNumberW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string numericStr);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateSbW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateSbW")]
 		        static extern int CkJsonObjectU_UpdateSbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, IntPtr sb);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateStringW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_UpdateStringW")]
 		        static extern int CkJsonObjectU_UpdateStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string jsonPath, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		  [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_WriteFileW")]
+		  [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode, EntryPoint="CkJsonObjectU_WriteFileW")]
 		        static extern int CkJsonObjectU_WriteFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
 		  	  
 		  /// <summary>

@@ -20,112 +20,112 @@ namespace Chilkat {
         /// points. Strings that come back arrive as IntPtr and are converted with ckFromUni rather
         /// than marshalled automatically.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_CreateW();
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkJweU_DisposeW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_debugLogFilePathW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkJweU_putDebugLogFilePathW(IntPtr pObj, string newVal);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_lastErrorHtmlW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_lastErrorTextW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_lastErrorXmlW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_getLastMethodSuccessW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkJweU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_getNumRecipientsW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_getPreferCompactW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkJweU_putPreferCompactW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_getPreferFlattenedW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkJweU_putPreferFlattenedW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_getVerboseLoggingW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkJweU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_versionW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_decryptW(IntPtr pObj, int index, string charset);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_DecryptBdW(IntPtr pObj, int index, IntPtr bd);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_DecryptSbW(IntPtr pObj, int index, string charset, IntPtr contentSb);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkJweU_encryptW(IntPtr pObj, string content, string charset);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_EncryptBdW(IntPtr pObj, IntPtr contentBd, IntPtr jweSb);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_EncryptSbW(IntPtr pObj, IntPtr contentSb, string charset, IntPtr jweSb);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_FindRecipientW(IntPtr pObj, string paramName, string paramValue, int caseSensitive);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_LoadJweW(IntPtr pObj, string jwe);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_LoadJweSbW(IntPtr pObj, IntPtr sb);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SaveLastErrorW(IntPtr pObj, string path);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetAadW(IntPtr pObj, string aad, string charset);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetAadBdW(IntPtr pObj, IntPtr aad);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetPasswordW(IntPtr pObj, int index, string password);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetPrivateKeyW(IntPtr pObj, int index, IntPtr privKey);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetProtectedHeaderW(IntPtr pObj, IntPtr json);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetPublicKeyW(IntPtr pObj, int index, IntPtr pubKey);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetRecipientHeaderW(IntPtr pObj, int index, IntPtr json);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetUnprotectedHeaderW(IntPtr pObj, IntPtr json);
 
-        [DllImport("mivoLin-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkJweU_SetWrappingKeyW(IntPtr pObj, int index, string encodedKey, string encoding);
 
 

@@ -11,57 +11,57 @@ public class Log : CkObject
 	/// </summary>
 	private IntPtr m_pObj;
 
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkLogU_CreateW();
-    [DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     private static extern void CkLogU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkLogU_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkLogU_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkLogU_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkLogU_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern int CkLogU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern int CkLogU_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern IntPtr CkLogU_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_ClearW(IntPtr pObj, string initialTag);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_EnterContextW(IntPtr pObj, string tag);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LeaveContextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogDataW(IntPtr pObj, string tag, string message);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogDataBase64W(IntPtr pObj, string tag, IntPtr data);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogDataHexW(IntPtr pObj, string tag, IntPtr data);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogDataMaxW(IntPtr pObj, string tag, string message, int maxNumChars);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogDateTimeW(IntPtr pObj, string tag, int gmt);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogErrorW(IntPtr pObj, string message);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogInfoW(IntPtr pObj, string message);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogIntW(IntPtr pObj, string tag, int value);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogInt64W(IntPtr pObj, string tag, Int64 value);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern void CkLogU_LogTimestampW(IntPtr pObj, string tag);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 	private static extern int CkLogU_SaveLastErrorW(IntPtr pObj, string path);
 
     private bool m_needDisposal = false;

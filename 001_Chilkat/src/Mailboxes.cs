@@ -13,35 +13,35 @@ public class Mailboxes : Chilkat.CkObject
 	/// Every entry point here takes the native handle first, and the W-suffixed names are bound
 	/// with CharSet.Unicode, so string arguments go over as UTF-16.
 	/// </summary>
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMailboxesU_CreateW();
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMailboxesU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_getCountW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMailboxesU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMailboxesU_getFlagsW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_GetMailboxIndexW(IntPtr pObj, string mbxName);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMailboxesU_getNameW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMailboxesU_getNthFlagW(IntPtr pObj, int index, int flagIndex);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_GetNumFlagsW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_HasFlagW(IntPtr pObj, int index, string flagName);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_HasInferiorsW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_IsMarkedW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_IsSelectableW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMailboxesU_LoadTaskResultW(IntPtr pObj, IntPtr task);
 
 

@@ -13,35 +13,35 @@ public class MessageSet : Chilkat.CkObject
 	/// Same native library and Unicode marshalling as the other wrappers. Ids cross the boundary as
 	/// 32-bit ints.
 	/// </summary>
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMessageSetU_CreateW();
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMessageSetU_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_getCountW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_getHasUidsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMessageSetU_putHasUidsW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMessageSetU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_ContainsIdW(IntPtr pObj, int msgId);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_FromCompactStringW(IntPtr pObj, string str);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_GetIdW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMessageSetU_InsertIdW(IntPtr pObj, int id);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern int CkMessageSetU_LoadTaskResultW(IntPtr pObj, IntPtr task);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkMessageSetU_RemoveIdW(IntPtr pObj, int id);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMessageSetU_toCommaSeparatedStrW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkMessageSetU_toCompactStringW(IntPtr pObj);
 
 

@@ -15,321 +15,321 @@ public class Mime : CkObject {
 	/// CharSet.Unicode marshals every string argument as UTF-16. Native string results come back as
 	/// pointers and are converted with ckFromUni.
 	/// </summary>
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_CreateW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_CreateW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_CreateW();
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_DisposeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_DisposeW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_DisposeW(IntPtr pObj); 
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_boundaryW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_boundaryW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_boundaryW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putBoundaryW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putBoundaryW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putBoundaryW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_charsetW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_charsetW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_charsetW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putCharsetW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putCharsetW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putCharsetW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_cmsOptionsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_cmsOptionsW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_cmsOptionsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putCmsOptionsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putCmsOptionsW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putCmsOptionsW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_contentTypeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_contentTypeW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_contentTypeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putContentTypeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putContentTypeW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putContentTypeW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_currentDateTimeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_currentDateTimeW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_currentDateTimeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_dispositionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_dispositionW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_dispositionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putDispositionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putDispositionW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putDispositionW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_encodingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_encodingW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_encodingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putEncodingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putEncodingW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putEncodingW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_filenameW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_filenameW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_filenameW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putFilenameW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putFilenameW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putFilenameW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_lastErrorTextW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_lastErrorTextW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_micalgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_micalgW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_micalgW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putMicalgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putMicalgW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putMicalgW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_nameW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_nameW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_nameW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putNameW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putNameW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putNameW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getNumEncryptCertsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getNumEncryptCertsW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getNumEncryptCertsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getNumHeaderFieldsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getNumHeaderFieldsW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getNumHeaderFieldsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getNumPartsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getNumPartsW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getNumPartsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getNumSignerCertsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getNumSignerCertsW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getNumSignerCertsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_oaepHashW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_oaepHashW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_oaepHashW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putOaepHashW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putOaepHashW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putOaepHashW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_oaepMgfHashW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_oaepMgfHashW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_oaepMgfHashW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putOaepMgfHashW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putOaepMgfHashW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putOaepMgfHashW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getOaepPaddingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getOaepPaddingW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getOaepPaddingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putOaepPaddingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putOaepPaddingW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putOaepPaddingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_pkcs7CryptAlgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_pkcs7CryptAlgW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_pkcs7CryptAlgW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putPkcs7CryptAlgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putPkcs7CryptAlgW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putPkcs7CryptAlgW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getPkcs7KeyLengthW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getPkcs7KeyLengthW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getPkcs7KeyLengthW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putPkcs7KeyLengthW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putPkcs7KeyLengthW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putPkcs7KeyLengthW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_protocolW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_protocolW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_protocolW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putProtocolW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putProtocolW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putProtocolW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_signingAlgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_signingAlgW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_signingAlgW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putSigningAlgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putSigningAlgW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putSigningAlgW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_signingHashAlgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_signingHashAlgW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_signingHashAlgW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putSigningHashAlgW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putSigningHashAlgW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putSigningHashAlgW(IntPtr pObj, string newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getUnwrapExtrasW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getUnwrapExtrasW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getUnwrapExtrasW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putUnwrapExtrasW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putUnwrapExtrasW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putUnwrapExtrasW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getUseMmDescriptionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getUseMmDescriptionW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getUseMmDescriptionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putUseMmDescriptionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putUseMmDescriptionW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putUseMmDescriptionW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getUseXPkcs7W", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getUseXPkcs7W", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getUseXPkcs7W(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putUseXPkcs7W", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putUseXPkcs7W", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putUseXPkcs7W(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_versionW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_versionW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddContentLengthW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddContentLengthW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_AddContentLengthW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddDecryptCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddDecryptCertW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddDecryptCertW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddDetachedSignatureW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddDetachedSignatureW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddDetachedSignatureW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddDetachedSignature2W", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddDetachedSignature2W", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddDetachedSignature2W(IntPtr pObj, IntPtr cert, int transferHeaderFields);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddDetachedSignaturePkW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddDetachedSignaturePkW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddDetachedSignaturePkW(IntPtr pObj, IntPtr cert, IntPtr privateKey);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddDetachedSignaturePk2W", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddDetachedSignaturePk2W", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddDetachedSignaturePk2W(IntPtr pObj, IntPtr cert, IntPtr privateKey, int transferHeaderFields);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddEncryptCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddEncryptCertW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddEncryptCertW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddHeaderFieldW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddHeaderFieldW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddHeaderFieldW(IntPtr pObj, string name, string value);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddPfxSourceDataW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddPfxSourceDataW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddPfxSourceDataW(IntPtr pObj, IntPtr pfxFileData, string pfxPassword);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AddPfxSourceFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AddPfxSourceFileW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AddPfxSourceFileW(IntPtr pObj, string pfxFilePath, string password);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AppendPartW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AppendPartW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AppendPartW(IntPtr pObj, IntPtr mime);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_AppendPartFromFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_AppendPartFromFileW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_AppendPartFromFileW(IntPtr pObj, string filename);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_asnBodyToXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_asnBodyToXmlW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_asnBodyToXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ClearEncryptCertsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ClearEncryptCertsW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_ClearEncryptCertsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ContainsEncryptedPartsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ContainsEncryptedPartsW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_ContainsEncryptedPartsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ContainsSignedPartsW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ContainsSignedPartsW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_ContainsSignedPartsW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_Convert8BitW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_Convert8BitW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_Convert8BitW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ConvertToMultipartAltW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ConvertToMultipartAltW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_ConvertToMultipartAltW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ConvertToMultipartMixedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ConvertToMultipartMixedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_ConvertToMultipartMixedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ConvertToSignedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ConvertToSignedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_ConvertToSignedW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ConvertToSignedPkW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ConvertToSignedPkW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_ConvertToSignedPkW(IntPtr pObj, IntPtr cert, IntPtr privateKey);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_DecryptW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_DecryptW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_DecryptW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_Decrypt2W", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_Decrypt2W", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_Decrypt2W(IntPtr pObj, IntPtr cert, IntPtr privateKey);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_DecryptUsingCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_DecryptUsingCertW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_DecryptUsingCertW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_DecryptUsingPfxDataW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_DecryptUsingPfxDataW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_DecryptUsingPfxDataW(IntPtr pObj, IntPtr pfxData, string password);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_DecryptUsingPfxFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_DecryptUsingPfxFileW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_DecryptUsingPfxFileW(IntPtr pObj, string pfxFilePath, string pfxPassword);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_EncryptW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_EncryptW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_EncryptW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_EncryptNW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_EncryptNW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_EncryptNW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_ExtractPartsToFilesW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_ExtractPartsToFilesW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_ExtractPartsToFilesW(IntPtr pObj, string dirPath);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_FindIssuerW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_FindIssuerW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_FindIssuerW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetBodyBdW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetBodyBdW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_GetBodyBdW(IntPtr pObj, IntPtr binDat);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetBodyBinaryW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetBodyBinaryW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_GetBodyBinaryW(IntPtr pObj, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getBodyDecodedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getBodyDecodedW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getBodyDecodedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getBodyEncodedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getBodyEncodedW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getBodyEncodedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetEncryptCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetEncryptCertW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_GetEncryptCertW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getEntireBodyW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getEntireBodyW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getEntireBodyW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getEntireHeadW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getEntireHeadW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getEntireHeadW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getHeaderFieldW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getHeaderFieldW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getHeaderFieldW(IntPtr pObj, string fieldName);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getHeaderFieldAttributeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getHeaderFieldAttributeW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getHeaderFieldAttributeW(IntPtr pObj, string name, string attrName);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getHeaderFieldNameW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getHeaderFieldNameW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getHeaderFieldNameW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getHeaderFieldValueW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getHeaderFieldValueW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getHeaderFieldValueW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getMimeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getMimeW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getMimeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetMimeBdW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetMimeBdW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_GetMimeBdW(IntPtr pObj, IntPtr bindat);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetMimeBytesW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetMimeBytesW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_GetMimeBytesW(IntPtr pObj, IntPtr pRetVal);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetMimeSbW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetMimeSbW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_GetMimeSbW(IntPtr pObj, IntPtr sb);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetPartW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetPartW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_GetPartW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getSignatureSigningTimeStrW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getSignatureSigningTimeStrW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getSignatureSigningTimeStrW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetSignerCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetSignerCertW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_GetSignerCertW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_GetSignerCertChainW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_GetSignerCertChainW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_GetSignerCertChainW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getStructureW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getStructureW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getStructureW(IntPtr pObj, string fmt);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_getXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_getXmlW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_getXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_HasSignatureSigningTimeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_HasSignatureSigningTimeW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_HasSignatureSigningTimeW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsApplicationDataW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsApplicationDataW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsApplicationDataW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsAttachmentW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsAttachmentW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsAttachmentW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsAudioW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsAudioW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsAudioW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsEncryptedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsEncryptedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsEncryptedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsHtmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsHtmlW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsImageW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsImageW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsImageW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsMultipartW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsMultipartW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsMultipartW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsMultipartAlternativeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsMultipartAlternativeW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsMultipartAlternativeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsMultipartMixedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsMultipartMixedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsMultipartMixedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsMultipartRelatedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsMultipartRelatedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsMultipartRelatedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsPlainTextW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsPlainTextW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsPlainTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsSignedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsSignedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsSignedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsTextW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsTextW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsUnlockedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsUnlockedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsUnlockedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsVideoW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsVideoW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsVideoW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_IsXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_IsXmlW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_IsXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LastJsonDataW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LastJsonDataW", CharSet=CharSet.Unicode)]
 	static extern IntPtr CkMimeU_LastJsonDataW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadMimeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadMimeW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadMimeW(IntPtr pObj, string mimeMsg);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadMimeBdW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadMimeBdW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadMimeBdW(IntPtr pObj, IntPtr bindat);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadMimeBytesW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadMimeBytesW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadMimeBytesW(IntPtr pObj, IntPtr binData);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadMimeFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadMimeFileW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadMimeFileW(IntPtr pObj, string fileName);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadMimeSbW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadMimeSbW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadMimeSbW(IntPtr pObj, IntPtr sb);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadXmlW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadXmlW(IntPtr pObj, string xml);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_LoadXmlFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_LoadXmlFileW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_LoadXmlFileW(IntPtr pObj, string fileName);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_NewMessageRfc822W", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_NewMessageRfc822W", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_NewMessageRfc822W(IntPtr pObj, IntPtr mimeObject);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_NewMultipartAlternativeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_NewMultipartAlternativeW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_NewMultipartAlternativeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_NewMultipartMixedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_NewMultipartMixedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_NewMultipartMixedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_NewMultipartRelatedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_NewMultipartRelatedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_NewMultipartRelatedW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_RemoveHeaderFieldW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_RemoveHeaderFieldW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_RemoveHeaderFieldW(IntPtr pObj, string fieldName, int bAllOccurrences);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_RemovePartW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_RemovePartW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_RemovePartW(IntPtr pObj, int index);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SaveBodyW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SaveBodyW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SaveBodyW(IntPtr pObj, string filename);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SaveLastErrorW(IntPtr pObj, string path);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SaveMimeW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SaveMimeW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SaveMimeW(IntPtr pObj, string filename);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SaveXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SaveXmlW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SaveXmlW(IntPtr pObj, string filename);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_SetBodyW(IntPtr pObj, string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyFromBinaryW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyFromBinaryW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetBodyFromBinaryW(IntPtr pObj, IntPtr binData);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyFromEncodedW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyFromEncodedW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetBodyFromEncodedW(IntPtr pObj, string encoding, string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyFromFileW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyFromFileW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetBodyFromFileW(IntPtr pObj, string fileName);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyFromHtmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyFromHtmlW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetBodyFromHtmlW(IntPtr pObj, string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyFromPlainTextW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyFromPlainTextW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetBodyFromPlainTextW(IntPtr pObj, string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetBodyFromXmlW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetBodyFromXmlW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetBodyFromXmlW(IntPtr pObj, string str);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetCSPW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetCSPW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetCSPW(IntPtr pObj, IntPtr csp);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetHeaderFieldW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetHeaderFieldW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetHeaderFieldW(IntPtr pObj, string name, string value);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_SetVerifyCertW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_SetVerifyCertW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_SetVerifyCertW(IntPtr pObj, IntPtr cert);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_UnlockComponentW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_UnlockComponentW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_UnlockComponentW(IntPtr pObj, string unlockCode);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_UnwrapSecurityW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_UnwrapSecurityW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_UnwrapSecurityW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_UrlEncodeBodyW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_UrlEncodeBodyW", CharSet=CharSet.Unicode)]
 	static extern void CkMimeU_UrlEncodeBodyW(IntPtr pObj, string charset);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_UseCertVaultW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_UseCertVaultW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_UseCertVaultW(IntPtr pObj, IntPtr vault);
-	[DllImport("mivoLin-9_5_0", EntryPoint="CkMimeU_VerifyW", CharSet=CharSet.Unicode)]
+	[DllImport(ChilkatConst.DllPath, EntryPoint="CkMimeU_VerifyW", CharSet=CharSet.Unicode)]
 	static extern int CkMimeU_VerifyW(IntPtr pObj); 
 
 	/// <summary>

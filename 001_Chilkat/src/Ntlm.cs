@@ -14,163 +14,163 @@ namespace Chilkat
         /// Every import uses the W entry points with CharSet.Unicode, so .NET strings are passed as
         /// UTF-16. String results come back as raw pointers that ckFromUni converts.
         /// </summary>
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_CreateW();
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_DisposeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_clientChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_clientChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_clientChallengeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putClientChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putClientChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putClientChallengeW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_debugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_debugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_debugLogFilePathW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putDebugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putDebugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putDebugLogFilePathW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_dnsComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_dnsComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_dnsComputerNameW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putDnsComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putDnsComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putDnsComputerNameW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_dnsDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_dnsDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_dnsDomainNameW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putDnsDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putDnsDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putDnsDomainNameW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_domainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_domainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_domainW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putDomainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putDomainW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putDomainW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_encodingModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_encodingModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_encodingModeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putEncodingModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putEncodingModeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putEncodingModeW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_flagsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_flagsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_flagsW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putFlagsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putFlagsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putFlagsW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_lastErrorHtmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_lastErrorHtmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_lastErrorHtmlW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_lastErrorTextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_lastErrorTextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_lastErrorTextW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_lastErrorXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_lastErrorXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_lastErrorXmlW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_getLastMethodSuccessW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putLastMethodSuccessW(System.IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_netBiosComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_netBiosComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_netBiosComputerNameW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putNetBiosComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putNetBiosComputerNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putNetBiosComputerNameW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_netBiosDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_netBiosDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_netBiosDomainNameW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putNetBiosDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putNetBiosDomainNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putNetBiosDomainNameW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_getNtlmVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_getNtlmVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_getNtlmVersionW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putNtlmVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putNtlmVersionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putNtlmVersionW(System.IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_getOemCodePageW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_getOemCodePageW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_getOemCodePageW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putOemCodePageW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putOemCodePageW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putOemCodePageW(System.IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_passwordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_passwordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_passwordW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putPasswordW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putPasswordW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_serverChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_serverChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_serverChallengeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putServerChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putServerChallengeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putServerChallengeW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_targetNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_targetNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_targetNameW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putTargetNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putTargetNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putTargetNameW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_userNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_userNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_userNameW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putUserNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putUserNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putUserNameW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_getVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_getVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_getVerboseLoggingW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putVerboseLoggingW(System.IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_versionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_versionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_versionW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_workstationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_workstationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_workstationW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_putWorkstationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_putWorkstationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkNtlmU_putWorkstationW(System.IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_CompareType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_CompareType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_CompareType3W(System.IntPtr pObj, string msg1, string msg2);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_genType1W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_genType1W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_genType1W(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_genType2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_genType2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_genType2W(System.IntPtr pObj, string type1Msg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_genType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_genType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_genType3W(System.IntPtr pObj, string type2Msg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_LoadType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_LoadType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_LoadType3W(System.IntPtr pObj, string type3Msg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_parseType1W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_parseType1W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_parseType1W(System.IntPtr pObj, string type1Msg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_parseType2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_parseType2W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_parseType2W(System.IntPtr pObj, string type2Msg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_parseType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_parseType3W", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkNtlmU_parseType3W(System.IntPtr pObj, string type3Msg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_SaveLastErrorW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_SaveLastErrorW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_SaveLastErrorW(System.IntPtr pObj, string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_SetFlagW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_SetFlagW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_SetFlagW(System.IntPtr pObj, string flagLetter, int onOrOff);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkNtlmU_UnlockComponentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkNtlmU_UnlockComponentW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkNtlmU_UnlockComponentW(System.IntPtr pObj, string unlockCode);
 
 

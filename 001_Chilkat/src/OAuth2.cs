@@ -6,161 +6,161 @@ namespace Chilkat {
     {
 	private IntPtr m_pObj;
 
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_Create2W(int bCallbackOwned);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_setupReturnedObjCb(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_DisposeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_accessTokenW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putAccessTokenW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_accessTokenResponseW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_appCallbackUrlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putAppCallbackUrlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getAuthFlowStateW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_authorizationEndpointW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putAuthorizationEndpointW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_clientIdW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putClientIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_clientSecretW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putClientSecretW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getCodeChallengeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putCodeChallengeW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_codeChallengeMethodW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putCodeChallengeMethodW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_debugLogFilePathW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_failureInfoW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getIncludeNonceW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putIncludeNonceW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_lastErrorHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_lastErrorTextW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_lastErrorXmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getLastMethodSuccessW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putLastMethodSuccessW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getListenPortW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putListenPortW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getListenPortRangeEndW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putListenPortRangeEndW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_localHostW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putLocalHostW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getNonceLengthW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putNonceLengthW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_redirectAllowHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putRedirectAllowHtmlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_redirectDenyHtmlW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putRedirectDenyHtmlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_refreshTokenW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putRefreshTokenW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_resourceW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putResourceW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_responseModeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putResponseModeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_responseTypeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putResponseTypeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_scopeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putScopeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_tokenEndpointW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putTokenEndpointW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_tokenTypeW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putTokenTypeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getUseBasicAuthW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putUseBasicAuthW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_getVerboseLoggingW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_putVerboseLoggingW(IntPtr pObj, int newVal);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_versionW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_CancelW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_getRedirectRequestParamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string paramName);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_MonitorW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_MonitorAsyncW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_RefreshAccessTokenW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_RefreshAccessTokenAsyncW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string path);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_SetRefreshHeaderW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string name, [MarshalAs(UnmanagedType.LPWStr)]string value);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_SetRefreshHeaderAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string name, [MarshalAs(UnmanagedType.LPWStr)]string value);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_SleepMsW(IntPtr pObj, int millisec);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern IntPtr CkOAuth2U_startAuthW(IntPtr pObj);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern int CkOAuth2U_UseConnectionW(IntPtr pObj, IntPtr sock);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_setFnAbortCheckW(IntPtr pObj, OAuth2.AbortCheck delegateFn);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_setFnPercentDoneW(IntPtr pObj, OAuth2.PercentDone delegateFn);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_setFnProgressInfoW(IntPtr pObj, OAuth2.ProgressInfo delegateFn);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_setFnTaskIdCompletedW(IntPtr pObj, OAuth2.TaskIdCompleted delegateFn);
-	[DllImport("mivoLin-9_5_0")]
+	[DllImport(ChilkatConst.DllPath)]
 	private static extern void CkOAuth2U_setFnTextDataW(IntPtr pObj, OAuth2.TextData delegateFn);
 
 	private bool m_needDisposal = false;

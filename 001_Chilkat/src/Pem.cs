@@ -6,135 +6,135 @@ namespace Chilkat {
 
 	    private IntPtr m_pObj;
 
-	    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_Create2W(int bCallbackOwned);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_setupReturnedObjCb(IntPtr objPtr);
 
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_DisposeW(IntPtr handle);
 
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getAppendModeW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putAppendModeW(IntPtr objhandle, int newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_debugLogFilePathW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putDebugLogFilePathW(IntPtr objhandle, [MarshalAs(UnmanagedType.LPWStr)] string newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getHeartbeatMsW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putHeartbeatMsW(IntPtr objhandle, int newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_lastErrorHtmlW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_lastErrorTextW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_lastErrorXmlW(IntPtr objHandle);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getLastMethodSuccessW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putLastMethodSuccessW(IntPtr objhandle, int newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getNumCertsW(IntPtr objHandle);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getNumCrlsW(IntPtr objHandle);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getNumCsrsW(IntPtr objHandle);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getNumPrivateKeysW(IntPtr objHandle);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getNumPublicKeysW(IntPtr objHandle);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_privateKeyFormatW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putPrivateKeyFormatW(IntPtr objhandle, [MarshalAs(UnmanagedType.LPWStr)] string newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_publicKeyFormatW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putPublicKeyFormatW(IntPtr objhandle, [MarshalAs(UnmanagedType.LPWStr)] string newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_getVerboseLoggingW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_putVerboseLoggingW(IntPtr objhandle, int newPropVal);
 
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_versionW(IntPtr objHandle);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_AddCertW(IntPtr objHandle, IntPtr cert, int includeChain);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_AddItemW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string itemType, [MarshalAs(UnmanagedType.LPWStr)] string encoding, [MarshalAs(UnmanagedType.LPWStr)] string itemData);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_AddPrivateKeyW(IntPtr objHandle, IntPtr privateKey);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_AddPrivateKey2W(IntPtr objHandle, IntPtr privKey, IntPtr certChain);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_AddPublicKeyW(IntPtr objHandle, IntPtr pubkey);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_ClearW(IntPtr objHandle);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_GetCertW(IntPtr objHandle, int index);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_getEncodedItemW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string itemType, [MarshalAs(UnmanagedType.LPWStr)] string itemSubType, [MarshalAs(UnmanagedType.LPWStr)] string encoding, int index);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_GetPrivateKeyW(IntPtr objHandle, int index);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_GetPublicKeyW(IntPtr objHandle, int index);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_LoadP7bW(IntPtr objHandle, IntPtr p7bData);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_LoadP7bAsyncW(IntPtr objHandle, IntPtr p7bData);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_LoadP7bFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_LoadP7bFileAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_LoadPemW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string pemContent, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_LoadPemAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string pemContent, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_LoadPemFileW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_LoadPemFileAsyncW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_LoadTaskCallerW(IntPtr objHandle, IntPtr task);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_RemoveCertW(IntPtr objHandle, int index);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_RemovePrivateKeyW(IntPtr objHandle, int index);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern int CkPemU_SaveLastErrorW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_ToJksW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string alias, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_toPemW(IntPtr objHandle);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_toPemExW(IntPtr objHandle, int extendedAttrs, int noKeys, int noCerts, int noCaCerts, [MarshalAs(UnmanagedType.LPWStr)] string encryptAlg, [MarshalAs(UnmanagedType.LPWStr)] string password);
-	    [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+	    [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPemU_ToPfxW(IntPtr objHandle);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_setFnAbortCheckW(IntPtr objHandle, AbortCheck notificationFn);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_setFnPercentDoneW(IntPtr objHandle, PercentDone notificationFn);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_setFnProgressInfoW(IntPtr objHandle, ProgressInfo notificationFn);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_setFnTaskIdCompletedW(IntPtr objHandle, TaskIdCompleted notificationFn);
-        [DllImport("mivoLin-9_5_0",CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath,CharSet = CharSet.Unicode)]
         private static extern void CkPemU_setFnTextDataW(IntPtr objHandle, TextData notificationFn);
 
         public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);

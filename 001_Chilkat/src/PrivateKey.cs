@@ -14,123 +14,123 @@ namespace Chilkat {
         private IntPtr m_pObj;
 
         #region DLL P/Invoke Signatures
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_CreateW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_CreateW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_CreateW();
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_DisposeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_DisposeW", CharSet = CharSet.Unicode)]
         private static extern void CkPrivateKeyU_DisposeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getBitLengthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getBitLengthW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_getBitLengthW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_debugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern void CkPrivateKeyU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_keyTypeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_keyTypeW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_keyTypeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_lastErrorTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_lastErrorTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_lastErrorXmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern void CkPrivateKeyU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_pkcs8EncryptAlgW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_pkcs8EncryptAlgW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_pkcs8EncryptAlgW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_putPkcs8EncryptAlgW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_putPkcs8EncryptAlgW", CharSet = CharSet.Unicode)]
         private static extern void CkPrivateKeyU_putPkcs8EncryptAlgW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern void CkPrivateKeyU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_versionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_versionW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getJwkW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getJwkW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getJwkW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getJwkThumbprintW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getJwkThumbprintW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getJwkThumbprintW(IntPtr pObj, string hashAlg);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_GetPkcs1W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_GetPkcs1W", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_GetPkcs1W(IntPtr pObj, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkEchoxhxChrT_lmbFdwc1ERBK", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkEchoxhxChrT_lmbFdwc1ERBK", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getPkcs1ENCW(IntPtr pObj, string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkDgwpcipMuiZ_ytsUruo4FlnQ", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkDgwpcipMuiZ_ytsUruo4FlnQ", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getPkcs1PemW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_GetPkcs8W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_GetPkcs8W", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_GetPkcs8W(IntPtr pObj, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPucrjgvIuvP_aigVqvp0JKCZ", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPucrjgvIuvP_aigVqvp0JKCZ", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getPkcs8ENCW(IntPtr pObj, string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_GetPkcs8EncryptedW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_GetPkcs8EncryptedW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_GetPkcs8EncryptedW(IntPtr pObj, string password, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getPkcs8EncryptedENCW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getPkcs8EncryptedENCW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getPkcs8EncryptedENCW(IntPtr pObj, string encoding, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getPkcs8EncryptedPemW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getPkcs8EncryptedPemW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getPkcs8EncryptedPemW(IntPtr pObj, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkFzspwztHijN_blbNlvy8QsmB", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkFzspwztHijN_blbNlvy8QsmB", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getPkcs8PemW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_GetPublicKeyW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_GetPublicKeyW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_GetPublicKeyW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_GetRsaDerW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_GetRsaDerW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_GetRsaDerW(IntPtr pObj, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getRsaPemW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getRsaPemW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getRsaPemW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_getXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_getXmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkPrivateKeyU_getXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadAnyFormatW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadAnyFormatW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadAnyFormatW(IntPtr pObj, IntPtr privKeyData, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadEncryptedPemW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadEncryptedPemW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadEncryptedPemW(IntPtr pObj, string pemStr, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadEncryptedPemFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadEncryptedPemFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadEncryptedPemFileW(IntPtr pObj, string path, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadJwkW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadJwkW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadJwkW(IntPtr pObj, string jsonStr);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPemW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPemW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPemW(IntPtr pObj, string str);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPemFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPemFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPemFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPkcs1W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPkcs1W", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPkcs1W(IntPtr pObj, IntPtr data);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPkcs1FileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPkcs1FileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPkcs1FileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPkcs8W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPkcs8W", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPkcs8W(IntPtr pObj, IntPtr data);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPkcs8EncryptedW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPkcs8EncryptedW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPkcs8EncryptedW(IntPtr pObj, IntPtr data, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPkcs8EncryptedFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPkcs8EncryptedFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPkcs8EncryptedFileW(IntPtr pObj, string path, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPkcs8FileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPkcs8FileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPkcs8FileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPvkW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPvkW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPvkW(IntPtr pObj, IntPtr data, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadPvkFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadPvkFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadPvkFileW(IntPtr pObj, string path, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadRsaDerW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadRsaDerW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadRsaDerW(IntPtr pObj, IntPtr data);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadRsaDerFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadRsaDerFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadRsaDerFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadXmlW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadXmlW(IntPtr pObj, string xml);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_LoadXmlFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_LoadXmlFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_LoadXmlFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SaveLastErrorW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SaveLastErrorW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SavePemFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SavePemFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SavePemFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SavePkcs1FileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SavePkcs1FileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SavePkcs1FileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SavePkcs8EncryptedFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SavePkcs8EncryptedFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SavePkcs8EncryptedFileW(IntPtr pObj, string password, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SavePkcs8EncryptedPemFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SavePkcs8EncryptedPemFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SavePkcs8EncryptedPemFileW(IntPtr pObj, string password, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SavePkcs8FileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SavePkcs8FileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SavePkcs8FileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SavePkcs8PemFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SavePkcs8PemFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SavePkcs8PemFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SaveRsaDerFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SaveRsaDerFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SaveRsaDerFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SaveRsaPemFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SaveRsaPemFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SaveRsaPemFileW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkPrivateKeyU_SaveXmlFileW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkPrivateKeyU_SaveXmlFileW", CharSet = CharSet.Unicode)]
         private static extern int CkPrivateKeyU_SaveXmlFileW(IntPtr pObj, string path);
         #endregion
 

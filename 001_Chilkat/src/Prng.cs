@@ -229,61 +229,61 @@ public class Prng : CkObject
       return (retVal == 0) ? false : true;
     }
     #region Dll Imports
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_CreateW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_CreateW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_CreateW();
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_DisposeW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_DisposeW", CharSet=CharSet.Unicode)]
     private static extern void CkPrngU_DisposeW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_debugLogFilePathW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_debugLogFilePathW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
     private static extern void CkPrngU_putDebugLogFilePathW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_lastErrorHtmlW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_lastErrorTextW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_lastErrorTextW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_lastErrorTextW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_lastErrorXmlW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_lastErrorXmlW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_getLastMethodSuccessW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
     private static extern void CkPrngU_putLastMethodSuccessW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_prngNameW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_prngNameW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_prngNameW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_putPrngNameW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_putPrngNameW", CharSet=CharSet.Unicode)]
     private static extern void CkPrngU_putPrngNameW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_getVerboseLoggingW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
     private static extern void CkPrngU_putVerboseLoggingW(IntPtr objHandle, int newVal);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_versionW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_versionW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_versionW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_AddEntropyW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_AddEntropyW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_AddEntropyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string entropy, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_AddEntropyBytesW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_AddEntropyBytesW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_AddEntropyBytesW(IntPtr objHandle, IntPtr entropy);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_exportEntropyW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_exportEntropyW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_exportEntropyW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_firebasePushIdW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_firebasePushIdW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_firebasePushIdW(IntPtr objHandle);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_genRandomW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_genRandomW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_genRandomW(IntPtr objHandle, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_GenRandomBdW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_GenRandomBdW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_GenRandomBdW(IntPtr objHandle, int numBytes, IntPtr bd);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_GenRandomBytesW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_GenRandomBytesW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_GenRandomBytesW(IntPtr objHandle, int numBytes, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_getEntropyW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_getEntropyW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_getEntropyW(IntPtr objHandle, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_GetEntropyBytesW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_GetEntropyBytesW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_GetEntropyBytesW(IntPtr objHandle, int numBytes, IntPtr pRetVal);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_ImportEntropyW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_ImportEntropyW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_ImportEntropyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string entropy);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_RandomIntW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_RandomIntW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_RandomIntW(IntPtr objHandle, int low, int high);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_randomPasswordW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_randomPasswordW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_randomPasswordW(IntPtr objHandle, int length, int mustIncludeDigit, int upperAndLowercase, [MarshalAs(UnmanagedType.LPWStr)] string mustHaveOneOf, [MarshalAs(UnmanagedType.LPWStr)] string excludeChars);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_randomStringW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_randomStringW", CharSet=CharSet.Unicode)]
     private static extern IntPtr CkPrngU_randomStringW(IntPtr objHandle, int length, int bDigits, int bLower, int bUpper);
-    [DllImport("mivoLin-9_5_0", EntryPoint="CkPrngU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, EntryPoint="CkPrngU_SaveLastErrorW", CharSet=CharSet.Unicode)]
     private static extern int CkPrngU_SaveLastErrorW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
     #endregion
 

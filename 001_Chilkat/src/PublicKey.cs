@@ -11,139 +11,139 @@ namespace Chilkat {
         /// finds its entry points only if that library is present under this exact name on the load
         /// path.
         /// </summary>
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_CreateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_CreateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_CreateW();
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_DisposeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_DisposeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkPublicKeyU_DisposeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_debugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_debugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_debugLogFilePathW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_putDebugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_putDebugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkPublicKeyU_putDebugLogFilePathW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getKeySizeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getKeySizeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_getKeySizeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_keyTypeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_keyTypeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_keyTypeW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_lastErrorHtmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_lastErrorHtmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_lastErrorHtmlW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_lastErrorTextW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_lastErrorTextW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_lastErrorTextW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_lastErrorXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_lastErrorXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_lastErrorXmlW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_getLastMethodSuccessW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_putLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_putLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkPublicKeyU_putLastMethodSuccessW(System.IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_getVerboseLoggingW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_putVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_putVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkPublicKeyU_putVerboseLoggingW(System.IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_versionW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_versionW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_versionW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_GetDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_GetDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_GetDerW(System.IntPtr pObj, int preferPkcs1, System.IntPtr pRetVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getEncodedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getEncodedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getEncodedW(System.IntPtr pObj, int preferPkcs1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string encoding);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getJwkW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getJwkW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getJwkW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getJwkThumbprintW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getJwkThumbprintW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getJwkThumbprintW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string hashAlg);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_GetOpenSslDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_GetOpenSslDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_GetOpenSslDerW(System.IntPtr pObj, System.IntPtr pRetVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getOpenSslPemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getOpenSslPemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getOpenSslPemW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getPemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getPemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getPemW(System.IntPtr pObj, int preferPkcs1);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getPkcs1ENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getPkcs1ENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getPkcs1ENCW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string encoding);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getPkcs8ENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getPkcs8ENCW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getPkcs8ENCW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string encoding);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_GetRsaDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_GetRsaDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_GetRsaDerW(System.IntPtr pObj, System.IntPtr pRetVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_getXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_getXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPublicKeyU_getXmlW(System.IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadBase64W", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadBase64W", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadBase64W(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string keyStr);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadFromBinaryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadFromBinaryW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadFromBinaryW(System.IntPtr pObj, System.IntPtr keyBytes);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadFromFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadFromFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadFromFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadFromStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadFromStringW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadFromStringW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string keyString);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadOpenSslDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadOpenSslDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadOpenSslDerW(System.IntPtr pObj, System.IntPtr data);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadOpenSslDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadOpenSslDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadOpenSslDerFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadOpenSslPemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadOpenSslPemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadOpenSslPemW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string str);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadOpenSslPemFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadOpenSslPemFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadOpenSslPemFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadPkcs1PemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadPkcs1PemW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadPkcs1PemW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string str);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadRsaDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadRsaDerW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadRsaDerW(System.IntPtr pObj, System.IntPtr data);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadRsaDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadRsaDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadRsaDerFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadXmlW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string xml);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_LoadXmlFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_LoadXmlFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_LoadXmlFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SaveDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SaveDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SaveDerFileW(System.IntPtr pObj, int preferPkcs1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SaveLastErrorW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SaveLastErrorW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SaveLastErrorW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SaveOpenSslDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SaveOpenSslDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SaveOpenSslDerFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SaveOpenSslPemFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SaveOpenSslPemFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SaveOpenSslPemFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SavePemFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SavePemFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SavePemFileW(System.IntPtr pObj, int preferPkcs1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SaveRsaDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SaveRsaDerFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SaveRsaDerFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkPublicKeyU_SaveXmlFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkPublicKeyU_SaveXmlFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkPublicKeyU_SaveXmlFileW(System.IntPtr pObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string path);
 
         private bool m_needDisposal = false;
@@ -218,7 +218,7 @@ namespace Chilkat {
             get {
                 // The native string pointer is converted into a managed string on each read, so
                 // every get calls into native code once.
-                return Chilkat.CkObject.ckFromUni(CkPublicKeyU_debugLogFilePathW(m_pObj));
+                return ckFromUni(CkPublicKeyU_debugLogFilePathW(m_pObj));
 
             }
             set {
@@ -243,14 +243,14 @@ namespace Chilkat {
         /// </summary>
         public string KeyType {
             get {
-                return Chilkat.CkObject.ckFromUni(CkPublicKeyU_keyTypeW(m_pObj));
+                return ckFromUni(CkPublicKeyU_keyTypeW(m_pObj));
 
             }
         }
 
         public string LastErrorHtml {
             get {
-                return Chilkat.CkObject.ckFromUni(CkPublicKeyU_lastErrorHtmlW(m_pObj));
+                return ckFromUni(CkPublicKeyU_lastErrorHtmlW(m_pObj));
 
             }
         }
@@ -261,14 +261,14 @@ namespace Chilkat {
         /// </summary>
         public string LastErrorText {
             get {
-                return Chilkat.CkObject.ckFromUni(CkPublicKeyU_lastErrorTextW(m_pObj));
+                return ckFromUni(CkPublicKeyU_lastErrorTextW(m_pObj));
 
             }
         }
 
         public string LastErrorXml {
             get {
-                return Chilkat.CkObject.ckFromUni(CkPublicKeyU_lastErrorXmlW(m_pObj));
+                return ckFromUni(CkPublicKeyU_lastErrorXmlW(m_pObj));
 
             }
         }
@@ -310,7 +310,7 @@ namespace Chilkat {
         /// </summary>
         public string Version {
             get {
-                return Chilkat.CkObject.ckFromUni(CkPublicKeyU_versionW(m_pObj));
+                return ckFromUni(CkPublicKeyU_versionW(m_pObj));
 
             }
         }
@@ -319,16 +319,16 @@ namespace Chilkat {
         {
             // A fresh native byte buffer receives the output; it has to be disposed after its
             // contents have been copied into the managed array.
-            System.IntPtr byteData_pRetVal = Chilkat.CkObject.newCkByteData();
+            System.IntPtr byteData_pRetVal = newCkByteData();
 
             // The int status is discarded, so a failed export shows up only as whatever the buffer
             // holds (empty or not) and through LastMethodSuccess or LastErrorText.
             CkPublicKeyU_GetDerW(m_pObj, preferPkcs1 ? 1 : 0, byteData_pRetVal);
             // The contents are copied out before the buffer is disposed, because the buffer's
             // memory is gone after disposal.
-            byte[] byteData_retVal = Chilkat.CkObject.ckToBytes(byteData_pRetVal);
+            byte[] byteData_retVal = ckToBytes(byteData_pRetVal);
             // Disposal happens before return, on every path, so each call frees its own buffer.
-            Chilkat.CkObject.disposeCkByteData(byteData_pRetVal);
+            disposeCkByteData(byteData_pRetVal);
             return byteData_retVal;
         }
 
@@ -337,14 +337,14 @@ namespace Chilkat {
             // preferPkcs1 crosses into native code as 1 or 0; the encoding name is passed
             // unchanged as a wide string and is interpreted only by the native side.
             System.IntPtr retval = CkPublicKeyU_getEncodedW(m_pObj, preferPkcs1 ? 1 : 0, encoding);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
         public string GetJwk()
         {
             System.IntPtr retval = CkPublicKeyU_getJwkW(m_pObj);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
@@ -353,27 +353,27 @@ namespace Chilkat {
             // hashAlg is passed unchanged as a wide string; any validation of the algorithm name
             // happens natively.
             System.IntPtr retval = CkPublicKeyU_getJwkThumbprintW(m_pObj, hashAlg);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
         public byte[] GetOpenSslDer()
         {
-            System.IntPtr byteData_pRetVal = Chilkat.CkObject.newCkByteData();
+            System.IntPtr byteData_pRetVal = newCkByteData();
 
             // The status is discarded here as well; callers should check LastMethodSuccess to tell
             // a failed export from real output.
             CkPublicKeyU_GetOpenSslDerW(m_pObj, byteData_pRetVal);
             // The bytes are copied into managed memory before the native buffer is released.
-            byte[] byteData_retVal = Chilkat.CkObject.ckToBytes(byteData_pRetVal);
-            Chilkat.CkObject.disposeCkByteData(byteData_pRetVal);
+            byte[] byteData_retVal = ckToBytes(byteData_pRetVal);
+            disposeCkByteData(byteData_pRetVal);
             return byteData_retVal;
         }
 
         public string GetOpenSslPem()
         {
             System.IntPtr retval = CkPublicKeyU_getOpenSslPemW(m_pObj);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
@@ -381,7 +381,7 @@ namespace Chilkat {
         {
             // preferPkcs1 is sent as 1 or 0 to pick the output form natively.
             System.IntPtr retval = CkPublicKeyU_getPemW(m_pObj, preferPkcs1 ? 1 : 0);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
@@ -390,7 +390,7 @@ namespace Chilkat {
             // The encoding name is forwarded as-is; the result pointer is turned into a managed
             // string.
             System.IntPtr retval = CkPublicKeyU_getPkcs1ENCW(m_pObj, encoding);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
@@ -399,20 +399,20 @@ namespace Chilkat {
             // The encoding name is forwarded as-is; the result pointer is turned into a managed
             // string.
             System.IntPtr retval = CkPublicKeyU_getPkcs8ENCW(m_pObj, encoding);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
         public byte[] GetRsaDer()
         {
-            System.IntPtr byteData_pRetVal = Chilkat.CkObject.newCkByteData();
+            System.IntPtr byteData_pRetVal = newCkByteData();
 
             // The status is discarded here too; check LastMethodSuccess to detect failure.
             CkPublicKeyU_GetRsaDerW(m_pObj, byteData_pRetVal);
             // The bytes are copied out before disposal, since the buffer is freed on the next
             // line.
-            byte[] byteData_retVal = Chilkat.CkObject.ckToBytes(byteData_pRetVal);
-            Chilkat.CkObject.disposeCkByteData(byteData_pRetVal);
+            byte[] byteData_retVal = ckToBytes(byteData_pRetVal);
+            disposeCkByteData(byteData_pRetVal);
             return byteData_retVal;
         }
 
@@ -422,7 +422,7 @@ namespace Chilkat {
         public string GetXml()
         {
             System.IntPtr retval = CkPublicKeyU_getXmlW(m_pObj);
-            return Chilkat.CkObject.ckFromUni(retval);
+            return ckFromUni(retval);
 
         }
 
@@ -436,12 +436,12 @@ namespace Chilkat {
 
         public bool LoadFromBinary(byte[] keyBytes)
         {
-            System.IntPtr byteData_keyBytes = Chilkat.CkObject.newCkByteData();
+            System.IntPtr byteData_keyBytes = newCkByteData();
 
             // The managed bytes are copied into the native byte buffer; the returned block, when
             // it is not IntPtr.Zero, is unmanaged memory that this method must free after the
             // call.
-            System.IntPtr unmgdHeap_keyBytes = Chilkat.CkObject.ckFromBytes(keyBytes,byteData_keyBytes);
+            System.IntPtr unmgdHeap_keyBytes = ckFromBytes(keyBytes,byteData_keyBytes);
             int retval = CkPublicKeyU_LoadFromBinaryW(m_pObj, byteData_keyBytes);
             // The block is freed only after the native load returns, since until then the native
             // side may still be reading it; a zero result means there is nothing to free.
@@ -450,7 +450,7 @@ namespace Chilkat {
             }
             // The byte buffer is disposed on every path after the call, whatever the load result,
             // so repeated calls do not leak.
-            Chilkat.CkObject.disposeCkByteData(byteData_keyBytes);
+            disposeCkByteData(byteData_keyBytes);
             // Success is any non-zero native result, computed from retval, which was captured
             // before cleanup.
             return (retval != 0);
@@ -470,17 +470,17 @@ namespace Chilkat {
 
         public bool LoadOpenSslDer(byte[] data)
         {
-            System.IntPtr byteData_data = Chilkat.CkObject.newCkByteData();
+            System.IntPtr byteData_data = newCkByteData();
 
             // Same copy-in pattern as LoadFromBinary: the unmanaged block and the byte buffer both
             // stay alive across the native call and are released right after it.
-            System.IntPtr unmgdHeap_data = Chilkat.CkObject.ckFromBytes(data,byteData_data);
+            System.IntPtr unmgdHeap_data = ckFromBytes(data,byteData_data);
             int retval = CkPublicKeyU_LoadOpenSslDerW(m_pObj, byteData_data);
             // Free happens only for a non-zero block and only after the native call returns.
             if (unmgdHeap_data != System.IntPtr.Zero) {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(unmgdHeap_data);
             }
-            Chilkat.CkObject.disposeCkByteData(byteData_data);
+            disposeCkByteData(byteData_data);
             return (retval != 0);
         }
 
@@ -510,17 +510,17 @@ namespace Chilkat {
 
         public bool LoadRsaDer(byte[] data)
         {
-            System.IntPtr byteData_data = Chilkat.CkObject.newCkByteData();
+            System.IntPtr byteData_data = newCkByteData();
 
             // Same copy-in pattern as LoadFromBinary: the input lives in unmanaged memory only for
             // the length of the native call.
-            System.IntPtr unmgdHeap_data = Chilkat.CkObject.ckFromBytes(data,byteData_data);
+            System.IntPtr unmgdHeap_data = ckFromBytes(data,byteData_data);
             int retval = CkPublicKeyU_LoadRsaDerW(m_pObj, byteData_data);
             // Free happens only for a non-zero block and only after the native call returns.
             if (unmgdHeap_data != System.IntPtr.Zero) {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(unmgdHeap_data);
             }
-            Chilkat.CkObject.disposeCkByteData(byteData_data);
+            disposeCkByteData(byteData_data);
             return (retval != 0);
         }
 

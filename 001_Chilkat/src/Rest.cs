@@ -20,425 +20,425 @@ namespace Chilkat {
 		/// <summary>
 		/// The value 1 passed at construction marks the native object as owning its callbacks.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_Create2W(int bCallbackOwned);
 
 		/// <summary>
 		/// Called for handles that came back from other native methods, so that callback support is
 		/// set up for them too.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_setupReturnedObjCb(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_DisposeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getAllowHeaderFoldingW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putAllowHeaderFoldingW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getAllowHeaderQBW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putAllowHeaderQBW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_authorizationW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putAuthorizationW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getConnectFailReasonW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getConnectTimeoutMsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putConnectTimeoutMsW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_debugLogFilePathW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getDebugModeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putDebugModeW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getHeartbeatMsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putHeartbeatMsW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_hostW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putHostW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getIdleTimeoutMsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putIdleTimeoutMsW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_lastErrorHtmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_lastErrorTextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_lastErrorXmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getLastMethodSuccessW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_lastRequestHeaderW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_lastRequestStartLineW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getNumResponseHeadersW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_partSelectorW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putPartSelectorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getPercentDoneOnSendW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putPercentDoneOnSendW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_responseHeaderW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getResponseStatusCodeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_responseStatusTextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getStreamNonChunkedW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putStreamNonChunkedW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_uncommonOptionsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putUncommonOptionsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_getVerboseLoggingW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_versionW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_AddHeaderW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_AddMwsSignatureW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, [MarshalAs(UnmanagedType.LPWStr)] string domain, [MarshalAs(UnmanagedType.LPWStr)] string mwsSecretKey);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_AddPathParamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_AddQueryParamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_AddQueryParamsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string queryString);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_AddQueryParamSbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name, IntPtr value);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ClearAllHeadersW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ClearAllPartsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ClearAllPathParamsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ClearAllQueryParamsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ClearAuthW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_ClearResponseBodyStreamW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ConnectW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string hostname, int port, int tls, int autoReconnect);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ConnectAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string hostname, int port, int tls, int autoReconnect);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_DisconnectW(IntPtr pObj, int maxWaitMs);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_DisconnectAsyncW(IntPtr pObj, int maxWaitMs);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_FullRequestBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr binData, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestBdAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr binData, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_fullRequestBinaryW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr bodyBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestBinaryAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr bodyBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_fullRequestFormUrlEncodedW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestFormUrlEncodedAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_fullRequestMultipartW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestMultipartAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_fullRequestNoBodyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestNoBodyAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_FullRequestNoBodyBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr binData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestNoBodyBdAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr binData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_FullRequestNoBodySbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr sb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestNoBodySbAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr sb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_FullRequestSbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr requestBody, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestSbAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr requestBody, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_fullRequestStreamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr stream);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestStreamAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr stream);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_fullRequestStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, [MarshalAs(UnmanagedType.LPWStr)] string bodyText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_FullRequestStringAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, [MarshalAs(UnmanagedType.LPWStr)] string bodyText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_GetLastDebugRequestW(IntPtr pObj, IntPtr bd);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_LastJsonDataW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ReadRespBdW(IntPtr pObj, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ReadRespBdAsyncW(IntPtr pObj, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ReadRespBodyBinaryW(IntPtr pObj, IntPtr outBytes);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ReadRespBodyBinaryAsyncW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ReadRespBodyStreamW(IntPtr pObj, IntPtr stream, int autoSetStreamCharset);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ReadRespBodyStreamAsyncW(IntPtr pObj, IntPtr stream, int autoSetStreamCharset);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_readRespBodyStringW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ReadRespBodyStringAsyncW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ReadResponseHeaderW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ReadResponseHeaderAsyncW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_ReadRespSbW(IntPtr pObj, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_ReadRespSbAsyncW(IntPtr pObj, IntPtr responseBody);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_RedirectUrlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_RemoveHeaderW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_RemoveQueryParamW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_responseHdrByNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string name);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_responseHdrNameW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_responseHdrValueW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr body);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqBdAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr body);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqBinaryBodyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr body);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqBinaryBodyAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr body);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqFormUrlEncodedW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqFormUrlEncodedAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqMultipartW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqMultipartAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqNoBodyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqNoBodyAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqSbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr bodySb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqSbAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr bodySb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqStreamBodyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr stream);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqStreamBodyAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, IntPtr stream);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SendReqStringBodyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, [MarshalAs(UnmanagedType.LPWStr)] string bodyText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern IntPtr CkRestU_SendReqStringBodyAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string httpVerb, [MarshalAs(UnmanagedType.LPWStr)] string uriPath, [MarshalAs(UnmanagedType.LPWStr)] string bodyText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthAwsW(IntPtr pObj, IntPtr authProvider);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthAzureADW(IntPtr pObj, IntPtr authProvider);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthAzureSasW(IntPtr pObj, IntPtr authProvider);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthAzureStorageW(IntPtr pObj, IntPtr authProvider);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthBasicW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string username, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthBasicSecureW(IntPtr pObj, IntPtr username, IntPtr password);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthGoogleW(IntPtr pObj, IntPtr authProvider);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthOAuth1W(IntPtr pObj, IntPtr authProvider, int useQueryParams);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetAuthOAuth2W(IntPtr pObj, IntPtr authProvider);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetMultipartBodyBdW(IntPtr pObj, IntPtr bodyData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetMultipartBodyBinaryW(IntPtr pObj, IntPtr bodyData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetMultipartBodySbW(IntPtr pObj, IntPtr bodySb);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetMultipartBodyStreamW(IntPtr pObj, IntPtr stream);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetMultipartBodyStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string bodyText);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_SetResponseBodyStreamW(IntPtr pObj, int expectedStatus, int autoSetStreamCharset, IntPtr responseStream);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern int CkRestU_UseConnectionW(IntPtr pObj, IntPtr connection, int autoReconnect);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_setFnAbortCheckW(IntPtr pObj, Chilkat.Rest.AbortCheck delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_setFnPercentDoneW(IntPtr pObj, Chilkat.Rest.PercentDone delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_setFnProgressInfoW(IntPtr pObj, Chilkat.Rest.ProgressInfo delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_setFnTaskIdCompletedW(IntPtr pObj, Chilkat.Rest.TaskIdCompleted delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkRestU_setFnTextDataW(IntPtr pObj, Chilkat.Rest.TextData delegateFn);
 
 		/// <summary>

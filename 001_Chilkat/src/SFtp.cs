@@ -6,552 +6,552 @@ namespace Chilkat {
 	public class SFtp : CkObject {
 		private IntPtr m_pObj;
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_Create2W(int bCallbackOwned);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_setupReturnedObjCb(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_DisposeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getAbortCurrentW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putAbortCurrentW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_getAccumulateBufferW(IntPtr pObj, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getAuthFailReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getBandwidthThrottleDownW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putBandwidthThrottleDownW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getBandwidthThrottleUpW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putBandwidthThrottleUpW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_clientIdentifierW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putClientIdentifierW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_clientIpAddressW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putClientIpAddressW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getConnectTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putConnectTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getDisconnectCodeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_disconnectReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getEnableCacheW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putEnableCacheW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getEnableCompressionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putEnableCompressionW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_filenameCharsetW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putFilenameCharsetW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_forceCipherW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putForceCipherW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getForceV3W(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putForceV3W(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getHeartbeatMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHeartbeatMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_hostKeyAlgW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHostKeyAlgW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_hostKeyFingerprintW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_httpProxyAuthMethodW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHttpProxyAuthMethodW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_httpProxyDomainW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHttpProxyDomainW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_httpProxyHostnameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHttpProxyHostnameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_httpProxyPasswordW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHttpProxyPasswordW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getHttpProxyPortW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHttpProxyPortW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_httpProxyUsernameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putHttpProxyUsernameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getIdleTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putIdleTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getIncludeDotDirsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putIncludeDotDirsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getInitializeFailCodeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_initializeFailReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getIsConnectedW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getKeepSessionLogW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putKeepSessionLogW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getMaxPacketSizeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putMaxPacketSizeW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getPasswordChangeRequestedW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getPercentDoneScaleW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putPercentDoneScaleW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getPreferIpv6W(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putPreferIpv6W(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getPreserveDateW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putPreserveDateW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getProtocolVersionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readDirMustMatchW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putReadDirMustMatchW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readDirMustNotMatchW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putReadDirMustNotMatchW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_serverIdentifierW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_sessionLogW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_socksHostnameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSocksHostnameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_socksPasswordW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSocksPasswordW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getSocksPortW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSocksPortW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_socksUsernameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSocksUsernameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getSocksVersionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSocksVersionW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getSoRcvBufW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSoRcvBufW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getSoSndBufW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSoSndBufW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getSyncCreateAllLocalDirsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncCreateAllLocalDirsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_syncDirectivesW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncDirectivesW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_syncedFilesW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncedFilesW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_syncMustMatchW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncMustMatchW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_syncMustMatchDirW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncMustMatchDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_syncMustNotMatchW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncMustNotMatchW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_syncMustNotMatchDirW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putSyncMustNotMatchDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getTcpNoDelayW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putTcpNoDelayW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_uncommonOptionsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putUncommonOptionsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getUploadChunkSizeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putUploadChunkSizeW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getUtcModeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putUtcModeW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern uint CkSFtpU_getXferByteCountW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern Int64 CkSFtpU_getXferByteCount64W(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_AccumulateBytesW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int maxBytes);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_AccumulateBytesAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int maxBytes);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_add64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string n1, [MarshalAs(UnmanagedType.LPWStr)] string n2);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_AuthenticatePkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string username, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_AuthenticatePkAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string username, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_AuthenticatePwW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string login, [MarshalAs(UnmanagedType.LPWStr)] string password);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_AuthenticatePwAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string login, [MarshalAs(UnmanagedType.LPWStr)] string password);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_AuthenticatePwPkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string username, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_AuthenticatePwPkAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string username, [MarshalAs(UnmanagedType.LPWStr)] string password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_AuthenticateSecPwW(IntPtr pObj, IntPtr login, IntPtr password);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_AuthenticateSecPwAsyncW(IntPtr pObj, IntPtr login, IntPtr password);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_AuthenticateSecPwPkW(IntPtr pObj, IntPtr username, IntPtr password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_AuthenticateSecPwPkAsyncW(IntPtr pObj, IntPtr username, IntPtr password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_ClearAccumulateBufferW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_ClearCacheW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_ClearSessionLogW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_CloseHandleW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_CloseHandleAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ConnectW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string domainName, int port);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ConnectAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string domainName, int port);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ConnectThroughSshW(IntPtr pObj, IntPtr sshConn, [MarshalAs(UnmanagedType.LPWStr)] string hostname, int port);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ConnectThroughSshAsyncW(IntPtr pObj, IntPtr sshConn, [MarshalAs(UnmanagedType.LPWStr)] string hostname, int port);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_CopyFileAttrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localFilename, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilename, int isHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_CopyFileAttrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localFilename, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilename, int isHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_CreateDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_CreateDirAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkSFtpU_DisconnectW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_DownloadBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_DownloadBdAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_DownloadFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string toFilename);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_DownloadFileAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string toFilename);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_DownloadFileByNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_DownloadFileByNameAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_DownloadSbW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string charset, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_DownloadSbAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string charset, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_EofW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_FileExistsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, int followLinks);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_FileExistsAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, int followLinks);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_FsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_FsyncAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileCreateDtW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileCreateDtAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_getFileCreateTimeStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileCreateTimeStrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_getFileGroupW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileGroupAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileLastAccessDtW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileLastAccessDtAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_getFileLastAccessStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileLastAccessStrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileLastModifiedDtW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileLastModifiedDtAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_getFileLastModifiedStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileLastModifiedStrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_getFileOwnerW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFileOwnerAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_GetFilePermissionsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_GetFilePermissionsAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_GetFileSize32W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern Int64 CkSFtpU_GetFileSize64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_getFileSizeStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bFollowLinks, int bIsHandle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_HardLinkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldPath, [MarshalAs(UnmanagedType.LPWStr)] string newPath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_HardLinkAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldPath, [MarshalAs(UnmanagedType.LPWStr)] string newPath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_InitializeSftpW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_InitializeSftpAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_LastJsonDataW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_LastReadFailedW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_LastReadNumBytesW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_openDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_OpenDirAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_openFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string access, [MarshalAs(UnmanagedType.LPWStr)] string createDisposition);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_OpenFileAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string access, [MarshalAs(UnmanagedType.LPWStr)] string createDisposition);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ReadDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ReadDirAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ReadFileBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int numBytes, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ReadFileBdAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int numBytes, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ReadFileBytesW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int numBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ReadFileBytesAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int numBytes);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ReadFileBytes32W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int offset, int numBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ReadFileBytes64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, Int64 offset, int numBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ReadFileBytes64sW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string offset, int numBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readFileTextW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ReadFileTextAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readFileText32W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int offset, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readFileText64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, Int64 offset, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readFileText64sW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string offset, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_readLinkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ReadLinkAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_realPathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string originalPath, [MarshalAs(UnmanagedType.LPWStr)] string composePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_RealPathAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string originalPath, [MarshalAs(UnmanagedType.LPWStr)] string composePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_RemoveDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_RemoveDirAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_RemoveFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string filename);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_RemoveFileAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string filename);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_RenameFileOrDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldPath, [MarshalAs(UnmanagedType.LPWStr)] string newPath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_RenameFileOrDirAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldPath, [MarshalAs(UnmanagedType.LPWStr)] string newPath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ResumeDownloadFileByNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ResumeDownloadFileByNameAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_ResumeUploadFileByNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_ResumeUploadFileByNameAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SendIgnoreW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SendIgnoreAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetCreateDtW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, IntPtr createDateTime);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetCreateDtAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, IntPtr createDateTime);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetCreateTimeStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bIsHandle, [MarshalAs(UnmanagedType.LPWStr)] string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetCreateTimeStrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bIsHandle, [MarshalAs(UnmanagedType.LPWStr)] string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetLastAccessDtW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, IntPtr accessDateTime);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetLastAccessDtAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, IntPtr accessDateTime);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetLastAccessTimeStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bIsHandle, [MarshalAs(UnmanagedType.LPWStr)] string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetLastAccessTimeStrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bIsHandle, [MarshalAs(UnmanagedType.LPWStr)] string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetLastModifiedDtW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, IntPtr modifiedDateTime);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetLastModifiedDtAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, IntPtr modifiedDateTime);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetLastModifiedTimeStrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bIsHandle, [MarshalAs(UnmanagedType.LPWStr)] string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetLastModifiedTimeStrAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int bIsHandle, [MarshalAs(UnmanagedType.LPWStr)] string dateTimeStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetOwnerAndGroupW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, [MarshalAs(UnmanagedType.LPWStr)] string owner, [MarshalAs(UnmanagedType.LPWStr)] string group);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetOwnerAndGroupAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, [MarshalAs(UnmanagedType.LPWStr)] string owner, [MarshalAs(UnmanagedType.LPWStr)] string group);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SetPermissionsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, int permissions);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SetPermissionsAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pathOrHandle, int isHandle, int permissions);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SymLinkW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldPath, [MarshalAs(UnmanagedType.LPWStr)] string newPath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SymLinkAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string oldPath, [MarshalAs(UnmanagedType.LPWStr)] string newPath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SyncTreeDownloadW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteRoot, [MarshalAs(UnmanagedType.LPWStr)] string localRoot, int mode, int recurse);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SyncTreeDownloadAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteRoot, [MarshalAs(UnmanagedType.LPWStr)] string localRoot, int mode, int recurse);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_SyncTreeUploadW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localBaseDir, [MarshalAs(UnmanagedType.LPWStr)] string remoteBaseDir, int mode, int bRecurse);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_SyncTreeUploadAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localBaseDir, [MarshalAs(UnmanagedType.LPWStr)] string remoteBaseDir, int mode, int bRecurse);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_UnlockComponentW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string unlockCode);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_UploadBdW(IntPtr pObj, IntPtr binData, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_UploadBdAsyncW(IntPtr pObj, IntPtr binData, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_UploadFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string fromLocalFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_UploadFileAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string fromLocalFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_UploadFileByNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_UploadFileByNameAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_UploadSbW(IntPtr pObj, IntPtr sb, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string charset, int includeBom);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_UploadSbAsyncW(IntPtr pObj, IntPtr sb, [MarshalAs(UnmanagedType.LPWStr)] string remoteFilePath, [MarshalAs(UnmanagedType.LPWStr)] string charset, int includeBom);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileBdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_WriteFileBdAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, IntPtr bd);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileBytesW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, IntPtr byteData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_WriteFileBytesAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, IntPtr byteData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileBytes32W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int offset, IntPtr data);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileBytes64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, Int64 offset64, IntPtr data);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileBytes64sW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string offset64, IntPtr data);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileTextW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string textData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSFtpU_WriteFileTextAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string textData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileText32W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, int offset32, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string textData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileText64W(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, Int64 offset64, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string textData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkSFtpU_WriteFileText64sW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string handle, [MarshalAs(UnmanagedType.LPWStr)] string offset64, [MarshalAs(UnmanagedType.LPWStr)] string charset, [MarshalAs(UnmanagedType.LPWStr)] string textData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnAbortCheckW(IntPtr objPtr, AbortCheck delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnDownloadRateW(IntPtr objPtr, DownloadRate delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnPercentDoneW(IntPtr objPtr, PercentDone delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnProgressInfoW(IntPtr objPtr, ProgressInfo delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnTaskIdCompletedW(IntPtr objPtr, TaskIdCompleted delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnTextDataW(IntPtr objPtr, TextData delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkSFtpU_setFnUploadRateW(IntPtr objPtr, UploadRate delegateFn);
 
         /// <summary>

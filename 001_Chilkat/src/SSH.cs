@@ -1980,417 +1980,417 @@ namespace Chilkat {
 
         //  Native entry points
 
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_Create2W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_Create2W", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_Create2W(int bCallbackOwned);
         /// <summary>
         /// Used only by the constructor that wraps an existing handle.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_setupReturnedObjCb", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_setupReturnedObjCb", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_setupReturnedObjCb(IntPtr pObj);
         /// <summary>
         /// Called only from disposeUnmanaged, and at most once for each handle.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_DisposeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_DisposeW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_DisposeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getAbortCurrentW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getAbortCurrentW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getAbortCurrentW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putAbortCurrentW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putAbortCurrentW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putAbortCurrentW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getAuthFailReasonW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getAuthFailReasonW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getAuthFailReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getCaretControlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getCaretControlW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getCaretControlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putCaretControlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putCaretControlW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putCaretControlW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getChannelOpenFailCodeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getChannelOpenFailCodeW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getChannelOpenFailCodeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_channelOpenFailReasonW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_channelOpenFailReasonW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_channelOpenFailReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_clientIdentifierW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_clientIdentifierW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_clientIdentifierW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putClientIdentifierW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putClientIdentifierW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putClientIdentifierW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_clientIpAddressW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_clientIpAddressW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_clientIpAddressW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putClientIpAddressW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putClientIpAddressW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putClientIpAddressW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getClientPortW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getClientPortW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getClientPortW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putClientPortW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putClientPortW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putClientPortW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getConnectTimeoutMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getConnectTimeoutMsW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getConnectTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putConnectTimeoutMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putConnectTimeoutMsW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putConnectTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_debugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_debugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putDebugLogFilePathW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getDisconnectCodeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getDisconnectCodeW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getDisconnectCodeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_disconnectReasonW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_disconnectReasonW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_disconnectReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getEnableCompressionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getEnableCompressionW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getEnableCompressionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putEnableCompressionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putEnableCompressionW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putEnableCompressionW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_forceCipherW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_forceCipherW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_forceCipherW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putForceCipherW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putForceCipherW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putForceCipherW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getHeartbeatMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getHeartbeatMsW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getHeartbeatMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHeartbeatMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHeartbeatMsW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHeartbeatMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_hostKeyAlgW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_hostKeyAlgW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_hostKeyAlgW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHostKeyAlgW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHostKeyAlgW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHostKeyAlgW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_hostKeyFingerprintW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_hostKeyFingerprintW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_hostKeyFingerprintW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_httpProxyAuthMethodW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_httpProxyAuthMethodW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_httpProxyAuthMethodW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHttpProxyAuthMethodW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHttpProxyAuthMethodW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHttpProxyAuthMethodW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_httpProxyDomainW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_httpProxyDomainW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_httpProxyDomainW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHttpProxyDomainW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHttpProxyDomainW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHttpProxyDomainW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_httpProxyHostnameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_httpProxyHostnameW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_httpProxyHostnameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHttpProxyHostnameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHttpProxyHostnameW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHttpProxyHostnameW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_httpProxyPasswordW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_httpProxyPasswordW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_httpProxyPasswordW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHttpProxyPasswordW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHttpProxyPasswordW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHttpProxyPasswordW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getHttpProxyPortW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getHttpProxyPortW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getHttpProxyPortW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHttpProxyPortW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHttpProxyPortW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHttpProxyPortW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_httpProxyUsernameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_httpProxyUsernameW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_httpProxyUsernameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putHttpProxyUsernameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putHttpProxyUsernameW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putHttpProxyUsernameW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getIdleTimeoutMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getIdleTimeoutMsW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getIdleTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putIdleTimeoutMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putIdleTimeoutMsW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putIdleTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getIsConnectedW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getIsConnectedW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getIsConnectedW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getKeepSessionLogW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getKeepSessionLogW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getKeepSessionLogW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putKeepSessionLogW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putKeepSessionLogW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putKeepSessionLogW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_lastErrorHtmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_lastErrorTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_lastErrorTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_lastErrorXmlW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_lastErrorXmlW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getMaxPacketSizeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getMaxPacketSizeW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getMaxPacketSizeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putMaxPacketSizeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putMaxPacketSizeW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putMaxPacketSizeW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getNumOpenChannelsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getNumOpenChannelsW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getNumOpenChannelsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getPasswordChangeRequestedW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getPasswordChangeRequestedW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getPasswordChangeRequestedW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getPreferIpv6W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getPreferIpv6W", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getPreferIpv6W(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putPreferIpv6W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putPreferIpv6W", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putPreferIpv6W(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getReadTimeoutMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getReadTimeoutMsW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getReadTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putReadTimeoutMsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putReadTimeoutMsW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putReadTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_reqExecCharsetW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_reqExecCharsetW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_reqExecCharsetW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putReqExecCharsetW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putReqExecCharsetW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putReqExecCharsetW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_serverIdentifierW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_serverIdentifierW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_serverIdentifierW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_sessionLogW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_sessionLogW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_sessionLogW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_socksHostnameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_socksHostnameW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_socksHostnameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSocksHostnameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSocksHostnameW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSocksHostnameW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_socksPasswordW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_socksPasswordW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_socksPasswordW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSocksPasswordW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSocksPasswordW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSocksPasswordW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getSocksPortW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getSocksPortW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getSocksPortW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSocksPortW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSocksPortW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSocksPortW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_socksUsernameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_socksUsernameW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_socksUsernameW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSocksUsernameW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSocksUsernameW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSocksUsernameW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getSocksVersionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getSocksVersionW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getSocksVersionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSocksVersionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSocksVersionW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSocksVersionW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getSoRcvBufW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getSoRcvBufW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getSoRcvBufW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSoRcvBufW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSoRcvBufW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSoRcvBufW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getSoSndBufW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getSoSndBufW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getSoSndBufW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putSoSndBufW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putSoSndBufW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putSoSndBufW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getStderrToStdoutW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getStderrToStdoutW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getStderrToStdoutW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putStderrToStdoutW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putStderrToStdoutW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putStderrToStdoutW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getStripColorCodesW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getStripColorCodesW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getStripColorCodesW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putStripColorCodesW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putStripColorCodesW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putStripColorCodesW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getTcpNoDelayW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getTcpNoDelayW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getTcpNoDelayW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putTcpNoDelayW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putTcpNoDelayW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putTcpNoDelayW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_uncommonOptionsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_uncommonOptionsW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_uncommonOptionsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putUncommonOptionsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putUncommonOptionsW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putUncommonOptionsW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_userAuthBannerW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_userAuthBannerW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_userAuthBannerW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putUserAuthBannerW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putUserAuthBannerW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putUserAuthBannerW(IntPtr pObj, string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_putVerboseLoggingW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_versionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_versionW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticatePkW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticatePkW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_AuthenticatePkW(IntPtr pObj, string username, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticatePkAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticatePkAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_AuthenticatePkAsyncW(IntPtr pObj, string username, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticatePwW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticatePwW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_AuthenticatePwW(IntPtr pObj, string login, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticatePwAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticatePwAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_AuthenticatePwAsyncW(IntPtr pObj, string login, string password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticatePwPkW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticatePwPkW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_AuthenticatePwPkW(IntPtr pObj, string username, string password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticatePwPkAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticatePwPkAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_AuthenticatePwPkAsyncW(IntPtr pObj, string username, string password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticateSecPwW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticateSecPwW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_AuthenticateSecPwW(IntPtr pObj, IntPtr login, IntPtr password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticateSecPwAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticateSecPwAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_AuthenticateSecPwAsyncW(IntPtr pObj, IntPtr login, IntPtr password);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticateSecPwPkW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticateSecPwPkW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_AuthenticateSecPwPkW(IntPtr pObj, IntPtr username, IntPtr password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_AuthenticateSecPwPkAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_AuthenticateSecPwPkAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_AuthenticateSecPwPkAsyncW(IntPtr pObj, IntPtr username, IntPtr password, IntPtr privateKey);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelIsOpenW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelIsOpenW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelIsOpenW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelPollW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelPollW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelPollW(IntPtr pObj, int channelNum, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelPollAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelPollAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelPollAsyncW(IntPtr pObj, int channelNum, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReadW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReadW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReadW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReadAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReadAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelReadAsyncW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReadAndPollW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReadAndPollW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReadAndPollW(IntPtr pObj, int channelNum, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReadAndPollAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReadAndPollAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelReadAndPollAsyncW(IntPtr pObj, int channelNum, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReadAndPoll2W", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReadAndPoll2W", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReadAndPoll2W(IntPtr pObj, int channelNum, int pollTimeoutMs, int maxNumBytes);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReadAndPoll2AsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReadAndPoll2AsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelReadAndPoll2AsyncW(IntPtr pObj, int channelNum, int pollTimeoutMs, int maxNumBytes);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceivedCloseW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceivedCloseW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReceivedCloseW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceivedEofW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceivedEofW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReceivedEofW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceivedExitStatusW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceivedExitStatusW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReceivedExitStatusW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceiveToCloseW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceiveToCloseW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReceiveToCloseW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceiveToCloseAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceiveToCloseAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelReceiveToCloseAsyncW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceiveUntilMatchW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceiveUntilMatchW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReceiveUntilMatchW(IntPtr pObj, int channelNum, string matchPattern, string charset, int caseSensitive);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceiveUntilMatchAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceiveUntilMatchAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelReceiveUntilMatchAsyncW(IntPtr pObj, int channelNum, string matchPattern, string charset, int caseSensitive);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceiveUntilMatchNW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceiveUntilMatchNW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelReceiveUntilMatchNW(IntPtr pObj, int channelNum, IntPtr matchPatterns, string charset, int caseSensitive);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReceiveUntilMatchNAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReceiveUntilMatchNAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelReceiveUntilMatchNAsyncW(IntPtr pObj, int channelNum, IntPtr matchPatterns, string charset, int caseSensitive);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelReleaseW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelReleaseW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_ChannelReleaseW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendCloseW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendCloseW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelSendCloseW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendCloseAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendCloseAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelSendCloseAsyncW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendDataW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendDataW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelSendDataW(IntPtr pObj, int channelNum, IntPtr byteData);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendDataAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendDataAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelSendDataAsyncW(IntPtr pObj, int channelNum, IntPtr byteData);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendEofW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendEofW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelSendEofW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendEofAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendEofAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelSendEofAsyncW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendStringW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendStringW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ChannelSendStringW(IntPtr pObj, int channelNum, string textData, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ChannelSendStringAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ChannelSendStringAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ChannelSendStringAsyncW(IntPtr pObj, int channelNum, string textData, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_CheckConnectionW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_CheckConnectionW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_CheckConnectionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ClearTtyModesW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ClearTtyModesW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_ClearTtyModesW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ConnectW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ConnectW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ConnectW(IntPtr pObj, string domainName, int port);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ConnectAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ConnectAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ConnectAsyncW(IntPtr pObj, string domainName, int port);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ConnectThroughSshW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ConnectThroughSshW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ConnectThroughSshW(IntPtr pObj, IntPtr ssh, string hostname, int port);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ConnectThroughSshAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ConnectThroughSshAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ConnectThroughSshAsyncW(IntPtr pObj, IntPtr ssh, string hostname, int port);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_continueKeyboardAuthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_continueKeyboardAuthW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_continueKeyboardAuthW(IntPtr pObj, string response);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ContinueKeyboardAuthAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ContinueKeyboardAuthAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ContinueKeyboardAuthAsyncW(IntPtr pObj, string response);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_DisconnectW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_DisconnectW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_DisconnectW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getAuthMethodsW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getAuthMethodsW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_getAuthMethodsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetAuthMethodsAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetAuthMethodsAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_GetAuthMethodsAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetChannelExitStatusW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetChannelExitStatusW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_GetChannelExitStatusW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetChannelNumberW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetChannelNumberW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_GetChannelNumberW(IntPtr pObj, int index);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getChannelTypeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getChannelTypeW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_getChannelTypeW(IntPtr pObj, int index);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetReceivedDataW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetReceivedDataW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_GetReceivedDataW(IntPtr pObj, int channelNum, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetReceivedDataNW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetReceivedDataNW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_GetReceivedDataNW(IntPtr pObj, int channelNum, int maxNumBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetReceivedNumBytesW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetReceivedNumBytesW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_GetReceivedNumBytesW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_GetReceivedStderrW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_GetReceivedStderrW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_GetReceivedStderrW(IntPtr pObj, int channelNum, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getReceivedStderrTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getReceivedStderrTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_getReceivedStderrTextW(IntPtr pObj, int channelNum, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getReceivedTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getReceivedTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_getReceivedTextW(IntPtr pObj, int channelNum, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_getReceivedTextSW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_getReceivedTextSW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_getReceivedTextSW(IntPtr pObj, int channelNum, string substr, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_LastJsonDataW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_LastJsonDataW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_LastJsonDataW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_LoadTaskCallerW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_LoadTaskCallerW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_OpenCustomChannelW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_OpenCustomChannelW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_OpenCustomChannelW(IntPtr pObj, string channelType);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_OpenCustomChannelAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_OpenCustomChannelAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_OpenCustomChannelAsyncW(IntPtr pObj, string channelType);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_OpenDirectTcpIpChannelW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_OpenDirectTcpIpChannelW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_OpenDirectTcpIpChannelW(IntPtr pObj, string targetHostname, int targetPort);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_OpenDirectTcpIpChannelAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_OpenDirectTcpIpChannelAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_OpenDirectTcpIpChannelAsyncW(IntPtr pObj, string targetHostname, int targetPort);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_OpenSessionChannelW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_OpenSessionChannelW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_OpenSessionChannelW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_OpenSessionChannelAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_OpenSessionChannelAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_OpenSessionChannelAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_peekReceivedTextW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_peekReceivedTextW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_peekReceivedTextW(IntPtr pObj, int channelNum, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickCmdCheckW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickCmdCheckW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_QuickCmdCheckW(IntPtr pObj, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickCmdCheckAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickCmdCheckAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_QuickCmdCheckAsyncW(IntPtr pObj, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickCmdSendW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickCmdSendW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_QuickCmdSendW(IntPtr pObj, string command);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickCmdSendAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickCmdSendAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_QuickCmdSendAsyncW(IntPtr pObj, string command);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_quickCommandW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_quickCommandW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_quickCommandW(IntPtr pObj, string command, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickCommandAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickCommandAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_QuickCommandAsyncW(IntPtr pObj, string command, string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickShellW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickShellW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_QuickShellW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_QuickShellAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_QuickShellAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_QuickShellAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ReKeyW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ReKeyW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_ReKeyW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_ReKeyAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_ReKeyAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_ReKeyAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SaveLastErrorW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SaveLastErrorW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SaveLastErrorW(IntPtr pObj, string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendIgnoreW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendIgnoreW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendIgnoreW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendIgnoreAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendIgnoreAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendIgnoreAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqExecW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqExecW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqExecW(IntPtr pObj, int channelNum, string commandLine);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqExecAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqExecAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqExecAsyncW(IntPtr pObj, int channelNum, string commandLine);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqPtyW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqPtyW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqPtyW(IntPtr pObj, int channelNum, string termType, int widthInChars, int heightInChars, int widthInPixels, int heightInPixels);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqPtyAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqPtyAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqPtyAsyncW(IntPtr pObj, int channelNum, string termType, int widthInChars, int heightInChars, int widthInPixels, int heightInPixels);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqSetEnvW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqSetEnvW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqSetEnvW(IntPtr pObj, int channelNum, string name, string value);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqSetEnvAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqSetEnvAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqSetEnvAsyncW(IntPtr pObj, int channelNum, string name, string value);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqShellW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqShellW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqShellW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqShellAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqShellAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqShellAsyncW(IntPtr pObj, int channelNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqSignalW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqSignalW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqSignalW(IntPtr pObj, int channelNum, string signalName);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqSignalAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqSignalAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqSignalAsyncW(IntPtr pObj, int channelNum, string signalName);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqSubsystemW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqSubsystemW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqSubsystemW(IntPtr pObj, int channelNum, string subsystemName);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqSubsystemAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqSubsystemAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqSubsystemAsyncW(IntPtr pObj, int channelNum, string subsystemName);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqWindowChangeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqWindowChangeW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqWindowChangeW(IntPtr pObj, int channelNum, int widthInChars, int heightInRows, int pixWidth, int pixHeight);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqWindowChangeAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqWindowChangeAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqWindowChangeAsyncW(IntPtr pObj, int channelNum, int widthInChars, int heightInRows, int pixWidth, int pixHeight);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqX11ForwardingW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqX11ForwardingW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqX11ForwardingW(IntPtr pObj, int channelNum, int singleConnection, string authProt, string authCookie, int screenNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqX11ForwardingAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqX11ForwardingAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqX11ForwardingAsyncW(IntPtr pObj, int channelNum, int singleConnection, string authProt, string authCookie, int screenNum);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqXonXoffW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqXonXoffW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SendReqXonXoffW(IntPtr pObj, int channelNum, int clientCanDo);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SendReqXonXoffAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SendReqXonXoffAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_SendReqXonXoffAsyncW(IntPtr pObj, int channelNum, int clientCanDo);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_SetTtyModeW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_SetTtyModeW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_SetTtyModeW(IntPtr pObj, string ttyName, int ttyValue);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_startKeyboardAuthW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_startKeyboardAuthW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_startKeyboardAuthW(IntPtr pObj, string login);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_StartKeyboardAuthAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_StartKeyboardAuthAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_StartKeyboardAuthAsyncW(IntPtr pObj, string login);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_UnlockComponentW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_UnlockComponentW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_UnlockComponentW(IntPtr pObj, string unlockCode);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_WaitForChannelMessageW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_WaitForChannelMessageW", CharSet = CharSet.Unicode)]
         private static extern int CkSshU_WaitForChannelMessageW(IntPtr pObj, int pollTimeoutMs);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_WaitForChannelMessageAsyncW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_WaitForChannelMessageAsyncW", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSshU_WaitForChannelMessageAsyncW(IntPtr pObj, int pollTimeoutMs);
         /// <summary>
         /// The delegate is marshalled to a native function pointer. The import holds no managed
         /// reference that would keep it alive.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_setFnAbortCheckW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_setFnAbortCheckW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_setFnPercentDoneW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_setFnPercentDoneW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_setFnProgressInfoW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_setFnProgressInfoW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_setFnTaskIdCompletedW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_setFnTaskIdCompletedW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint = "CkSshU_setFnTextDataW", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint = "CkSshU_setFnTextDataW", CharSet = CharSet.Unicode)]
         private static extern void CkSshU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
     }

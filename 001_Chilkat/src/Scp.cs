@@ -5,147 +5,147 @@ namespace Chilkat {
     public class Scp : Chilkat.CkObject {
 
         private System.IntPtr m_pObj;
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_Create2W", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_Create2W", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_Create2W(int bCallbackOwned);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_setupReturnedObjCb(System.IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DisposeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DisposeW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_DisposeW(System.IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_getAbortCurrentW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_getAbortCurrentW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_getAbortCurrentW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putAbortCurrentW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putAbortCurrentW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putAbortCurrentW(System.IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_debugLogFilePathW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_debugLogFilePathW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putDebugLogFilePathW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_getHeartbeatMsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_getHeartbeatMsW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_getHeartbeatMsW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putHeartbeatMsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putHeartbeatMsW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putHeartbeatMsW(System.IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_lastErrorHtmlW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_lastErrorTextW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_lastErrorTextW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_lastErrorTextW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_lastErrorXmlW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_lastErrorXmlW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_getLastMethodSuccessW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putLastMethodSuccessW(System.IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_getPercentDoneScaleW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_getPercentDoneScaleW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_getPercentDoneScaleW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putPercentDoneScaleW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putPercentDoneScaleW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putPercentDoneScaleW(System.IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_sendEnvW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_sendEnvW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_sendEnvW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putSendEnvW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putSendEnvW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putSendEnvW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_syncedFilesW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_syncedFilesW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_syncedFilesW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putSyncedFilesW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putSyncedFilesW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putSyncedFilesW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_syncMustMatchW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_syncMustMatchW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_syncMustMatchW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putSyncMustMatchW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putSyncMustMatchW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putSyncMustMatchW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_syncMustMatchDirW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_syncMustMatchDirW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_syncMustMatchDirW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putSyncMustMatchDirW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putSyncMustMatchDirW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putSyncMustMatchDirW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_syncMustNotMatchW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_syncMustNotMatchW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_syncMustNotMatchW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putSyncMustNotMatchW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putSyncMustNotMatchW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putSyncMustNotMatchW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_syncMustNotMatchDirW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_syncMustNotMatchDirW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_syncMustNotMatchDirW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putSyncMustNotMatchDirW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putSyncMustNotMatchDirW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putSyncMustNotMatchDirW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_uncommonOptionsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_uncommonOptionsW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_uncommonOptionsW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putUncommonOptionsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putUncommonOptionsW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putUncommonOptionsW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_unixPermOverrideW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_unixPermOverrideW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_unixPermOverrideW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putUnixPermOverrideW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putUnixPermOverrideW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putUnixPermOverrideW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_getVerboseLoggingW(System.IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_putVerboseLoggingW(System.IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_versionW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_versionW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_versionW(System.IntPtr pObj);
 
 
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadBdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadBdW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_DownloadBdW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr bd);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadBdAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadBdAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_DownloadBdAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr bd);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadBinaryW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadBinaryW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_DownloadBinaryW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadBinaryAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadBinaryAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_DownloadBinaryAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_downloadBinaryEncodedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_downloadBinaryEncodedW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_downloadBinaryEncodedW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadBinaryEncodedAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadBinaryEncodedAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_DownloadBinaryEncodedAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadFileW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_DownloadFileW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string localPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadFileAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadFileAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_DownloadFileAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string localPath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_downloadStringW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_downloadStringW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_downloadStringW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_DownloadStringAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_DownloadStringAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_DownloadStringAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_LoadTaskCallerW(System.IntPtr pObj, System.IntPtr task);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_SaveLastErrorW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_SaveLastErrorW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_SyncTreeDownloadW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_SyncTreeDownloadW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_SyncTreeDownloadW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteRoot, [MarshalAs(UnmanagedType.LPWStr)] string localRoot, int mode, int bRecurse);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_SyncTreeDownloadAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_SyncTreeDownloadAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_SyncTreeDownloadAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remoteRoot, [MarshalAs(UnmanagedType.LPWStr)] string localRoot, int mode, int bRecurse);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_SyncTreeUploadW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_SyncTreeUploadW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_SyncTreeUploadW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localBaseDir, [MarshalAs(UnmanagedType.LPWStr)] string remoteBaseDir, int mode, int bRecurse);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_SyncTreeUploadAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_SyncTreeUploadAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_SyncTreeUploadAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localBaseDir, [MarshalAs(UnmanagedType.LPWStr)] string remoteBaseDir, int mode, int bRecurse);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadBdW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadBdW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_UploadBdW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr bd);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadBdAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadBdAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_UploadBdAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr bd);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadBinaryW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadBinaryW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_UploadBinaryW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr binData);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadBinaryAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadBinaryAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_UploadBinaryAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, System.IntPtr binData);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadBinaryEncodedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadBinaryEncodedW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_UploadBinaryEncodedW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string encodedData, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadBinaryEncodedAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadBinaryEncodedAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_UploadBinaryEncodedAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string encodedData, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadFileW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_UploadFileW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localPath, [MarshalAs(UnmanagedType.LPWStr)] string remotePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadFileAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadFileAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_UploadFileAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string localPath, [MarshalAs(UnmanagedType.LPWStr)] string remotePath);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadStringW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadStringW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_UploadStringW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string textData, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UploadStringAsyncW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UploadStringAsyncW", CharSet=CharSet.Unicode)]
         private static extern System.IntPtr CkScpU_UploadStringAsyncW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string remotePath, [MarshalAs(UnmanagedType.LPWStr)] string textData, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_UseSshW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_UseSshW", CharSet=CharSet.Unicode)]
         private static extern int CkScpU_UseSshW(System.IntPtr pObj, System.IntPtr sshConnection);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_setFnAbortCheckW(System.IntPtr pObj, Chilkat.Scp.AbortCheck delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_setFnPercentDoneW(System.IntPtr pObj, Chilkat.Scp.PercentDone delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_setFnProgressInfoW(System.IntPtr pObj, Chilkat.Scp.ProgressInfo delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_setFnTaskIdCompletedW(System.IntPtr pObj, Chilkat.Scp.TaskIdCompleted delegateFn);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkScpU_setFnTextDataW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkScpU_setFnTextDataW", CharSet=CharSet.Unicode)]
         private static extern void CkScpU_setFnTextDataW(System.IntPtr pObj, Chilkat.Scp.TextData delegateFn);
 
         private bool m_needDisposal = false;

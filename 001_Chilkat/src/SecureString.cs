@@ -15,52 +15,52 @@ namespace Chilkat {
         /// </summary>
         private IntPtr m_pObj;
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkSecureStringU_CreateW();
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkSecureStringU_DisposeW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_getLastMethodSuccessW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkSecureStringU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_maintainHashW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_maintainHashW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkSecureStringU_maintainHashW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_putMaintainHashW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_putMaintainHashW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkSecureStringU_putMaintainHashW(IntPtr pObj, string newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_getReadOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_getReadOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_getReadOnlyW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_putReadOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_putReadOnlyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkSecureStringU_putReadOnlyW(IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_accessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_accessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkSecureStringU_accessW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_AppendW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_AppendW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_AppendW(IntPtr pObj, string str);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_AppendSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_AppendSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_AppendSbW(IntPtr pObj, IntPtr sb);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_AppendSecureW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_AppendSecureW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_AppendSecureW(IntPtr pObj, IntPtr secStr);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_hashValW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_hashValW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkSecureStringU_hashValW(IntPtr pObj, string encoding);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_LoadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_LoadFileW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_LoadFileW(IntPtr pObj, string path, string charset);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_SecStrEqualsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_SecStrEqualsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_SecStrEqualsW(IntPtr pObj, IntPtr secStr);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkSecureStringU_VerifyHashW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkSecureStringU_VerifyHashW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkSecureStringU_VerifyHashW(IntPtr pObj, string hashVal, string encoding);
     
         private bool m_needDisposal = false;

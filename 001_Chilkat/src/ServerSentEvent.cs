@@ -12,31 +12,31 @@ namespace Chilkat {
         /// </summary>
         private IntPtr m_pObj;
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSentEventU_CreateW();
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkServerSentEventU_DisposeW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_dataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_dataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSentEventU_dataW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_eventNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_eventNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSentEventU_eventNameW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_lastEventIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_lastEventIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSentEventU_lastEventIdW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkServerSentEventU_getLastMethodSuccessW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkServerSentEventU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_getRetryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_getRetryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkServerSentEventU_getRetryW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSentEventU_LoadEventW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSentEventU_LoadEventW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkServerSentEventU_LoadEventW(IntPtr pObj, string eventText);
     
         private bool m_needDisposal = false;

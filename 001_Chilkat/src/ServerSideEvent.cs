@@ -12,25 +12,25 @@ namespace Chilkat {
         /// </summary>
         private IntPtr m_pObj;
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSideEventU_CreateW();
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkServerSideEventU_DisposeW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_dataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_dataW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSideEventU_dataW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_eventNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_eventNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSideEventU_eventNameW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_lastEventIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_lastEventIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern IntPtr CkServerSideEventU_lastEventIdW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_getRetryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_getRetryW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkServerSideEventU_getRetryW(IntPtr pObj);
 
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint="CkServerSideEventU_LoadEventW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint="CkServerSideEventU_LoadEventW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int CkServerSideEventU_LoadEventW(IntPtr pObj, string eventText);
     
         private bool m_needDisposal = false;

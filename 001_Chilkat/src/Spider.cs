@@ -10,270 +10,270 @@ namespace Chilkat {
 		/// (W) variants. Returned strings come back as IntPtr and are converted by ckFromUni, so no
 		/// string return is marshalled automatically.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_Create2W(int bCallbackOwned);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_setupReturnedObjCb(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_DisposeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getAbortCurrentW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putAbortCurrentW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getAvoidHttpsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putAvoidHttpsW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_cacheDirW(IntPtr pObj);
 		/// <summary>
 		/// This import has no CharSet. The string parameter carries an explicit LPWStr, so it is
 		/// still passed as a UTF-16 pointer like the other string setters.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_putCacheDirW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getChopAtQueryW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putChopAtQueryW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getConnectTimeoutW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putConnectTimeoutW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_debugLogFilePathW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_domainW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getFetchFromCacheW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putFetchFromCacheW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getHeartbeatMsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putHeartbeatMsW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastErrorHtmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastErrorTextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastErrorXmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getLastFromCacheW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastHtmlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastHtmlDescriptionW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastHtmlKeywordsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastHtmlTitleW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastModDateStrW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_lastUrlW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getMaxResponseSizeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putMaxResponseSizeW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getMaxUrlLenW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putMaxUrlLenW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getNumAvoidPatternsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getNumFailedW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getNumOutboundLinksW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getNumSpideredW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getNumUnspideredW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getPreferIpv6W(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putPreferIpv6W(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_proxyDomainW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_putProxyDomainW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_proxyLoginW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_putProxyLoginW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_proxyPasswordW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_putProxyPasswordW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getProxyPortW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putProxyPortW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getReadTimeoutW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putReadTimeoutW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getUpdateCacheW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putUpdateCacheW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_userAgentW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_putUserAgentW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getVerboseLoggingW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_versionW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_getWindDownCountW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_putWindDownCountW(IntPtr pObj, int newVal);
 
 		/// <summary>
 		/// Pattern and URL arguments are marshalled as UTF-16 pointers. A null string reaches
 		/// native code as a null pointer.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_AddAvoidOutboundLinkPatternW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pattern);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_AddAvoidPatternW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pattern);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_AddMustMatchPatternW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string pattern);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_AddUnspideredW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string url);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern IntPtr CkSpiderU_canonicalizeUrlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string url);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_ClearFailedUrlsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_ClearOutboundLinksW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_ClearSpideredUrlsW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_CrawlNextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_CrawlNextAsyncW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_fetchRobotsTextW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_FetchRobotsTextAsyncW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_getAvoidPatternW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern IntPtr CkSpiderU_getBaseDomainW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string domain);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_getFailedUrlW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_getOutboundLinkW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_getSpideredUrlW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_getUnspideredUrlW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern IntPtr CkSpiderU_getUrlDomainW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string url);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern void CkSpiderU_InitializeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string domain);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern int CkSpiderU_RecrawlLastW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern IntPtr CkSpiderU_RecrawlLastAsyncW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0")]
+		[DllImport(ChilkatConst.DllPath)]
 		static extern int CkSpiderU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_SkipUnspideredW(IntPtr pObj, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_SleepMsW(IntPtr pObj, int numMilliseconds);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		static extern void CkSpiderU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 		private bool m_needDisposal = false;

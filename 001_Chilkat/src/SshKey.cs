@@ -4,109 +4,109 @@ namespace Chilkat {
 
   public class SshKey : CkObject {
 	private IntPtr m_pObj;
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_CreateW();
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkSshKeyU_DisposeW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_commentW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkSshKeyU_putCommentW(IntPtr pObj, string newVal);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_debugLogFilePathW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkSshKeyU_putDebugLogFilePathW(IntPtr pObj, string newVal);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_getIsDsaKeyW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_getIsPrivateKeyW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_getIsRsaKeyW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_lastErrorHtmlW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_lastErrorTextW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_lastErrorXmlW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_getLastMethodSuccessW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkSshKeyU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_passwordW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkSshKeyU_putPasswordW(IntPtr pObj, string newVal);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_getVerboseLoggingW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkSshKeyU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_versionW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_FromOpenSshPrivateKeyW(IntPtr pObj, string keyStr);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_FromOpenSshPublicKeyW(IntPtr pObj, string keyStr);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_FromPuttyPrivateKeyW(IntPtr pObj, string keyStr);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_FromRfc4716PublicKeyW(IntPtr pObj, string keyStr);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_FromXmlW(IntPtr pObj, string xmlKey);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_GenerateDsaKeyW(IntPtr pObj, int numBits);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_GenerateRsaKeyW(IntPtr pObj, int numBits, int exponent);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_genFingerprintW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_loadTextW(IntPtr pObj, string filename);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_SaveLastErrorW(IntPtr pObj, string path);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkSshKeyU_SaveTextW(IntPtr pObj, string strToSave, string filename);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_toOpenSshPrivateKeyW(IntPtr pObj, int bEncrypt);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_toOpenSshPublicKeyW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_toPuttyPrivateKeyW(IntPtr pObj, int bEncrypt);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_toRfc4716PublicKeyW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkSshKeyU_toXmlW(IntPtr pObj);
 
 	private bool m_needDisposal = false;

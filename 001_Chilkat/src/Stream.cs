@@ -21,187 +21,187 @@ namespace Chilkat
         public delegate void TaskIdCompleted(int taskId);
         public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] string data);
 
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_Create2W(int bCallbackOwned);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_setupReturnedObjCb(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_DisposeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getAbortCurrentW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putAbortCurrentW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getCanReadW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getCanWriteW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getDataAvailableW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getDefaultChunkSizeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putDefaultChunkSizeW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getEndOfStreamW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getIsWriteClosedW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_lastErrorHtmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_lastErrorTextW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_lastErrorXmlW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getLastMethodSuccessW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern long CkStreamU_getLengthW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putLengthW(IntPtr pObj, long newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getLength32W(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putLength32W(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern long CkStreamU_getNumReceivedW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern long CkStreamU_getNumSentW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getReadFailReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getReadTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putReadTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_sinkFileW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putSinkFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_sourceFileW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putSourceFileW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getSourceFilePartW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putSourceFilePartW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getSourceFilePartSizeW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putSourceFilePartSizeW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getStringBomW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putStringBomW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_stringCharsetW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putStringCharsetW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getVerboseLoggingW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putVerboseLoggingW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_versionW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getWriteFailReasonW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_getWriteTimeoutMsW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_putWriteTimeoutMsW(IntPtr pObj, int newVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_ReadBdW(IntPtr pObj, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadBdAsyncW(IntPtr pObj, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_ReadBytesW(IntPtr pObj, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadBytesAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_readBytesENCW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadBytesENCAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_ReadNBytesW(IntPtr pObj, int numBytes, IntPtr pRetVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadNBytesAsyncW(IntPtr pObj, int numBytes);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_readNBytesENCW(IntPtr pObj, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadNBytesENCAsyncW(IntPtr pObj, int numBytes, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_ReadSbW(IntPtr pObj, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadSbAsyncW(IntPtr pObj, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_readStringW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadStringAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_readToCRLFW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadToCRLFAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_readUntilMatchW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string matchStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_ReadUntilMatchAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string matchStr);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_ResetW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_RunStreamW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_RunStreamAsyncW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_SetSinkStreamW(IntPtr pObj, IntPtr strm);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_SetSourceBytesW(IntPtr pObj, IntPtr sourceData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_SetSourceStreamW(IntPtr pObj, IntPtr strm);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_SetSourceStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string srcStr, [MarshalAs(UnmanagedType.LPWStr)] string charset);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteBdW(IntPtr pObj, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_WriteBdAsyncW(IntPtr pObj, IntPtr binData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteByteW(IntPtr pObj, int byteVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_WriteByteAsyncW(IntPtr pObj, int byteVal);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteBytesW(IntPtr pObj, IntPtr byteData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_WriteBytesAsyncW(IntPtr pObj, IntPtr byteData);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteBytesENCW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string byteData, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_WriteBytesENCAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string byteData, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteCloseW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteSbW(IntPtr pObj, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_WriteSbAsyncW(IntPtr pObj, IntPtr sb);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern int CkStreamU_WriteStringW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern IntPtr CkStreamU_WriteStringAsyncW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-        [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
         private static extern void CkStreamU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
         bool m_needDisposal = false;

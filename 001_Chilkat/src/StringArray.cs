@@ -71,150 +71,150 @@ namespace Chilkat {
         /// Returned strings arrive as IntPtr and are converted by ckFromUni instead of being
         /// marshaled as string, which keeps the marshaler from taking ownership of native memory.
         /// </summary>
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_CreateW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_CreateW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_CreateW();
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_DisposeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_DisposeW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_DisposeW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getCountW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getCountW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getCountW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getCrlfW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getCrlfW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getCrlfW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_putCrlfW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_putCrlfW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_putCrlfW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_debugLogFilePathW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_debugLogFilePathW(IntPtr pObj);
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_putDebugLogFilePathW(IntPtr pObj, string newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_lastErrorHtmlW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_lastErrorTextW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_lastErrorTextW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_lastErrorTextW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_lastErrorXmlW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_lastErrorXmlW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getLastMethodSuccessW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_putLastMethodSuccessW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getLengthW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getLengthW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getLengthW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getTrimW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getTrimW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getTrimW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_putTrimW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_putTrimW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_putTrimW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getUniqueW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getUniqueW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getUniqueW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_putUniqueW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_putUniqueW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_putUniqueW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_getVerboseLoggingW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_putVerboseLoggingW(IntPtr pObj, int newVal);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_versionW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_versionW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_versionW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_AppendW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_AppendW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_AppendW(IntPtr pObj, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_AppendSerializedW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_AppendSerializedW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_AppendSerializedW(IntPtr pObj, string encodedStr);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_ClearW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_ClearW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_ClearW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_ContainsW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_ContainsW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_ContainsW(IntPtr pObj, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_FindW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_FindW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_FindW(IntPtr pObj, string findStr, int startIndex);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_FindFirstMatchW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_FindFirstMatchW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_FindFirstMatchW(IntPtr pObj, string matchPattern, int startIndex);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_getStringW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_getStringW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_getStringW(IntPtr pObj, int index);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_GetStringLenW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_GetStringLenW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_GetStringLenW(IntPtr pObj, int index);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_InsertAtW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_InsertAtW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_InsertAtW(IntPtr pObj, int index, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_lastStringW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_lastStringW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_lastStringW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_LoadFromFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_LoadFromFileW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_LoadFromFileW(IntPtr pObj, string path);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_LoadFromFile2W", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_LoadFromFile2W", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_LoadFromFile2W(IntPtr pObj, string path, string charset);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_LoadFromTextW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_LoadFromTextW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_LoadFromTextW(IntPtr pObj, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_LoadTaskResultW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_LoadTaskResultW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_LoadTaskResultW(IntPtr pObj, IntPtr task);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_popW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_popW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_popW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_PrependW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_PrependW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_PrependW(IntPtr pObj, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_RemoveW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_RemoveW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_RemoveW(IntPtr pObj, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_RemoveAtW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_RemoveAtW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_RemoveAtW(IntPtr pObj, int index);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_ReplaceAtW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_ReplaceAtW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_ReplaceAtW(IntPtr pObj, int index, string str);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SaveLastErrorW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_SaveLastErrorW(IntPtr pObj, string path);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SaveNthToFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SaveNthToFileW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_SaveNthToFileW(IntPtr pObj, int index, string saveToPath);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SaveToFileW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SaveToFileW", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_SaveToFileW(IntPtr pObj, string path);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SaveToFile2W", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SaveToFile2W", CharSet=CharSet.Unicode)]
         private static extern int CkStringArrayU_SaveToFile2W(IntPtr pObj, string saveToPath, string charset);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_saveToTextW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_saveToTextW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_saveToTextW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_serializeW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_serializeW", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkStringArrayU_serializeW(IntPtr pObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SortW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SortW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_SortW(IntPtr pObj, int ascending);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SplitAndAppendW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SplitAndAppendW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_SplitAndAppendW(IntPtr pObj, string str, string boundary);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_SubtractW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_SubtractW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_SubtractW(IntPtr pObj, IntPtr stringArrayObj);
 
-        [DllImport("mivoLin-9_5_0", EntryPoint="CkStringArrayU_UnionW", CharSet=CharSet.Unicode)]
+        [DllImport(ChilkatConst.DllPath, EntryPoint="CkStringArrayU_UnionW", CharSet=CharSet.Unicode)]
         private static extern void CkStringArrayU_UnionW(IntPtr pObj, IntPtr stringArrayObj);
 
 

@@ -8,127 +8,127 @@ namespace Chilkat {
     /// </summary>
     public class StringBuilder : CkObject
         {
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_CreateW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_CreateW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_CreateW();
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_DisposeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_DisposeW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_DisposeW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getIntValueW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getIntValueW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_getIntValueW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_putIntValueW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_putIntValueW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_putIntValueW(System.IntPtr objHandle, int newVal);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getIsBase64W", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getIsBase64W", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_getIsBase64W(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getLastMethodSuccessW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_getLastMethodSuccessW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_putLastMethodSuccessW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_putLastMethodSuccessW(System.IntPtr objHandle, int newVal);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getLengthW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getLengthW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_getLengthW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendW(System.IntPtr objHandle, string value);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendBdW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendBdW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendBdW(System.IntPtr objHandle, System.IntPtr binData, string charset, int offset, int numBytes);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendEncodedW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendEncodedW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendEncodedW(System.IntPtr objHandle, System.IntPtr binaryData, string encoding);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendIntW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendIntW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendIntW(System.IntPtr objHandle, int value);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendInt64W", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendInt64W", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendInt64W(System.IntPtr objHandle, long value);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendLineW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendLineW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendLineW(System.IntPtr objHandle, string value, int crlf);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_AppendSbW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_AppendSbW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_AppendSbW(System.IntPtr objHandle, System.IntPtr sb);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ClearW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ClearW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_ClearW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ContainsW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ContainsW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ContainsW(System.IntPtr objHandle, string str, int caseSensitive);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ContainsWordW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ContainsWordW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ContainsWordW(System.IntPtr objHandle, string word, int caseSensitive);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ContentsEqualW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ContentsEqualW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ContentsEqualW(System.IntPtr objHandle, string str, int caseSensitive);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ContentsEqualSbW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ContentsEqualSbW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ContentsEqualSbW(System.IntPtr objHandle, System.IntPtr sb, int caseSensitive);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_DecodeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_DecodeW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_DecodeW(System.IntPtr objHandle, string encoding, string charset);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_EncodeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_EncodeW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_EncodeW(System.IntPtr objHandle, string encoding, string charset);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_EndsWithW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_EndsWithW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_EndsWithW(System.IntPtr objHandle, string substr, int caseSensitive);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_EntityDecodeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_EntityDecodeW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_EntityDecodeW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getAfterBetweenW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getAfterBetweenW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getAfterBetweenW(System.IntPtr objHandle, string searchAfter, string beginMark, string endMark);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getAfterFinalW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getAfterFinalW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getAfterFinalW(System.IntPtr objHandle, string marker, int removeFlag);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getAsStringW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getAsStringW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getAsStringW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getBeforeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getBeforeW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getBeforeW(System.IntPtr objHandle, string marker, int removeFlag);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getBetweenW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getBetweenW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getBetweenW(System.IntPtr objHandle, string beginMark, string endMark);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_GetDecodedW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_GetDecodedW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_GetDecodedW(System.IntPtr objHandle, string encoding, System.IntPtr byteData);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getEncodedW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getEncodedW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getEncodedW(System.IntPtr objHandle, string encoding, string charset);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_getNthW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_getNthW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_getNthW(System.IntPtr objHandle, int index, string delimiterChar, int exceptDoubleQuoted, int exceptEscaped);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_lastNLinesW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_lastNLinesW", CharSet = CharSet.Unicode)]
             private static extern System.IntPtr CkStringBuilderU_lastNLinesW(System.IntPtr objHandle, int numLines, int bCrlf);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_LoadFileW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_LoadFileW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_LoadFileW(System.IntPtr objHandle, string path, string charset);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ObfuscateW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ObfuscateW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_ObfuscateW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_PrependW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_PrependW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_PrependW(System.IntPtr objHandle, string value);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_PunyDecodeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_PunyDecodeW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_PunyDecodeW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_PunyEncodeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_PunyEncodeW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_PunyEncodeW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_RemoveAfterFinalW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_RemoveAfterFinalW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_RemoveAfterFinalW(System.IntPtr objHandle, string marker);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_RemoveBeforeW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_RemoveBeforeW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_RemoveBeforeW(System.IntPtr objHandle, string marker);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceW(System.IntPtr objHandle, string value, string replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceAfterFinalW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceAfterFinalW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceAfterFinalW(System.IntPtr objHandle, string marker, string replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceAllBetweenW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceAllBetweenW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceAllBetweenW(System.IntPtr objHandle, string beginMark, string endMark, string replacement, int replaceMarks);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceBetweenW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceBetweenW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceBetweenW(System.IntPtr objHandle, string beginMark, string endMark, string value, string replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceFirstW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceFirstW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceFirstW(System.IntPtr objHandle, string value, string replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceIW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceIW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceIW(System.IntPtr objHandle, string value, int replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceNoCaseW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceNoCaseW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceNoCaseW(System.IntPtr objHandle, string value, string replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ReplaceWordW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ReplaceWordW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ReplaceWordW(System.IntPtr objHandle, string value, string replacement);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_SecureClearW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_SecureClearW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_SecureClearW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_SetNthW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_SetNthW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_SetNthW(System.IntPtr objHandle, int index, string value, string delimiterChar, int exceptDoubleQuoted, int exceptEscaped);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_SetStringW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_SetStringW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_SetStringW(System.IntPtr objHandle, string value);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_StartsWithW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_StartsWithW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_StartsWithW(System.IntPtr objHandle, string substr, int caseSensitive);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ToCRLFW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ToCRLFW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ToCRLFW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ToLFW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ToLFW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ToLFW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ToLowercaseW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ToLowercaseW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ToLowercaseW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_ToUppercaseW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_ToUppercaseW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_ToUppercaseW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_TrimW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_TrimW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_TrimW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_TrimInsideSpacesW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_TrimInsideSpacesW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_TrimInsideSpacesW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_UnobfuscateW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_UnobfuscateW", CharSet = CharSet.Unicode)]
             private static extern void CkStringBuilderU_UnobfuscateW(System.IntPtr objHandle);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_WriteFileW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_WriteFileW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_WriteFileW(System.IntPtr objHandle, string path, string charset, int emitBom);
-            [DllImport("mivoLin-9_5_0", EntryPoint = "CkStringBuilderU_WriteFileIfModifiedW", CharSet = CharSet.Unicode)]
+            [DllImport(ChilkatConst.DllPath, EntryPoint = "CkStringBuilderU_WriteFileIfModifiedW", CharSet = CharSet.Unicode)]
             private static extern int CkStringBuilderU_WriteFileIfModifiedW(System.IntPtr objHandle, string path, string charset, int emitBom);
 
         private IntPtr m_pObj;

@@ -9,35 +9,35 @@ namespace Chilkat {
 	public class Url	: CkObject
 	{
 
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_CreateW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_CreateW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_CreateW();
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_DisposeW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_DisposeW", CharSet=CharSet.Unicode)]
 		private static extern void CkUrlU_DisposeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_fragW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_fragW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_fragW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_hostW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_hostW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_hostW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_hostTypeW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_hostTypeW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_hostTypeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		private static extern int CkUrlU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		private static extern void CkUrlU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_loginW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_loginW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_loginW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_passwordW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_passwordW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_passwordW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_pathW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_pathW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_pathW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_pathWithQueryParamsW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_pathWithQueryParamsW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_pathWithQueryParamsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_getPortW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_getPortW", CharSet=CharSet.Unicode)]
 		private static extern int CkUrlU_getPortW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_queryW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_queryW", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkUrlU_queryW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_getSslW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_getSslW", CharSet=CharSet.Unicode)]
 		private static extern int CkUrlU_getSslW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkUrlU_ParseUrlW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkUrlU_ParseUrlW", CharSet=CharSet.Unicode)]
 		private static extern int CkUrlU_ParseUrlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string url);
 		bool m_needDisposal = false;
 		#pragma warning disable 414

@@ -6,129 +6,129 @@ using System.Runtime.InteropServices;
 public class WebSocket : CkObject
 {
     private IntPtr m_pObj;
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_Create2W(int bCallbackOwned);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_setupReturnedObjCb(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_DisposeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getCloseAutoRespondW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putCloseAutoRespondW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_closeReasonW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getCloseReceivedW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getCloseStatusCodeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_debugLogFilePathW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]  string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getFinalFrameW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getFrameDataLenW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_frameOpcodeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getFrameOpcodeIntW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getIdleTimeoutMsW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putIdleTimeoutMsW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getIsConnectedW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_lastErrorHtmlW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_lastErrorTextW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_lastErrorXmlW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getLastMethodSuccessW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getNeedSendPongW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getPingAutoRespondW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putPingAutoRespondW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getPongAutoConsumeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putPongAutoConsumeW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getPongConsumedW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getReadFrameFailReasonW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_uncommonOptionsW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_getVerboseLoggingW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_putVerboseLoggingW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_versionW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_AddClientHeadersW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_CloseConnectionW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_getFrameDataW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_GetFrameDataBdW(IntPtr pObj, IntPtr binData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_GetFrameDataSbW(IntPtr pObj, IntPtr sb);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_PollDataAvailableW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_ReadFrameW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_ReadFrameAsyncW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SaveLastErrorW(IntPtr pObj,  [MarshalAs(UnmanagedType.LPWStr)]  string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SendCloseW(IntPtr pObj, int includeStatus, int statusCode,  [MarshalAs(UnmanagedType.LPWStr)]  string reason);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_SendCloseAsyncW(IntPtr pObj, int includeStatus, int statusCode,  [MarshalAs(UnmanagedType.LPWStr)]  string reason);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SendFrameW(IntPtr pObj,  [MarshalAs(UnmanagedType.LPWStr)]  string stringToSend, int finalFrame);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_SendFrameAsyncW(IntPtr pObj,  [MarshalAs(UnmanagedType.LPWStr)]  string stringToSend, int finalFrame);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SendFrameBdW(IntPtr pObj, IntPtr bdToSend, int finalFrame);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_SendFrameBdAsyncW(IntPtr pObj, IntPtr bdToSend, int finalFrame);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SendFrameSbW(IntPtr pObj, IntPtr sbToSend, int finalFrame);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_SendFrameSbAsyncW(IntPtr pObj, IntPtr sbToSend, int finalFrame);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SendPingW(IntPtr pObj,  [MarshalAs(UnmanagedType.LPWStr)]  string pingData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_SendPingAsyncW(IntPtr pObj,  [MarshalAs(UnmanagedType.LPWStr)]  string pingData);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_SendPongW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkWebSocketU_SendPongAsyncW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_UseConnectionW(IntPtr pObj, IntPtr connection);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkWebSocketU_ValidateServerHandshakeW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkWebSocketU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
     private bool m_needDisposal = false;

@@ -17,123 +17,123 @@ namespace Chilkat {
 		/// as UTF-16; string results come back as IntPtr and are read by ckFromUni rather than
 		/// marshaled automatically.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_CreateW();
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_DisposeW(IntPtr handle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_debugLogFilePathW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putDebugLogFilePathW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_externalRefDirsW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putExternalRefDirsW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getIgnoreExternalRefsW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putIgnoreExternalRefsW(IntPtr objHandle, Int32 newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_lastErrorHtmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_lastErrorTextW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_lastErrorXmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getLastMethodSuccessW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putLastMethodSuccessW(IntPtr objHandle, Int32 newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getNumReferencesW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getNumSignaturesW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getRefFailReasonW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getSelectorW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putSelectorW(IntPtr objHandle, Int32 newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getVerboseLoggingW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putVerboseLoggingW(IntPtr objHandle, Int32 newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_versionW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_getWithCommentsW(IntPtr objHandle);
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigU_putWithCommentsW(IntPtr objHandle, Int32 newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_canonicalizeFragmentW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string xml, [MarshalAs(UnmanagedType.LPWStr)] string fragmentId, [MarshalAs(UnmanagedType.LPWStr)] string version, [MarshalAs(UnmanagedType.LPWStr)] string prefixList, Int32 withComments);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_canonicalizeXmlW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string xml, [MarshalAs(UnmanagedType.LPWStr)] string version, Int32 withComments);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_GetCertsW(IntPtr objHandle, IntPtr sa);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_GetKeyInfoW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_GetPublicKeyW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_IsReferenceExternalW(IntPtr objHandle, Int32 index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_LoadSignatureW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string xmlSig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_LoadSignatureBdW(IntPtr objHandle, IntPtr binData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_LoadSignatureSbW(IntPtr objHandle, IntPtr sbXmlSig);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigU_referenceUriW(IntPtr objHandle, Int32 index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_SaveLastErrorW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_SetHmacKeyW(IntPtr objHandle, [MarshalAs(UnmanagedType.LPWStr)] string key, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_SetPublicKeyW(IntPtr objHandle, IntPtr pubKey);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_SetRefDataBdW(IntPtr objHandle, Int32 index, IntPtr binData);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_SetRefDataFileW(IntPtr objHandle, Int32 index, [MarshalAs(UnmanagedType.LPWStr)] string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_SetRefDataSbW(IntPtr objHandle, Int32 index, IntPtr sb, [MarshalAs(UnmanagedType.LPWStr)] string charset);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_UseCertVaultW(IntPtr objHandle, IntPtr certVault);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_VerifyReferenceDigestW(IntPtr objHandle, Int32 index);
 
-		[DllImport("mivoLin-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern Int32 CkXmlDSigU_VerifySignatureW(IntPtr objHandle, Int32 verifyReferenceDigests);
 
 

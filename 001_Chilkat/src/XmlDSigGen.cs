@@ -18,143 +18,143 @@ namespace Chilkat {
 		/// LPWStr, and string results come back as native pointers that ckFromUni turns into
 		/// managed strings.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_CreateW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_CreateW();
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_DisposeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_DisposeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_behaviorsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_behaviorsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_behaviorsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putBehaviorsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putBehaviorsW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putBehaviorsW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_customKeyInfoXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_customKeyInfoXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_customKeyInfoXmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putCustomKeyInfoXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putCustomKeyInfoXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putCustomKeyInfoXmlW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_debugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_debugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_debugLogFilePathW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putDebugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putDebugLogFilePathW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putDebugLogFilePathW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_incNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_incNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_incNamespacePrefixW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putIncNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putIncNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putIncNamespacePrefixW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_incNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_incNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_incNamespaceUriW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putIncNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putIncNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putIncNamespaceUriW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_keyInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_keyInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_keyInfoIdW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putKeyInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putKeyInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putKeyInfoIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_keyInfoKeyNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_keyInfoKeyNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_keyInfoKeyNameW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putKeyInfoKeyNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putKeyInfoKeyNameW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putKeyInfoKeyNameW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_keyInfoTypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_keyInfoTypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_keyInfoTypeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putKeyInfoTypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putKeyInfoTypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putKeyInfoTypeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_lastErrorHtmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_lastErrorHtmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_lastErrorHtmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_lastErrorTextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_lastErrorTextW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_lastErrorTextW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_lastErrorXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_lastErrorXmlW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_lastErrorXmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_getLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putLastMethodSuccessW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_sigIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_sigIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_sigIdW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_sigLocationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_sigLocationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_sigLocationW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigLocationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigLocationW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigLocationW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_getSigLocationModW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_getSigLocationModW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_getSigLocationModW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigLocationModW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigLocationModW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigLocationModW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_sigNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_sigNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_sigNamespacePrefixW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigNamespacePrefixW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigNamespacePrefixW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_sigNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_sigNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_sigNamespaceUriW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigNamespaceUriW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigNamespaceUriW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_signedInfoCanonAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_signedInfoCanonAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_signedInfoCanonAlgW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSignedInfoCanonAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSignedInfoCanonAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSignedInfoCanonAlgW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_signedInfoDigestMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_signedInfoDigestMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_signedInfoDigestMethodW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSignedInfoDigestMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSignedInfoDigestMethodW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSignedInfoDigestMethodW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_signedInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_signedInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_signedInfoIdW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSignedInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSignedInfoIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSignedInfoIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_signedInfoPrefixListW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_signedInfoPrefixListW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_signedInfoPrefixListW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSignedInfoPrefixListW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSignedInfoPrefixListW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSignedInfoPrefixListW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_signingAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_signingAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_signingAlgW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigningAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigningAlgW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigningAlgW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_sigValueIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_sigValueIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_sigValueIdW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putSigValueIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putSigValueIdW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putSigValueIdW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_getVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_getVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_getVerboseLoggingW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putVerboseLoggingW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putVerboseLoggingW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_versionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_versionW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_versionW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_x509TypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_x509TypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_x509TypeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_putX509TypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_putX509TypeW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern void CkXmlDSigGenU_putX509TypeW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddEnvelopedRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddEnvelopedRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddEnvelopedRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string id, IntPtr content, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string canonMethod, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddExternalBinaryRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddExternalBinaryRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddExternalBinaryRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string uri, IntPtr content, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddExternalFileRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddExternalFileRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddExternalFileRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string uri, [MarshalAs(UnmanagedType.LPWStr)] string localFilePath, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddExternalTextRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddExternalTextRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddExternalTextRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string uri, IntPtr content, [MarshalAs(UnmanagedType.LPWStr)] string charset, int includeBom, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddExternalXmlRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddExternalXmlRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddExternalXmlRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string uri, IntPtr content, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string canonMethod, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddObjectW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddObjectW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddObjectW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string id, [MarshalAs(UnmanagedType.LPWStr)] string content, [MarshalAs(UnmanagedType.LPWStr)] string mimeType, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddObjectRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddObjectRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddObjectRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string id, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string canonMethod, [MarshalAs(UnmanagedType.LPWStr)] string prefixList, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddSameDocRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddSameDocRefW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddSameDocRefW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string id, [MarshalAs(UnmanagedType.LPWStr)] string digestMethod, [MarshalAs(UnmanagedType.LPWStr)] string canonMethod, [MarshalAs(UnmanagedType.LPWStr)] string prefixList, [MarshalAs(UnmanagedType.LPWStr)] string refType);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_AddSignatureNamespaceW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_AddSignatureNamespaceW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_AddSignatureNamespaceW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string nsPrefix, [MarshalAs(UnmanagedType.LPWStr)] string nsUri);
 		/// <summary>
 		/// Returns a native string pointer rather than an int, so failure cannot be seen from the
 		/// return value alone; check LastMethodSuccess after the call.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_constructSignedInfoW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_constructSignedInfoW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_constructSignedInfoW(IntPtr pObj, IntPtr sbXml);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_createXmlDSigW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_createXmlDSigW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern IntPtr CkXmlDSigGenU_createXmlDSigW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string inXml);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_CreateXmlDSigSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_CreateXmlDSigSbW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_CreateXmlDSigSbW(IntPtr pObj, IntPtr sbXml);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_SaveLastErrorW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_SaveLastErrorW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_SaveLastErrorW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string path);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_SetHmacKeyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_SetHmacKeyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_SetHmacKeyW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string key, [MarshalAs(UnmanagedType.LPWStr)] string encoding);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_SetPrivateKeyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_SetPrivateKeyW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_SetPrivateKeyW(IntPtr pObj, IntPtr privKey);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_SetRefIdAttrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_SetRefIdAttrW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_SetRefIdAttrW(IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)] string uri_or_id, [MarshalAs(UnmanagedType.LPWStr)] string value);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkXmlDSigGenU_SetX509CertW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkXmlDSigGenU_SetX509CertW", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		private static extern int CkXmlDSigGenU_SetX509CertW(IntPtr pObj, IntPtr cert, int usePrivateKey);
 
 		/// <summary>

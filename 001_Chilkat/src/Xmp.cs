@@ -8,93 +8,93 @@ namespace Chilkat {
         /// Native handle owned by this instance; released once in disposeUnmanaged.
         /// </summary>
         private nint m_pObj;
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_CreateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_CreateW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_CreateW();
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_DisposeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_DisposeW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_DisposeW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_debugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_debugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_debugLogFilePathW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_putDebugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_putDebugLogFilePathW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_putDebugLogFilePathW(nint pObj, string newVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_lastErrorHtmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_lastErrorHtmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_lastErrorHtmlW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_lastErrorTextW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_lastErrorTextW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_lastErrorTextW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_lastErrorXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_lastErrorXmlW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_lastErrorXmlW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_getLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_getLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_getLastMethodSuccessW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_putLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_putLastMethodSuccessW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_putLastMethodSuccessW(nint pObj, System.Int32 newVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_getNumEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_getNumEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_getNumEmbeddedW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_getStructInnerDescripW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_getStructInnerDescripW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_getStructInnerDescripW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_putStructInnerDescripW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_putStructInnerDescripW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_putStructInnerDescripW(nint pObj, System.Int32 newVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_uncommonOptionsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_uncommonOptionsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_uncommonOptionsW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_putUncommonOptionsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_putUncommonOptionsW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_putUncommonOptionsW(nint pObj, string newVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_getVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_getVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_getVerboseLoggingW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_putVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_putVerboseLoggingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_putVerboseLoggingW(nint pObj, System.Int32 newVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_versionW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_versionW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_versionW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_AddArrayW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_AddArrayW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_AddArrayW(nint pObj, nint xml, string arrType, string propName, nint values);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_AddNsMappingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_AddNsMappingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_AddNsMappingW(nint pObj, string ns, string uri);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_AddSimpleIntW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_AddSimpleIntW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_AddSimpleIntW(nint pObj, nint iXml, string propName, System.Int32 propVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_AddSimpleStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_AddSimpleStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_AddSimpleStrW(nint pObj, nint iXml, string propName, string propVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_AddStructPropW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_AddStructPropW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_AddStructPropW(nint pObj, nint iChilkatXml, string structName, string propName, string propValue);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_AppendW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_AppendW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_AppendW(nint pObj, nint iXml);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_GetArrayW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_GetArrayW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_GetArrayW(nint pObj, nint iXml, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_GetEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_GetEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_GetEmbeddedW(nint pObj, System.Int32 index);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_GetPropertyW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_GetPropertyW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_GetPropertyW(nint pObj, nint iXml, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_GetSimpleIntW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_GetSimpleIntW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_GetSimpleIntW(nint pObj, nint iXml, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_getSimpleStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_getSimpleStrW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_getSimpleStrW(nint pObj, nint iXml, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_GetStructPropNamesW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_GetStructPropNamesW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_GetStructPropNamesW(nint pObj, nint iXml, string structName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_getStructValueW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_getStructValueW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_getStructValueW(nint pObj, nint iXml, string structName, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_LoadAppFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_LoadAppFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_LoadAppFileW(nint pObj, string filename);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_LoadFromBufferW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_LoadFromBufferW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_LoadFromBufferW(nint pObj, nint fileData, string ext);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_NewXmpW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_NewXmpW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern nint CkXmpU_NewXmpW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveAllEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveAllEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_RemoveAllEmbeddedW(nint pObj);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveArrayW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveArrayW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_RemoveArrayW(nint pObj, nint iXml, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveEmbeddedW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_RemoveEmbeddedW(nint pObj, System.Int32 index);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveNsMappingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveNsMappingW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern void CkXmpU_RemoveNsMappingW(nint pObj, string ns);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveSimpleW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveSimpleW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_RemoveSimpleW(nint pObj, nint iXml, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveStructW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveStructW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_RemoveStructW(nint pObj, nint iXml, string structName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_RemoveStructPropW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_RemoveStructPropW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_RemoveStructPropW(nint pObj, nint iXml, string structName, string propName);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_SaveAppFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_SaveAppFileW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_SaveAppFileW(nint pObj, string filename);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_SaveLastErrorW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_SaveLastErrorW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_SaveLastErrorW(nint pObj, string path);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_SaveToBufferW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_SaveToBufferW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_SaveToBufferW(nint pObj, nint pRetVal);
-        [System.Runtime.InteropServices.DllImport("mivoLin-9_5_0", EntryPoint = "CkXmpU_UnlockComponentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [System.Runtime.InteropServices.DllImport(ChilkatConst.DllPath, EntryPoint = "CkXmpU_UnlockComponentW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.Int32 CkXmpU_UnlockComponentW(nint pObj, string unlockCode);
         private bool m_needDisposal = false;
          // default constructor

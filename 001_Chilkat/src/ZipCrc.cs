@@ -11,68 +11,68 @@ public class ZipCrc : CkObject
 {
     private IntPtr m_pObj;
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_Create2W(int bCallbackOwned);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_setupReturnedObjCb(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_DisposeW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_debugLogFilePathW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_lastErrorHtmlW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_lastErrorTextW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_lastErrorXmlW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkZipCrcU_getLastMethodSuccessW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkZipCrcU_getVerboseLoggingW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_putVerboseLoggingW(IntPtr pObj, int newVal);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_versionW(IntPtr pObj);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_BeginStreamW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern uint CkZipCrcU_CalculateCrcW(IntPtr pObj, IntPtr data);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern uint CkZipCrcU_CrcBdW(IntPtr pObj, IntPtr bd);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern uint CkZipCrcU_CrcSbW(IntPtr pObj, IntPtr sb, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern uint CkZipCrcU_CrcStringW(IntPtr pObj, string str, string charset);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern uint CkZipCrcU_EndStreamW(IntPtr pObj);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern uint CkZipCrcU_FileCrcW(IntPtr pObj, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_FileCrcAsyncW(IntPtr pObj, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkZipCrcU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_MoreDataW(IntPtr pObj, IntPtr data);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern int CkZipCrcU_SaveLastErrorW(IntPtr pObj, string path);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipCrcU_toHexW(IntPtr pObj, int crc);
 
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_setFnAbortCheckW(IntPtr pObj, AbortCheck delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
-    [DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode)]
+    [DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
     private static extern void CkZipCrcU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 	bool m_needDisposal = false;

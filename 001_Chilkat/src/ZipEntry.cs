@@ -43,149 +43,149 @@ namespace Chilkat {
 		/// </summary>
 		public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] string data);
 		
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_Create2W", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_Create2W", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_Create2W(int bCallbackOwned);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_setupReturnedObjCb", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_setupReturnedObjCb(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_DisposeW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_DisposeW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_DisposeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_commentW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_commentW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_commentW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putCommentW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putCommentW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putCommentW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getCompressedLengthW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getCompressedLengthW", CharSet=CharSet.Unicode)]
 		static extern uint CkZipEntryU_getCompressedLengthW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getCompressedLength64W", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getCompressedLength64W", CharSet=CharSet.Unicode)]
 		static extern long CkZipEntryU_getCompressedLength64W(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getCompressionLevelW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getCompressionLevelW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getCompressionLevelW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putCompressionLevelW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putCompressionLevelW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putCompressionLevelW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getCompressionMethodW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getCompressionMethodW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getCompressionMethodW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putCompressionMethodW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putCompressionMethodW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putCompressionMethodW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getCrcW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getCrcW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getCrcW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_debugLogFilePathW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_debugLogFilePathW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_debugLogFilePathW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putDebugLogFilePathW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putDebugLogFilePathW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getEncryptionKeyLenW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getEncryptionKeyLenW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getEncryptionKeyLenW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getEntryIDW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getEntryIDW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getEntryIDW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getEntryTypeW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getEntryTypeW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getEntryTypeW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_fileDateTimeStrW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_fileDateTimeStrW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_fileDateTimeStrW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putFileDateTimeStrW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putFileDateTimeStrW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putFileDateTimeStrW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_fileNameW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_fileNameW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_fileNameW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putFileNameW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putFileNameW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putFileNameW(IntPtr pObj, string newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_fileNameHexW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_fileNameHexW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_fileNameHexW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getHeartbeatMsW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getHeartbeatMsW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getHeartbeatMsW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putHeartbeatMsW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putHeartbeatMsW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putHeartbeatMsW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getIsAesEncryptedW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getIsAesEncryptedW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getIsAesEncryptedW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getIsDirectoryW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getIsDirectoryW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getIsDirectoryW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_lastErrorHtmlW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_lastErrorHtmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_lastErrorTextW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_lastErrorTextW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_lastErrorTextW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_lastErrorXmlW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_lastErrorXmlW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_lastErrorXmlW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getLastMethodSuccessW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putLastMethodSuccessW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putLastMethodSuccessW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getTextFlagW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getTextFlagW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getTextFlagW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putTextFlagW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putTextFlagW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putTextFlagW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getUncompressedLengthW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getUncompressedLengthW", CharSet=CharSet.Unicode)]
 		static extern uint CkZipEntryU_getUncompressedLengthW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getUncompressedLength64W", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getUncompressedLength64W", CharSet=CharSet.Unicode)]
 		static extern long CkZipEntryU_getUncompressedLength64W(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_getVerboseLoggingW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_getVerboseLoggingW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_putVerboseLoggingW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_putVerboseLoggingW(IntPtr pObj, int newVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_versionW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_versionW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_versionW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_AppendDataW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_AppendDataW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_AppendDataW(IntPtr pObj, IntPtr inData);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_AppendDataAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_AppendDataAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_AppendDataAsyncW(IntPtr pObj, IntPtr inData);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_AppendStringW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_AppendStringW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_AppendStringW(IntPtr pObj, string strContent, string charset);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_AppendStringAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_AppendStringAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_AppendStringAsyncW(IntPtr pObj, string strContent, string charset);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_CopyW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_CopyW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_CopyW(IntPtr pObj, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_copyToBase64W", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_copyToBase64W", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_copyToBase64W(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_copyToHexW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_copyToHexW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_copyToHexW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_ExtractW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_ExtractW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_ExtractW(IntPtr pObj, string dirPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_ExtractAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_ExtractAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_ExtractAsyncW(IntPtr pObj, string dirPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_ExtractIntoW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_ExtractIntoW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_ExtractIntoW(IntPtr pObj, string dirPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_ExtractIntoAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_ExtractIntoAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_ExtractIntoAsyncW(IntPtr pObj, string dirPath);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_GetDtW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_GetDtW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_GetDtW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_InflateW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_InflateW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_InflateW(IntPtr pObj, IntPtr pRetVal);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_InflateAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_InflateAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_InflateAsyncW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_LoadTaskCallerW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_LoadTaskCallerW(IntPtr pObj, IntPtr task);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_NextEntryW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_NextEntryW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_NextEntryW(IntPtr pObj);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_NextMatchingEntryW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_NextMatchingEntryW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_NextMatchingEntryW(IntPtr pObj, string matchStr);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_ReplaceDataW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_ReplaceDataW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_ReplaceDataW(IntPtr pObj, IntPtr inData);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_ReplaceStringW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_ReplaceStringW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_ReplaceStringW(IntPtr pObj, string strContent, string charset);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_SaveLastErrorW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_SaveLastErrorW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_SaveLastErrorW(IntPtr pObj, string path);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_SetDtW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_SetDtW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_SetDtW(IntPtr pObj, IntPtr dt);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToBdW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToBdW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_UnzipToBdW(IntPtr pObj, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToBdAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToBdAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_UnzipToBdAsyncW(IntPtr pObj, IntPtr binData);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToSbW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToSbW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_UnzipToSbW(IntPtr pObj, int lineEndingBehavior, string srcCharset, IntPtr sb);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToSbAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToSbAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_UnzipToSbAsyncW(IntPtr pObj, int lineEndingBehavior, string srcCharset, IntPtr sb);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToStreamW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToStreamW", CharSet=CharSet.Unicode)]
 		static extern int CkZipEntryU_UnzipToStreamW(IntPtr pObj, IntPtr toStream);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToStreamAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToStreamAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_UnzipToStreamAsyncW(IntPtr pObj, IntPtr toStream);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_unzipToStringW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_unzipToStringW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_unzipToStringW(IntPtr pObj, int lineEndingBehavior, string srcCharset);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_UnzipToStringAsyncW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_UnzipToStringAsyncW", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkZipEntryU_UnzipToStringAsyncW(IntPtr pObj, int lineEndingBehavior, string srcCharset);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_setFnAbortCheckW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_setFnAbortCheckW(IntPtr pObj, ZipEntry.AbortCheck delegateFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_setFnPercentDoneW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_setFnPercentDoneW(IntPtr pObj, ZipEntry.PercentDone delegateFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_setFnProgressInfoW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_setFnProgressInfoW(IntPtr pObj, ZipEntry.ProgressInfo delegateFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_setFnTaskIdCompletedW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_setFnTaskIdCompletedW(IntPtr pObj, ZipEntry.TaskIdCompleted delegateFn);
-		[DllImport("mivoLin-9_5_0", EntryPoint="CkZipEntryU_setFnTextDataW", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, EntryPoint="CkZipEntryU_setFnTextDataW", CharSet=CharSet.Unicode)]
 		static extern void CkZipEntryU_setFnTextDataW(IntPtr pObj, ZipEntry.TextData delegateFn);
 		
 

@@ -11,153 +11,153 @@ namespace Chilkat {
 		/// Every import below uses CharSet.Unicode, so string arguments are marshalled as UTF-16.
 		/// Returned strings come back as IntPtr and are converted by ckFromUni.
 		/// </summary>
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_Create2W(int bCallbackOwned);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_setupReturnedObjCb(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_DisposeW(IntPtr pObj);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_debugLogFilePathW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_putDebugLogFilePathW(IntPtr objHandle, string newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_lastErrorHtmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_lastErrorTextW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_lastErrorXmlW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_getLastMethodSuccessW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_putLastMethodSuccessW(IntPtr objHandle, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_getNumChannelsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_getNumItemsW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_getVerboseLoggingW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_putVerboseLoggingW(IntPtr objHandle, int newVal);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_versionW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_AddNewChannelW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_AddNewImageW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_AddNewItemW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_DownloadRssW(IntPtr objHandle, string url);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_DownloadRssAsyncW(IntPtr objHandle, string url);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_getAttrW(IntPtr objHandle, string tag, string attrName);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_GetChannelW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_GetCountW(IntPtr objHandle, string tag);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_getDateStrW(IntPtr objHandle, string tag);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_GetImageW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_GetIntW(IntPtr objHandle, string tag);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_GetItemW(IntPtr objHandle, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_getStringW(IntPtr objHandle, string tag);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_LoadRssFileW(IntPtr objHandle, string filePath);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_LoadRssStringW(IntPtr objHandle, string rssString);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_LoadTaskCallerW(IntPtr objHandle, IntPtr task);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_mGetAttrW(IntPtr objHandle, string tag, int index, string attrName);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_mGetStringW(IntPtr objHandle, string tag, int index);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_MSetAttrW(IntPtr objHandle, string tag, int idx, string attrName, string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_MSetStringW(IntPtr objHandle, string tag, int idx, string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_NewRssW(IntPtr objHandle);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_RemoveW(IntPtr objHandle, string tag);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern int CkRssU_SaveLastErrorW(IntPtr objHandle, string path);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_SetAttrW(IntPtr objHandle, string tag, string attrName, string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_SetDateNowW(IntPtr objHandle, string tag);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_SetDateStrW(IntPtr objHandle, string tag, string dateTimeStr);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_SetIntW(IntPtr objHandle, string tag, int value);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern void CkRssU_SetStringW(IntPtr objHandle, string tag, string value);
 
-		[DllImport("mivoLin-9_5_0", CharSet=CharSet.Unicode)]
+		[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkRssU_toXmlStringW(IntPtr objHandle);
 
 		// CkRssU_setFn* methods take a delegate as the 2nd argument..
 		//
-		[ DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode) ]
+		[ DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode) ]
 		private static extern void CkRssU_setFnAbortCheckW(IntPtr objHandle, AbortCheck callback);
 
-		[ DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode) ]
+		[ DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode) ]
 		private static extern void CkRssU_setFnPercentDoneW(IntPtr objHandle, PercentDone callback);
 
-		[ DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode) ]
+		[ DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode) ]
 		private static extern void CkRssU_setFnProgressInfoW(IntPtr objHandle, ProgressInfo callback);
 
-		[ DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode) ]
+		[ DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode) ]
 		private static extern void CkRssU_setFnTaskIdCompletedW(IntPtr objHandle, TaskIdCompleted callback);
 
-		[ DllImport("mivoLin-9_5_0", CharSet = CharSet.Unicode) ]
+		[ DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode) ]
 		private static extern void CkRssU_setFnTextDataW(IntPtr objHandle, TextData callback);
 
 
