@@ -1,0 +1,311 @@
+// Part of the stand-in for the native library: handles, strings, byte buffers, errors and the licence.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace StandIn;
+
+/// <summary>The state that every native object keeps.</summary>
+public class CkObj
+{
+    public string LastErrorText = "";
+    public bool LastMethodSuccess = true;
+    public string DebugLogFilePath = "";
+    public bool VerboseLogging;
+    public bool Unlocked;
+    /// <summary>True for a class that has UnlockComponent: its job members need the licence.</summary>
+    public virtual bool Locked => false;
+
+    IntPtr outString;
+
+    /// <summary>Copies s to a UTF-16 buffer owned by this object, valid until the next call that returns a string.</summary>
+    public IntPtr Out(string s)
+    {
+        if (outString != IntPtr.Zero) Marshal.FreeHGlobal(outString);
+        outString = s == null ? IntPtr.Zero : Marshal.StringToHGlobalUni(s);
+        return outString;
+    }
+
+    public void Release()
+    {
+        Out(null);
+    }
+
+    /// <summary>Marks the start of a job member: clears the error, applies the licence check.</summary>
+    public bool Begin()
+    {
+        LastErrorText = "";
+        LastMethodSuccess = true;
+        if (Locked && !Unlocked) return Fail("not unlocked: the stand-in accepts no unlock code");
+        return true;
+    }
+
+    public bool Fail(string why)
+    {
+        LastErrorText = why;
+        LastMethodSuccess = false;
+        return false;
+    }
+
+    public void Log(string line)
+    {
+        LastErrorText += line + "\n";
+    }
+
+    public int RefuseUnlock()
+    {
+        Fail("UnlockComponent: the stand-in accepts no unlock code.");
+        return 0;
+    }
+}
+
+/// <summary>Handles: a GCHandle to a managed object per native object.</summary>
+public static class H
+{
+    public static IntPtr New(object o) => o == null ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(o));
+
+    public static T Get<T>(IntPtr h) where T : class => h == IntPtr.Zero ? null : GCHandle.FromIntPtr(h).Target as T;
+
+    public static CkObj Obj(IntPtr h) => Get<CkObj>(h);
+
+    public static void Free(IntPtr h)
+    {
+        if (h == IntPtr.Zero) return;
+        GCHandle g = GCHandle.FromIntPtr(h);
+        if (g.Target is CkObj o) o.Release();
+        if (g.Target is ByteData b) b.Release();
+        g.Free();
+    }
+
+    /// <summary>A UTF-16 string in; null for a zero pointer.</summary>
+    public static string S(IntPtr p) => p == IntPtr.Zero ? null : Marshal.PtrToStringUni(p);
+
+    public static int B(bool b) => b ? 1 : 0;
+
+    /// <summary>Runs a job member that returns a bool.</summary>
+    public static int Run<T>(IntPtr h, Func<T, bool> f) where T : CkObj
+    {
+        T o = Get<T>(h);
+        if (o == null || !o.Begin()) return 0;
+        try
+        {
+            bool ok = f(o);
+            if (!ok) o.LastMethodSuccess = false;
+            return B(ok);
+        }
+        catch (Exception e)
+        {
+            o.Fail(e.Message);
+            return 0;
+        }
+    }
+
+    /// <summary>Runs a job member that returns an int; fail gives that value on failure.</summary>
+    public static int Int<T>(IntPtr h, Func<T, int> f, int fail = -1) where T : CkObj
+    {
+        T o = Get<T>(h);
+        if (o == null || !o.Begin()) return fail;
+        try
+        {
+            return f(o);
+        }
+        catch (Exception e)
+        {
+            o.Fail(e.Message);
+            return fail;
+        }
+    }
+
+    /// <summary>Runs a job member that returns a string; null means failure.</summary>
+    public static IntPtr Str<T>(IntPtr h, Func<T, string> f) where T : CkObj
+    {
+        T o = Get<T>(h);
+        if (o == null || !o.Begin()) return o == null ? IntPtr.Zero : o.Out(null);
+        try
+        {
+            string s = f(o);
+            if (s == null) o.LastMethodSuccess = false;
+            return o.Out(s);
+        }
+        catch (Exception e)
+        {
+            o.Fail(e.Message);
+            return o.Out(null);
+        }
+    }
+
+    /// <summary>Runs a job member that returns a new object; null means failure.</summary>
+    public static IntPtr NewObj<T>(IntPtr h, Func<T, object> f) where T : CkObj
+    {
+        T o = Get<T>(h);
+        if (o == null || !o.Begin()) return IntPtr.Zero;
+        try
+        {
+            object r = f(o);
+            if (r == null) o.LastMethodSuccess = false;
+            return New(r);
+        }
+        catch (Exception e)
+        {
+            o.Fail(e.Message);
+            return IntPtr.Zero;
+        }
+    }
+
+    /// <summary>Runs a job member that fills an output CkByteData; null means failure.</summary>
+    public static int Bytes<T>(IntPtr h, IntPtr outBytes, Func<T, byte[]> f) where T : CkObj
+    {
+        return Run<T>(h, o =>
+        {
+            byte[] r = f(o);
+            if (r == null) return false;
+            Get<ByteData>(outBytes).Data = r;
+            return true;
+        });
+    }
+
+    /// <summary>The bytes of an input CkByteData.</summary>
+    public static byte[] In(IntPtr hBytes) => Get<ByteData>(hBytes)?.Data ?? Array.Empty<byte>();
+}
+
+/// <summary>The native byte buffer behind the wrappers' CkByteData handles.</summary>
+public class ByteData
+{
+    public byte[] Data = Array.Empty<byte>();
+    IntPtr copy;
+
+    public IntPtr Pin()
+    {
+        Release();
+        copy = Marshal.AllocHGlobal(Math.Max(1, Data.Length));
+        Marshal.Copy(Data, 0, copy, Data.Length);
+        return copy;
+    }
+
+    public void Release()
+    {
+        if (copy != IntPtr.Zero) Marshal.FreeHGlobal(copy);
+        copy = IntPtr.Zero;
+    }
+}
+
+public static class ByteDataExports
+{
+    [UnmanagedCallersOnly(EntryPoint = "CkByteData_CreateA")]
+    static IntPtr Create() => H.New(new ByteData());
+
+    [UnmanagedCallersOnly(EntryPoint = "CkByteData_DisposeA")]
+    static void Dispose(IntPtr h) => H.Free(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkByteData_getSize")]
+    static uint GetSize(IntPtr h) => (uint)(H.Get<ByteData>(h)?.Data.Length ?? 0);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkByteData_getData")]
+    static IntPtr GetData(IntPtr h) => H.Get<ByteData>(h)?.Pin() ?? IntPtr.Zero;
+
+    /// <summary>The wrapper frees the memory right after the call, so it is copied here.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkByteData_borrowData")]
+    static void BorrowData(IntPtr h, IntPtr p, uint n)
+    {
+        byte[] d = new byte[n];
+        if (n > 0) Marshal.Copy(p, d, 0, (int)n);
+        H.Get<ByteData>(h).Data = d;
+    }
+}
+
+/// <summary>
+/// The licence: no code unlocks. The one entry point below is for tests only: it marks one object
+/// as unlocked so that a test can begin behind the check. Nothing in the library calls it.
+/// </summary>
+public static class LicenceExports
+{
+    [UnmanagedCallersOnly(EntryPoint = "CkStandIn_UnlockForTest")]
+    static void UnlockForTest(IntPtr h)
+    {
+        CkObj o = H.Obj(h);
+        if (o != null) o.Unlocked = true;
+    }
+}
+
+/// <summary>Binary-to-text encodings and charsets, shared by every class.</summary>
+public static class Enc
+{
+    static Enc()
+    {
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+    }
+
+    public static Encoding Charset(string name)
+    {
+        if (string.IsNullOrEmpty(name) || name.Equals("ansi", StringComparison.OrdinalIgnoreCase)) return new UTF8Encoding(false);
+        if (name.Equals("utf-8", StringComparison.OrdinalIgnoreCase) || name.Equals("utf8", StringComparison.OrdinalIgnoreCase)) return new UTF8Encoding(false);
+        if (name.Equals("unicode", StringComparison.OrdinalIgnoreCase)) return new UnicodeEncoding(false, false);
+        return Encoding.GetEncoding(name);
+    }
+
+    public static string Encode(byte[] data, string encoding)
+    {
+        switch ((encoding ?? "").ToLowerInvariant())
+        {
+            case "base64": return Convert.ToBase64String(data);
+            case "base64url": return Convert.ToBase64String(data).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            case "hex":
+            case "base16": return Convert.ToHexString(data);
+            case "hex_lower":
+            case "hexlower": return Convert.ToHexString(data).ToLowerInvariant();
+            case "url": return Uri.EscapeDataString(Encoding.Latin1.GetString(data));
+            case "ascii":
+            case "us-ascii": return Encoding.ASCII.GetString(data);
+            case "quoted-printable":
+            case "qp": return QpEncode(data);
+            default: return Charset(encoding).GetString(data);
+        }
+    }
+
+    public static byte[] Decode(string s, string encoding)
+    {
+        s ??= "";
+        switch ((encoding ?? "").ToLowerInvariant())
+        {
+            case "base64": return Convert.FromBase64String(s.Trim());
+            case "base64url":
+                string b = s.Trim().Replace('-', '+').Replace('_', '/');
+                return Convert.FromBase64String(b.PadRight(b.Length + (4 - b.Length % 4) % 4, '='));
+            case "hex":
+            case "base16":
+            case "hex_lower":
+            case "hexlower": return Convert.FromHexString(s.Trim());
+            case "url": return Encoding.Latin1.GetBytes(Uri.UnescapeDataString(s));
+            case "ascii":
+            case "us-ascii": return Encoding.ASCII.GetBytes(s);
+            case "quoted-printable":
+            case "qp": return QpDecode(s);
+            default: return Charset(encoding).GetBytes(s);
+        }
+    }
+
+    static string QpEncode(byte[] data)
+    {
+        StringBuilder sb = new StringBuilder();
+        foreach (byte c in data)
+        {
+            if ((c >= 33 && c <= 126 && c != '=') || c == ' ' || c == '\r' || c == '\n') sb.Append((char)c);
+            else sb.Append('=').Append(c.ToString("X2"));
+        }
+        return sb.ToString();
+    }
+
+    static byte[] QpDecode(string s)
+    {
+        List<byte> r = new List<byte>();
+        for (int i = 0; i < s.Length; i++)
+        {
+            if (s[i] == '=' && i + 2 < s.Length && s[i + 1] == '\r' && s[i + 2] == '\n') { i += 2; continue; }
+            if (s[i] == '=' && i + 1 < s.Length && s[i + 1] == '\n') { i += 1; continue; }
+            if (s[i] == '=' && i + 2 < s.Length) { r.Add(Convert.ToByte(s.Substring(i + 1, 2), 16)); i += 2; continue; }
+            r.Add((byte)s[i]);
+        }
+        return r.ToArray();
+    }
+}
