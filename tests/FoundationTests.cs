@@ -1,3 +1,4 @@
+using System.IO;
 using Chilkat;
 using Xunit;
 
@@ -13,5 +14,147 @@ public class FoundationTests
         Assert.False(glob.UnlockBundle("any"));
         Assert.Equal(0, glob.UnlockStatus);
         Assert.Contains("accepts no unlock code", glob.LastErrorText);
+
+        string dir = StandIn.TempDir();
+        File.WriteAllText(Path.Combine(dir, "a.txt"), "hello");
+        Gzip gz = new Gzip();
+        Assert.False(gz.UnlockComponent("any"));
+        Assert.Empty(gz.CompressString("hello", "utf-8"));
+        Assert.Contains("not unlocked", gz.LastErrorText);
+        Assert.False(gz.CompressFile(Path.Combine(dir, "a.txt"), Path.Combine(dir, "a.txt.gz")));
+        Assert.Contains("not unlocked", gz.LastErrorText);
+        Assert.False(File.Exists(Path.Combine(dir, "a.txt.gz")));
+    }
+
+    [Fact]
+    public void StringBuilder_AppendReplaceEncodeDecode()
+    {
+        StringBuilder sb = new StringBuilder();
+        sb.Append("Hello ");
+        sb.Append("World");
+        Assert.Equal(11, sb.Length);
+        Assert.Equal(1, sb.Replace("World", "There"));
+        Assert.Equal("Hello There", sb.GetAsString());
+        Assert.True(sb.Encode("base64", "utf-8"));
+        Assert.Equal("SGVsbG8gVGhlcmU=", sb.GetAsString());
+        Assert.True(sb.Decode("base64", "utf-8"));
+        Assert.Equal("Hello There", sb.GetAsString());
+    }
+
+    [Fact]
+    public void BinData_AppendEncodeWriteLoadCompare()
+    {
+        BinData bd = new BinData();
+        bd.AppendString("hello", "utf-8");
+        Assert.Equal(5, bd.NumBytes);
+        Assert.Equal("aGVsbG8=", bd.GetEncoded("base64"));
+        Assert.True(bd.AppendEncoded("0102", "hex"));
+        byte[] expected = { 0x68, 0x65, 0x6C, 0x6C, 0x6F, 0x01, 0x02 };
+        Assert.Equal(expected, bd.GetBinary());
+
+        string p = Path.Combine(StandIn.TempDir(), "bd.bin");
+        Assert.True(bd.WriteFile(p));
+        Assert.Equal(expected, File.ReadAllBytes(p));
+        BinData back = new BinData();
+        Assert.True(back.LoadFile(p));
+        Assert.True(bd.ContentsEqual(back));
+        back.AppendString("x", "utf-8");
+        Assert.False(bd.ContentsEqual(back));
+    }
+
+    [Fact]
+    public void JsonObject_ReadByPathsAndBuild()
+    {
+        JsonObject json = new JsonObject();
+        Assert.True(json.Load("{\"a\":1,\"b\":{\"c\":\"x\"},\"arr\":[1,2,3]}"));
+        Assert.Equal(1, json.IntOf("a"));
+        Assert.Equal("x", json.StringOf("b.c"));
+        Assert.Equal(3, json.SizeOfArray("arr"));
+        Assert.Equal(2, json.IntOf("arr[1]"));
+        Assert.Equal("x", json.ObjectOf("b").StringOf("c"));
+
+        JsonObject built = new JsonObject();
+        Assert.True(built.UpdateString("user.name", "bob"));
+        Assert.True(built.UpdateInt("user.age", 7));
+        built.EmitCompact = true;
+        Assert.Equal("{\"user\":{\"name\":\"bob\",\"age\":7}}", built.Emit());
+    }
+
+    [Fact]
+    public void JsonArray_ReadItemsAndAppend()
+    {
+        JsonArray arr = new JsonArray();
+        Assert.True(arr.Load("[1,\"two\",true,null]"));
+        Assert.Equal(4, arr.Size);
+        Assert.Equal(1, arr.IntAt(0));
+        Assert.Equal("two", arr.StringAt(1));
+        Assert.True(arr.BoolAt(2));
+        Assert.True(arr.IsNullAt(3));
+        Assert.False(arr.IsNullAt(2));
+        Assert.True(arr.AddStringAt(-1, "x"));
+        arr.EmitCompact = true;
+        Assert.Equal("[1,\"two\",true,null,\"x\"]", arr.Emit());
+    }
+
+    [Fact]
+    public void Gzip_FilesAndStringsAgreeWithGzipTool()
+    {
+        string dir = StandIn.TempDir();
+        string a = Path.Combine(dir, "a.txt"), b = Path.Combine(dir, "b.txt");
+        string text = "hello gzip\nsecond line\n";
+        File.WriteAllText(a, text);
+        Gzip gz = new Gzip();
+        StandIn.Unlocked(gz, gz.getImpl());
+
+        Assert.True(gz.CompressFile(a, a + ".gz"), gz.LastErrorText);
+        Assert.Equal(text, StandIn.Sh("gzip", "-dc " + a + ".gz"));
+
+        File.WriteAllText(Path.Combine(dir, "t.txt"), text + "from gzip\n");
+        StandIn.Sh("gzip", Path.Combine(dir, "t.txt"));
+        Assert.True(gz.UncompressFile(Path.Combine(dir, "t.txt.gz"), b), gz.LastErrorText);
+        Assert.Equal(text + "from gzip\n", File.ReadAllText(b));
+
+        byte[] c = gz.CompressString("hello", "utf-8");
+        Assert.Equal(new byte[] { 0x1F, 0x8B }, c[..2]);
+        File.WriteAllBytes(Path.Combine(dir, "s.gz"), c);
+        Assert.Equal("hello", StandIn.Sh("gzip", "-dc " + Path.Combine(dir, "s.gz")));
+        Assert.Equal("hello", gz.UncompressString(c, "utf-8"));
+    }
+
+    [Fact]
+    public void Gzip_RefusesDataThatIsNotGzip()
+    {
+        string dir = StandIn.TempDir();
+        string plain = Path.Combine(dir, "plain.txt"), dest = Path.Combine(dir, "out.txt");
+        File.WriteAllText(plain, "just text, not gzip");
+        Gzip gz = new Gzip();
+        StandIn.Unlocked(gz, gz.getImpl());
+
+        Assert.False(gz.UncompressFile(plain, dest));
+        Assert.Contains("not gzip", gz.LastErrorText);
+        Assert.False(File.Exists(dest));
+        Assert.Null(gz.UncompressString(new byte[] { 1, 2, 3, 4 }, "utf-8"));
+        Assert.False(gz.LastMethodSuccess);
+    }
+
+    [Fact]
+    public void Json_MalformedTextAndMissingPathsFail()
+    {
+        JsonObject json = new JsonObject();
+        Assert.True(json.Load("{\"a\":1,\"s\":\"t\"}"));
+        Assert.False(json.Load("{\"a\":"));
+        Assert.NotEqual("", json.LastErrorText);
+
+        Assert.Null(json.StringOf("a.b"));
+        Assert.False(json.LastMethodSuccess);
+        Assert.Contains("a.b", json.LastErrorText);
+        Assert.Equal(-1, json.SizeOfArray("s"));
+        Assert.Null(json.ObjectOf("s"));
+
+        JsonArray arr = new JsonArray();
+        Assert.False(arr.Load("{\"a\":1}"));
+        Assert.True(arr.Load("[\"x\"]"));
+        Assert.Null(arr.StringAt(5));
+        Assert.False(arr.LastMethodSuccess);
     }
 }
