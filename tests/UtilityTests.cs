@@ -62,8 +62,41 @@ public class UtilityTests
         Assert.False(ht.Contains("name"));
         Assert.True(ht.Contains("b"));
 
+        Chilkat.StringBuilder sb = new Chilkat.StringBuilder();
+        Assert.True(ht.ToXmlSb(sb));
+        Hashtable back = new Hashtable();
+        Assert.True(back.AddFromXmlSb(sb));
+        Assert.Equal("x y", back.LookupStr("b"));
+        Assert.Equal(7, back.LookupInt("age"));
+
         StringTable keys = new StringTable();
-        Assert.True(ht.GetKeys(keys));
+        Assert.True(back.GetKeys(keys));
+        JsonObject json = new JsonObject();
+        json.EmitCompact = true;
+        Assert.True(json.AppendStringArray("keys", keys));
+        Assert.Equal("{\"keys\":[\"age\",\"a\",\"b\"]}", json.Emit());
+    }
+
+    [Fact]
+    public void Misses_GiveMinusOneNullOrFalse()
+    {
+        StringArray sa = new StringArray();
+        sa.SplitAndAppend("a,b,a", ",");
+        Assert.Equal(2, sa.Find("a", 1));
+        Assert.Equal(-1, sa.Find("a", 3));
+        Assert.Null(sa.GetString(3));
+        Assert.False(sa.LastMethodSuccess);
+
+        Hashtable ht = new Hashtable();
+        ht.AddStr("k", "v");
+        Assert.Null(ht.LookupStr("missing"));
+        Assert.False(ht.LastMethodSuccess);
+        Assert.False(ht.Remove("missing"));
+
+        CkDateTime dt = new CkDateTime();
+        DtObj d = new DtObj();
+        d.Year = 2021; d.Month = 2; d.Day = 30;
+        Assert.False(dt.SetFromDtObj(d));
     }
 
     [Fact]

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Net;
 using System.Runtime.InteropServices;
+using System.Xml.Linq;
 
 namespace StandIn;
 
@@ -100,6 +101,35 @@ public static class HashtableExports
         if (t == null) return o.Fail("No StringTable was given.");
         t.Strings.Clear();
         t.Strings.AddRange(o.Keys);
+        return true;
+    });
+
+    /// <summary>Appends the table to the StringBuilder as &lt;hashtable&gt;&lt;e&gt;&lt;k&gt;key&lt;/k&gt;&lt;v&gt;value&lt;/v&gt;&lt;/e&gt;...&lt;/hashtable&gt;.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkHashtableU_ToXmlSbW")]
+    static int ToXmlSb(IntPtr h, IntPtr sbXml) => H.Run<HashtableObj>(h, o =>
+    {
+        StringBuilderObj sb = H.Get<StringBuilderObj>(sbXml);
+        if (sb == null) return o.Fail("No StringBuilder was given.");
+        XElement root = new XElement("hashtable");
+        foreach (string k in o.Keys) root.Add(new XElement("e", new XElement("k", k), new XElement("v", o.Values[k])));
+        sb.Text.Append(root.ToString(SaveOptions.DisableFormatting));
+        return true;
+    });
+
+    /// <summary>Adds the entries of XML in the form that ToXmlSb writes.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkHashtableU_AddFromXmlSbW")]
+    static int AddFromXmlSb(IntPtr h, IntPtr sbXml) => H.Run<HashtableObj>(h, o =>
+    {
+        StringBuilderObj sb = H.Get<StringBuilderObj>(sbXml);
+        if (sb == null) return o.Fail("No StringBuilder was given.");
+        XElement root = XElement.Parse(sb.Text.ToString());
+        if (root.Name != "hashtable") return o.Fail("The XML is not a hashtable: its root is <" + root.Name + ">.");
+        foreach (XElement e in root.Elements("e"))
+        {
+            XElement k = e.Element("k");
+            if (k == null) return o.Fail("An entry has no <k> key.");
+            o.Put(k.Value, e.Element("v")?.Value ?? "");
+        }
         return true;
     });
 }
