@@ -1,0 +1,280 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Chilkat;
+using Xunit;
+
+namespace Security.Tests;
+
+/// <summary>Group C of JOBS.md, archives: Compression, Bz2, UnixCompress, ZipCrc, Zip, ZipEntry, Tar.</summary>
+public class ArchiveTests
+{
+    const string Py = "/usr/bin/python3";
+
+    /// <summary>Deterministic mixed data: repeated text then random bytes, enough to fill an LZW table.</summary>
+    static byte[] Mixed(int randomBytes)
+    {
+        byte[] text = Encoding.ASCII.GetBytes(string.Concat(Enumerable.Range(0, 2000).Select(i => "line " + i * 7919 % 1000 + " of the archive test\n")));
+        byte[] noise = new byte[randomBytes];
+        new Random(7).NextBytes(noise);
+        return text.Concat(noise).ToArray();
+    }
+
+    /// <summary>A folder "tree" holding a.txt and sub/b.txt; returns its path.</summary>
+    static string Tree(string parent)
+    {
+        string tree = Path.Combine(parent, "tree");
+        Directory.CreateDirectory(Path.Combine(tree, "sub"));
+        File.WriteAllText(Path.Combine(tree, "a.txt"), "one");
+        File.WriteAllText(Path.Combine(tree, "sub", "b.txt"), "two");
+        return tree;
+    }
+
+    static string[] Lines(string s) => s.Split('\n', StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x, StringComparer.Ordinal).ToArray();
+
+    [Fact]
+    public void Compression_DeflateRoundTripsAndPythonReadsIt()
+    {
+        Compression c = new Compression();
+        StandIn.Unlocked(c, c.getImpl());
+        c.Algorithm = "deflate";
+        c.EncodingMode = "base64";
+        string text = "hello hello hello, deflated";
+        string b64 = c.CompressStringENC(text);
+        Assert.Equal(text, StandIn.Sh(Py, "-c \"import base64,sys,zlib; sys.stdout.write(zlib.decompress(base64.b64decode(sys.stdin.read()),-15).decode())\"", b64));
+        Assert.Equal(text, c.DecompressStringENC(b64));
+
+        byte[] data = Mixed(1000);
+        byte[] packed = c.CompressBytes(data);
+        Assert.True(packed.Length < data.Length);
+        Assert.Equal(data, c.DecompressBytes(packed));
+    }
+
+    [Theory]
+    [InlineData("zlib", "zlib.decompress")]
+    [InlineData("bzip2", "bz2.decompress")]
+    public void Compression_OtherAlgorithmsAreWhatPythonReads(string algorithm, string pythonCall)
+    {
+        Compression c = new Compression();
+        StandIn.Unlocked(c, c.getImpl());
+        c.Algorithm = algorithm;
+        c.EncodingMode = "hex";
+        string hex = c.CompressStringENC("abc abc abc");
+        Assert.Equal("abc abc abc", StandIn.Sh(Py, "-c \"import binascii,bz2,sys,zlib; sys.stdout.write(" + pythonCall + "(binascii.unhexlify(sys.stdin.read().strip())).decode())\"", hex));
+        Assert.Equal("abc abc abc", c.DecompressStringENC(hex));
+    }
+
+    [Fact]
+    public void Bz2_FilesAndMemoryAgreeWithBzip2()
+    {
+        Bz2 bz = new Bz2();
+        StandIn.Unlocked(bz, bz.getImpl());
+        string dir = StandIn.TempDir();
+        string a = Path.Combine(dir, "a.txt");
+        File.WriteAllText(a, string.Concat(Enumerable.Repeat("bzip2 me please\n", 500)));
+        Assert.True(bz.CompressFile(a, a + ".bz2"), bz.LastErrorText);
+        Assert.Equal(File.ReadAllText(a), StandIn.Sh("bzip2", "-dc " + a + ".bz2"));
+
+        string b = Path.Combine(dir, "b.bin");
+        File.WriteAllBytes(b, Mixed(5000));
+        StandIn.Sh("bzip2", "-k " + b);
+        Assert.True(bz.UncompressFile(b + ".bz2", b + ".out"), bz.LastErrorText);
+        Assert.Equal(File.ReadAllBytes(b), File.ReadAllBytes(b + ".out"));
+
+        byte[] packed = bz.CompressMemory(Mixed(100));
+        Assert.Equal("BZh", Encoding.ASCII.GetString(packed, 0, 3));
+        Assert.Equal(Mixed(100), bz.UncompressMemory(packed));
+    }
+
+    /// <summary>200 KB of mixed data takes the LZW codes through every width up to 16 bits and a full table.</summary>
+    [Fact]
+    public void UnixCompress_DotZFilesReadByGzip()
+    {
+        UnixCompress uc = new UnixCompress();
+        StandIn.Unlocked(uc, uc.getImpl());
+        string dir = StandIn.TempDir();
+        string a = Path.Combine(dir, "a.bin");
+        byte[] data = Mixed(200000);
+        File.WriteAllBytes(a, data);
+        Assert.True(uc.CompressFile(a, Path.Combine(dir, "x.Z")), uc.LastErrorText);
+        Assert.True(uc.UncompressFile(Path.Combine(dir, "x.Z"), Path.Combine(dir, "back.bin")), uc.LastErrorText);
+        Assert.Equal(data, File.ReadAllBytes(Path.Combine(dir, "back.bin")));
+        StandIn.Sh("gzip", "-d " + Path.Combine(dir, "x.Z"));
+        Assert.Equal(data, File.ReadAllBytes(Path.Combine(dir, "x")));
+
+        byte[] z = uc.CompressString("to be or not to be, to be", "utf-8");
+        Assert.Equal(new byte[] { 0x1F, 0x9D }, z.Take(2).ToArray());
+        Assert.Equal("to be or not to be, to be", uc.UncompressString(z, "utf-8"));
+    }
+
+    [Fact]
+    public void ZipCrc_AllFormsGiveTheCheckValue()
+    {
+        ZipCrc crc = new ZipCrc();
+        byte[] check = Encoding.ASCII.GetBytes("123456789");
+        string file = Path.Combine(StandIn.TempDir(), "c.txt");
+        File.WriteAllBytes(file, check);
+        Assert.Equal(0xCBF43926u, crc.CrcString("123456789", "utf-8"));
+        Assert.Equal(0xCBF43926u, crc.CalculateCrc(check));
+        crc.BeginStream();
+        crc.MoreData(check.Take(4).ToArray());
+        crc.MoreData(check.Skip(4).ToArray());
+        Assert.Equal(0xCBF43926u, crc.EndStream());
+        Assert.Equal(0xCBF43926u, crc.FileCrc(file));
+        Assert.Equal("CBF43926", crc.ToHex(unchecked((int)0xCBF43926u)));
+    }
+
+    [Fact]
+    public void Zip_WritesWhatUnzipListsAndReadsWhatZipWrites()
+    {
+        string dir = StandIn.TempDir();
+        string tree = Tree(dir);
+        string p = Path.Combine(dir, "made.zip");
+        Zip zip = new Zip();
+        StandIn.Unlocked(zip, zip.getImpl());
+        Assert.True(zip.NewZip(p));
+        Assert.NotNull(zip.AppendString("a.txt", "hello"));
+        Assert.NotNull(zip.AppendString("d/b.txt", "world"));
+        Assert.True(zip.AppendFiles(tree + "/*", true), zip.LastErrorText);
+        Assert.True(zip.WriteZipAndClose(), zip.LastErrorText);
+        Assert.Equal(new[] { "a.txt", "d/b.txt", "a.txt", "sub/", "sub/b.txt" }.OrderBy(x => x, StringComparer.Ordinal), Lines(StandIn.Sh("unzip", "-Z1 " + p)));
+        Assert.Equal("world", StandIn.Sh("unzip", "-p " + p + " d/b.txt"));
+
+        string theirs = Path.Combine(dir, "theirs.zip");
+        StandIn.Sh("sh", "-c \"cd " + tree + " && zip -qr " + theirs + " .\"");
+        Zip r = new Zip();
+        StandIn.Unlocked(r, r.getImpl());
+        Assert.True(r.OpenZip(theirs), r.LastErrorText);
+        Assert.Equal(3, r.NumEntries);
+        Assert.Equal("two", r.GetEntryByName("sub/b.txt").UnzipToString(0, "utf-8"));
+        string outDir = Path.Combine(dir, "out");
+        Assert.Equal(2, r.Unzip(outDir));
+        Assert.Equal("two", File.ReadAllText(Path.Combine(outDir, "sub", "b.txt")));
+    }
+
+    [Fact]
+    public void ZipEntry_WalkMatchesTheArchive()
+    {
+        string dir = StandIn.TempDir();
+        string tree = Tree(dir);
+        string theirs = Path.Combine(dir, "theirs.zip");
+        StandIn.Sh("sh", "-c \"cd " + tree + " && zip -qr " + theirs + " .\"");
+        Zip zip = new Zip();
+        StandIn.Unlocked(zip, zip.getImpl());
+        Assert.True(zip.OpenZip(theirs), zip.LastErrorText);
+
+        var seen = new System.Collections.Generic.List<string>();
+        string into = Path.Combine(dir, "into");
+        for (ZipEntry e = zip.FirstEntry(); e != null; e = e.NextEntry())
+        {
+            seen.Add(e.FileName);
+            Assert.Equal(e.FileName.EndsWith("/"), e.IsDirectory);
+            if (e.FileName == "sub/b.txt")
+            {
+                Assert.Equal(3, e.UncompressedLength64);
+                Assert.Equal("two", e.UnzipToString(0, "utf-8"));
+                Assert.True(e.ExtractInto(into), e.LastErrorText);
+            }
+        }
+        Assert.Equal(Lines(StandIn.Sh("unzip", "-Z1 " + theirs)), seen.OrderBy(x => x, StringComparer.Ordinal));
+        Assert.Equal("two", File.ReadAllText(Path.Combine(into, "b.txt")));
+    }
+
+    [Fact]
+    public void Tar_WritesWhatTarListsAndReadsWhatTarWrites()
+    {
+        string dir = StandIn.TempDir();
+        string tree = Tree(dir);
+        Tar tar = new Tar();
+        StandIn.Unlocked(tar, tar.getImpl());
+        Assert.True(tar.AddDirRoot(tree), tar.LastErrorText);
+        string t = Path.Combine(dir, "made.tar");
+        Assert.True(tar.WriteTar(t), tar.LastErrorText);
+        Assert.True(tar.WriteTarGz(t + ".gz"), tar.LastErrorText);
+        string[] expected = { "tree/", "tree/a.txt", "tree/sub/", "tree/sub/b.txt" };
+        Assert.Equal(expected, Lines(StandIn.Sh("tar", "tf " + t)));
+        Assert.Equal(expected, Lines(StandIn.Sh("tar", "tzf " + t + ".gz")));
+        Assert.Equal("two", StandIn.Sh("tar", "xOf " + t + " tree/sub/b.txt"));
+
+        StandIn.Sh("tar", "cf " + Path.Combine(dir, "theirs.tar") + " -C " + dir + " tree");
+        StandIn.Sh("tar", "czf " + Path.Combine(dir, "theirs.tgz") + " -C " + dir + " tree");
+        tar.UntarFromDir = Path.Combine(dir, "out1");
+        Assert.Equal(2, tar.Untar(Path.Combine(dir, "theirs.tar")));
+        Assert.Equal("two", File.ReadAllText(Path.Combine(dir, "out1", "tree", "sub", "b.txt")));
+        tar.UntarFromDir = Path.Combine(dir, "out2");
+        Assert.True(tar.UntarGz(Path.Combine(dir, "theirs.tgz")), tar.LastErrorText);
+        Assert.Equal("one", File.ReadAllText(Path.Combine(dir, "out2", "tree", "a.txt")));
+    }
+
+    [Fact]
+    public void CorruptOrMissingInputFailsWithAReason()
+    {
+        string dir = StandIn.TempDir();
+        string bad = Path.Combine(dir, "bad.bin");
+        File.WriteAllText(bad, string.Concat(Enumerable.Repeat("this is not an archive. ", 100)));
+        string missing = Path.Combine(dir, "missing.bin");
+        string outFile = Path.Combine(dir, "out.bin");
+
+        Zip zip = new Zip();
+        StandIn.Unlocked(zip, zip.getImpl());
+        Tar tar = new Tar();
+        StandIn.Unlocked(tar, tar.getImpl());
+        Bz2 bz = new Bz2();
+        StandIn.Unlocked(bz, bz.getImpl());
+        UnixCompress uc = new UnixCompress();
+        StandIn.Unlocked(uc, uc.getImpl());
+        Compression c = new Compression();
+        StandIn.Unlocked(c, c.getImpl());
+        c.Algorithm = "zlib";
+        c.EncodingMode = "base64";
+        ZipCrc crc = new ZipCrc();
+
+        Assert.False(zip.OpenZip(bad));
+        Assert.NotEqual("", zip.LastErrorText);
+        Assert.Equal(-1, tar.Untar(bad));
+        Assert.NotEqual("", tar.LastErrorText);
+        Assert.False(bz.UncompressFile(bad, outFile));
+        Assert.NotEqual("", bz.LastErrorText);
+        Assert.False(uc.UncompressFile(bad, outFile));
+        Assert.NotEqual("", uc.LastErrorText);
+        Assert.Null(c.DecompressStringENC(Convert.ToBase64String(File.ReadAllBytes(bad))));
+        Assert.False(c.LastMethodSuccess);
+        Assert.NotEqual("", c.LastErrorText);
+
+        Assert.False(zip.OpenZip(missing));
+        Assert.Contains("missing.bin", zip.LastErrorText);
+        Assert.Equal(-1, tar.Untar(missing));
+        Assert.Contains("missing.bin", tar.LastErrorText);
+        Assert.False(bz.CompressFile(missing, outFile));
+        Assert.Contains("missing.bin", bz.LastErrorText);
+        Assert.False(uc.CompressFile(missing, outFile));
+        Assert.Contains("missing.bin", uc.LastErrorText);
+        crc.FileCrc(missing);
+        Assert.False(crc.LastMethodSuccess);
+        Assert.Contains("missing.bin", crc.LastErrorText);
+    }
+
+    [Fact]
+    public void LockedArchiveClassesRefuseTheirWork()
+    {
+        string dir = StandIn.TempDir();
+        string a = Path.Combine(dir, "a.txt");
+        File.WriteAllText(a, "x");
+        Zip zip = new Zip();
+        Assert.False(zip.NewZip(Path.Combine(dir, "z.zip")));
+        Assert.Contains("not unlocked", zip.LastErrorText);
+        Tar tar = new Tar();
+        Assert.False(tar.AddDirRoot(dir));
+        Assert.Contains("not unlocked", tar.LastErrorText);
+        Bz2 bz = new Bz2();
+        Assert.False(bz.CompressFile(a, a + ".bz2"));
+        Assert.Contains("not unlocked", bz.LastErrorText);
+        UnixCompress uc = new UnixCompress();
+        Assert.False(uc.CompressFile(a, a + ".Z"));
+        Assert.Contains("not unlocked", uc.LastErrorText);
+        Compression c = new Compression();
+        Assert.Null(c.CompressStringENC("x"));
+        Assert.Contains("not unlocked", c.LastErrorText);
+    }
+}
