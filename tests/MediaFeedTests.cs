@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using Chilkat;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace Security.Tests;
+
+/// <summary>Group D of JOBS.md: Xmp, Pdf, Rss, ServerSentEvent and ServerSideEvent.</summary>
+public class MediaFeedTests
+{
+    /// <summary>A 1x1 grayscale baseline JPEG, optionally with an XMP packet in an APP1 segment after SOI.</summary>
+    static byte[] Jpeg(string xmpPacket = null)
+    {
+        byte[] img = Convert.FromHexString("FFD8FFDB004300" + string.Concat(Enumerable.Repeat("01", 64))
+            + "FFC0000B080001000101011100"
+            + "FFC40014" + "0001" + string.Concat(Enumerable.Repeat("00", 16))
+            + "FFC40014" + "1001" + string.Concat(Enumerable.Repeat("00", 16))
+            + "FFDA000801010000003F00" + "3F" + "FFD9");
+        if (xmpPacket == null) return img;
+        byte[] body = Encoding.UTF8.GetBytes("http://ns.adobe.com/xap/1.0/\0" + xmpPacket);
+        byte[] app1 = new byte[] { 0xFF, 0xE1, (byte)((body.Length + 2) >> 8), (byte)(body.Length + 2) }.Concat(body).ToArray();
+        return img.Take(2).Concat(app1).Concat(img.Skip(2)).ToArray();
+    }
+
+    /// <summary>Python's reading of a JPEG: the dc:title of each XMP APP1 packet, and the non-XMP segments in hex.</summary>
+    const string PyXmp = @"
+import sys, xml.etree.ElementTree as ET
+d = open(sys.argv[1], 'rb').read(); p = 2; hdr = b'http://ns.adobe.com/xap/1.0/\x00'; other = []
+while d[p + 1] != 0xDA:
+    n = int.from_bytes(d[p + 2:p + 4], 'big'); seg = d[p:p + 2 + n]
+    if seg[1] == 0xE1 and seg[4:4 + len(hdr)] == hdr:
+        t = ET.fromstring(seg[4 + len(hdr):].decode('utf-8').split('?>', 1)[1].rsplit('<?xpacket', 1)[0])
+        print('title=' + t.find('.//{http://purl.org/dc/elements/1.1/}title').text)
+    else: other.append(seg.hex())
+    p += 2 + n
+print('rest=' + ''.join(other) + d[p:].hex())
+";
+
+    [Fact]
+    public void Xmp_AddsATitleToAJpegAndReadsItBack()
+    {
+        string dir = StandIn.TempDir(), src = Path.Combine(dir, "in.jpg"), dst = Path.Combine(dir, "out.jpg");
+        File.WriteAllBytes(src, Jpeg());
+        Xmp xmp = new Xmp();
+        StandIn.Unlocked(xmp, xmp.getImpl());
+        Assert.True(xmp.LoadAppFile(src), xmp.LastErrorText);
+        Assert.Equal(0, xmp.NumEmbedded);
+        Xml x = xmp.NewXmp();
+        Assert.True(xmp.AddSimpleStr(x, "dc:title", "Test"), xmp.LastErrorText);
+        Assert.True(xmp.Append(x));
+        Assert.True(xmp.SaveAppFile(dst), xmp.LastErrorText);
+
+        File.WriteAllText(Path.Combine(dir, "xmp.py"), PyXmp);
+        string py = StandIn.Sh("/usr/bin/python3", Path.Combine(dir, "xmp.py") + " " + dst);
+        Assert.Equal("title=Test\nrest=" + Convert.ToHexString(Jpeg().Skip(2).ToArray()).ToLowerInvariant() + "\n", py);
+
+        Xmp back = new Xmp();
+        StandIn.Unlocked(back, back.getImpl());
+        Assert.True(back.LoadAppFile(dst), back.LastErrorText);
+        Assert.Equal(1, back.NumEmbedded);
+        Assert.Equal("Test", back.GetSimpleStr(back.GetEmbedded(0), "dc:title"));
+    }
+
+    [Fact]
+    public void Xmp_Rules_AttributeForm_EditReplacesThePacket_NotAJpeg_Locked()
+    {
+        string dir = StandIn.TempDir(), src = Path.Combine(dir, "in.jpg"), dst = Path.Combine(dir, "out.jpg");
+        // Another tool's packet: the value as an attribute, Dublin Core under another prefix.
+        File.WriteAllBytes(src, Jpeg("<?xpacket begin='' id='W5M0MpCehiHzreSzNTczkc9d'?><x:xmpmeta xmlns:x='adobe:ns:meta/'>"
+            + "<rdf:RDF xmlns:rdf='http://www.w3.org/1999/02/22-rdf-syntax-ns#'><rdf:Description rdf:about=''"
+            + " xmlns:d='http://purl.org/dc/elements/1.1/' d:title='Old &amp; gray'/></rdf:RDF></x:xmpmeta><?xpacket end='w'?>"));
+        Xmp xmp = new Xmp();
+        StandIn.Unlocked(xmp, xmp.getImpl());
+        Assert.True(xmp.LoadAppFile(src));
+        Assert.Equal(1, xmp.NumEmbedded);
+        Xml x = xmp.GetEmbedded(0);
+        Assert.Equal("Old & gray", xmp.GetSimpleStr(x, "dc:title"));
+        Assert.Null(xmp.GetEmbedded(1));
+        Assert.Null(xmp.GetSimpleStr(x, "dc:creator"));
+
+        Assert.True(xmp.AddSimpleStr(x, "dc:title", "New"));
+        Assert.True(xmp.SaveAppFile(dst));
+        Xmp back = new Xmp();
+        StandIn.Unlocked(back, back.getImpl());
+        Assert.True(back.LoadAppFile(dst));
+        Assert.Equal(1, back.NumEmbedded);
+        Assert.Equal("New", back.GetSimpleStr(back.GetEmbedded(0), "dc:title"));
+
+        File.WriteAllText(Path.Combine(dir, "a.txt"), "not a jpeg");
+        Assert.False(back.LoadAppFile(Path.Combine(dir, "a.txt")));
+        Assert.Contains("Not a JPEG", back.LastErrorText);
+
+        Xmp locked = new Xmp();
+        Assert.False(locked.UnlockComponent("any"));
+        Assert.False(locked.LoadAppFile(src));
+        Assert.Contains("not unlocked", locked.LastErrorText);
+    }
+
+    static string MakePdf(string dir)
+    {
+        PdfDocumentBuilder b = new PdfDocumentBuilder();
+        PdfDocumentBuilder.AddedFont font = b.AddStandard14Font(Standard14Font.Helvetica);
+        b.AddPage(595, 842).AddText("Hello PDF World", 12, new UglyToad.PdfPig.Core.PdfPoint(72, 720), font);
+        PdfPageBuilder page2 = b.AddPage(595, 842);
+        page2.AddText("Second page", 12, new UglyToad.PdfPig.Core.PdfPoint(72, 720), font);
+        page2.AddText("last line", 12, new UglyToad.PdfPig.Core.PdfPoint(72, 700), font);
+        string p = Path.Combine(dir, "doc.pdf");
+        File.WriteAllBytes(p, b.Build());
+        return p;
+    }
+
+    [Fact]
+    public void Pdf_OpensAndExtractsPageText()
+    {
+        Pdf pdf = new Pdf();
+        Assert.True(pdf.Open(MakePdf(StandIn.TempDir())), pdf.LastErrorText);
+        Assert.Equal(2, pdf.NumPages);
+        StringArray sa = new StringArray();
+        Assert.True(pdf.ExtractPageTextSa(2, sa), pdf.LastErrorText);
+        Assert.Equal(2, sa.Count);
+        Assert.Equal("Second page", sa.GetString(0));
+        Assert.Equal("last line", sa.GetString(1));
+        string contents = pdf.GetPageContents(1);
+        Assert.StartsWith("BT\n/F1 12 Tf\n72 720 Td\n", contents);
+        Assert.Contains("<48656C6C6F> Tj", contents);
+        Assert.Equal(0, pdf.NumSignatures);
+    }
+
+    [Fact]
+    public void Pdf_PagesAreNumberedFromOne()
+    {
+        Pdf pdf = new Pdf();
+        Assert.True(pdf.Open(MakePdf(StandIn.TempDir())));
+        StringArray sa = new StringArray();
+        Assert.False(pdf.ExtractPageTextSa(0, sa));
+        Assert.Contains("out of range", pdf.LastErrorText);
+        Assert.Null(pdf.GetPageContents(3));
+        Assert.True(pdf.ExtractPageTextSa(1, sa));
+        Assert.Equal("Hello PDF World", sa.GetString(0));
+    }
+
+    const string Feed = "<?xml version=\"1.0\"?><rss version=\"2.0\"><channel><title>News &amp; Notes</title>"
+        + "<link>http://example.com/</link><item><title>First</title></item><item><title>Second</title></item></channel></rss>";
+
+    [Fact]
+    public void Rss_ParsesAFeed()
+    {
+        Rss rss = new Rss();
+        Assert.True(rss.LoadRssString(Feed), rss.LastErrorText);
+        Assert.Equal(1, rss.NumChannels);
+        Rss ch = rss.GetChannel(0);
+        Assert.Equal("News & Notes", ch.GetString("title"));
+        Assert.Equal(2, ch.NumItems);
+        Assert.Equal("Second", ch.GetItem(1).GetString("title"));
+    }
+
+    [Fact]
+    public void Rss_BuildsAFeedThatParsesBack()
+    {
+        Rss rss = new Rss();
+        rss.NewRss();
+        Rss ch = rss.AddNewChannel();
+        ch.SetString("title", "Built <feed>");
+        ch.AddNewItem().SetString("title", "One");
+        ch.AddNewItem().SetString("title", "Two");
+        string xml = rss.ToXmlString();
+
+        XElement root = XDocument.Parse(xml).Root;
+        Assert.Equal("2.0", (string)root.Attribute("version"));
+        Assert.Equal("Built <feed>", root.Element("channel").Element("title").Value);
+        Assert.Equal(new[] { "One", "Two" }, root.Element("channel").Elements("item").Select(i => i.Element("title").Value));
+        Rss back = new Rss();
+        Assert.True(back.LoadRssString(xml));
+        Assert.Equal("Two", back.GetChannel(0).GetItem(1).GetString("title"));
+    }
+
+    [Fact]
+    public void Rss_Rules_MissingPartsAndNotAFeed()
+    {
+        Rss rss = new Rss();
+        Assert.True(rss.LoadRssString(Feed));
+        Rss ch = rss.GetChannel(0);
+        Assert.Null(ch.GetItem(2));
+        Assert.Null(ch.GetString("description"));
+        Assert.False(ch.LastMethodSuccess);
+        Assert.Null(rss.GetChannel(1));
+        Assert.False(rss.LoadRssString("<feed><title>x</title></feed>"));
+        Assert.Contains("Not an RSS document", rss.LastErrorText);
+    }
+
+    [Fact]
+    public void ServerSentEvent_And_ServerSideEvent_LoadAnEvent()
+    {
+        const string text = "event: ping\ndata: hello\nid: 7\nretry: 3000\n";
+        ServerSentEvent sent = new ServerSentEvent();
+        Assert.True(sent.LoadEvent(text));
+        Assert.Equal(("ping", "hello", "7", 3000), (sent.EventName, sent.Data, sent.LastEventId, sent.Retry));
+        ServerSideEvent side = new ServerSideEvent();
+        Assert.True(side.LoadEvent(text));
+        Assert.Equal(("ping", "hello", "7", 3000), (side.EventName, side.Data, side.LastEventId, side.Retry));
+    }
+
+    [Fact]
+    public void ServerSentEvent_Rules_MultiLineData_Comments_BadRetry_EndOfEvent()
+    {
+        ServerSentEvent ev = new ServerSentEvent();
+        Assert.True(ev.LoadEvent(": keep-alive\r\ndata: line one\r\ndata:line two\r\ndata\r\nretry: 12s\r\nid: a:b\r\n\r\ndata: next event\r\n"));
+        Assert.Equal("line one\nline two\n", ev.Data);
+        Assert.Equal("a:b", ev.LastEventId);
+        Assert.Equal(0, ev.Retry);
+        Assert.Equal("", ev.EventName);
+    }
+}
