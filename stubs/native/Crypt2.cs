@@ -20,6 +20,7 @@ public class Crypt2Obj : CkObj
     public byte[] Key = Array.Empty<byte>();
     public byte[] IV = Array.Empty<byte>();
     public byte[] HmacKey = Array.Empty<byte>();
+    public HttpObj TsaHttp;
 
     /// <summary>The secret key cut or zero-padded to KeyLength bits, as openssl enc -K does with a short key.</summary>
     byte[] SizedKey()
@@ -155,6 +156,10 @@ public static class Crypt2Exports
 
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_UnlockComponentW")]
     static int UnlockComponent(IntPtr h, IntPtr code) => C(h).RefuseUnlock();
+
+    /// <summary>Keeps the Http object that a caller hands in for timestamp-authority requests.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_SetTsaHttpObjW")]
+    static void SetTsaHttpObj(IntPtr h, IntPtr http) => C(h).TsaHttp = H.Get<HttpObj>(http);
 
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_cryptAlgorithmW")]
     static IntPtr GetCryptAlgorithm(IntPtr h) => C(h).Out(C(h).CryptAlgorithm);
