@@ -1,8 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using System;
 using Chilkat;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
