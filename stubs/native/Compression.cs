@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Runtime.InteropServices;
-using ICSharpCode.SharpZipLib.BZip2;
 
 namespace StandIn;
 
@@ -29,8 +28,7 @@ public class CompressionObj : CkObj
                 using (ZLibStream z = new ZLibStream(ms, level, true)) z.Write(data);
                 break;
             case "bzip2":
-                BZip2.Compress(new MemoryStream(data), ms, false, 9);
-                break;
+                return Bz2Obj.Compress(data);
             default:
                 throw new NotSupportedException("Unsupported compression algorithm: " + Algorithm);
         }
@@ -50,8 +48,7 @@ public class CompressionObj : CkObj
                 using (ZLibStream z = new ZLibStream(input, CompressionMode.Decompress)) z.CopyTo(ms);
                 break;
             case "bzip2":
-                BZip2.Decompress(input, ms, false);
-                break;
+                return Bz2Obj.Uncompress(data);
             default:
                 throw new NotSupportedException("Unsupported compression algorithm: " + Algorithm);
         }
