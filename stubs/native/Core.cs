@@ -14,6 +14,11 @@ public class CkObj
     public string DebugLogFilePath = "";
     public bool VerboseLogging;
     public bool Unlocked;
+    public bool AbortCurrent;
+    public int HeartbeatMs;
+    public string UncommonOptions = "";
+    /// <summary>The callback functions that the wrapper handed in (AbortCheck, PercentDone, ...), by name.</summary>
+    public Dictionary<string, IntPtr> Callbacks = new Dictionary<string, IntPtr>();
     /// <summary>True for a class that has UnlockComponent: its job members need the licence.</summary>
     public virtual bool Locked => false;
 
@@ -76,6 +81,81 @@ public static class H
         if (g.Target is CkObj o) o.Release();
         if (g.Target is ByteData b) b.Release();
         g.Free();
+    }
+
+    // The members that every class has. Each class's export is one short line that calls one of these.
+
+    public static IntPtr ErrorText(IntPtr h) => Obj(h).Out(Obj(h).LastErrorText);
+
+    /// <summary>LastErrorXml: the error text as one XML element.</summary>
+    public static IntPtr ErrorXml(IntPtr h) => Obj(h).Out("<error>" + System.Security.SecurityElement.Escape(Obj(h).LastErrorText) + "</error>");
+
+    /// <summary>LastErrorHtml: the error text as an HTML fragment.</summary>
+    public static IntPtr ErrorHtml(IntPtr h) => Obj(h).Out("<pre>" + System.Net.WebUtility.HtmlEncode(Obj(h).LastErrorText) + "</pre>");
+
+    public static int GetSuccess(IntPtr h) => B(Obj(h).LastMethodSuccess);
+
+    public static void PutSuccess(IntPtr h, int v) => Obj(h).LastMethodSuccess = v != 0;
+
+    public static IntPtr GetDebugLogFilePath(IntPtr h) => Obj(h).Out(Obj(h).DebugLogFilePath);
+
+    public static void PutDebugLogFilePath(IntPtr h, IntPtr v) => Obj(h).DebugLogFilePath = S(v) ?? "";
+
+    public static int GetVerbose(IntPtr h) => B(Obj(h).VerboseLogging);
+
+    public static void PutVerbose(IntPtr h, int v) => Obj(h).VerboseLogging = v != 0;
+
+    /// <summary>The version of the native library that the wrappers import (chilkatMono-9_5_0).</summary>
+    public static IntPtr Version(IntPtr h) => Obj(h).Out("9.5.0");
+
+    /// <summary>SaveLastError: writes LastErrorText to a file.</summary>
+    public static int SaveLastError(IntPtr h, IntPtr path)
+    {
+        try
+        {
+            System.IO.File.WriteAllText(S(path), Obj(h).LastErrorText);
+            return 1;
+        }
+        catch (Exception)
+        {
+            return 0;
+        }
+    }
+
+    /// <summary>IsUnlocked: false unless the test-only entry point unlocked this object.</summary>
+    public static int IsUnlocked(IntPtr h) => B(Obj(h).Unlocked);
+
+    public static int GetAbortCurrent(IntPtr h) => B(Obj(h).AbortCurrent);
+
+    public static void PutAbortCurrent(IntPtr h, int v) => Obj(h).AbortCurrent = v != 0;
+
+    public static int GetHeartbeatMs(IntPtr h) => Obj(h).HeartbeatMs;
+
+    public static void PutHeartbeatMs(IntPtr h, int v) => Obj(h).HeartbeatMs = v;
+
+    public static IntPtr GetUncommonOptions(IntPtr h) => Obj(h).Out(Obj(h).UncommonOptions);
+
+    public static void PutUncommonOptions(IntPtr h, IntPtr v) => Obj(h).UncommonOptions = S(v) ?? "";
+
+    /// <summary>A setFn...W callback setter: keeps the function pointer under its name.</summary>
+    public static void SetCallback(IntPtr h, string name, IntPtr fn) => Obj(h).Callbacks[name] = fn;
+
+    /// <summary>
+    /// LoadTaskCaller: this handle now stands for the object whose ...Async member made the task, so
+    /// the wrapper reads the caller's properties after the call. The task must hold a call on a T.
+    /// </summary>
+    public static int LoadTaskCaller<T>(IntPtr h, IntPtr task) where T : CkObj
+    {
+        T o = Get<T>(h);
+        if (o == null) return 0;
+        if (Get<TaskObj>(task)?.Owner is not T caller)
+        {
+            o.Fail("LoadTaskCaller: the task holds no call on an object of this class.");
+            return 0;
+        }
+        GCHandle g = GCHandle.FromIntPtr(h);
+        g.Target = caller;
+        return 1;
     }
 
     /// <summary>A UTF-16 string in; null for a zero pointer.</summary>

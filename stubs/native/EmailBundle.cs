@@ -6,6 +6,8 @@ namespace StandIn;
 
 public class EmailBundleObj : CkObj
 {
+    /// <summary>The messages, in order.</summary>
+    public System.Collections.Generic.List<EmailObj> Emails = new System.Collections.Generic.List<EmailObj>();
 }
 
 public static class EmailBundleExports

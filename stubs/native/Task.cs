@@ -9,6 +9,7 @@ namespace StandIn;
 public class TaskObj : CkObj
 {
     readonly CkObj owner;
+    public CkObj Owner => owner;
     readonly Func<object> call;
     readonly ManualResetEventSlim done = new ManualResetEventSlim(false);
     readonly object gate = new object();
