@@ -1,11 +1,16 @@
 // Part of the stand-in for the native library: XmlCertVault, which the wrappers create and hand to other classes.
+// A vault of certificates that objects given it (UseCertVault) keep and search for issuers.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography.X509Certificates;
 
 namespace StandIn;
 
 public class XmlCertVaultObj : CkObj
 {
+    /// <summary>The certificates in the vault.</summary>
+    public List<X509Certificate2> Certs = new List<X509Certificate2>();
 }
 
 public static class XmlCertVaultExports
