@@ -225,14 +225,18 @@ public class EmailObj : CkObj
 
     public EmailObj CloneEmail()
     {
-        EmailObj e = (EmailObj)MemberwiseClone();
-        e.Msg = Mim.Clone(Msg);
-        e.ReplacePatterns = new List<KeyValuePair<string, string>>(ReplacePatterns);
-        e.EncryptCerts = new List<X509Certificate2>(EncryptCerts);
-        e.DecryptKeys = new List<CertKey>(DecryptKeys);
-        e.SignedByChain = new List<X509Certificate2>(SignedByChain);
-        e.Callbacks = new Dictionary<string, IntPtr>();
-        return e;
+        return new EmailObj
+        {
+            Msg = Mim.Clone(Msg), VerboseLogging = VerboseLogging, DebugLogFilePath = DebugLogFilePath,
+            DefaultCharset = DefaultCharset, PreferredCharset = PreferredCharset, OaepHash = OaepHash, OaepMgfHash = OaepMgfHash, OaepPadding = OaepPadding,
+            OverwriteExisting = OverwriteExisting, Pkcs7CryptAlg = Pkcs7CryptAlg, Pkcs7KeyLength = Pkcs7KeyLength, PrependHeaders = PrependHeaders,
+            SendEncrypted = SendEncrypted, SendSigned = SendSigned, SigningAlg = SigningAlg, SigningHashAlg = SigningHashAlg, UnpackUseRelPaths = UnpackUseRelPaths,
+            FileDistList = FileDistList, BounceAddress = BounceAddress, Uidl = Uidl, ImapUid = ImapUid,
+            ReplacePatterns = new List<KeyValuePair<string, string>>(ReplacePatterns), SigningCert = SigningCert,
+            EncryptCerts = new List<X509Certificate2>(EncryptCerts), DecryptKeys = new List<CertKey>(DecryptKeys),
+            ReceivedSigned = ReceivedSigned, ReceivedEncrypted = ReceivedEncrypted, SignaturesValid = SignaturesValid, Decrypted = Decrypted,
+            SignedByCert = SignedByCert, EncryptedByCert = EncryptedByCert, SignedByChain = new List<X509Certificate2>(SignedByChain),
+        };
     }
 
     public byte[] MimeBytes() => Mim.Bytes(Msg);

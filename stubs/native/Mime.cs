@@ -441,14 +441,13 @@ public class MimeObj : CkObj
     /// <summary>A child node sharing this tree (and this object's licence state and settings).</summary>
     public MimeObj Child(MimeEntity e)
     {
-        MimeObj c = (MimeObj)MemberwiseClone();
-        c.Part = e;
-        c.Parent = this;
-        c.Callbacks = new Dictionary<string, IntPtr>();
-        c.SignerCerts = new List<X509Certificate2>();
-        c.SigningTimes = new List<DateTime?>();
-        c.LastErrorText = "";
-        return c;
+        return new MimeObj
+        {
+            Part = e, Parent = this, Unlocked = Unlocked, VerboseLogging = VerboseLogging, DebugLogFilePath = DebugLogFilePath,
+            CmsOptions = CmsOptions, OaepHash = OaepHash, OaepMgfHash = OaepMgfHash, OaepPadding = OaepPadding, Pkcs7CryptAlg = Pkcs7CryptAlg,
+            Pkcs7KeyLength = Pkcs7KeyLength, SigningAlg = SigningAlg, SigningHashAlg = SigningHashAlg, UnwrapExtras = UnwrapExtras,
+            UseMmDescription = UseMmDescription, UseXPkcs7 = UseXPkcs7, EncryptCerts = EncryptCerts, DecryptKeys = DecryptKeys, VerifyCert = VerifyCert,
+        };
     }
 
     /// <summary>Puts n in this node's place in the tree.</summary>
