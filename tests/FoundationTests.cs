@@ -42,6 +42,30 @@ public class FoundationTests
     }
 
     [Fact]
+    public void StringBuilder_FieldsMarksAndWords()
+    {
+        StringBuilder sb = new StringBuilder();
+        sb.Append("a,\"b,c\",d");
+        Assert.Equal("\"b,c\"", sb.GetNth(1, ",", true, false));
+        Assert.Equal("c\"", sb.GetNth(2, ",", false, false));
+        Assert.True(sb.SetNth(3, "e", ",", true, false));
+        Assert.Equal("a,\"b,c\",d,e", sb.GetAsString());
+
+        sb.SetString("<a>1</a><b>1</b><a>21</a>");
+        Assert.Equal("1", sb.GetBetween("<b>", "</b>"));
+        Assert.Equal("21", sb.GetAfterBetween("</b>", "<a>", "</a>"));
+        Assert.Equal(2, sb.ReplaceBetween("<a>", "</a>", "1", "9"));
+        Assert.Equal("<a>9</a><b>1</b><a>29</a>", sb.GetAsString());
+
+        sb.SetString("the cat scattered");
+        Assert.Equal(1, sb.ReplaceWord("cat", "dog"));
+        Assert.Equal("the dog scattered", sb.GetAsString());
+        Assert.False(sb.ContainsWord("scat", true));
+        Assert.Equal("the dog", sb.GetBefore(" scattered", true));
+        Assert.Equal("", sb.GetAsString());
+    }
+
+    [Fact]
     public void BinData_AppendEncodeWriteLoadCompare()
     {
         BinData bd = new BinData();
@@ -63,6 +87,21 @@ public class FoundationTests
     }
 
     [Fact]
+    public void BinData_IntegersPaddingAndChunks()
+    {
+        BinData bd = new BinData();
+        Assert.True(bd.AppendInt4(0x01020304, false));
+        Assert.True(bd.AppendInt2(0x0506, true));
+        Assert.True(bd.AppendPadded("ab", "utf-8", true, 4));
+        Assert.Equal("0102030406056162 2020".Replace(" ", ""), bd.GetEncoded("hex"));
+        Assert.True(bd.RemoveChunk(1, 3));
+        Assert.Equal("0106", bd.GetEncodedChunk(0, 2, "hex"));
+        Assert.Null(bd.GetEncodedChunk(4, 10, "hex"));
+        Assert.False(bd.LastMethodSuccess);
+        Assert.False(bd.AppendByte(256));
+    }
+
+    [Fact]
     public void JsonObject_ReadByPathsAndBuild()
     {
         JsonObject json = new JsonObject();
@@ -78,6 +117,35 @@ public class FoundationTests
         Assert.True(built.UpdateInt("user.age", 7));
         built.EmitCompact = true;
         Assert.Equal("{\"user\":{\"name\":\"bob\",\"age\":7}}", built.Emit());
+    }
+
+    [Fact]
+    public void JsonObject_RecordsMembersAndFirebaseEvents()
+    {
+        JsonObject json = new JsonObject();
+        Assert.True(json.Load("{\"items\":[{\"color\":{\"name\":\"red\",\"h\":0}},{\"color\":{\"name\":\"blue\",\"h\":240}}]}"));
+        Assert.Equal("240", json.FindRecordString("items", "color.name", "blue", true, "color.h"));
+        JsonObject rec = json.FindRecord("items", "color.name", "RED", false);
+        Assert.Equal(0, rec.IntOf("color.h"));
+        Assert.Null(json.FindRecord("items", "color.name", "green", true));
+
+        JsonObject doc = new JsonObject();
+        doc.UpdateString("a.b", "x");
+        Assert.True(doc.FirebasePut("/a/c", "{\"d\":1}"));
+        Assert.True(doc.FirebaseApplyEvent("patch", "{\"path\":\"/a\",\"data\":{\"b\":\"y\",\"e\":true}}"));
+        Assert.True(doc.FirebasePut("/a/c", "null"));
+        Assert.Equal("{\"a\":{\"b\":\"y\",\"e\":true}}", doc.Emit());
+        Assert.False(doc.FirebaseApplyEvent("keep-alive", "{\"path\":\"/\"}"));
+
+        Assert.True(doc.Rename("a", "z"));
+        Assert.Equal(-1, doc.IndexOf("a"));
+        Assert.Equal(5, doc.JsonTypeOf("z.e"));
+        Assert.False(doc.SetStringOf("z.missing", "v"));
+        Hashtable subs = new Hashtable();
+        subs.AddStr("who", "bob");
+        doc.UpdateString("z.b", "hi {$who}");
+        doc.UpdateString("z.empty", "");
+        Assert.Equal("{\"z\":{\"b\":\"hi bob\",\"e\":true}}", doc.EmitWithSubs(subs, true));
     }
 
     [Fact]
@@ -119,6 +187,27 @@ public class FoundationTests
         File.WriteAllBytes(Path.Combine(dir, "s.gz"), c);
         Assert.Equal("hello", StandIn.Sh("gzip", "-dc " + Path.Combine(dir, "s.gz")));
         Assert.Equal("hello", gz.UncompressString(c, "utf-8"));
+    }
+
+    [Fact]
+    public void Gzip_HeaderNameAndCommentAgreeWithGzipTool()
+    {
+        string dir = StandIn.TempDir();
+        string a = Path.Combine(dir, "a.txt");
+        File.WriteAllText(a, "hello header");
+        Gzip gz = new Gzip();
+        StandIn.Unlocked(gz, gz.getImpl());
+        gz.Comment = "made here";
+        Assert.True(gz.CompressFile2(a, "inner.txt", Path.Combine(dir, "x.gz")));
+        StandIn.Sh("gzip", "-d -N " + Path.Combine(dir, "x.gz"));
+        Assert.Equal("hello header", File.ReadAllText(Path.Combine(dir, "inner.txt")));
+
+        StandIn.Sh("gzip", "-k " + a);
+        Gzip reader = new Gzip();
+        StandIn.Unlocked(reader, reader.getImpl());
+        Assert.True(reader.ExamineFile(a + ".gz"));
+        Assert.Equal("a.txt", reader.Filename);
+        Assert.Equal("hello header", reader.UncompressFileToString(a + ".gz", "utf-8"));
     }
 
     [Fact]

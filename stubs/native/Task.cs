@@ -13,6 +13,7 @@ public class TaskObj : CkObj
     readonly Func<object> call;
     readonly ManualResetEventSlim done = new ManualResetEventSlim(false);
     readonly object gate = new object();
+    static readonly CountdownEvent running = new CountdownEvent(1);
 
     /// <summary>"loaded" (not yet run), "running", "completed".</summary>
     public string Status { get; private set; }
@@ -44,6 +45,7 @@ public class TaskObj : CkObj
             if (Status != "loaded") return Fail("The task has already been started (status " + Status + ").");
             Status = "running";
         }
+        running.AddCount();
         if (background) ThreadPool.QueueUserWorkItem(_ => Execute());
         else Execute();
         return true;
@@ -82,6 +84,14 @@ public class TaskObj : CkObj
             Status = "completed";
         }
         done.Set();
+        running.Signal();
+    }
+
+    /// <summary>Waits until no started task is still running (Global.FinalizeThreadPool).</summary>
+    public static bool WaitAllRunning()
+    {
+        while (running.CurrentCount > 1) Thread.Sleep(10);
+        return true;
     }
 
     /// <summary>Waits for a started task; maxWaitMs 0 or less waits without limit. True when it has finished.</summary>
