@@ -1,0 +1,312 @@
+// Part of the stand-in for the native library: what Ssh, SshTunnel and SFtp share (connect, authenticate).
+// Uses SSH.NET: the server is checked at Connect; the SSH session opens and authenticates in one step, at Authenticate*.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using Renci.SshNet;
+using Renci.SshNet.Common;
+
+namespace StandIn;
+
+/// <summary>The settings and state of one SSH connection, common to Ssh, SshTunnel and SFtp.</summary>
+public abstract class SshSession : CkObj
+{
+    public override bool Locked => true;
+
+    public string Host = "";
+    public int Port = 22;
+    /// <summary>True after Connect found an SSH server at Host:Port.</summary>
+    public bool Probed;
+    public string ServerIdentifier = "";
+    public string HostKeyFingerprint = "";
+    public string HostKeyAlg = "";
+    public string ClientIdentifier = "SSH-2.0-SshNet";
+    public string ClientIpAddress = "";
+    public int ClientPort;
+    public int ConnectTimeoutMs = 30000;
+    public int IdleTimeoutMs;
+    public int ReadTimeoutMs;
+    public bool EnableCompression;
+    public string ForceCipher = "";
+    public bool PreferIpv6;
+    public bool TcpNoDelay = true;
+    public int SoRcvBuf, SoSndBuf, MaxPacketSize = 8192;
+    public string HttpProxyAuthMethod = "", HttpProxyDomain = "", HttpProxyHostname = "", HttpProxyPassword = "", HttpProxyUsername = "";
+    public int HttpProxyPort;
+    public string SocksHostname = "", SocksPassword = "", SocksUsername = "";
+    public int SocksPort, SocksVersion;
+    public int AuthFailReason;
+    public int DisconnectCode;
+    public string DisconnectReason = "";
+    public bool PasswordChangeRequested;
+    public bool KeepSessionLog;
+    public string SessionLog = "";
+    public string UserAuthBanner = "";
+    /// <summary>The connection info of the authenticated session (its auth methods are reused by Scp).</summary>
+    public ConnectionInfo Info;
+    /// <summary>A connection opened through another Ssh object (ConnectThroughSsh): the forwarded port it rides on.</summary>
+    public ForwardedPortLocal Through;
+
+    // Keyboard-interactive authentication runs SSH.NET's connect on a thread that waits here for each response.
+    Thread kbThread;
+    readonly object kbGate = new object();
+    AuthenticationPromptEventArgs kbPrompt;
+    string kbResponse;
+    bool kbDone;
+    Exception kbError;
+
+    /// <summary>Opens the session with the given connection info (SshClient.Connect, SftpClient.Connect...).</summary>
+    protected abstract void OpenSession(ConnectionInfo info);
+
+    /// <summary>Closes the session.</summary>
+    public abstract void CloseSession();
+
+    public abstract bool SessionConnected { get; }
+
+    public void SLog(string line)
+    {
+        if (KeepSessionLog) SessionLog += line + "\n";
+    }
+
+    /// <summary>Connect: checks that an SSH server answers at host:port (its identification line) and keeps both.</summary>
+    public bool Connect(string host, int port)
+    {
+        CloseSession();
+        Probed = false;
+        if (port <= 0) port = 22;
+        using TcpClient tcp = new TcpClient(PreferIpv6 ? AddressFamily.InterNetworkV6 : AddressFamily.InterNetwork);
+        if (!tcp.ConnectAsync(host, port).Wait(ConnectTimeoutMs > 0 ? ConnectTimeoutMs : Timeout.Infinite))
+            return Fail("Connect: no answer from " + host + ":" + port + " within " + ConnectTimeoutMs + " ms.");
+        tcp.ReceiveTimeout = ConnectTimeoutMs > 0 ? ConnectTimeoutMs : 0;
+        StreamReader r = new StreamReader(tcp.GetStream(), Encoding.ASCII);
+        string line;
+        while ((line = r.ReadLine()) != null && !line.StartsWith("SSH-", StringComparison.Ordinal)) { }
+        if (line == null) return Fail("Connect: " + host + ":" + port + " is not an SSH server (no identification line).");
+        ServerIdentifier = line;
+        Host = host;
+        Port = port;
+        Probed = true;
+        SLog("Connected to " + host + ":" + port + " (" + line + ")");
+        return true;
+    }
+
+    /// <summary>The connection info for user with the given authentication methods, from this object's settings.</summary>
+    public ConnectionInfo NewInfo(string user, params AuthenticationMethod[] methods)
+    {
+        ProxyTypes pt = ProxyTypes.None;
+        string ph = null, pu = null, pp = null;
+        int pport = 0;
+        if (SocksHostname != "")
+        {
+            pt = SocksVersion == 4 ? ProxyTypes.Socks4 : ProxyTypes.Socks5;
+            ph = SocksHostname; pport = SocksPort > 0 ? SocksPort : 1080; pu = SocksUsername; pp = SocksPassword;
+        }
+        else if (HttpProxyHostname != "")
+        {
+            pt = ProxyTypes.Http;
+            ph = HttpProxyHostname; pport = HttpProxyPort > 0 ? HttpProxyPort : 80; pu = HttpProxyUsername; pp = HttpProxyPassword;
+        }
+        string host = Host;
+        int port = Port;
+        ConnectionInfo ci = new ConnectionInfo(host, port, user, pt, ph, pport, pu == "" ? null : pu, pp == "" ? null : pp, methods);
+        if (ConnectTimeoutMs > 0) ci.Timeout = TimeSpan.FromMilliseconds(ConnectTimeoutMs);
+        if (ForceCipher != "")
+        {
+            foreach (string k in new List<string>(ci.Encryptions.Keys))
+                if (!k.StartsWith(ForceCipher, StringComparison.OrdinalIgnoreCase)) ci.Encryptions.Remove(k);
+            if (ci.Encryptions.Count == 0) throw new ArgumentException("ForceCipher: SSH.NET has no cipher " + ForceCipher);
+        }
+        if (HostKeyAlg != "")
+        {
+            foreach (string k in new List<string>(ci.HostKeyAlgorithms.Keys))
+                if (!k.StartsWith(HostKeyAlg, StringComparison.OrdinalIgnoreCase)) ci.HostKeyAlgorithms.Remove(k);
+        }
+        ci.AuthenticationBanner += (s, e) => UserAuthBanner = e.BannerMessage;
+        return ci;
+    }
+
+    /// <summary>The client object's events: host key and server identification.</summary>
+    public void Watch(BaseClient c)
+    {
+        c.HostKeyReceived += (s, e) =>
+        {
+            HostKeyFingerprint = e.HostKeyName + " " + e.KeyLength + " " + BitConverter.ToString(e.FingerPrint).Replace("-", ":").ToLowerInvariant();
+            e.CanTrust = true;
+        };
+        c.ServerIdentificationReceived += (s, e) => ServerIdentifier = e.SshIdentification.ToString();
+        c.ErrorOccurred += (s, e) =>
+        {
+            DisconnectReason = e.Exception.Message;
+            if (e.Exception is SshConnectionException ce) DisconnectCode = (int)ce.DisconnectReason;
+        };
+    }
+
+    /// <summary>Authenticates with the given methods: opens the SSH session. False (with the reason) when the server refuses.</summary>
+    public bool Authenticate(string user, params AuthenticationMethod[] methods)
+    {
+        if (!Probed) return Fail("Authenticate: not connected; call Connect first.");
+        if (string.IsNullOrEmpty(user)) return Fail("Authenticate: no username.");
+        CloseSession();
+        ConnectionInfo ci = NewInfo(user, methods);
+        try
+        {
+            OpenSession(ci);
+        }
+        catch (SshAuthenticationException e)
+        {
+            AuthFailReason = 101;
+            return Fail("Authentication failed for " + user + ": " + e.Message);
+        }
+        Info = ci;
+        AuthFailReason = 0;
+        SLog("Authenticated as " + user);
+        return true;
+    }
+
+    public bool AuthenticatePw(string user, string password) => Authenticate(user, new PasswordAuthenticationMethod(user, password ?? ""));
+
+    public bool AuthenticatePk(string user, IntPtr key) => Authenticate(user, new PrivateKeyAuthenticationMethod(user, KeyFile(key)));
+
+    public bool AuthenticatePwPk(string user, string password, IntPtr key) =>
+        Authenticate(user, new PasswordAuthenticationMethod(user, password ?? ""), new PrivateKeyAuthenticationMethod(user, KeyFile(key)));
+
+    public static string Secure(IntPtr h) => H.Get<SecureStringObj>(h)?.Access() ?? "";
+
+    /// <summary>An SshKey (RSA or ECDSA private key) as SSH.NET's PrivateKeyFile.</summary>
+    public static PrivateKeyFile KeyFile(IntPtr h)
+    {
+        AsymmetricAlgorithm k = H.Get<SshKeyObj>(h)?.Key;
+        string pem = k switch
+        {
+            RSA rsa => rsa.ExportRSAPrivateKeyPem(),
+            ECDsa ec => ec.ExportECPrivateKeyPem(),
+            null => throw new ArgumentException("The SshKey holds no key."),
+            _ => throw new NotSupportedException("SSH.NET signs with RSA, ECDSA and Ed25519 keys only, not " + k.GetType().Name + "."),
+        };
+        return new PrivateKeyFile(new MemoryStream(Encoding.ASCII.GetBytes(pem)));
+    }
+
+    /// <summary>
+    /// StartKeyboardAuth: begins keyboard-interactive authentication; returns the server's first prompts as XML
+    /// (&lt;infoRequest numPrompts="n"&gt;...&lt;/infoRequest&gt;), or &lt;success&gt;/&lt;error&gt; when it ends at once.
+    /// </summary>
+    public string StartKeyboardAuth(string login)
+    {
+        if (!Probed) throw new InvalidOperationException("StartKeyboardAuth: not connected; call Connect first.");
+        CloseSession();
+        KeyboardInteractiveAuthenticationMethod m = new KeyboardInteractiveAuthenticationMethod(login);
+        m.AuthenticationPrompt += (s, e) =>
+        {
+            lock (kbGate)
+            {
+                kbPrompt = e;
+                kbResponse = null;
+                Monitor.PulseAll(kbGate);
+                while (kbResponse == null) Monitor.Wait(kbGate);
+                string[] answers = kbResponse.Split('\n');
+                int i = 0;
+                foreach (AuthenticationPrompt p in e.Prompts) p.Response = i < answers.Length ? answers[i++] : "";
+                kbPrompt = null;
+            }
+        };
+        ConnectionInfo ci = NewInfo(login, m);
+        kbDone = false;
+        kbError = null;
+        kbThread = new Thread(() =>
+        {
+            Exception err = null;
+            try { OpenSession(ci); }
+            catch (Exception e) { err = e; }
+            lock (kbGate)
+            {
+                kbError = err;
+                kbDone = true;
+                if (err == null) Info = ci;
+                Monitor.PulseAll(kbGate);
+            }
+        }) { IsBackground = true };
+        kbThread.Start();
+        return KbNext();
+    }
+
+    /// <summary>ContinueKeyboardAuth: answers the current prompts (one line per prompt); returns the next step as XML.</summary>
+    public string ContinueKeyboardAuth(string response)
+    {
+        lock (kbGate)
+        {
+            if (kbPrompt == null) throw new InvalidOperationException("ContinueKeyboardAuth: no keyboard-interactive prompt is waiting.");
+            kbResponse = response ?? "";
+            Monitor.PulseAll(kbGate);
+            while (kbPrompt != null && !kbDone) Monitor.Wait(kbGate);
+        }
+        return KbNext();
+    }
+
+    string KbNext()
+    {
+        lock (kbGate)
+        {
+            int wait = ConnectTimeoutMs > 0 ? ConnectTimeoutMs : Timeout.Infinite;
+            while (kbPrompt == null && !kbDone)
+                if (!Monitor.Wait(kbGate, wait)) throw new TimeoutException("Keyboard-interactive authentication: no answer from the server.");
+            if (kbPrompt != null)
+            {
+                StringBuilder x = new StringBuilder("<infoRequest numPrompts=\"" + kbPrompt.Prompts.Count + "\">");
+                x.Append("<name>" + System.Security.SecurityElement.Escape(kbPrompt.Username ?? "") + "</name>");
+                x.Append("<instruction>" + System.Security.SecurityElement.Escape(kbPrompt.Instruction ?? "") + "</instruction>");
+                int i = 0;
+                foreach (AuthenticationPrompt p in kbPrompt.Prompts)
+                    x.Append("<prompt" + i++ + " echo=\"" + (p.IsEchoed ? 1 : 0) + "\">" + System.Security.SecurityElement.Escape(p.Request) + "</prompt" + (i - 1) + ">");
+                return x.Append("</infoRequest>").ToString();
+            }
+            if (kbError == null) return "<success>keyboard-interactive authentication succeeded</success>";
+            AuthFailReason = 101;
+            LastMethodSuccess = false;
+            return "<error>" + System.Security.SecurityElement.Escape(kbError.Message) + "</error>";
+        }
+    }
+
+    /// <summary>ConnectThroughSsh: reaches host:port through the other Ssh object's session (a direct-tcpip channel), then Connect.</summary>
+    public bool ConnectThroughSsh(IntPtr ssh, string host, int port)
+    {
+        SshClient via = H.Get<SshObj>(ssh)?.Client;
+        if (via == null || !via.IsConnected) return Fail("ConnectThroughSsh: the Ssh object is not connected and authenticated.");
+        ForwardedPortLocal f = new ForwardedPortLocal("127.0.0.1", 0, host, (uint)port);
+        via.AddForwardedPort(f);
+        f.Start();
+        Through = f;
+        int ct = ConnectTimeoutMs;
+        bool ok = Connect("127.0.0.1", (int)f.BoundPort);
+        ConnectTimeoutMs = ct;
+        return ok;
+    }
+
+    /// <summary>The authentication methods that the server offers (after a refused "none" request), comma separated.</summary>
+    public string GetAuthMethods()
+    {
+        if (!Probed) throw new InvalidOperationException("GetAuthMethods: not connected; call Connect first.");
+        NoneAuthenticationMethod none = new NoneAuthenticationMethod("none");
+        using SshClient c = new SshClient(NewInfo("none", none));
+        try
+        {
+            c.Connect();
+        }
+        catch (SshAuthenticationException)
+        {
+        }
+        return string.Join(",", none.AllowedAuthentications ?? Array.Empty<string>());
+    }
+
+    /// <summary>LastJsonData: the last connection's facts as JSON.</summary>
+    public System.Text.Json.Nodes.JsonObject LastJson() => new System.Text.Json.Nodes.JsonObject
+    {
+        ["serverIdentifier"] = ServerIdentifier,
+        ["hostKeyFingerprint"] = HostKeyFingerprint,
+        ["authFailReason"] = AuthFailReason,
+        ["disconnectReason"] = DisconnectReason,
+    };
+}
