@@ -1,3 +1,10 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using Chilkat;
 using Xunit;
 
@@ -30,6 +37,131 @@ public class SshFtpTests
         Assert.Equal("err\n", ssh.GetReceivedStderrText(ch, "utf-8"));
         Assert.Equal(3, ssh.GetChannelExitStatus(ch));
         ssh.Disconnect();
+    }
+
+    [Fact]
+    public void SshTunnelForwardsGet()
+    {
+        TcpListener dest = new TcpListener(IPAddress.Loopback, 0);
+        dest.Start();
+        System.Threading.Tasks.Task<string> served = System.Threading.Tasks.Task.Run(() =>
+        {
+            using TcpClient c = dest.AcceptTcpClient();
+            NetworkStream s = c.GetStream();
+            string line = new StreamReader(s).ReadLine();
+            byte[] body = Encoding.ASCII.GetBytes("dest saw " + line);
+            s.Write(Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n"));
+            s.Write(body);
+            return line;
+        });
+        SshTunnel t = new SshTunnel();
+        StandIn.Unlocked(t, t.getImpl());
+        Assert.True(t.Connect("127.0.0.1", SshServer.Port), t.LastErrorText);
+        Assert.True(t.AuthenticatePw(SshServer.User, SshServer.Password), t.LastErrorText);
+        t.DestHostname = "127.0.0.1";
+        t.DestPort = ((IPEndPoint)dest.LocalEndpoint).Port;
+        int port = SshServer.FreePort();
+        Assert.True(t.BeginAccepting(port), t.LastErrorText);
+        using (HttpClient http = new HttpClient())
+            Assert.Equal("dest saw GET /through HTTP/1.1", http.GetStringAsync("http://127.0.0.1:" + port + "/through").Result);
+        Assert.Equal("GET /through HTTP/1.1", served.Result);
+        Assert.True(t.StopAccepting(true));
+        Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
+        Assert.True(t.CloseTunnel(true));
+        Assert.False(t.IsSshConnected());
+        dest.Stop();
+    }
+
+    [Fact]
+    public void ScpCopiesFilesByteIdentical()
+    {
+        Ssh ssh = Login();
+        Scp scp = new Scp();
+        Assert.True(scp.UseSsh(ssh), scp.LastErrorText);
+        string name = "scp-" + Guid.NewGuid().ToString("N"), home = "/home/" + SshServer.User + "/";
+        Assert.True(scp.UploadString(name + ".txt", "héllo scp\n", "utf-8"), scp.LastErrorText);
+        Assert.Equal("héllo scp\n", File.ReadAllText(home + name + ".txt"));
+        Assert.Equal("héllo scp\n", scp.DownloadString(name + ".txt", "utf-8"));
+        string dir = StandIn.TempDir();
+        byte[] data = RandomNumberGenerator.GetBytes(70000);
+        File.WriteAllBytes(dir + "/a.bin", data);
+        Assert.True(scp.UploadFile(dir + "/a.bin", name + ".bin"), scp.LastErrorText);
+        Assert.Equal(data, File.ReadAllBytes(home + name + ".bin"));
+        Assert.True(scp.DownloadFile(name + ".bin", dir + "/b.bin"), scp.LastErrorText);
+        Assert.Equal(data, File.ReadAllBytes(dir + "/b.bin"));
+        ssh.Disconnect();
+    }
+
+    [Fact]
+    public void SFtpFilesAndDirectories()
+    {
+        SFtp sftp = new SFtp();
+        StandIn.Unlocked(sftp, sftp.getImpl());
+        Assert.True(sftp.Connect("127.0.0.1", SshServer.Port), sftp.LastErrorText);
+        Assert.True(sftp.AuthenticatePw(SshServer.User, SshServer.Password), sftp.LastErrorText);
+        Assert.True(sftp.InitializeSftp(), sftp.LastErrorText);
+        string name = "sftp-" + Guid.NewGuid().ToString("N"), home = "/home/" + SshServer.User + "/";
+        string h = sftp.OpenFile(name + ".txt", "writeOnly", "createTruncate");
+        Assert.NotNull(h);
+        Assert.True(sftp.WriteFileText(h, "utf-8", "line one\n"), sftp.LastErrorText);
+        Assert.True(sftp.CloseHandle(h));
+        Assert.Equal("line one\n", File.ReadAllText(home + name + ".txt"));
+        h = sftp.OpenFile(name + ".txt", "readOnly", "openExisting");
+        Assert.Equal("line one\n", sftp.ReadFileText(h, 100, "utf-8"));
+        Assert.True(sftp.CloseHandle(h));
+        Assert.Equal(9, sftp.GetFileSize32(name + ".txt", true, false));
+
+        Assert.True(sftp.CreateDir(name), sftp.LastErrorText);
+        string dir = StandIn.TempDir();
+        byte[] data = RandomNumberGenerator.GetBytes(50000);
+        File.WriteAllBytes(dir + "/up.bin", data);
+        Assert.True(sftp.UploadFileByName(name + "/up.bin", dir + "/up.bin"), sftp.LastErrorText);
+        string dh = sftp.OpenDir(name);
+        SFtpDir listing = sftp.ReadDir(dh);
+        Assert.True(sftp.CloseHandle(dh));
+        Assert.Equal(1, listing.NumFilesAndDirs);
+        Assert.Equal("up.bin", listing.GetFilename(0));
+        SFtpFile f = listing.GetFileObject(0);
+        Assert.Equal("up.bin", f.Filename);
+        Assert.Equal(50000, f.Size32);
+        Assert.True(f.IsRegular);
+        Assert.True(sftp.DownloadFileByName(name + "/up.bin", dir + "/down.bin"), sftp.LastErrorText);
+        Assert.Equal(data, File.ReadAllBytes(dir + "/down.bin"));
+        Assert.True(sftp.RemoveFile(name + "/up.bin"), sftp.LastErrorText);
+        Assert.True(sftp.RemoveDir(name), sftp.LastErrorText);
+        Assert.True(sftp.RemoveFile(name + ".txt"), sftp.LastErrorText);
+        Assert.False(Directory.Exists(home + name));
+        Assert.False(File.Exists(home + name + ".txt"));
+    }
+
+    [Fact]
+    public void SshFaultsAreReported()
+    {
+        Ssh locked = new Ssh();
+        Assert.False(locked.Connect("127.0.0.1", SshServer.Port));
+        Assert.Contains("not unlocked", locked.LastErrorText);
+        SFtp lockedSftp = new SFtp();
+        Assert.False(lockedSftp.Connect("127.0.0.1", SshServer.Port));
+        Assert.Contains("not unlocked", lockedSftp.LastErrorText);
+
+        Ssh ssh = new Ssh();
+        StandIn.Unlocked(ssh, ssh.getImpl());
+        Assert.True(ssh.Connect("127.0.0.1", SshServer.Port), ssh.LastErrorText);
+        Assert.False(ssh.AuthenticatePw(SshServer.User, "wrong-password"));
+        Assert.Contains("Authentication failed", ssh.LastErrorText);
+        Assert.Null(ssh.QuickCommand("echo no", "utf-8"));
+
+        Ssh good = Login();
+        Scp scp = new Scp();
+        Assert.True(scp.UseSsh(good), scp.LastErrorText);
+        Assert.Null(scp.DownloadString("no-such-file-" + Guid.NewGuid().ToString("N"), "utf-8"));
+        Assert.False(scp.LastMethodSuccess);
+        SFtp sftp = new SFtp();
+        StandIn.Unlocked(sftp, sftp.getImpl());
+        Assert.True(sftp.Connect("127.0.0.1", SshServer.Port) && sftp.AuthenticatePw(SshServer.User, SshServer.Password) && sftp.InitializeSftp());
+        Assert.Null(sftp.OpenFile("no-such-file", "readOnly", "openExisting"));
+        Assert.False(string.IsNullOrEmpty(sftp.LastErrorText));
+        good.Disconnect();
     }
 
     // Ftp2

@@ -40,7 +40,7 @@ public static class SshServer
         StandIn.Sh("ssh-keygen", "-q -t ed25519 -N \"\" -f " + dir + "/hostkey");
         int p = FreePort();
         File.WriteAllText(dir + "/sshd_config", "Port " + p + "\nListenAddress 127.0.0.1\nHostKey " + dir + "/hostkey\n" +
-            "PidFile " + dir + "/sshd.pid\nPasswordAuthentication yes\nKbdInteractiveAuthentication no\nUsePAM yes\n" +
+            "PidFile " + dir + "/sshd.pid\nPasswordAuthentication yes\nKbdInteractiveAuthentication no\nUsePAM no\n" +
             "AllowTcpForwarding yes\nSubsystem sftp internal-sftp\nStrictModes no\n");
         Directory.CreateDirectory("/run/sshd");
         Process sshd = Process.Start(new ProcessStartInfo("/usr/sbin/sshd", "-D -e -f " + dir + "/sshd_config") { RedirectStandardError = true });
