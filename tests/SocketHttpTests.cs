@@ -1,3 +1,5 @@
+using System.IO;
+using System.Text;
 using Chilkat;
 using Xunit;
 
@@ -9,4 +11,143 @@ public class SocketHttpTests
     // Socket, SocksProxy
 
     // Rest, AuthAws, AuthAzureStorage, AuthAzureAD, Upload, WebSocket, Spider, Rss download
+
+    static Rest Connected()
+    {
+        Rest rest = new Rest();
+        Assert.True(rest.Connect("127.0.0.1", HttpPeers.Shared.Port, false, false), rest.LastErrorText);
+        return rest;
+    }
+
+    [Fact]
+    public void Rest_GetAndPostOnItsOwnConnection()
+    {
+        Rest rest = Connected();
+        Assert.Equal("hello from the peer", rest.FullRequestNoBody("GET", "/hello"));
+        Assert.Equal(200, rest.ResponseStatusCode);
+        Assert.Equal("h2", rest.ResponseHdrByName("X-Peer"));
+
+        Assert.True(rest.AddHeader("X-Custom", "abc"));
+        string echoed = rest.FullRequestString("POST", "/echo", "posted text");
+        Assert.StartsWith("POST /echo HTTP/1.1\n", echoed);
+        Assert.Contains("X-Custom: abc\n", echoed);
+        Assert.Contains("Content-Length: 11\n", echoed);
+        Assert.EndsWith("\n\nposted text", echoed);
+    }
+
+    [Fact]
+    public void AuthAws_SigV4HeaderThatThePeerRecomputes()
+    {
+        Rest rest = Connected();
+        AuthAws aws = new AuthAws { AccessKey = HttpPeers.AwsKey, SecretKey = HttpPeers.AwsSecret, Region = "eu-west-1", ServiceName = "s3" };
+        Assert.True(rest.SetAuthAws(aws));
+        Assert.Equal("signature accepted", rest.FullRequestNoBody("GET", "/aws/bucket/key.txt?versionId=3&acl="));
+        Assert.Equal(200, rest.ResponseStatusCode);
+        Assert.Contains("Credential=AKIDEXAMPLE/", rest.LastRequestHeader);
+    }
+
+    [Fact]
+    public void AuthAzureStorage_SharedKeyThatThePeerRecomputes()
+    {
+        Rest rest = Connected();
+        AuthAzureStorage azure = new AuthAzureStorage { Account = HttpPeers.AzureAccount, AccessKey = HttpPeers.AzureKey, Scheme = "SharedKey", Service = "Blob", XMsVersion = "2021-08-06" };
+        Assert.True(rest.SetAuthAzureStorage(azure));
+        Assert.True(rest.AddHeader("x-ms-blob-type", "BlockBlob"));
+        Assert.True(rest.AddHeader("Content-Type", "text/plain"));
+        Assert.Equal("signature accepted", rest.FullRequestString("PUT", "/container/blob.txt?timeout=30", "blob body"));
+        Assert.Equal(200, rest.ResponseStatusCode);
+    }
+
+    [Fact]
+    public void Upload_MultipartToMemoryAndToThePeer()
+    {
+        string file = Path.Combine(StandIn.TempDir(), "data.txt");
+        File.WriteAllText(file, "file content 123");
+        Upload up = new Upload { Hostname = "127.0.0.1", Port = HttpPeers.Shared.Port, Path = "/echo" };
+        up.AddParam("title", "report");
+        up.AddFileReference("file1", file);
+        string mem = Encoding.UTF8.GetString(up.UploadToMemory());
+        Assert.StartsWith("POST /echo HTTP/1.1\r\n", mem);
+        Assert.Contains("Content-Disposition: form-data; name=\"title\"\r\n\r\nreport\r\n", mem);
+        Assert.Contains("name=\"file1\"; filename=\"data.txt\"", mem);
+        Assert.Contains("\r\n\r\nfile content 123\r\n", mem);
+
+        Assert.True(up.BlockingUpload(), up.LastErrorText);
+        Assert.Equal(200, up.ResponseStatus);
+        string received = Encoding.UTF8.GetString(up.ResponseBody);
+        Assert.Contains("multipart/form-data; boundary=", received);
+        Assert.Contains("file content 123", received);
+    }
+
+    [Fact]
+    public void WebSocket_HandshakeOnARestConnectionThenEcho()
+    {
+        Rest rest = Connected();
+        WebSocket ws = new WebSocket();
+        Assert.True(ws.UseConnection(rest));
+        Assert.True(ws.AddClientHeaders());
+        rest.FullRequestNoBody("GET", "/ws");
+        Assert.Equal(101, rest.ResponseStatusCode);
+        Assert.True(ws.ValidateServerHandshake(), ws.LastErrorText);
+        Assert.True(ws.SendFrame("hello", true));
+        Assert.True(ws.ReadFrame(), ws.LastErrorText);
+        Assert.Equal("hello", ws.GetFrameData());
+        Assert.Equal("Text", ws.FrameOpcode);
+        Assert.True(ws.SendClose(true, 1000, "done"));
+        Assert.True(ws.ReadFrame(), ws.LastErrorText);
+        Assert.True(ws.CloseReceived);
+        Assert.Equal(1000, ws.CloseStatusCode);
+    }
+
+    [Fact]
+    public void Spider_CrawlsThreeLinkedPages()
+    {
+        Spider spider = new Spider();
+        spider.Initialize("127.0.0.1");
+        spider.AddUnspidered(HttpPeers.Shared.Url("/site/a.html"));
+        Assert.True(spider.CrawlNext(), spider.LastErrorText);
+        Assert.Equal("Page A", spider.LastHtmlTitle);
+        Assert.Equal("about Page A", spider.LastHtmlDescription);
+        Assert.Equal(2, spider.NumUnspidered);
+        Assert.Equal("http://example.com/x", spider.GetOutboundLink(0));
+        Assert.True(spider.CrawlNext());
+        Assert.Equal("Page B", spider.LastHtmlTitle);
+        Assert.Equal(1, spider.NumUnspidered);
+        Assert.True(spider.CrawlNext());
+        Assert.Equal("Page C", spider.LastHtmlTitle);
+        Assert.Equal(0, spider.NumUnspidered);
+        Assert.Equal(3, spider.NumSpidered);
+        Assert.False(spider.CrawlNext());
+    }
+
+    [Fact]
+    public void Rss_DownloadsAFeed()
+    {
+        Rss rss = new Rss();
+        Assert.True(rss.DownloadRss(HttpPeers.Shared.Url("/feed.xml")), rss.LastErrorText);
+        Assert.Equal("Peer News", rss.GetChannel(0).GetString("title"));
+    }
+
+    [Fact]
+    public void Http_Faults_RefusedWrongSignatureBadHandshake()
+    {
+        Rest refused = new Rest();
+        Assert.False(refused.Connect("127.0.0.1", HttpPeers.ClosedPort(), false, false));
+        Assert.Equal(7, refused.ConnectFailReason);
+        Assert.Null(refused.FullRequestNoBody("GET", "/hello"));
+        Assert.Contains("Not connected", refused.LastErrorText);
+
+        Rest rest = Connected();
+        Assert.True(rest.SetAuthAws(new AuthAws { AccessKey = HttpPeers.AwsKey, SecretKey = "not the secret" }));
+        Assert.Equal("SignatureDoesNotMatch", rest.FullRequestNoBody("GET", "/aws/bucket/key.txt"));
+        Assert.Equal(403, rest.ResponseStatusCode);
+
+        Rest wsRest = Connected();
+        WebSocket ws = new WebSocket();
+        Assert.True(ws.UseConnection(wsRest));
+        Assert.True(ws.AddClientHeaders());
+        wsRest.FullRequestNoBody("GET", "/ws-bad");
+        Assert.False(ws.ValidateServerHandshake());
+        Assert.Contains("Sec-WebSocket-Accept", ws.LastErrorText);
+    }
 }
