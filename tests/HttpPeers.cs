@@ -100,7 +100,7 @@ public sealed class HttpPeers
                     s.Write(b);
                 }
             }
-            catch (IOException) { }
+            catch (Exception) { }
         }
     }
 
