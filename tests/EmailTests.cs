@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Chilkat;
 using Xunit;
 
@@ -9,4 +11,152 @@ public class EmailTests
     // Email, Mime, Bounce, S/MIME
 
     // MailMan, Imap, MessageSet, Mailboxes
+
+    static MailMan Mail()
+    {
+        MailMan mm = new MailMan();
+        StandIn.Unlocked(mm, mm.getImpl());
+        mm.SmtpHost = "127.0.0.1";
+        mm.SmtpPort = MailServers.Smtp;
+        mm.MailHost = "127.0.0.1";
+        mm.MailPort = MailServers.Pop3;
+        mm.PopUsername = "pop";
+        mm.PopPassword = MailServers.Password;
+        return mm;
+    }
+
+    static Imap ImapLogin()
+    {
+        Imap imap = new Imap();
+        StandIn.Unlocked(imap, imap.getImpl());
+        imap.Port = MailServers.Imap;
+        imap.Ssl = false;
+        Assert.True(imap.Connect("127.0.0.1"), imap.LastErrorText);
+        Assert.True(imap.Login("imap", MailServers.Password), imap.LastErrorText);
+        return imap;
+    }
+
+    static Email NewEmail(string subject)
+    {
+        Email e = new Email { Subject = subject, Body = "hello", From = "sender@example.com" };
+        e.AddTo("Pop", "pop@example.com");
+        return e;
+    }
+
+    /// <summary>SMTP delivers into the maildir (read from disk), then POP3 counts, lists, fetches and deletes it.</summary>
+    [Fact]
+    public void MailMan_SendsOverSmtpAndReadsBackOverPop3()
+    {
+        MailMan mm = Mail();
+        string subject = "Pop " + Guid.NewGuid().ToString("N");
+        Email e = NewEmail(subject);
+        string mime = mm.RenderToMime(e);
+        Assert.Contains("Subject: " + subject, mime);
+        Assert.Contains("pop@example.com", mime);
+        int before = mm.GetMailboxCount();
+        Assert.True(mm.Pop3EndSession(), mm.LastErrorText);
+
+        Assert.True(mm.SendEmail(e), mm.LastErrorText);
+        Assert.True(mm.CloseSmtpConnection());
+        Assert.Contains(Directory.GetFiles(MailServers.PopMaildir, "*", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains(subject));
+
+        Assert.Equal(before + 1, mm.GetMailboxCount());
+        StringArray uidls = mm.GetUidls();
+        string uidl = uidls.GetString(uidls.Count - 1);
+        Assert.Equal(subject, mm.FetchEmail(uidl).Subject);
+        Assert.True(mm.DeleteByUidl(uidl), mm.LastErrorText);
+        Assert.Equal(before, mm.GetMailboxCount());
+    }
+
+    [Fact]
+    public void Imap_AppendsSearchesFetchesFlagsAndExpunges()
+    {
+        Imap imap = ImapLogin();
+        string hi = "Hi " + Guid.NewGuid().ToString("N");
+        Assert.True(imap.AppendMime("INBOX", "From: a@example.com\r\nSubject: " + hi + "\r\n\r\nbody\r\n"), imap.LastErrorText);
+        Assert.True(imap.AppendMime("INBOX", "Subject: Other\r\n\r\nx\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+
+        MessageSet found = imap.Search("SUBJECT \"" + hi + "\"", true);
+        Assert.Equal(1, found.Count);
+        int uid = found.GetId(0);
+        Assert.Equal(hi, imap.FetchSingle(uid, true).Subject);
+        Assert.Contains("\\Seen", imap.FetchFlags(uid, true));
+
+        Assert.True(imap.SetFlag(uid, true, "Deleted", 1), imap.LastErrorText);
+        Assert.True(imap.Expunge(), imap.LastErrorText);
+        Assert.Equal(0, imap.Search("SUBJECT \"" + hi + "\"", true).Count);
+        Assert.True(imap.Disconnect());
+    }
+
+    [Fact]
+    public void Imap_CreatesListsAndDeletesMailboxes_MessageSetCompactForm()
+    {
+        Imap imap = ImapLogin();
+        string name = "Box" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Assert.True(imap.CreateMailbox(name), imap.LastErrorText);
+        Mailboxes boxes = imap.ListMailboxes("", "*");
+        Assert.True(boxes.GetMailboxIndex(name) >= 0);
+        Assert.True(boxes.IsSelectable(boxes.GetMailboxIndex("INBOX")));
+        Assert.True(imap.DeleteMailbox(name), imap.LastErrorText);
+        Assert.Equal(-1, imap.ListMailboxes("", "*").GetMailboxIndex(name));
+
+        MessageSet set = new MessageSet();
+        set.InsertId(1);
+        set.InsertId(2);
+        set.InsertId(3);
+        Assert.Equal("1:3", set.ToCompactString());
+        Assert.True(set.FromCompactString("7,3:5"));
+        Assert.Equal("7,3,4,5", set.ToCommaSeparatedStr());
+        Assert.True(set.ContainsId(4));
+    }
+
+    /// <summary>Imap's FetchBundle feeds MailMan's SendBundle; POP3's CopyMail bundle then goes to DeleteBundle.</summary>
+    [Fact]
+    public void Bundles_CarryMessagesFromImapToSmtpAndPop3()
+    {
+        Imap imap = ImapLogin();
+        string tag = Guid.NewGuid().ToString("N");
+        for (int i = 0; i < 2; i++)
+            Assert.True(imap.AppendMime("INBOX", "From: a@example.com\r\nTo: pop@example.com\r\nSubject: Bundle " + tag + " " + i + "\r\n\r\nb\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+        EmailBundle bundle = imap.FetchBundle(imap.Search("SUBJECT " + tag, true));
+        Assert.NotNull(bundle);
+
+        MailMan mm = Mail();
+        int before = mm.GetMailboxCount();
+        Assert.True(mm.Pop3EndSession());
+        Assert.True(mm.SendBundle(bundle), mm.LastErrorText);
+        EmailBundle all = mm.CopyMail();
+        Assert.Equal(before + 2, mm.GetMailboxCount());
+        Assert.True(mm.DeleteBundle(all), mm.LastErrorText);
+        Assert.Equal(0, mm.GetMailboxCount());
+    }
+
+    [Fact]
+    public void Faults_WrongPasswordUnknownMailboxAndLockedClasses()
+    {
+        Imap imap = ImapLogin();
+        Assert.False(imap.SelectMailbox("NoSuchBox"));
+        Assert.Null(imap.Search("ALL", true));
+
+        Imap bad = new Imap();
+        StandIn.Unlocked(bad, bad.getImpl());
+        bad.Port = MailServers.Imap;
+        Assert.True(bad.Connect("127.0.0.1"), bad.LastErrorText);
+        Assert.False(bad.Login("imap", "wrong"));
+        Assert.False(bad.IsLoggedIn());
+
+        MailMan mm = Mail();
+        mm.PopPassword = "wrong";
+        Assert.False(mm.VerifyPopLogin());
+        Assert.Equal(-1, mm.GetMailboxCount());
+
+        Imap locked = new Imap { Port = MailServers.Imap };
+        Assert.False(locked.Connect("127.0.0.1"));
+        Assert.Contains("not unlocked", locked.LastErrorText);
+        MailMan lockedMail = new MailMan { SmtpHost = "127.0.0.1", SmtpPort = MailServers.Smtp };
+        Assert.False(lockedMail.SendEmail(NewEmail("locked")));
+        Assert.Contains("not unlocked", lockedMail.LastErrorText);
+    }
 }

@@ -1,0 +1,103 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Security.Tests;
+
+/// <summary>
+/// Local mail servers, started once on first use and stopped at process exit: dovecot (IMAP + POP3,
+/// plaintext logins, users "pop" and "imap" with password "pw", maildirs under a temp dir) and an aiosmtpd
+/// sink that delivers into the "pop" user's INBOX.
+/// </summary>
+public static class MailServers
+{
+    public const string Password = "pw";
+    static readonly Lazy<int[]> ports = new Lazy<int[]>(Start);
+
+    public static int Imap => ports.Value[0];
+    public static int Pop3 => ports.Value[1];
+    public static int Smtp => ports.Value[2];
+    /// <summary>The "pop" user's INBOX maildir, where the SMTP sink delivers.</summary>
+    public static string PopMaildir { get; private set; }
+
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int p = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return p;
+    }
+
+    static int[] Start()
+    {
+        string d = StandIn.TempDir();
+        int[] p = { FreePort(), FreePort(), FreePort() };
+        foreach (string sub in new[] { "cur", "new", "tmp" }) Directory.CreateDirectory(Path.Combine(d, "mail", "pop", sub));
+        Directory.CreateDirectory(Path.Combine(d, "mail", "imap"));
+        File.WriteAllText(Path.Combine(d, "users"), "pop:{PLAIN}pw\nimap:{PLAIN}pw\n");
+        File.WriteAllText(Path.Combine(d, "dovecot.conf"), $@"base_dir = {d}/run
+state_dir = {d}/state
+log_path = {d}/log
+protocols = imap pop3
+listen = 127.0.0.1
+ssl = no
+disable_plaintext_auth = no
+auth_failure_delay = 0
+mail_location = maildir:{d}/mail/%u
+passdb {{
+  driver = passwd-file
+  args = scheme=PLAIN {d}/users
+}}
+userdb {{
+  driver = static
+  args = uid=65534 gid=65534 home={d}/mail/%u
+}}
+service imap-login {{
+  inet_listener imap {{
+    port = {p[0]}
+  }}
+}}
+service pop3-login {{
+  inet_listener pop3 {{
+    port = {p[1]}
+  }}
+}}
+");
+        PopMaildir = Path.Combine(d, "mail", "pop");
+        StandIn.Sh("chown", $"-R 65534:65534 {d}/mail");
+        Process dovecot = Process.Start("dovecot", $"-F -c {d}/dovecot.conf");
+        Process smtp = Process.Start("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{p[2]} -c aiosmtpd.handlers.Mailbox {d}/mail/pop");
+        AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+        {
+            dovecot.Kill(true);
+            smtp.Kill(true);
+        };
+        // Without its penalty socket, dovecot's auth does not slow down repeated failed logins from 127.0.0.1.
+        string penalty = Path.Combine(d, "run", "anvil-auth-penalty");
+        for (int i = 0; i < 100 && !File.Exists(penalty); i++) Thread.Sleep(20);
+        File.Delete(penalty);
+        foreach (int port in p) WaitFor(port);
+        return p;
+    }
+
+    static void WaitFor(int port)
+    {
+        for (int i = 0; i < 100; i++)
+        {
+            try
+            {
+                using TcpClient c = new TcpClient("127.0.0.1", port);
+                return;
+            }
+            catch (SocketException)
+            {
+                Thread.Sleep(50);
+            }
+        }
+        throw new Exception("mail server on port " + port + " did not start");
+    }
+}
