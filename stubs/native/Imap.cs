@@ -253,7 +253,7 @@ public class ImapObj : MailNetObj
         byte[] raw = Raw(s, headerOnly);
         MailInfo info = new MailInfo { Uid = (int)s.UniqueId.Id, SeqNum = s.Index + 1, Size = (int)(s.Size ?? (uint)raw.Length), HeaderOnly = headerOnly };
         info.Flags = FlagNames(s.Flags.Value | (headerOnly || PeekMode || F.Access != FolderAccess.ReadWrite ? 0 : MessageFlags.Seen), s.Keywords);
-        return MailInfo.Email(Unwrap(MimeMessage.Load(new MemoryStream(raw))), info);
+        return MailInfo.Email(NewEmail(MimeMessage.Load(new MemoryStream(raw)), true), info);
     }
 
     public string FetchMime(int id, bool uid, bool headerOnly) => Encoding.UTF8.GetString(Raw(id, uid, headerOnly));
@@ -362,7 +362,13 @@ public class ImapObj : MailNetObj
         return true;
     }
 
-    MailInfo Info(EmailObj e) => MailInfo.Of(e) is { Uid: > 0 } i ? i : throw new ArgumentException("The email was not fetched over IMAP: it has no UID.");
+    static MailInfo Info(EmailObj e)
+    {
+        if (MailInfo.Of(e) is { Uid: > 0 } i) return i;
+        if (!(e?.ImapUid > 0)) throw new ArgumentException("The email was not fetched over IMAP: it has no UID.");
+        MailInfo.Email(e, new MailInfo { Uid = e.ImapUid });
+        return MailInfo.Of(e);
+    }
 
     public bool SetMailFlag(EmailObj e, string flag, bool add)
     {

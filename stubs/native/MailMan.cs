@@ -8,6 +8,7 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.Json.Nodes;
+using System.Xml.Linq;
 using MailKit;
 using MailKit.Net.Pop3;
 using MailKit.Net.Smtp;
@@ -189,11 +190,14 @@ public class MailManObj : MailNetObj
 
     public static List<string> Recipients(MimeMessage m) => m.To.Mailboxes.Concat(m.Cc.Mailboxes).Concat(m.Bcc.Mailboxes).Select(a => a.Address).ToList();
 
-    /// <summary>The message as it is sent: a copy with Date and Message-ID set as AutoGenMessageId says.</summary>
+    /// <summary>
+    /// The message as it is sent: the Email's rendering (signed and/or encrypted when the Email asks for it), with Date and
+    /// Message-ID set as AutoGenMessageId says and no Bcc header.
+    /// </summary>
     public MimeMessage Render(EmailObj e)
     {
         if (e == null) throw new ArgumentException("No email was given.");
-        MimeMessage m = MimeMessage.Load(new MemoryStream(Bytes(e.Msg)));
+        MimeMessage m = e.Render();
         if (AutoGenMessageId || string.IsNullOrEmpty(m.MessageId)) m.MessageId = MimeKit.Utils.MimeUtils.GenerateMessageId(HeloHostname == "" ? "localhost" : HeloHostname);
         if (!m.Headers.Contains(HeaderId.Date)) m.Date = DateTimeOffset.Now;
         m.Bcc.Clear();
@@ -236,12 +240,16 @@ public class MailManObj : MailNetObj
         return true;
     }
 
+    /// <summary>Sends to the email's To, Cc and Bcc (or to the addresses in its FileDistList file); the envelope sender is its BounceAddress or From.</summary>
     public bool SendEmail(EmailObj e)
     {
         MimeMessage m = Render(e);
-        string from = (e.Msg.Sender ?? e.Msg.From.Mailboxes.FirstOrDefault())?.Address ?? throw new ArgumentException("The email has no From address.");
-        return Send(m, from, Recipients(e.Msg));
+        List<string> to = e.FileDistList != "" ? File.ReadAllLines(e.FileDistList).Select(l => l.Trim()).Where(l => l != "").ToList() : Recipients(e.Msg);
+        return Send(m, From(e), to);
     }
+
+    static string From(EmailObj e) =>
+        e.BounceAddress != "" ? e.BounceAddress : (e.Msg.Sender ?? e.Msg.From.Mailboxes.FirstOrDefault())?.Address ?? throw new ArgumentException("The email has no From address.");
 
     public bool SendMime(string from, string recipients, byte[] mime) =>
         Send(MimeMessage.Load(new MemoryStream(mime)), from, (recipients ?? "").Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries));
@@ -249,9 +257,8 @@ public class MailManObj : MailNetObj
     public bool SendToList(EmailObj e, IList<string> list)
     {
         MimeMessage m = Render(e);
-        string from = e.Msg.From.Mailboxes.FirstOrDefault()?.Address ?? throw new ArgumentException("The email has no From address.");
-        if (!SendIndividual) return Send(m, from, list);
-        foreach (string a in list) Send(m, from, new[] { a });
+        if (!SendIndividual) return Send(m, From(e), list);
+        foreach (string a in list) Send(m, From(e), new[] { a });
         return true;
     }
 
@@ -388,9 +395,7 @@ public class MailManObj : MailNetObj
     public EmailObj Email(int index, int top = -1)
     {
         byte[] d = Mime(index, top);
-        MimeMessage m = MimeMessage.Load(new MemoryStream(d));
-        if (AutoUnwrapSecurity) m = Unwrap(m);
-        return MailInfo.Email(m, new MailInfo { Uidl = Uidls()[index], SeqNum = index + 1, Size = top < 0 ? d.Length : P.GetMessageSize(index), HeaderOnly = top >= 0 });
+        return MailInfo.Email(NewEmail(MimeMessage.Load(new MemoryStream(d)), AutoUnwrapSecurity), new MailInfo { Uidl = Uidls()[index], SeqNum = index + 1, Size = top < 0 ? d.Length : P.GetMessageSize(index), HeaderOnly = top >= 0 });
     }
 
     /// <summary>The indexes of the messages that CopyMail/TransferMail/GetAllHeaders take: within SizeLimit, at most MaxCount.</summary>
@@ -438,7 +443,7 @@ public class MailManObj : MailNetObj
 
     public bool DeleteUidls(IEnumerable<string> u) => Delete(u.Select(Index).ToList());
 
-    public static string UidlOf(EmailObj e) => MailInfo.Of(e)?.Uidl ?? throw new ArgumentException("The email was not fetched over POP3: it has no UIDL.");
+    public static string UidlOf(EmailObj e) => e?.Uidl is { Length: > 0 } u ? u : throw new ArgumentException("The email was not fetched over POP3: it has no UIDL.");
 
     public EmailObj FullEmail(EmailObj e) => Email(Index(UidlOf(e)));
 
@@ -553,7 +558,7 @@ public class MailManObj : MailNetObj
     EmailObj Loaded(MimeMessage m)
     {
         if (ResetDateOnLoad) m.Date = DateTimeOffset.Now;
-        return new EmailObj { Msg = m };
+        return NewEmail(m, AutoUnwrapSecurity);
     }
 
     public EmailObj LoadMime(byte[] mime) => Loaded(MimeMessage.Load(new MemoryStream(mime)));
@@ -568,10 +573,16 @@ public class MailManObj : MailNetObj
     }
 
     /// <summary>An email from its XML form (the form Email.GetXml writes).</summary>
-    public EmailObj LoadXmlEmail(string xml) => throw new NotSupportedException("pending");
+    public EmailObj LoadXmlEmail(string xml) => Loaded(Mim.MessageFromXml(XElement.Parse(xml ?? "")));
 
     /// <summary>A bundle from XML: the email elements under the root, each in the form Email.GetXml writes.</summary>
-    public EmailBundleObj LoadXmlBundle(string xml) => throw new NotSupportedException("pending");
+    public EmailBundleObj LoadXmlBundle(string xml)
+    {
+        XElement root = XElement.Parse(xml ?? "");
+        EmailBundleObj b = new EmailBundleObj();
+        foreach (XElement x in root.Name == "email" ? new[] { root } : root.Elements("email")) b.Emails.Add(Loaded(Mim.MessageFromXml(x)));
+        return b;
+    }
 
     public StringArrayObj Strings(IEnumerable<string> items)
     {

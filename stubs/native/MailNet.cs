@@ -33,9 +33,11 @@ public class MailInfo
 
     public static MailInfo Of(EmailObj e) => e != null && table.TryGetValue(e, out MailInfo i) ? i : null;
 
-    public static EmailObj Email(MimeMessage m, MailInfo info)
+    /// <summary>Keeps info beside e, and gives e its UIDL and IMAP UID.</summary>
+    public static EmailObj Email(EmailObj e, MailInfo info)
     {
-        EmailObj e = new EmailObj { Msg = m };
+        e.Uidl = info.Uidl ?? "";
+        e.ImapUid = info.Uid > 0 ? info.Uid : -1;
         table.AddOrUpdate(e, info);
         return e;
     }
@@ -118,8 +120,8 @@ public class MailNetObj : CkObj
     public string SocksHostname = "", SocksPassword = "", SocksUsername = "", SslAllowedCiphers = "", SslProtocol = "default", TlsPinSet = "";
     public bool PreferIpv6, RequireSslCertVerify, AutoFix = true;
     public X509Certificate2 ClientCert;
-    /// <summary>Certificates (with private keys) used to open S/MIME encrypted messages.</summary>
-    public List<X509Certificate2> DecryptCerts = new List<X509Certificate2>();
+    /// <summary>Certificates with private keys used to open S/MIME encrypted messages (a vault's certificates with keys count too).</summary>
+    public List<CertKey> DecryptKeys = new List<CertKey>();
     public XmlCertVaultObj Vault;
     public SshClient Ssh;
     string sshHost;
@@ -278,18 +280,15 @@ public class MailNetObj : CkObj
 
     public bool AddPfx(byte[] pfx, string password)
     {
-        foreach (X509Certificate2 c in X509CertificateLoader.LoadPkcs12Collection(pfx, password, X509KeyStorageFlags.Exportable))
-            if (c.HasPrivateKey) DecryptCerts.Add(c);
+        DecryptKeys.AddRange(CertKey.FromPfx(pfx, password).Where(k => k.Key != null));
         return true;
     }
 
     public bool SetDecryptCert(CertObj cert, AsymmetricAlgorithm key)
     {
-        X509Certificate2 c = cert?.Cert ?? throw new ArgumentException("No certificate was given.");
-        key ??= cert.Key;
-        if (key != null && !c.HasPrivateKey) c = key switch { RSA r => c.CopyWithPrivateKey(r), ECDsa e => c.CopyWithPrivateKey(e), _ => c };
-        if (!c.HasPrivateKey) return Fail("The certificate has no private key to decrypt with.");
-        DecryptCerts.Add(c);
+        CertKey k = new CertKey(cert?.Cert ?? throw new ArgumentException("No certificate was given."), key ?? cert.Key);
+        if (k.Key == null) return Fail("The certificate has no private key to decrypt with.");
+        DecryptKeys.Add(k);
         return true;
     }
 
@@ -326,13 +325,18 @@ public class MailNetObj : CkObj
         return true;
     }
 
-    /// <summary>Opens an S/MIME encrypted message with the decrypt certificates; other messages come back as they are.</summary>
-    public MimeMessage Unwrap(MimeMessage m)
+    /// <summary>A fetched message as an Email; with unwrap, its S/MIME layers are opened (signatures checked, decrypted with the keys given here).</summary>
+    public EmailObj NewEmail(MimeMessage m, bool unwrap)
     {
-        if (m.Body is not MimeKit.Cryptography.ApplicationPkcs7Mime p7 || p7.SecureMimeType != MimeKit.Cryptography.SecureMimeType.EnvelopedData || DecryptCerts.Count == 0) return m;
-        using MimeKit.Cryptography.TemporarySecureMimeContext ctx = new MimeKit.Cryptography.TemporarySecureMimeContext();
-        foreach (X509Certificate2 c in DecryptCerts) ctx.Import(new MemoryStream(c.Export(X509ContentType.Pkcs12, "")), "");
-        m.Body = p7.Decrypt(ctx);
-        return m;
+        EmailObj e = new EmailObj();
+        if (!unwrap)
+        {
+            e.Msg = m;
+            return e;
+        }
+        e.DecryptKeys.AddRange(DecryptKeys);
+        if (Vault != null) e.DecryptKeys.AddRange(Vault.Certs.Where(c => c.HasPrivateKey).Select(c => new CertKey(c, null)));
+        e.Load(m);
+        return e;
     }
 }
