@@ -117,6 +117,128 @@ public class EmailTests
         Assert.Contains("not multipart", m.LastErrorText);
     }
 
+    /// <summary>Two openssl-made self-signed certificates with their keys: a.pem/a.key (Alice), b.pem/b.key (Bob).</summary>
+    static readonly Lazy<string> CertDir = new Lazy<string>(() =>
+    {
+        string d = StandIn.TempDir();
+        foreach (string n in new[] { "a", "b" })
+            StandIn.Sh("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN={n}/emailAddress={n}@example.com -keyout {d}/{n}.key -out {d}/{n}.pem");
+        return d;
+    });
+
+    static string CF(string name) => System.IO.Path.Combine(CertDir.Value, name);
+
+    static (Cert, PrivateKey) CertAndKey(string n)
+    {
+        Cert c = new Cert();
+        Assert.True(c.LoadFromFile(CF(n + ".pem")), c.LastErrorText);
+        PrivateKey k = new PrivateKey();
+        Assert.True(k.LoadPemFile(CF(n + ".key")), k.LastErrorText);
+        return (c, k);
+    }
+
+    static string Openssl(string args, string input)
+    {
+        string f = System.IO.Path.Combine(CertDir.Value, Guid.NewGuid().ToString("N") + ".eml");
+        System.IO.File.WriteAllText(f, input);
+        return StandIn.Sh("openssl", "smime -in " + f + " " + args);
+    }
+
+    [Fact]
+    public void SMime_EmailRendersSignedAndEncryptedThatOpensslReadsAndEmailOpens()
+    {
+        (Cert cert, PrivateKey key) = CertAndKey("a");
+        MailMan mm = new MailMan();
+        StandIn.Unlocked(mm, mm.getImpl());
+        Email e = new Email();
+        e.Subject = "secure";
+        e.From = "a@example.com";
+        e.AddTo("B", "b@example.com");
+        e.Body = "signed body";
+        Assert.True(e.SetSigningCert2(cert, key), e.LastErrorText);
+        e.SendSigned = true;
+        string signedMime = mm.RenderToMime(e);
+        Assert.Contains("multipart/signed", signedMime);
+        Assert.Contains("signed body", Openssl("-verify -noverify", signedMime));
+        Email r = new Email();
+        Assert.True(r.SetFromMimeText(signedMime), r.LastErrorText);
+        Assert.True(r.ReceivedSigned && r.SignaturesValid, r.LastErrorText);
+        Assert.Equal("signed body", r.Body.TrimEnd());
+        Assert.Equal("a", r.GetSignedByCert().SubjectCN);
+
+        e.SendSigned = false;
+        Assert.True(e.SetEncryptCert(cert));
+        e.SendEncrypted = true;
+        string encMime = mm.RenderToMime(e);
+        Assert.Contains("signed body", Openssl($"-decrypt -recip {CF("a.pem")} -inkey {CF("a.key")}", encMime));
+        Email d = new Email();
+        Assert.True(d.SetDecryptCert2(cert, key));
+        Assert.True(d.SetFromMimeText(encMime), d.LastErrorText);
+        Assert.True(d.ReceivedEncrypted && d.Decrypted);
+        Assert.Equal("signed body", d.Body.TrimEnd());
+        Assert.Equal("secure", d.Subject);
+    }
+
+    [Fact]
+    public void SMime_MimeSignsVerifiesEncryptsDecryptsAsOpensslDoes()
+    {
+        (Cert cert, PrivateKey key) = CertAndKey("a");
+        Assert.True(cert.SetPrivateKey(key), cert.LastErrorText);
+        Mime m = new Mime();
+        StandIn.Unlocked(m, m.getImpl());
+        Assert.True(m.SetBodyFromPlainText("mime body"));
+        Assert.True(m.ConvertToSigned(cert), m.LastErrorText);
+        Assert.Contains("mime body", Openssl("-verify -noverify", m.GetMime()));
+        Assert.True(m.Verify(), m.LastErrorText);
+        Assert.Equal(1, m.NumSignerCerts);
+        Assert.Equal("mime body", m.GetBodyDecoded());
+
+        Assert.True(m.Encrypt(cert), m.LastErrorText);
+        Assert.Contains("mime body", Openssl($"-decrypt -recip {CF("a.pem")} -inkey {CF("a.key")}", m.GetMime()));
+        Assert.True(m.Decrypt2(cert, key), m.LastErrorText);
+        Assert.Equal("mime body", m.GetBodyDecoded());
+
+        // openssl's own S/MIME, read by Mime.
+        Mime fromOpenssl = new Mime();
+        StandIn.Unlocked(fromOpenssl, fromOpenssl.getImpl());
+        Assert.True(fromOpenssl.LoadMime(Openssl($"-sign -signer {CF("a.pem")} -inkey {CF("a.key")}", "Content-Type: text/plain\r\n\r\nfrom openssl\r\n")));
+        Assert.True(fromOpenssl.Verify(), fromOpenssl.LastErrorText);
+        Assert.Equal("from openssl", fromOpenssl.GetBodyDecoded().Trim());
+        Assert.True(fromOpenssl.LoadMime(Openssl($"-encrypt -aes256 {CF("a.pem")}", "Content-Type: text/plain\r\n\r\nsecret\r\n")));
+        Assert.True(fromOpenssl.Decrypt2(cert, key), fromOpenssl.LastErrorText);
+        Assert.Equal("secret", fromOpenssl.GetBodyDecoded().Trim());
+    }
+
+    [Fact]
+    public void SMime_TamperedSignatureAndWrongKeyFail()
+    {
+        (Cert cert, PrivateKey key) = CertAndKey("a");
+        (Cert other, PrivateKey otherKey) = CertAndKey("b");
+        Mime m = new Mime();
+        StandIn.Unlocked(m, m.getImpl());
+        Assert.True(m.SetBodyFromPlainText("pay 10 dollars"));
+        Assert.True(m.AddDetachedSignaturePk(cert, key), m.LastErrorText);
+        Mime tampered = new Mime();
+        StandIn.Unlocked(tampered, tampered.getImpl());
+        Assert.True(tampered.LoadMime(m.GetMime().Replace("pay 10 dollars", "pay 99 dollars")));
+        Assert.False(tampered.Verify());
+        Assert.True(tampered.IsSigned());
+
+        Assert.True(m.SetBodyFromPlainText("for a only"));
+        Assert.True(m.Encrypt(cert));
+        Assert.False(m.Decrypt2(other, otherKey));
+        Assert.Contains("recipient", m.LastErrorText);
+        Assert.True(m.IsEncrypted());
+
+        Email e = new Email();
+        e.Body = "x";
+        Assert.False(e.SetSigningCert(other));
+        e.SendEncrypted = true;
+        MailMan mm = new MailMan();
+        StandIn.Unlocked(mm, mm.getImpl());
+        Assert.Null(mm.RenderToMime(e));
+    }
+
     // MailMan, Imap, MessageSet, Mailboxes
 
     static MailMan Mail()

@@ -169,11 +169,12 @@ public class EmailObj : CkObj
             if (Smime.IsSigned(b))
             {
                 ReceivedSigned = true;
+                List<X509Certificate2> pool = Smime.EmbeddedCerts(b);
                 bool ok = Smime.Verify(b, out MimeEntity content, out List<X509Certificate2> signers, out _, out string why);
                 SignaturesValid = guard == 0 || SignaturesValid ? ok : SignaturesValid;
                 if (!ok) Log(why);
                 SignedByCert = signers.FirstOrDefault();
-                SignedByChain = signers;
+                SignedByChain = SignedByCert == null ? new List<X509Certificate2>() : Smime.Chain(SignedByCert, pool);
                 if (content == null) return false;
                 Msg.Body = content;
                 continue;
@@ -1938,6 +1939,9 @@ public static class EmailExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetSignedByCertW")]
     static IntPtr GetSignedByCert(IntPtr h) => H.NewObj<EmailObj>(h, o => o.SignedByCert == null ? throw new InvalidOperationException("The email was not received signed.") : new CertObj { Cert = o.SignedByCert });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetSignedByCertChainW")]
+    static IntPtr GetSignedByCertChain(IntPtr h) => H.NewObj<EmailObj>(h, o => o.SignedByCert == null ? throw new InvalidOperationException("The email was not received signed.") : new CertChainObj { Certs = new List<X509Certificate2>(o.SignedByChain) });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetEncryptedByCertW")]
     static IntPtr GetEncryptedByCert(IntPtr h) => H.NewObj<EmailObj>(h, o => o.EncryptedByCert == null ? throw new InvalidOperationException("The email was not received encrypted and decrypted.") : new CertObj { Cert = o.EncryptedByCert });

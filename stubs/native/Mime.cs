@@ -379,6 +379,32 @@ public static class Smime
         return false;
     }
 
+    /// <summary>The certificates carried inside a signature (multipart/signed or signed-data).</summary>
+    public static List<X509Certificate2> EmbeddedCerts(MimeEntity signed)
+    {
+        byte[] der = signed is MultipartSigned ms && ms.Count > 1 ? Mim.Content(ms[1]) : signed is ApplicationPkcs7Mime p ? Mim.Content(p) : null;
+        if (der == null) return new List<X509Certificate2>();
+        System.Security.Cryptography.Pkcs.SignedCms cms = new System.Security.Cryptography.Pkcs.SignedCms();
+        cms.Decode(der);
+        return cms.Certificates.Cast<X509Certificate2>().ToList();
+    }
+
+    /// <summary>leaf, its issuer, that one's issuer... as far as pool reaches (stops at a self-signed certificate).</summary>
+    public static List<X509Certificate2> Chain(X509Certificate2 leaf, IEnumerable<X509Certificate2> pool)
+    {
+        List<X509Certificate2> chain = new List<X509Certificate2> { leaf };
+        List<X509Certificate2> p = pool.ToList();
+        while (chain.Count < 16)
+        {
+            X509Certificate2 last = chain[chain.Count - 1];
+            if (last.SubjectName.RawData.SequenceEqual(last.IssuerName.RawData)) break;
+            X509Certificate2 issuer = FindIssuer(last, p);
+            if (issuer == null || chain.Any(c => c.RawData.SequenceEqual(issuer.RawData))) break;
+            chain.Add(issuer);
+        }
+        return chain;
+    }
+
     public static bool IsSigned(MimeEntity e) => e is MultipartSigned || (e is ApplicationPkcs7Mime p && p.SecureMimeType == SecureMimeType.SignedData);
 
     public static bool IsEncrypted(MimeEntity e) => e is ApplicationPkcs7Mime p && p.SecureMimeType == SecureMimeType.EnvelopedData;
@@ -429,6 +455,8 @@ public class MimeObj : CkObj
     /// <summary>What the last Verify/UnwrapSecurity found: the signers and their signing times.</summary>
     public List<X509Certificate2> SignerCerts = new List<X509Certificate2>();
     public List<DateTime?> SigningTimes = new List<DateTime?>();
+    /// <summary>The certificates that the verified signatures carried.</summary>
+    public List<X509Certificate2> SignaturePool = new List<X509Certificate2>();
     public System.Text.Json.Nodes.JsonObject LastJson = new System.Text.Json.Nodes.JsonObject();
 
     static MimeEntity NewEmpty()
@@ -574,6 +602,7 @@ public class MimeObj : CkObj
         SigningTimes.Clear();
         if (!Smime.IsSigned(Part)) return Fail("The MIME is not signed.");
         List<Header> outer = Part.Headers.Where(h => !IsContentHeader(h)).ToList();
+        SignaturePool.AddRange(Smime.EmbeddedCerts(Part));
         bool ok = Smime.Verify(Part, out MimeEntity content, out List<X509Certificate2> signers, out List<DateTime?> times, out string why, VerifyCert == null ? null : new[] { VerifyCert });
         SignerCerts.AddRange(signers);
         SigningTimes.AddRange(times);
@@ -608,7 +637,7 @@ public class MimeObj : CkObj
             else
             {
                 ok &= node.Verify();
-                if (node != this) { SignerCerts.AddRange(node.SignerCerts); SigningTimes.AddRange(node.SigningTimes); }
+                if (node != this) { SignerCerts.AddRange(node.SignerCerts); SigningTimes.AddRange(node.SigningTimes); SignaturePool.AddRange(node.SignaturePool); }
                 if (!ok) return Fail(node.LastErrorText);
             }
             if (target == Part) Part = node.Part;
@@ -1400,6 +1429,15 @@ public static class MimeExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_GetSignerCertW")]
     static IntPtr GetSignerCert(IntPtr h, int index) => H.NewObj<MimeObj>(h, o => new CertObj { Cert = o.SignerCerts.ElementAtOrDefault(index) ?? throw new ArgumentOutOfRangeException(nameof(index), "There is no signer certificate at index " + index + " (verify first).") });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkMimeU_GetSignerCertChainW")]
+    static IntPtr GetSignerCertChain(IntPtr h, int index) => H.NewObj<MimeObj>(h, o =>
+    {
+        X509Certificate2 leaf = o.SignerCerts.ElementAtOrDefault(index) ?? throw new ArgumentOutOfRangeException(nameof(index), "There is no signer certificate at index " + index + " (verify first).");
+        IEnumerable<X509Certificate2> pool = o.SignaturePool.Concat(o.DecryptKeys.Select(k => k.Cert));
+        if (o.VerifyCert != null) pool = pool.Append(o.VerifyCert);
+        return new CertChainObj { Certs = Smime.Chain(leaf, pool) };
+    });
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_HasSignatureSigningTimeW")]
     static int HasSignatureSigningTime(IntPtr h, int index) => Flag(h, o => o.SigningTimes.ElementAtOrDefault(index) != null);
