@@ -95,4 +95,39 @@ public static class DirTreeExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_getFileSize64W")]
     static long GetFileSize64(IntPtr h) => H.Get<DirTreeObj>(h).Current is FileInfo f ? f.Length : 0;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_debugLogFilePathW")]
+    static IntPtr DebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_fullPathW")]
+    static IntPtr FullPath(IntPtr h) => H.Get<DirTreeObj>(h).Out(H.Get<DirTreeObj>(h).Current?.FullName);
+
+    /// <summary>The full path in UNC form; this system has no UNC paths, so it is the full path.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_fullUncPathW")]
+    static IntPtr FullUncPath(IntPtr h) => H.Get<DirTreeObj>(h).Out(H.Get<DirTreeObj>(h).Current?.FullName);
+
+    /// <summary>The size of the current file, or -1 when it does not fit in 32 bits.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkDirTreeU_getFileSize32W")]
+    static int GetFileSize32(IntPtr h) => H.Get<DirTreeObj>(h).Current is FileInfo f ? (f.Length > int.MaxValue ? -1 : (int)f.Length) : 0;
 }

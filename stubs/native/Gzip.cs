@@ -117,11 +117,18 @@ public class GzipObj : CkObj
 
     public bool UnTarGz(string tgz, string destDir, bool noAbsolute)
     {
-        Directory.CreateDirectory(destDir);
         using FileStream f = File.OpenRead(tgz);
         CheckMagic(f);
         using GZipStream gz = new GZipStream(f, CompressionMode.Decompress);
-        using System.Formats.Tar.TarReader r = new System.Formats.Tar.TarReader(gz);
+        ExtractTar(gz, destDir, noAbsolute);
+        return true;
+    }
+
+    /// <summary>Extracts a tar stream into destDir; noAbsolute makes absolute entry paths relative. No entry may land outside destDir.</summary>
+    public static void ExtractTar(Stream tar, string destDir, bool noAbsolute)
+    {
+        Directory.CreateDirectory(destDir);
+        using System.Formats.Tar.TarReader r = new System.Formats.Tar.TarReader(tar);
         string root = Path.GetFullPath(destDir);
         System.Formats.Tar.TarEntry e;
         while ((e = r.GetNextEntry()) != null)
@@ -129,7 +136,7 @@ public class GzipObj : CkObj
             string name = e.Name.Replace('\\', '/');
             if (noAbsolute) name = name.TrimStart('/');
             string target = Path.GetFullPath(Path.Combine(root, name));
-            if (!target.StartsWith(root + Path.DirectorySeparatorChar) && target != root) return Fail("UnTarGz: the entry " + e.Name + " would land outside " + destDir);
+            if (!target.StartsWith(root + Path.DirectorySeparatorChar) && target != root) throw new InvalidDataException("the entry " + e.Name + " would land outside " + destDir);
             if (e.EntryType == System.Formats.Tar.TarEntryType.Directory) Directory.CreateDirectory(target);
             else if (e.EntryType is System.Formats.Tar.TarEntryType.RegularFile or System.Formats.Tar.TarEntryType.V7RegularFile)
             {
@@ -137,7 +144,6 @@ public class GzipObj : CkObj
                 e.ExtractToFile(target, true);
             }
         }
-        return true;
     }
 
     /// <summary>XFDL: an optional "application/vnd.xfdl" line, then base64 of gzip-compressed XML.</summary>

@@ -161,4 +161,145 @@ public static class UnixCompressExports
     [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_uncompressStringW")]
     static IntPtr UncompressString(IntPtr h, IntPtr data, IntPtr charset) =>
         H.Str<UnixCompressObj>(h, o => Enc.Charset(H.S(charset)).GetString(UnixCompressObj.Uncompress(H.In(data))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_IsUnlockedW")]
+    static int IsUnlocked(IntPtr h) => H.IsUnlocked(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_LoadTaskCallerW")]
+    static int LoadTaskCaller(IntPtr h, IntPtr task) => H.LoadTaskCaller<UnixCompressObj>(h, task);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_debugLogFilePathW")]
+    static IntPtr DebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_getAbortCurrentW")]
+    static int GetAbortCurrent(IntPtr h) => H.GetAbortCurrent(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_getHeartbeatMsW")]
+    static int GetHeartbeatMs(IntPtr h) => H.GetHeartbeatMs(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_putAbortCurrentW")]
+    static void PutAbortCurrent(IntPtr h, int v) => H.PutAbortCurrent(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_putHeartbeatMsW")]
+    static void PutHeartbeatMs(IntPtr h, int v) => H.PutHeartbeatMs(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_setFnAbortCheckW")]
+    static void SetFnAbortCheck(IntPtr h, IntPtr fn) => H.SetCallback(h, "AbortCheck", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_setFnPercentDoneW")]
+    static void SetFnPercentDone(IntPtr h, IntPtr fn) => H.SetCallback(h, "PercentDone", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_setFnProgressInfoW")]
+    static void SetFnProgressInfo(IntPtr h, IntPtr fn) => H.SetCallback(h, "ProgressInfo", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_setFnTaskIdCompletedW")]
+    static void SetFnTaskIdCompleted(IntPtr h, IntPtr fn) => H.SetCallback(h, "TaskIdCompleted", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_setFnTextDataW")]
+    static void SetFnTextData(IntPtr h, IntPtr fn) => H.SetCallback(h, "TextData", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    static bool WriteFile(string path, byte[] data)
+    {
+        File.WriteAllBytes(path, data);
+        return true;
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_CompressFileAsyncW")]
+    static IntPtr CompressFileAsync(IntPtr h, IntPtr inPath, IntPtr destPath)
+    {
+        string src = H.S(inPath), dst = H.S(destPath);
+        return Tasks.Async<UnixCompressObj>(h, o => WriteFile(dst, Lzw.Compress(File.ReadAllBytes(src))));
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UncompressFileAsyncW")]
+    static IntPtr UncompressFileAsync(IntPtr h, IntPtr inPath, IntPtr destPath)
+    {
+        string src = H.S(inPath), dst = H.S(destPath);
+        return Tasks.Async<UnixCompressObj>(h, o => WriteFile(dst, UnixCompressObj.Uncompress(File.ReadAllBytes(src))));
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_CompressFileToMemW")]
+    static int CompressFileToMem(IntPtr h, IntPtr inPath, IntPtr outBytes) => H.Bytes<UnixCompressObj>(h, outBytes, o => Lzw.Compress(File.ReadAllBytes(H.S(inPath))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_CompressFileToMemAsyncW")]
+    static IntPtr CompressFileToMemAsync(IntPtr h, IntPtr inPath)
+    {
+        string src = H.S(inPath);
+        return Tasks.Async<UnixCompressObj>(h, o => Lzw.Compress(File.ReadAllBytes(src)));
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UncompressFileToMemW")]
+    static int UncompressFileToMem(IntPtr h, IntPtr inPath, IntPtr outBytes) => H.Bytes<UnixCompressObj>(h, outBytes, o => UnixCompressObj.Uncompress(File.ReadAllBytes(H.S(inPath))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UncompressFileToMemAsyncW")]
+    static IntPtr UncompressFileToMemAsync(IntPtr h, IntPtr inPath)
+    {
+        string src = H.S(inPath);
+        return Tasks.Async<UnixCompressObj>(h, o => UnixCompressObj.Uncompress(File.ReadAllBytes(src)));
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_uncompressFileToStringW")]
+    static IntPtr UncompressFileToString(IntPtr h, IntPtr zFilename, IntPtr charset) =>
+        H.Str<UnixCompressObj>(h, o => Enc.Charset(H.S(charset)).GetString(UnixCompressObj.Uncompress(File.ReadAllBytes(H.S(zFilename)))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UncompressFileToStringAsyncW")]
+    static IntPtr UncompressFileToStringAsync(IntPtr h, IntPtr zFilename, IntPtr charset)
+    {
+        string src = H.S(zFilename), cs = H.S(charset);
+        return Tasks.Async<UnixCompressObj>(h, o => Enc.Charset(cs).GetString(UnixCompressObj.Uncompress(File.ReadAllBytes(src))));
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_CompressMemoryW")]
+    static int CompressMemory(IntPtr h, IntPtr data, IntPtr outBytes) => H.Bytes<UnixCompressObj>(h, outBytes, o => Lzw.Compress(H.In(data)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UncompressMemoryW")]
+    static int UncompressMemory(IntPtr h, IntPtr data, IntPtr outBytes) => H.Bytes<UnixCompressObj>(h, outBytes, o => UnixCompressObj.Uncompress(H.In(data)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_CompressMemToFileW")]
+    static int CompressMemToFile(IntPtr h, IntPtr data, IntPtr destPath) => H.Run<UnixCompressObj>(h, o => WriteFile(H.S(destPath), Lzw.Compress(H.In(data))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UncompressMemToFileW")]
+    static int UncompressMemToFile(IntPtr h, IntPtr data, IntPtr destPath) => H.Run<UnixCompressObj>(h, o => WriteFile(H.S(destPath), UnixCompressObj.Uncompress(H.In(data))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_CompressStringToFileW")]
+    static int CompressStringToFile(IntPtr h, IntPtr str, IntPtr charset, IntPtr destPath) =>
+        H.Run<UnixCompressObj>(h, o => WriteFile(H.S(destPath), Lzw.Compress(Enc.Charset(H.S(charset)).GetBytes(H.S(str) ?? ""))));
+
+    /// <summary>Extracts a .tar.Z (or .taz) archive into destDir.</summary>
+    static bool UnTarZ(string zFile, string destDir, bool noAbsolute)
+    {
+        GzipObj.ExtractTar(new MemoryStream(UnixCompressObj.Uncompress(File.ReadAllBytes(zFile))), destDir, noAbsolute);
+        return true;
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UnTarZW")]
+    static int UnTarZW(IntPtr h, IntPtr zFilename, IntPtr destDir, int bNoAbsolute) => H.Run<UnixCompressObj>(h, o => UnTarZ(H.S(zFilename), H.S(destDir), bNoAbsolute != 0));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUnixCompressU_UnTarZAsyncW")]
+    static IntPtr UnTarZAsync(IntPtr h, IntPtr zFilename, IntPtr destDir, int bNoAbsolute)
+    {
+        string src = H.S(zFilename), dst = H.S(destDir);
+        return Tasks.Async<UnixCompressObj>(h, o => UnTarZ(src, dst, bNoAbsolute != 0));
+    }
 }

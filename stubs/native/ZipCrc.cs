@@ -60,4 +60,61 @@ public static class ZipCrcExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_toHexW")]
     static IntPtr ToHex(IntPtr h, int crc) => H.Obj(h).Out(((uint)crc).ToString("X8"));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_LoadTaskCallerW")]
+    static int LoadTaskCaller(IntPtr h, IntPtr task) => H.LoadTaskCaller<ZipCrcObj>(h, task);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_debugLogFilePathW")]
+    static IntPtr DebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_setFnAbortCheckW")]
+    static void SetFnAbortCheck(IntPtr h, IntPtr fn) => H.SetCallback(h, "AbortCheck", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_setFnPercentDoneW")]
+    static void SetFnPercentDone(IntPtr h, IntPtr fn) => H.SetCallback(h, "PercentDone", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_setFnProgressInfoW")]
+    static void SetFnProgressInfo(IntPtr h, IntPtr fn) => H.SetCallback(h, "ProgressInfo", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_setFnTaskIdCompletedW")]
+    static void SetFnTaskIdCompleted(IntPtr h, IntPtr fn) => H.SetCallback(h, "TaskIdCompleted", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_setFnTextDataW")]
+    static void SetFnTextData(IntPtr h, IntPtr fn) => H.SetCallback(h, "TextData", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_CrcBdW")]
+    static uint CrcBd(IntPtr h, IntPtr bd) => (uint)H.Int<ZipCrcObj>(h, o => (int)ZipCrcObj.Of(H.Get<BinDataObj>(bd).Bytes()), 0);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_CrcSbW")]
+    static uint CrcSb(IntPtr h, IntPtr sb, IntPtr charset) =>
+        (uint)H.Int<ZipCrcObj>(h, o => (int)ZipCrcObj.Of(Enc.Charset(H.S(charset)).GetBytes(H.Get<StringBuilderObj>(sb).Text.ToString())), 0);
+
+    /// <summary>The task's result is the CRC as an int (GetResultInt).</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkZipCrcU_FileCrcAsyncW")]
+    static IntPtr FileCrcAsync(IntPtr h, IntPtr path)
+    {
+        string p = H.S(path);
+        return Tasks.Async<ZipCrcObj>(h, o => (int)ZipCrcObj.Of(File.ReadAllBytes(p)));
+    }
 }
