@@ -69,6 +69,165 @@ public class KeyCertTests
         Assert.Equal(File.ReadAllBytes(F("pub.der")), File.ReadAllBytes(F("pkcs1.der")));
     }
 
+    [Fact]
+    public void Rsa_EncryptsAndSignsWhatOpensslVerifies()
+    {
+        Rsa r = new Rsa();
+        StandIn.Unlocked(r, r.getImpl());
+        Assert.True(r.GenerateKey(2048), r.LastErrorText);
+        Assert.Equal(2048, r.NumBits);
+        string enc = r.EncryptStringENC("secret text", false);
+        Assert.Equal("secret text", r.DecryptStringENC(enc, true));
+
+        string sig = r.SignStringENC("hello", "sha256");
+        Assert.True(r.VerifyStringENC("hello", "sha256", sig));
+        Assert.False(r.VerifyStringENC("hello!", "sha256", sig));
+        string d = StandIn.TempDir();
+        File.WriteAllText(Path.Combine(d, "data"), "hello");
+        File.WriteAllBytes(Path.Combine(d, "sig"), Convert.FromBase64String(sig));
+        File.WriteAllText(Path.Combine(d, "pub.pem"), r.ExportPublicKeyObj().GetPem(false));
+        Assert.Contains("Verified OK", StandIn.Sh("openssl", $"dgst -sha256 -verify {d}/pub.pem -signature {d}/sig {d}/data"));
+    }
+
+    [Fact]
+    public void Dsa_SignsAHashThatAPublicOnlyObjectAndOpensslVerify()
+    {
+        Dsa a = new Dsa();
+        StandIn.Unlocked(a, a.getImpl());
+        Assert.True(a.GenKey(1024), a.LastErrorText);
+        string hash = Convert.ToHexString(SHA1.HashData(Encoding.UTF8.GetBytes("hello")));
+        Assert.True(a.SetEncodedHash("hex", hash));
+        Assert.True(a.SignHash(), a.LastErrorText);
+        Assert.True(a.Verify(), a.LastErrorText);
+
+        Dsa b = new Dsa();
+        StandIn.Unlocked(b, b.getImpl());
+        Assert.True(b.FromPublicPem(a.ToPublicPem()), b.LastErrorText);
+        Assert.True(b.SetEncodedHash("hex", hash));
+        Assert.True(b.SetEncodedSignature("base64", a.GetEncodedSignature("base64")));
+        Assert.True(b.Verify(), b.LastErrorText);
+
+        string d = StandIn.TempDir();
+        File.WriteAllText(Path.Combine(d, "pub.pem"), a.ToPublicPem());
+        File.WriteAllBytes(Path.Combine(d, "hash"), Convert.FromHexString(hash));
+        File.WriteAllBytes(Path.Combine(d, "sig"), a.Signature);
+        Assert.Contains("Signature Verified Successfully",
+            StandIn.Sh("openssl", $"pkeyutl -verify -pubin -inkey {d}/pub.pem -in {d}/hash -sigfile {d}/sig"));
+    }
+
+    [Fact]
+    public void Ecc_SignsVerifiesAndAgreesOnASharedSecret()
+    {
+        Ecc ecc = new Ecc();
+        Prng prng = new Prng();
+        PrivateKey a = ecc.GenEccKey("secp256r1", prng), b = ecc.GenEccKey("secp256r1", prng);
+        Assert.NotNull(a);
+        Assert.Equal("ecc", a.KeyType);
+        string hash = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes("hello")));
+        string sig = ecc.SignHashENC(hash, "base64", a, prng);
+        Assert.Equal(1, ecc.VerifyHashENC(hash, sig, "base64", a.GetPublicKey()));
+        string other = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes("hullo")));
+        Assert.Equal(0, ecc.VerifyHashENC(other, sig, "base64", a.GetPublicKey()));
+
+        string ab = ecc.SharedSecretENC(a, b.GetPublicKey(), "hex"), ba = ecc.SharedSecretENC(b, a.GetPublicKey(), "hex");
+        Assert.Equal(64, ab.Length);
+        Assert.Equal(ab, ba);
+    }
+
+    [Fact]
+    public void Dh_BothSidesFindTheSameKey()
+    {
+        Dh a = new Dh(), b = new Dh();
+        StandIn.Unlocked(a, a.getImpl());
+        StandIn.Unlocked(b, b.getImpl());
+        a.UseKnownPrime(2);
+        Assert.Equal(256, a.P.Length);
+        Assert.True(b.SetPG(a.P, a.G), b.LastErrorText);
+        string ea = a.CreateE(256), eb = b.CreateE(256);
+        Assert.NotEqual(ea, eb);
+        string k = a.FindK(eb);
+        Assert.NotNull(k);
+        Assert.Equal(k, b.FindK(ea));
+    }
+
+    [Fact]
+    public void SshKey_RoundTripsOpenSshFormatsThatSshKeygenReads()
+    {
+        SshKey k = new SshKey();
+        Assert.True(k.GenerateRsaKey(2048, 65537), k.LastErrorText);
+        k.Comment = "me@test";
+        string pub = k.ToOpenSshPublicKey();
+        Assert.StartsWith("ssh-rsa ", pub);
+        string priv = k.ToOpenSshPrivateKey(false);
+        SshKey k2 = new SshKey();
+        Assert.True(k2.FromOpenSshPrivateKey(priv), k2.LastErrorText);
+        Assert.Equal(k.GenFingerprint(), k2.GenFingerprint());
+        Assert.Equal("me@test", k2.Comment);
+
+        string d = StandIn.TempDir(), f = Path.Combine(d, "id_rsa");
+        File.WriteAllText(f, priv);
+        File.SetUnixFileMode(f, UnixFileMode.UserRead | UnixFileMode.UserWrite);
+        Assert.Equal(pub.Split(' ')[1], StandIn.Sh("ssh-keygen", $"-y -f {f}").Split(' ')[1]);
+        Assert.Contains(k.GenFingerprint().Split(' ')[2], StandIn.Sh("ssh-keygen", $"-l -E md5 -f {f}"));
+    }
+
+    [Fact]
+    public void Asn_BuildsDerThatOpensslParsesAndReadsItBack()
+    {
+        Asn root = new Asn();
+        Asn seq = root.AppendSequenceR();
+        Assert.True(seq.AppendInt(42));
+        Assert.True(seq.AppendOid("1.2.840.113549.1.1.1"));
+        Assert.True(seq.AppendString("utf8", "hi"));
+        string hex = seq.GetEncodedDer("hex");
+        string d = StandIn.TempDir();
+        File.WriteAllBytes(Path.Combine(d, "a.der"), Convert.FromHexString(hex));
+        string parsed = StandIn.Sh("openssl", $"asn1parse -inform DER -in {d}/a.der");
+        Assert.Contains("INTEGER           :2A", parsed);
+        Assert.Contains(":rsaEncryption", parsed);
+        Assert.Contains("UTF8STRING        :hi", parsed);
+
+        Asn back = new Asn();
+        Assert.True(back.LoadEncoded(hex, "hex"));
+        Assert.Equal(3, back.NumSubItems);
+        Assert.Equal(42, back.GetSubItem(0).IntValue);
+        Assert.Equal("1.2.840.113549.1.1.1", back.GetSubItem(1).ContentStr);
+        Assert.Equal("hi", back.GetSubItem(2).ContentStr);
+    }
+
+    [Fact]
+    public void Keys_RefuseWrongPasswordsTamperedSignaturesAndTheLicence()
+    {
+        PrivateKey k = new PrivateKey();
+        Assert.True(k.LoadPem(File.ReadAllText(F("key.pem"))));
+        string enc = k.GetPkcs8EncryptedPem("pw");
+        PrivateKey k2 = new PrivateKey();
+        Assert.False(k2.LoadEncryptedPem(enc, "wrong"));
+        Assert.Contains("wrong password", k2.LastErrorText);
+        Assert.False(k2.LoadPem(enc));
+        Assert.Contains("password is needed", k2.LastErrorText);
+
+        Rsa r = new Rsa();
+        StandIn.Unlocked(r, r.getImpl());
+        Assert.True(r.ImportPrivateKeyObj(k));
+        byte[] sig = r.SignString("hello", "sha256");
+        sig[10] ^= 1;
+        Assert.False(r.VerifyString("hello", "sha256", sig));
+        Assert.Contains("does not verify", r.LastErrorText);
+
+        Rsa locked = new Rsa();
+        Assert.False(locked.UnlockComponent("anything"));
+        Assert.False(locked.GenerateKey(1024));
+        Assert.Contains("not unlocked", locked.LastErrorText);
+        Dsa dsa = new Dsa();
+        Assert.False(dsa.GenKey(1024));
+        Assert.Contains("not unlocked", dsa.LastErrorText);
+        Dh dh = new Dh();
+        dh.UseKnownPrime(2);
+        Assert.Null(dh.CreateE(256));
+        Assert.Contains("not unlocked", dh.LastErrorText);
+    }
+
     // Pem, Pfx, JavaKeyStore, Csr, Cert, CertChain, TrustedRoots, CertStore
 
     /// <summary>Made once with openssl: a CA, a leaf signed by it (leaf.key), and leaf.pfx (password "pw") holding both.</summary>
