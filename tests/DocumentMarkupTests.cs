@@ -127,6 +127,26 @@ public class DocumentMarkupTests
     }
 
     [Fact]
+    public void HtmlToXml_DroppedTagsGiveUpTheirTextAndNbspIsWrittenAsSet()
+    {
+        HtmlToXml hx = new HtmlToXml();
+        StandIn.Unlocked(hx, hx.getImpl());
+        hx.Html = "<html><body><p><b>Bold</b>&nbsp;and <widget>custom</widget> <i>it</i></p></body></html>";
+        hx.DropTextFormattingTags();
+        hx.DropCustomTags = true;
+        hx.Nbsp = 1;
+        XElement p = XDocument.Parse(hx.ToXml()).Root.Element("body").Element("p");
+        Assert.Empty(p.Elements());
+        Assert.Equal("Bold and custom it", p.Value);
+
+        hx.UndropTextFormattingTags();
+        hx.Nbsp = 2;
+        string xml = hx.ToXml();
+        Assert.Contains("<b>Bold</b>&#xA0;and", xml);
+        Assert.Equal(new[] { "b", "i" }, XDocument.Parse(xml).Root.Element("body").Element("p").Elements().Select(e => e.Name.LocalName));
+    }
+
+    [Fact]
     public void HtmlToText_ConvertsHtmlAndReadsAFileInItsCharset()
     {
         HtmlToText ht = new HtmlToText();
@@ -139,6 +159,18 @@ public class DocumentMarkupTests
         string p = Path.Combine(StandIn.TempDir(), "latin1.html");
         File.WriteAllBytes(p, new byte[] { 0x63, 0x61, 0x66, 0xE9 });
         Assert.Equal("caf\u00e9", ht.ReadFileToString(p, "iso-8859-1"));
+    }
+
+    [Fact]
+    public void HtmlToText_WrapsAtTheRightMarginAndWritesLinks()
+    {
+        HtmlToText ht = new HtmlToText();
+        StandIn.Unlocked(ht, ht.getImpl());
+        ht.RightMargin = 24;
+        const string html = "<p>one two three four five six seven eight</p><p><a href=\"http://x.test/a\">site</a></p>";
+        Assert.Equal("one two three four five\nsix seven eight\n\nsite <http://x.test/a>\n", ht.ToText(html));
+        ht.SuppressLinks = true;
+        Assert.EndsWith("\n\nsite\n", ht.ToText(html));
     }
 
     /// <summary>A 1x1 grayscale baseline JPEG, optionally with an XMP packet in an APP1 segment after SOI.</summary>
@@ -229,6 +261,35 @@ print('rest=' + ''.join(other) + d[p:].hex())
         Assert.Contains("not unlocked", locked.LastErrorText);
     }
 
+    [Fact]
+    public void Xmp_ArraysStructsAndIntsRoundTripThroughABuffer()
+    {
+        Xmp xmp = new Xmp();
+        StandIn.Unlocked(xmp, xmp.getImpl());
+        Assert.True(xmp.LoadFromBuffer(Jpeg(), "jpg"), xmp.LastErrorText);
+        Xml x = xmp.NewXmp();
+        StringArray subjects = new StringArray();
+        subjects.Append("red");
+        subjects.Append("blue");
+        Assert.True(xmp.AddArray(x, "seq", "dc:subject", subjects));
+        Assert.True(xmp.AddStructProp(x, "Iptc4xmpCore:CreatorContactInfo", "Iptc4xmpCore:CiEmailWork", "a@b.test"));
+        Assert.True(xmp.AddSimpleInt(x, "tiff:Orientation", 6));
+        Assert.True(xmp.Append(x));
+        byte[] saved = xmp.SaveToBuffer();
+
+        Xmp back = new Xmp();
+        StandIn.Unlocked(back, back.getImpl());
+        Assert.True(back.LoadFromBuffer(saved, ".jpeg"));
+        Xml y = back.GetEmbedded(0);
+        StringArray got = back.GetArray(y, "dc:subject");
+        Assert.Equal(new[] { "red", "blue" }, new[] { got.GetString(0), got.GetString(1) });
+        Assert.Equal("a@b.test", back.GetStructValue(y, "Iptc4xmpCore:CreatorContactInfo", "Iptc4xmpCore:CiEmailWork"));
+        Assert.Equal(6, back.GetSimpleInt(y, "tiff:Orientation"));
+        Assert.True(back.RemoveArray(y, "dc:subject"));
+        Assert.Null(back.GetArray(y, "dc:subject"));
+        Assert.False(back.LoadFromBuffer(saved, "png"));
+    }
+
     static string MakePdf(string dir)
     {
         PdfDocumentBuilder b = new PdfDocumentBuilder();
@@ -272,6 +333,21 @@ print('rest=' + ''.join(other) + d[p:].hex())
         Assert.Equal("Hello PDF World", sa.GetString(0));
     }
 
+    [Fact]
+    public void Pdf_ObjectsByPathAndAnUnsignedFileHasNoSigner()
+    {
+        Pdf pdf = new Pdf();
+        BinData bd = new BinData();
+        Assert.True(bd.LoadFile(MakePdf(StandIn.TempDir())));
+        Assert.True(pdf.OpenBd(bd), pdf.LastErrorText);
+        Assert.Equal("/Catalog", pdf.GetObjectInfo("/Root/Type"));
+        Assert.Equal("2", pdf.GetObjectInfo("/Root/Pages/Count"));
+        Assert.Null(pdf.GetObjectInfo("/Root/Nothing"));
+        Assert.False(pdf.VerifySignatures());
+        Assert.Contains("no signatures", pdf.LastErrorText);
+        Assert.False(pdf.GetSignerCert(0, new Cert()));
+    }
+
     const string Feed = "<?xml version=\"1.0\"?><rss version=\"2.0\"><channel><title>News &amp; Notes</title>"
         + "<link>http://example.com/</link><item><title>First</title></item><item><title>Second</title></item></channel></rss>";
 
@@ -305,6 +381,23 @@ print('rest=' + ''.join(other) + d[p:].hex())
         Rss back = new Rss();
         Assert.True(back.LoadRssString(xml));
         Assert.Equal("Two", back.GetChannel(0).GetItem(1).GetString("title"));
+    }
+
+    [Fact]
+    public void Rss_DatesIntsAndIndexedTags()
+    {
+        Rss rss = new Rss();
+        Assert.True(rss.LoadRssString(Feed));
+        Rss ch = rss.GetChannel(0);
+        ch.SetDateStr("pubDate", "2009-03-22T00:43:06Z");
+        Assert.Equal("Sun, 22 Mar 2009 00:43:06 GMT", ch.GetDateStr("pubDate"));
+        Assert.True(ch.MSetString("category", 0, "a"));
+        Assert.True(ch.MSetString("category", 1, "b"));
+        Assert.False(ch.MSetString("category", 3, "x"));
+        Assert.Equal(2, ch.GetCount("category"));
+        Assert.Equal("b", ch.MGetString("category", 1));
+        ch.SetInt("ttl", 60);
+        Assert.Equal(60, ch.GetInt("ttl"));
     }
 
     [Fact]

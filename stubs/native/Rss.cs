@@ -1,6 +1,7 @@
 // Part of the stand-in for the native library: Rss.
 // An RSS 2.0 document as an XML tree: the feed, its channels and items are handles on elements of one tree.
 using System;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
@@ -58,6 +59,26 @@ public class RssObj : CkObj
         Node.Add(e);
         return new RssObj(e);
     }
+
+    /// <summary>The index-th element with this tag, made (appended) when index is the count; null and the reason when out of range.</summary>
+    public XElement At(string tag, int index, bool create)
+    {
+        XElement[] all = Children(tag);
+        if (index >= 0 && index < all.Length) return all[index];
+        if (create && Node != null && index == all.Length)
+        {
+            XElement e = new XElement(tag);
+            Node.Add(e);
+            return e;
+        }
+        Fail("No <" + tag + "> at index " + index + "; there are " + all.Length + ".");
+        return null;
+    }
+
+    /// <summary>An RSS date (RFC 822, as "Sun, 22 Mar 2009 00:43:06 GMT"); other text is kept as written.</summary>
+    public static string Rfc822(string s) =>
+        DateTimeOffset.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal, out DateTimeOffset d)
+            ? d.UtcDateTime.ToString("R", System.Globalization.CultureInfo.InvariantCulture) : s;
 
     public string ToXml()
     {
@@ -124,4 +145,103 @@ public static class RssExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkRssU_toXmlStringW")]
     static IntPtr ToXmlString(IntPtr h) => H.Str<RssObj>(h, o => o.ToXml());
+
+    static RssObj R(IntPtr h) => H.Get<RssObj>(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_lastErrorXmlW")] static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_lastErrorHtmlW")] static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_debugLogFilePathW")] static IntPtr DebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_putDebugLogFilePathW")] static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_getVerboseLoggingW")] static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_putVerboseLoggingW")] static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_versionW")] static IntPtr Version(IntPtr h) => H.Version(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_SaveLastErrorW")] static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_LoadTaskCallerW")] static int LoadTaskCaller(IntPtr h, IntPtr task) => H.LoadTaskCaller<RssObj>(h, task);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_setFnAbortCheckW")] static void SetFnAbortCheck(IntPtr h, IntPtr fn) => H.SetCallback(h, "AbortCheck", fn);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_setFnPercentDoneW")] static void SetFnPercentDone(IntPtr h, IntPtr fn) => H.SetCallback(h, "PercentDone", fn);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_setFnProgressInfoW")] static void SetFnProgressInfo(IntPtr h, IntPtr fn) => H.SetCallback(h, "ProgressInfo", fn);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_setFnTaskIdCompletedW")] static void SetFnTaskIdCompleted(IntPtr h, IntPtr fn) => H.SetCallback(h, "TaskIdCompleted", fn);
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_setFnTextDataW")] static void SetFnTextData(IntPtr h, IntPtr fn) => H.SetCallback(h, "TextData", fn);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_LoadRssFileW")]
+    static int LoadRssFile(IntPtr h, IntPtr path) => H.Run<RssObj>(h, o => o.Load(File.ReadAllText(H.S(path))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_AddNewImageW")]
+    static IntPtr AddNewImage(IntPtr h) => H.NewObj<RssObj>(h, o => o.AddChild("image"));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_GetImageW")]
+    static IntPtr GetImage(IntPtr h) => H.NewObj<RssObj>(h, o => o.Child("image", 0));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_GetCountW")]
+    static int GetCount(IntPtr h, IntPtr tag) => R(h).Children(H.S(tag)).Length;
+
+    /// <summary>The tag's text as an integer; -1 (and the reason) when it is missing or not a number.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_GetIntW")]
+    static int GetInt(IntPtr h, IntPtr tag) => H.Int<RssObj>(h, o =>
+    {
+        string v = o.GetString(H.S(tag));
+        if (v == null) return -1;
+        if (int.TryParse(v.Trim(), out int n)) return n;
+        o.Fail("<" + H.S(tag) + "> is not an integer: \"" + v + "\".");
+        return -1;
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_SetIntW")]
+    static void SetInt(IntPtr h, IntPtr tag, int value) => H.Run<RssObj>(h, o => o.SetString(H.S(tag), value.ToString()));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_getDateStrW")]
+    static IntPtr GetDateStr(IntPtr h, IntPtr tag) => H.Str<RssObj>(h, o => o.GetString(H.S(tag)) is string v ? RssObj.Rfc822(v.Trim()) : null);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_SetDateStrW")]
+    static void SetDateStr(IntPtr h, IntPtr tag, IntPtr date) => H.Run<RssObj>(h, o => o.SetString(H.S(tag), RssObj.Rfc822(H.S(date) ?? "")));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_SetDateNowW")]
+    static void SetDateNow(IntPtr h, IntPtr tag) => H.Run<RssObj>(h, o => o.SetString(H.S(tag), DateTime.UtcNow.ToString("R", System.Globalization.CultureInfo.InvariantCulture)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_RemoveW")]
+    static void Remove(IntPtr h, IntPtr tag) => H.Run<RssObj>(h, o => { foreach (XElement e in o.Children(H.S(tag))) e.Remove(); return true; });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_getAttrW")]
+    static IntPtr GetAttr(IntPtr h, IntPtr tag, IntPtr attr) => H.Str<RssObj>(h, o => Attr(o, o.At(H.S(tag), 0, false), H.S(attr)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_mGetAttrW")]
+    static IntPtr MGetAttr(IntPtr h, IntPtr tag, int index, IntPtr attr) => H.Str<RssObj>(h, o => Attr(o, o.At(H.S(tag), index, false), H.S(attr)));
+
+    static string Attr(RssObj o, XElement e, string name)
+    {
+        if (e == null) return null;
+        string v = e.Attribute(name ?? "")?.Value;
+        if (v == null) o.Fail("<" + e.Name + "> has no attribute " + name + ".");
+        return v;
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_mGetStringW")]
+    static IntPtr MGetString(IntPtr h, IntPtr tag, int index) => H.Str<RssObj>(h, o => o.At(H.S(tag), index, false)?.Value);
+
+    /// <summary>Sets the text of the idx-th element with the tag; idx equal to the count appends a new one.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_MSetStringW")]
+    static int MSetString(IntPtr h, IntPtr tag, int idx, IntPtr value) => H.Run<RssObj>(h, o =>
+    {
+        XElement e = o.At(H.S(tag), idx, true);
+        if (e == null) return false;
+        e.Value = H.S(value) ?? "";
+        return true;
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_MSetAttrW")]
+    static int MSetAttr(IntPtr h, IntPtr tag, int idx, IntPtr attr, IntPtr value) => H.Run<RssObj>(h, o =>
+    {
+        XElement e = o.At(H.S(tag), idx, true);
+        if (e == null) return false;
+        e.SetAttributeValue(H.S(attr), H.S(value) ?? "");
+        return true;
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_SetAttrW")]
+    static void SetAttr(IntPtr h, IntPtr tag, IntPtr attr, IntPtr value) => H.Run<RssObj>(h, o =>
+    {
+        XElement e = o.At(H.S(tag), 0, true);
+        e?.SetAttributeValue(H.S(attr), H.S(value) ?? "");
+        return e != null;
+    });
 }

@@ -187,8 +187,32 @@ public class XmpObj : CkObj
         return null;
     }
 
-    /// <summary>Sets a simple property as a child element of the rdf:Description that binds its namespace (else the first), replacing an old value.</summary>
-    public bool AddSimple(XmlElem root, string propName, string value)
+    /// <summary>The rdf:Description that holds propName (as a child element or an attribute) and its tag there; (null, null) when none does.</summary>
+    public (XmlElem Desc, string Tag) Holder(XmlElem root, string propName)
+    {
+        string uri = Uri(propName);
+        string rdf = RdfPrefix(root);
+        foreach (XmlElem desc in All(root).Where(e => e.Tag == rdf + ":Description"))
+        {
+            string prefix = PrefixFor(desc, uri);
+            if (prefix == null) continue;
+            string tag = prefix + ":" + Local(propName);
+            if (desc.Attr(tag) != null || desc.Children.Any(c => c.Tag == tag)) return (desc, tag);
+        }
+        return (null, null);
+    }
+
+    /// <summary>The property's element, or null (and the reason) when it is missing or written as an attribute.</summary>
+    public XmlElem PropElem(XmlElem root, string propName)
+    {
+        (XmlElem desc, string tag) = Holder(root, propName);
+        XmlElem e = desc?.Children.FirstOrDefault(c => c.Tag == tag);
+        if (e == null) Fail("No " + propName + " element in the XMP.");
+        return e;
+    }
+
+    /// <summary>The rdf:Description where propName goes (the one that binds its namespace, else the first; made if none), with its prefix bound, and the tag.</summary>
+    public (XmlElem Desc, string Tag) Target(XmlElem root, string propName)
     {
         string uri = Uri(propName);
         string rdf = RdfPrefix(root);
@@ -197,22 +221,131 @@ public class XmpObj : CkObj
         if (desc == null)
         {
             XmlElem rdfElem = All(root).FirstOrDefault(e => e.Tag == rdf + ":RDF");
-            if (rdfElem == null) return Fail("The Xml is not an XMP packet: it has no " + rdf + ":RDF element.");
+            if (rdfElem == null) throw new ArgumentException("The Xml is not an XMP packet: it has no " + rdf + ":RDF element.");
             desc = rdfElem.AddChild(rdf + ":Description", "");
             desc.SetAttr(rdf + ":about", "");
         }
-        string prefix = PrefixFor(desc, uri);
+        return (desc, Bind(desc, propName));
+    }
+
+    /// <summary>The "prefix:local" tag for propName under e, binding the property's own prefix there when no ancestor binds its namespace.</summary>
+    string Bind(XmlElem e, string propName)
+    {
+        string uri = Uri(propName);
+        string prefix = PrefixFor(e, uri);
         if (prefix == null)
         {
             prefix = propName.Substring(0, propName.IndexOf(':'));
-            desc.SetAttr("xmlns:" + prefix, uri);
+            e.SetAttr("xmlns:" + prefix, uri);
         }
-        string tag = prefix + ":" + Local(propName);
-        desc.Attrs.RemoveAll(a => a.Key == tag);
-        desc.Children.RemoveAll(c => c.Tag == tag);
+        return prefix + ":" + Local(propName);
+    }
+
+    static void RemoveTag(XmlElem e, string tag)
+    {
+        e.Attrs.RemoveAll(a => a.Key == tag);
+        e.Children.RemoveAll(c => c.Tag == tag);
+    }
+
+    /// <summary>Sets a simple property as a child element, replacing an old value.</summary>
+    public bool AddSimple(XmlElem root, string propName, string value)
+    {
+        (XmlElem desc, string tag) = Target(root, propName);
+        RemoveTag(desc, tag);
         desc.AddChild(tag, value ?? "");
         return true;
     }
+
+    public bool RemoveProp(XmlElem root, string propName)
+    {
+        (XmlElem desc, string tag) = Holder(root, propName);
+        if (desc == null) return Fail("No " + propName + " property in the XMP.");
+        RemoveTag(desc, tag);
+        return true;
+    }
+
+    /// <summary>An array property: rdf:Bag (unordered), rdf:Seq (ordered) or rdf:Alt (alternatives, the first x-default) of rdf:li items.</summary>
+    public bool AddArray(XmlElem root, string arrType, string propName, List<string> values)
+    {
+        string kind = (arrType ?? "").ToLowerInvariant() switch { "bag" => "Bag", "seq" => "Seq", "alt" => "Alt", _ => null };
+        if (kind == null) return Fail("The array type must be bag, seq or alt, not \"" + arrType + "\".");
+        (XmlElem desc, string tag) = Target(root, propName);
+        RemoveTag(desc, tag);
+        string rdf = RdfPrefix(root);
+        XmlElem arr = desc.AddChild(tag, "").AddChild(rdf + ":" + kind, "");
+        for (int i = 0; i < values.Count; i++)
+        {
+            XmlElem li = arr.AddChild(rdf + ":li", values[i]);
+            if (kind == "Alt") li.SetAttr("xml:lang", i == 0 ? "x-default" : "x-" + i);
+        }
+        return true;
+    }
+
+    public List<string> GetArray(XmlElem root, string propName)
+    {
+        XmlElem arr = PropElem(root, propName)?.Children.FirstOrDefault(c => c.Tag.EndsWith(":Bag") || c.Tag.EndsWith(":Seq") || c.Tag.EndsWith(":Alt"));
+        if (arr == null) { Fail(propName + " is not an array property (rdf:Bag, rdf:Seq or rdf:Alt)."); return null; }
+        return arr.Children.Where(c => c.Tag.EndsWith(":li")).Select(c => c.Content).ToList();
+    }
+
+    /// <summary>Where a struct's fields are: its inner rdf:Description, or the struct element itself (rdf:parseType="Resource").</summary>
+    static XmlElem StructBody(XmlElem s) => s.Children.FirstOrDefault(c => c.Tag.EndsWith(":Description")) ?? s;
+
+    /// <summary>Sets one field of a struct property, making the struct (inner rdf:Description when StructInnerDescrip, else parseType Resource) if needed.</summary>
+    public bool AddStructProp(XmlElem root, string structName, string propName, string value)
+    {
+        string rdf = RdfPrefix(root);
+        (XmlElem desc, string tag) = Holder(root, structName);
+        XmlElem s = desc?.Children.FirstOrDefault(c => c.Tag == tag);
+        if (s == null)
+        {
+            (desc, tag) = Target(root, structName);
+            RemoveTag(desc, tag);
+            s = desc.AddChild(tag, "");
+            if (StructInnerDescrip) s.AddChild(rdf + ":Description", "");
+            else s.SetAttr(rdf + ":parseType", "Resource");
+        }
+        XmlElem body = StructBody(s);
+        string field = Bind(body, propName);
+        RemoveTag(body, field);
+        body.AddChild(field, value ?? "");
+        return true;
+    }
+
+    public string StructValue(XmlElem root, string structName, string propName)
+    {
+        XmlElem s = PropElem(root, structName);
+        if (s == null) return null;
+        XmlElem body = StructBody(s);
+        string prefix = PrefixFor(body, Uri(propName));
+        string tag = (prefix ?? "") + ":" + Local(propName);
+        string v = body.Attr(tag) ?? body.Children.FirstOrDefault(c => c.Tag == tag)?.Content;
+        if (v == null) Fail("The struct " + structName + " has no field " + propName + ".");
+        return v;
+    }
+
+    public bool RemoveStructProp(XmlElem root, string structName, string propName)
+    {
+        XmlElem s = PropElem(root, structName);
+        if (s == null) return false;
+        XmlElem body = StructBody(s);
+        string tag = (PrefixFor(body, Uri(propName)) ?? "") + ":" + Local(propName);
+        if (body.Attr(tag) == null && !body.Children.Any(c => c.Tag == tag)) return Fail("The struct " + structName + " has no field " + propName + ".");
+        RemoveTag(body, tag);
+        return true;
+    }
+
+    /// <summary>The struct's field names as "prefix:name", in document order (fields written as attributes first).</summary>
+    public List<string> StructPropNames(XmlElem root, string structName)
+    {
+        XmlElem s = PropElem(root, structName);
+        if (s == null) return null;
+        XmlElem body = StructBody(s);
+        return body.Attrs.Select(a => a.Key).Where(k => !k.StartsWith("xmlns") && !k.StartsWith(RdfPrefix(root) + ":"))
+            .Concat(body.Children.Select(c => c.Tag)).ToList();
+    }
+
+    public bool StructInnerDescrip;
 
     public XmlElem Node(IntPtr xml)
     {
@@ -284,4 +417,103 @@ public static class XmpExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkXmpU_getSimpleStrW")]
     static IntPtr GetSimpleStr(IntPtr h, IntPtr xml, IntPtr name) => H.Str<XmpObj>(h, o => o.GetSimple(o.Node(xml), H.S(name)));
+
+    static XmpObj X(IntPtr h) => H.Get<XmpObj>(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_lastErrorXmlW")] static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_lastErrorHtmlW")] static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_debugLogFilePathW")] static IntPtr DebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_putDebugLogFilePathW")] static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_getVerboseLoggingW")] static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_putVerboseLoggingW")] static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_versionW")] static IntPtr Version(IntPtr h) => H.Version(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_SaveLastErrorW")] static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_uncommonOptionsW")] static IntPtr UncommonOptions(IntPtr h) => H.GetUncommonOptions(h);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_putUncommonOptionsW")] static void PutUncommonOptions(IntPtr h, IntPtr v) => H.PutUncommonOptions(h, v);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_getStructInnerDescripW")] static int GetStructInnerDescrip(IntPtr h) => H.B(X(h).StructInnerDescrip);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_putStructInnerDescripW")] static void PutStructInnerDescrip(IntPtr h, int v) => X(h).StructInnerDescrip = v != 0;
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_AddNsMappingW")] static void AddNsMapping(IntPtr h, IntPtr ns, IntPtr uri) => X(h).Namespaces[H.S(ns) ?? ""] = H.S(uri) ?? "";
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveNsMappingW")] static void RemoveNsMapping(IntPtr h, IntPtr ns) => X(h).Namespaces.Remove(H.S(ns) ?? "");
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_AddSimpleIntW")]
+    static int AddSimpleInt(IntPtr h, IntPtr xml, IntPtr name, int value) => H.Run<XmpObj>(h, o => o.AddSimple(o.Node(xml), H.S(name), value.ToString()));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_GetSimpleIntW")]
+    static int GetSimpleInt(IntPtr h, IntPtr xml, IntPtr name) => H.Int<XmpObj>(h, o =>
+    {
+        string v = o.GetSimple(o.Node(xml), H.S(name));
+        if (v == null) return -1;
+        if (!int.TryParse(v.Trim(), out int n)) { o.Fail(H.S(name) + " is not an integer: \"" + v + "\"."); return -1; }
+        return n;
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveSimpleW")]
+    static int RemoveSimple(IntPtr h, IntPtr xml, IntPtr name) => H.Run<XmpObj>(h, o => o.RemoveProp(o.Node(xml), H.S(name)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_AddArrayW")]
+    static int AddArray(IntPtr h, IntPtr xml, IntPtr arrType, IntPtr name, IntPtr values) =>
+        H.Run<XmpObj>(h, o => o.AddArray(o.Node(xml), H.S(arrType), H.S(name), H.Get<StringArrayObj>(values)?.Items ?? new List<string>()));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_GetArrayW")]
+    static IntPtr GetArray(IntPtr h, IntPtr xml, IntPtr name) => H.NewObj<XmpObj>(h, o =>
+    {
+        List<string> items = o.GetArray(o.Node(xml), H.S(name));
+        return items == null ? null : new StringArrayObj { Items = items };
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveArrayW")]
+    static int RemoveArray(IntPtr h, IntPtr xml, IntPtr name) => H.Run<XmpObj>(h, o => o.RemoveProp(o.Node(xml), H.S(name)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_AddStructPropW")]
+    static int AddStructProp(IntPtr h, IntPtr xml, IntPtr structName, IntPtr name, IntPtr value) =>
+        H.Run<XmpObj>(h, o => o.AddStructProp(o.Node(xml), H.S(structName), H.S(name), H.S(value)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_getStructValueW")]
+    static IntPtr GetStructValue(IntPtr h, IntPtr xml, IntPtr structName, IntPtr name) => H.Str<XmpObj>(h, o => o.StructValue(o.Node(xml), H.S(structName), H.S(name)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_GetStructPropNamesW")]
+    static IntPtr GetStructPropNames(IntPtr h, IntPtr xml, IntPtr structName) => H.NewObj<XmpObj>(h, o =>
+    {
+        List<string> names = o.StructPropNames(o.Node(xml), H.S(structName));
+        return names == null ? null : new StringArrayObj { Items = names };
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveStructPropW")]
+    static int RemoveStructProp(IntPtr h, IntPtr xml, IntPtr structName, IntPtr name) => H.Run<XmpObj>(h, o => o.RemoveStructProp(o.Node(xml), H.S(structName), H.S(name)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveStructW")]
+    static int RemoveStruct(IntPtr h, IntPtr xml, IntPtr structName) => H.Run<XmpObj>(h, o => o.RemoveProp(o.Node(xml), H.S(structName)));
+
+    /// <summary>An Xml object onto the property's element (edits go into the packet); an attribute-form value comes as a new element holding it.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_GetPropertyW")]
+    static IntPtr GetProperty(IntPtr h, IntPtr xml, IntPtr name) => H.NewObj<XmpObj>(h, o =>
+    {
+        (XmlElem desc, string tag) = o.Holder(o.Node(xml), H.S(name));
+        if (desc == null) { o.Fail("No " + H.S(name) + " property in the XMP."); return null; }
+        XmlElem e = desc.Children.FirstOrDefault(c => c.Tag == tag);
+        return new XmlObj(e ?? new XmlElem(tag, new XmlTree()) { Content = desc.Attr(tag) });
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveEmbeddedW")]
+    static int RemoveEmbedded(IntPtr h, int index) => H.Run<XmpObj>(h, o =>
+    {
+        if (index < 0 || index >= o.Embedded.Count) return o.Fail("Index " + index + " is out of range: there are " + o.Embedded.Count + " packets.");
+        o.Embedded.RemoveAt(index);
+        return true;
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_RemoveAllEmbeddedW")]
+    static int RemoveAllEmbedded(IntPtr h) => H.Run<XmpObj>(h, o => { o.Embedded.Clear(); return true; });
+
+    /// <summary>Loads a JPEG from memory; ext names the file type ("jpg", ".jpeg"); other types are not read here.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_LoadFromBufferW")]
+    static int LoadFromBuffer(IntPtr h, IntPtr data, IntPtr ext) => H.Run<XmpObj>(h, o =>
+    {
+        string e = (H.S(ext) ?? "").TrimStart('.').ToLowerInvariant();
+        if (e != "jpg" && e != "jpeg") return o.Fail("Only JPEG files are read here (ext jpg or jpeg), not \"" + H.S(ext) + "\".");
+        return o.LoadJpeg((byte[])H.In(data).Clone());
+    });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkXmpU_SaveToBufferW")]
+    static int SaveToBuffer(IntPtr h, IntPtr outBytes) => H.Bytes<XmpObj>(h, outBytes, o => o.SaveJpeg());
 }
