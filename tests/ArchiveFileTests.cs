@@ -67,6 +67,31 @@ public class ArchiveFileTests
     }
 
     [Fact]
+    public void Compression_StreamedPiecesJoinToOneStreamBothWays()
+    {
+        Compression c = new Compression();
+        StandIn.Unlocked(c, c.getImpl());
+        c.Algorithm = "zlib";
+        byte[] data = Mixed(3000);
+        MemoryStream packed = new MemoryStream();
+        packed.Write(c.BeginCompressBytes(data[..1000]));
+        packed.Write(c.MoreCompressBytes(data[1000..2000]));
+        packed.Write(c.MoreCompressBytes(data[2000..]));
+        packed.Write(c.EndCompressBytes());
+        string hex = StandIn.Sh(Py, "-c \"import sys,zlib; sys.stdout.write(zlib.decompress(bytes.fromhex(sys.stdin.read())).hex())\"", Convert.ToHexString(packed.ToArray()));
+        Assert.Equal(Convert.ToHexString(data), hex.ToUpperInvariant());
+
+        byte[] z = packed.ToArray();
+        MemoryStream back = new MemoryStream();
+        back.Write(c.BeginDecompressBytes(z[..(z.Length / 2)]));
+        back.Write(c.MoreDecompressBytes(z[(z.Length / 2)..]));
+        back.Write(c.EndDecompressBytes());
+        Assert.Equal(data, back.ToArray());
+        Assert.Empty(c.MoreCompressBytes(data));
+        Assert.Contains("BeginCompress", c.LastErrorText);
+    }
+
+    [Fact]
     public void Bz2_FilesAndMemoryAgreeWithBzip2()
     {
         Bz2 bz = new Bz2();
@@ -331,6 +356,25 @@ public class ArchiveFileTests
     }
 
     [Fact]
+    public void Stream_ChainedStreamsReadLinesAndCountsAndTimeOut()
+    {
+        Chilkat.Stream writer = new Chilkat.Stream();
+        Chilkat.Stream reader = new Chilkat.Stream();
+        Assert.True(writer.SetSinkStream(reader));
+        Assert.True(writer.WriteString("one\r\ntwo"));
+        Assert.Equal("one\r\n", reader.ReadToCRLF());
+        reader.ReadTimeoutMs = 100;
+        Assert.Null(reader.ReadToCRLF());
+        Assert.Equal(1, reader.ReadFailReason);
+        Assert.True(writer.WriteClose());
+        Assert.Equal("tw", Encoding.UTF8.GetString(reader.ReadNBytes(2)));
+        Assert.Equal("o", reader.ReadString());
+        Assert.Null(reader.ReadString());
+        Assert.Equal(2, reader.ReadFailReason);
+        Assert.Equal(8, writer.NumSent);
+    }
+
+    [Fact]
     public void FileAccess_WritesReadsSizesReadsPiecesAndDeletes()
     {
         string p = Path.Combine(StandIn.TempDir(), "t.txt");
@@ -349,6 +393,38 @@ public class ArchiveFileTests
         Assert.True(fa.FileExists(p));
         Assert.True(fa.FileDelete(p), fa.LastErrorText);
         Assert.False(fa.FileExists(p));
+    }
+
+    [Fact]
+    public void FileAccess_SplitsReassemblesAndReadsBlocksAndFragments()
+    {
+        string dir = StandIn.TempDir();
+        string src = Path.Combine(dir, "src.bin");
+        byte[] data = new byte[2500];
+        new Random(3).NextBytes(data);
+        File.WriteAllBytes(src, data);
+        Chilkat.FileAccess fac = new Chilkat.FileAccess();
+        Assert.True(fac.SplitFile(src, "part", "dat", 1000, dir));
+        Assert.Equal(500, new FileInfo(Path.Combine(dir, "part3.dat")).Length);
+        Assert.True(fac.ReassembleFile(dir, "part", "dat", Path.Combine(dir, "joined.bin")));
+        Assert.Equal(data, File.ReadAllBytes(Path.Combine(dir, "joined.bin")));
+
+        Assert.True(fac.OpenForRead(src));
+        Assert.Equal(3, fac.GetNumBlocks(1000));
+        Assert.Equal(data[2000..], fac.ReadBlock(2, 1000));
+        fac.FileClose();
+
+        string xml = Path.Combine(dir, "x.txt");
+        File.WriteAllText(xml, "a<r>1</r>b<r>2</r>");
+        Assert.True(fac.OpenForRead(xml));
+        Chilkat.StringBuilder sb = new Chilkat.StringBuilder();
+        Assert.Equal(1, fac.ReadNextFragment(true, "<r>", "</r>", "utf-8", sb));
+        Assert.Equal(1, fac.ReadNextFragment(false, "<r>", "</r>", "utf-8", sb));
+        Assert.Equal(0, fac.ReadNextFragment(false, "<r>", "</r>", "utf-8", sb));
+        Assert.Equal("<r>1</r><r>2</r>", sb.GetAsString());
+        fac.FileClose();
+        Assert.Equal(2, fac.ReplaceStrings(xml, "utf-8", "<r>", "<q>"));
+        Assert.Equal("a<q>1</r>b<q>2</r>", File.ReadAllText(xml));
     }
 
     [Fact]
