@@ -213,6 +213,7 @@ public class RestObj : CkObj
     /// <summary>The auth provider a SetAuth... call gave (kept as given), or null; Basic is kept as user and password.</summary>
     public CkObj Auth;
     public string BasicUser, BasicPassword;
+    public bool OAuth1InQuery;
     public string LastRequestHeader = "", LastRequestStartLine = "", LastVerb = "GET";
     public byte[] LastRequest = Array.Empty<byte>();
     public HttpResponse Response;
@@ -366,11 +367,7 @@ public class RestObj : CkObj
         else if (kind == "chunked") r.Set("Transfer-Encoding", "chunked");
         if (Authorization != "") r.Set("Authorization", Authorization);
         if (BasicUser != null) r.Set("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(BasicUser + ":" + BasicPassword)));
-        if (Auth is IRestAuth a)
-        {
-            if (!a.Sign(r, this)) return false;
-        }
-        else if (Auth != null) return Fail("The " + Auth.GetType().Name.Replace("Obj", "") + " provider gives no Authorization for a request here: it needs its vendor's token service, which this machine lacks.");
+        if (!Sign(r)) return false;
 
         string target = r.Path + (r.Query.Count == 0 ? "" : "?" + string.Join("&", r.Query.Select(kv => UrlEncode(kv.Key) + "=" + UrlEncode(kv.Value))));
         string head = HttpResponse.RequestHead(verb, target, r.Headers);
@@ -399,6 +396,37 @@ public class RestObj : CkObj
         Conn.Flush();
         BodyRead = false;
         return true;
+    }
+
+    /// <summary>Lets the auth provider that SetAuth... gave sign the request.</summary>
+    bool Sign(RestRequest r)
+    {
+        switch (Auth)
+        {
+            case null:
+                return true;
+            case IRestAuth a:
+                return a.Sign(r, this);
+            case OAuth2Obj o2:
+                if (o2.AccessToken == "") return Fail("The OAuth2 object holds no access token.");
+                r.Set("Authorization", "Bearer " + o2.AccessToken);
+                return true;
+            case AuthAzureSASObj sas:
+                r.Set("Authorization", "SharedAccessSignature " + sas.Generate());
+                return true;
+            case OAuth1Obj o1:
+                o1.OauthMethod = r.Verb;
+                o1.OauthUrl = (Tls ? "https://" : "http://") + r.Host + r.Path + (r.Query.Count == 0 ? "" : "?" + string.Join("&", r.Query.Select(kv => UrlEncode(kv.Key) + "=" + UrlEncode(kv.Value))));
+                o1.Nonce = o1.Timestamp = "";
+                if (!o1.Generate()) return Fail("OAuth1: " + o1.LastErrorText);
+                if (!OAuth1InQuery) r.Set("Authorization", o1.AuthorizationHeader);
+                else
+                    foreach (string pair in o1.QueryString.Split('&').Where(p => p.StartsWith("oauth_")))
+                        r.Query.Add(new KeyValuePair<string, string>(pair.Substring(0, pair.IndexOf('=')), Uri.UnescapeDataString(pair.Substring(pair.IndexOf('=') + 1))));
+                return true;
+            default:
+                return Fail("The " + Auth.GetType().Name.Replace("Obj", "") + " provider gives no Authorization for a request here: it needs its vendor's token service, which this machine lacks.");
+        }
     }
 
     public bool ReadHeader()
@@ -629,12 +657,17 @@ public static class RestExports
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthAzureADW")] static int SetAuthAzureAD(IntPtr h, IntPtr p) => SetAuth<AuthAzureADObj>(h, p);
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthAzureStorageW")] static int SetAuthAzureStorage(IntPtr h, IntPtr p) => SetAuth<AuthAzureStorageObj>(h, p);
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthGoogleW")] static int SetAuthGoogle(IntPtr h, IntPtr p) => SetAuth<AuthGoogleObj>(h, p);
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthAzureSasW")] static int SetAuthAzureSas(IntPtr h, IntPtr p) => SetAuth<CkObj>(h, p);
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthOAuth2W")] static int SetAuthOAuth2(IntPtr h, IntPtr p) => SetAuth<CkObj>(h, p);
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthAzureSasW")] static int SetAuthAzureSas(IntPtr h, IntPtr p) => SetAuth<AuthAzureSASObj>(h, p);
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthOAuth2W")] static int SetAuthOAuth2(IntPtr h, IntPtr p) => SetAuth<OAuth2Obj>(h, p);
 
-    /// <summary>OAuth1 signs through the provider; useQueryParams puts its params in the query instead of the header.</summary>
+    /// <summary>OAuth1 signs each request through the provider; useQueryParams puts its oauth_ params in the query instead of the header.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthOAuth1W")]
-    static int SetAuthOAuth1(IntPtr h, IntPtr p, int useQueryParams) => SetAuth<CkObj>(h, p);
+    static int SetAuthOAuth1(IntPtr h, IntPtr p, int useQueryParams)
+    {
+        int ok = SetAuth<OAuth1Obj>(h, p);
+        R(h).OAuth1InQuery = useQueryParams != 0;
+        return ok;
+    }
 
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthBasicW")]
     static int SetAuthBasic(IntPtr h, IntPtr user, IntPtr password) => H.Run<RestObj>(h, o =>
