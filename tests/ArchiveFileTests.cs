@@ -234,6 +234,45 @@ public class ArchiveFileTests
     }
 
     [Fact]
+    public void Tar_FiltersFormatsAndDebianPackagesAgreeWithTheTools()
+    {
+        string dir = StandIn.TempDir();
+        string tree = Tree(dir);
+        File.WriteAllText(Path.Combine(tree, "run.sh"), "echo hi");
+        Tar tar = new Tar();
+        StandIn.Unlocked(tar, tar.getImpl());
+        tar.WriteFormat = "ustar";
+        tar.MustNotMatch = "*.sh";
+        Assert.True(tar.AddDirRoot2("pkg", tree));
+        string t = Path.Combine(dir, "t.tar");
+        Assert.True(tar.WriteTar(t));
+        Assert.Equal(new[] { "pkg/", "pkg/a.txt", "pkg/sub/", "pkg/sub/b.txt" }, Lines(StandIn.Sh("tar", "tf " + t)));
+        Assert.Contains("ustar", File.ReadAllText(t));
+
+        Tar reader = new Tar();
+        StandIn.Unlocked(reader, reader.getImpl());
+        reader.UntarFromDir = Path.Combine(dir, "out");
+        reader.UntarMatchPattern = "b.*";
+        reader.UntarDiscardPaths = true;
+        reader.CaptureXmlListing = true;
+        Assert.Equal(1, reader.Untar(t));
+        Assert.Equal("two", File.ReadAllText(Path.Combine(dir, "out", "b.txt")));
+        Assert.Contains("<path>pkg/sub/b.txt</path>", reader.XmlListing);
+
+        string ctl = Path.Combine(dir, "ctl");
+        Directory.CreateDirectory(ctl);
+        File.WriteAllText(Path.Combine(ctl, "control"), "Package: demo\nVersion: 1.0\nArchitecture: all\nMaintainer: T <t@example.com>\nDescription: demo\n");
+        Tar control = new Tar();
+        StandIn.Unlocked(control, control.getImpl());
+        Assert.True(control.AddDirRoot2(".", ctl));
+        Assert.True(control.WriteTarGz(Path.Combine(dir, "control.tar.gz")));
+        Assert.True(tar.WriteTarGz(Path.Combine(dir, "data.tar.gz")));
+        Assert.True(tar.CreateDeb(Path.Combine(dir, "control.tar.gz"), Path.Combine(dir, "data.tar.gz"), Path.Combine(dir, "demo.deb")));
+        Assert.Contains("Package: demo", StandIn.Sh("dpkg-deb", "-I " + Path.Combine(dir, "demo.deb")));
+        Assert.Contains("pkg/sub/b.txt", StandIn.Sh("dpkg-deb", "-c " + Path.Combine(dir, "demo.deb")));
+    }
+
+    [Fact]
     public void CorruptOrMissingInputFailsWithAReason()
     {
         string dir = StandIn.TempDir();
