@@ -201,6 +201,7 @@ public abstract class SshSession : CkObj
         KeyboardInteractiveAuthenticationMethod m = new KeyboardInteractiveAuthenticationMethod(login);
         m.AuthenticationPrompt += (s, e) =>
         {
+            if (e.Prompts.Count == 0) return;
             lock (kbGate)
             {
                 kbPrompt = e;
@@ -211,6 +212,7 @@ public abstract class SshSession : CkObj
                 int i = 0;
                 foreach (AuthenticationPrompt p in e.Prompts) p.Response = i < answers.Length ? answers[i++] : "";
                 kbPrompt = null;
+                Monitor.PulseAll(kbGate);
             }
         };
         ConnectionInfo ci = NewInfo(login, m);
@@ -289,16 +291,19 @@ public abstract class SshSession : CkObj
     public string GetAuthMethods()
     {
         if (!Probed) throw new InvalidOperationException("GetAuthMethods: not connected; call Connect first.");
-        NoneAuthenticationMethod none = new NoneAuthenticationMethod("none");
-        using SshClient c = new SshClient(NewInfo("none", none));
+        using SshClient c = new SshClient(NewInfo("none", new NoneAuthenticationMethod("none")));
         try
         {
             c.Connect();
         }
-        catch (SshAuthenticationException)
+        catch (SshAuthenticationException e)
         {
+            // SSH.NET names the methods that the server allows in its message: "... (publickey,password)."
+            int i = e.Message.LastIndexOf('('), j = e.Message.LastIndexOf(')');
+            if (i >= 0 && j > i) return e.Message.Substring(i + 1, j - i - 1);
+            throw;
         }
-        return string.Join(",", none.AllowedAuthentications ?? Array.Empty<string>());
+        return "none";
     }
 
     /// <summary>LastJsonData: the last connection's facts as JSON.</summary>
