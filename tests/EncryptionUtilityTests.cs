@@ -98,6 +98,29 @@ public class EncryptionUtilityTests
     }
 
     [Fact]
+    public void Prng_RandomPasswordAndFirebasePushIdFollowTheirRules()
+    {
+        Prng p = new Prng();
+        string pw = p.RandomPassword(12, true, true, "!@#", "lI1O0");
+        Assert.Equal(12, pw.Length);
+        Assert.Contains(pw, char.IsDigit);
+        Assert.Contains(pw, char.IsUpper);
+        Assert.Contains(pw, char.IsLower);
+        Assert.Contains(pw, c => "!@#".Contains(c));
+        Assert.DoesNotContain(pw, c => "lI1O0".Contains(c));
+        Assert.Null(p.RandomPassword(2, true, true, "!", ""));
+
+        // Firebase push IDs: 8 characters of the time in ms (base 64, own alphabet), 12 random; later IDs sort after earlier ones.
+        const string chars = "-0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ_abcdefghijklmnopqrstuvwxyz";
+        string[] ids = Enumerable.Range(0, 50).Select(_ => p.FirebasePushId()).ToArray();
+        Assert.All(ids, id => Assert.Equal(20, id.Length));
+        Assert.Equal(ids.OrderBy(x => x, StringComparer.Ordinal), ids);
+        Assert.Equal(50, ids.Distinct().Count());
+        long ms = ids[0].Take(8).Aggregate(0L, (a, c) => a * 64 + chars.IndexOf(c));
+        Assert.InRange(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - ms, 0, 10000);
+    }
+
+    [Fact]
     public void SecureString_KeepsTextAndHashAndHonoursReadOnly()
     {
         SecureString s = new SecureString();
@@ -185,6 +208,26 @@ public class EncryptionUtilityTests
         CkDateTime copy = new CkDateTime();
         copy.DeSerialize(dt.Serialize());
         Assert.Equal("1970-01-10T00:00:00Z", copy.GetAsTimestamp(false));
+    }
+
+    [Fact]
+    public void DateTime_ReadsAndWritesRfc822Iso8601AndNtpTime()
+    {
+        CkDateTime d = new CkDateTime();
+        Assert.True(d.SetFromRfc822("Sat, 01 Jan 2000 08:00:00 -0500"));
+        Assert.Equal("2000-01-01T13:00:00Z", d.GetAsTimestamp(false));
+        Assert.Equal("Sat, 01 Jan 2000 13:00:00 +0000", d.GetAsRfc822(false));
+        Assert.Equal("2000-01-01T13:00Z", d.GetAsIso8601("YYYY-MM-DDThh:mmTZD", false));
+        // Obsolete forms (RFC 5322 4.3): no day name, 2-digit year, no seconds, a named zone, a comment.
+        Assert.True(d.SetFromRfc822("1 Jan 00 08:00 EST (Eastern)"));
+        Assert.Equal(946731600, d.GetAsUnixTime64(false));
+        Assert.True(d.SetFromTimestamp("2000-01-01T15:00:00+02:00"));
+        Assert.Equal(946731600, d.GetAsUnixTime64(false));
+        // NTP counts from 1900: 2000-01-01T00:00:00Z is 3155673600, passed as a wrapped signed int.
+        Assert.True(d.SetFromNtpTime(unchecked((int)3155673600u)));
+        Assert.Equal("2000-01-01T00:00:00Z", d.GetAsTimestamp(false));
+        Assert.False(d.SetFromRfc822("yesterday at noon"));
+        Assert.Equal("2000-01-01T00:00:00Z", d.GetAsTimestamp(false));
     }
 
     [Fact]

@@ -80,4 +80,28 @@ public static class DtObjExports
         o.StructTmYear = v[6]; o.StructTmMonth = v[7]; o.Utc = v[8] != 0;
         return true;
     });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_debugLogFilePathW")]
+    static IntPtr GetDebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkDtObjU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
 }

@@ -132,4 +132,25 @@ public static class HashtableExports
         }
         return true;
     });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkHashtableU_ContainsIntKeyW")]
+    static int ContainsIntKey(IntPtr h, int key) => H.Int<HashtableObj>(h, o => H.B(o.Values.ContainsKey(key.ToString(CultureInfo.InvariantCulture))), 0);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkHashtableU_ClearW")]
+    static void Clear(IntPtr h) => H.Run<HashtableObj>(h, o =>
+    {
+        o.Keys.Clear();
+        o.Values.Clear();
+        return true;
+    });
+
+    /// <summary>Empties the table and sizes it for about capacity entries.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkHashtableU_ClearWithNewCapacityW")]
+    static int ClearWithNewCapacity(IntPtr h, int capacity) => H.Run<HashtableObj>(h, o =>
+    {
+        if (capacity < 0) return o.Fail("ClearWithNewCapacity: the capacity is negative.");
+        o.Keys = new List<string>(capacity);
+        o.Values = new Dictionary<string, string>(capacity);
+        return true;
+    });
 }

@@ -107,4 +107,65 @@ public static class LogExports
     [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogIntW")]
     static void LogInt(IntPtr h, IntPtr tag, int value) =>
         H.Run<LogObj>(h, o => { o.Add(H.S(tag) + ": " + value.ToString(CultureInfo.InvariantCulture)); return true; });
+
+    static LogObj L(IntPtr h) => H.Get<LogObj>(h);
+
+    /// <summary>The log is the error text: copied there before the shared helpers read it.</summary>
+    static IntPtr Sync(IntPtr h)
+    {
+        L(h).LastErrorText = L(h).Render();
+        return h;
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(Sync(h));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(Sync(h));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(Sync(h), path);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_debugLogFilePathW")]
+    static IntPtr GetDebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    static void Data(IntPtr h, IntPtr tag, string value) => H.Run<LogObj>(h, o => { o.Add(H.S(tag) + ": " + value); return true; });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogDataBase64W")]
+    static void LogDataBase64(IntPtr h, IntPtr tag, IntPtr data) => Data(h, tag, Convert.ToBase64String(H.In(data)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogDataHexW")]
+    static void LogDataHex(IntPtr h, IntPtr tag, IntPtr data) => Data(h, tag, Convert.ToHexString(H.In(data)));
+
+    /// <summary>At most maxNumChars characters of the message.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogDataMaxW")]
+    static void LogDataMax(IntPtr h, IntPtr tag, IntPtr message, int maxNumChars)
+    {
+        string m = H.S(message) ?? "";
+        Data(h, tag, m.Length > Math.Max(0, maxNumChars) ? m.Substring(0, Math.Max(0, maxNumChars)) : m);
+    }
+
+    /// <summary>The current date/time in RFC 822 form, GMT or local.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogDateTimeW")]
+    static void LogDateTime(IntPtr h, IntPtr tag, int gmt) =>
+        Data(h, tag, CkDateTimeObj.Rfc822(gmt != 0 ? DateTimeOffset.UtcNow : DateTimeOffset.Now));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogInt64W")]
+    static void LogInt64(IntPtr h, IntPtr tag, long value) => Data(h, tag, value.ToString(CultureInfo.InvariantCulture));
+
+    /// <summary>The current local time with milliseconds and offset (ISO 8601).</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_LogTimestampW")]
+    static void LogTimestamp(IntPtr h, IntPtr tag) => Data(h, tag, DateTimeOffset.Now.ToString("yyyy-MM-dd'T'HH:mm:ss.fffzzz", CultureInfo.InvariantCulture));
 }

@@ -1,6 +1,7 @@
 // Part of the stand-in for the native library: SecureString.
 // A string kept as UTF-8 bytes that are wiped when replaced or freed, with an optional hash of its contents.
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -14,6 +15,18 @@ public class SecureStringObj : CkObj
     public bool ReadOnly;
 
     public string Access() => Encoding.UTF8.GetString(data);
+
+    /// <summary>Constant-time comparison of the contents of two SecureStrings.</summary>
+    public bool SameAs(SecureStringObj other) => other != null && CryptographicOperations.FixedTimeEquals(data, other.data);
+
+    /// <summary>Replaces the contents (wiping the old ones).</summary>
+    public bool Load(string s)
+    {
+        if (ReadOnly) return Fail("LoadFile: the SecureString is read-only.");
+        CryptographicOperations.ZeroMemory(data);
+        data = Encoding.UTF8.GetBytes(s ?? "");
+        return true;
+    }
 
     public bool Append(string s)
     {
@@ -91,4 +104,18 @@ public static class SecureStringExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkSecureStringU_VerifyHashW")]
     static int VerifyHash(IntPtr h, IntPtr hashVal, IntPtr encoding) => H.Run<SecureStringObj>(h, s => s.VerifyHash(H.S(hashVal), H.S(encoding)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkSecureStringU_AppendSbW")]
+    static int AppendSb(IntPtr h, IntPtr sb) => H.Run<SecureStringObj>(h, s =>
+        s.Append((H.Get<StringBuilderObj>(sb) ?? throw new ArgumentException("No StringBuilder was given.")).Text.ToString()));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkSecureStringU_AppendSecureW")]
+    static int AppendSecure(IntPtr h, IntPtr secStr) => H.Run<SecureStringObj>(h, s =>
+        s.Append((H.Get<SecureStringObj>(secStr) ?? throw new ArgumentException("No SecureString was given.")).Access()));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkSecureStringU_LoadFileW")]
+    static int LoadFile(IntPtr h, IntPtr path, IntPtr charset) => H.Run<SecureStringObj>(h, s => s.Load(Enc.Charset(H.S(charset)).GetString(File.ReadAllBytes(H.S(path)))));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkSecureStringU_SecStrEqualsW")]
+    static int SecStrEquals(IntPtr h, IntPtr secStr) => H.Run<SecureStringObj>(h, s => s.SameAs(H.Get<SecureStringObj>(secStr)));
 }

@@ -55,4 +55,13 @@ public static class UrlExports
     [UnmanagedCallersOnly(EntryPoint = "CkUrlU_fragW")] static IntPtr Frag(IntPtr h) => U(h).Out(U(h).Frag ?? "");
     [UnmanagedCallersOnly(EntryPoint = "CkUrlU_loginW")] static IntPtr Login(IntPtr h) => U(h).Out(U(h).Login ?? "");
     [UnmanagedCallersOnly(EntryPoint = "CkUrlU_passwordW")] static IntPtr Password(IntPtr h) => U(h).Out(U(h).Password ?? "");
+
+    /// <summary>"localhost", "ip-address" (IPv4 or IPv6 literal) or "domain-name".</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkUrlU_hostTypeW")]
+    static IntPtr HostType(IntPtr h) => U(h).Out(U(h).Host == null ? "" :
+        U(h).Host.Equals("localhost", StringComparison.OrdinalIgnoreCase) ? "localhost" :
+        Uri.CheckHostName(U(h).Host.Trim('[', ']')) is UriHostNameType.IPv4 or UriHostNameType.IPv6 ? "ip-address" : "domain-name");
+
+    [UnmanagedCallersOnly(EntryPoint = "CkUrlU_pathWithQueryParamsW")]
+    static IntPtr PathWithQueryParams(IntPtr h) => U(h).Out((U(h).Path ?? "") + (string.IsNullOrEmpty(U(h).Query) ? "" : "?" + U(h).Query));
 }
