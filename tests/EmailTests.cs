@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Chilkat;
 using Xunit;
 
@@ -107,6 +108,46 @@ public class EmailTests
         Assert.Equal(subject, mm.FetchEmail(uidl).Subject);
         Assert.True(mm.DeleteByUidl(uidl), mm.LastErrorText);
         Assert.Equal(before, mm.GetMailboxCount());
+    }
+
+    /// <summary>
+    /// An Email that asks to be signed goes out signed (openssl verifies the delivered file); one that asks to be
+    /// encrypted renders as enveloped data that openssl decrypts, and comes back over POP3 decrypted.
+    /// </summary>
+    [Fact]
+    public void MailMan_SendsSignedAndEncryptedSmime()
+    {
+        string dir = StandIn.TempDir();
+        StandIn.Sh("openssl", $"req -x509 -newkey rsa:2048 -nodes -keyout {dir}/k.pem -out {dir}/c.pem -subj /CN=mail -days 1");
+        Cert cert = new Cert();
+        Assert.True(cert.LoadFromFile(dir + "/c.pem"), cert.LastErrorText);
+        PrivateKey key = new PrivateKey();
+        Assert.True(key.LoadPemFile(dir + "/k.pem"), key.LastErrorText);
+        MailMan mm = Mail();
+
+        string subject = "Signed " + Guid.NewGuid().ToString("N");
+        Email signedEmail = NewEmail(subject);
+        Assert.True(signedEmail.SetSigningCert2(cert, key), signedEmail.LastErrorText);
+        signedEmail.SendSigned = true;
+        Assert.Contains("multipart/signed", mm.RenderToMime(signedEmail));
+        Assert.True(mm.SendEmail(signedEmail), mm.LastErrorText);
+        string file = Directory.GetFiles(MailServers.PopMaildir, "*", SearchOption.AllDirectories).Single(f => File.ReadAllText(f).Contains(subject));
+        Assert.Contains("hello", StandIn.Sh("openssl", $"smime -verify -noverify -in {file}"));
+
+        Email sealedEmail = NewEmail("Sealed " + subject);
+        Assert.True(sealedEmail.SetEncryptCert(cert), sealedEmail.LastErrorText);
+        sealedEmail.SendEncrypted = true;
+        File.WriteAllText(dir + "/e.eml", mm.RenderToMime(sealedEmail));
+        Assert.Contains("hello", StandIn.Sh("openssl", $"smime -decrypt -in {dir}/e.eml -recip {dir}/c.pem -inkey {dir}/k.pem"));
+        Assert.True(mm.SendEmail(sealedEmail), mm.LastErrorText);
+
+        Assert.True(mm.SetDecryptCert2(cert, key), mm.LastErrorText);
+        StringArray uidls = mm.GetUidls();
+        Email back = mm.FetchEmail(uidls.GetString(uidls.Count - 1));
+        Assert.Equal("Sealed " + subject, back.Subject);
+        Assert.True(back.Decrypted);
+        Assert.Equal("hello", back.Body.Trim());
+        Assert.True(mm.DeleteMultiple(uidls), mm.LastErrorText);
     }
 
     [Fact]

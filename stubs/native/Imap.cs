@@ -24,7 +24,7 @@ public class ImapObj : MailNetObj
     public int Port = 143, AppendUid;
     public string AuthMethod = "", AuthzId = "", Domain = "", SearchCharset = "UTF-8", SeparatorChar = "/";
     public string ConnectedToHost = "", LastAppendedMime = "", LastIntermediateResponse = "", LoggedInUser = "", SelectedName = "";
-    public SessionLog Log = new SessionLog();
+    public SessionLog Session = new SessionLog();
     public ImapClient Client;
     public MailLink Link;
     public IMailFolder Sel;
@@ -47,13 +47,13 @@ public class ImapObj : MailNetObj
     {
         get
         {
-            string last = Log.LastResponse.ToString().TrimEnd().Split('\n').LastOrDefault() ?? "";
+            string last = Session.LastResponse.ToString().TrimEnd().Split('\n').LastOrDefault() ?? "";
             string[] w = last.Split(' ');
             return w.Length > 1 && w[0] != "*" && w[0] != "+" ? w[1] : "";
         }
     }
 
-    public string SessionText => KeepSessionLog ? Log.Text.ToString() : "";
+    public string SessionText => KeepSessionLog ? Session.Text.ToString() : "";
 
     // Connection and login.
 
@@ -61,7 +61,7 @@ public class ImapObj : MailNetObj
     {
         Disconnect();
         Link = Open(host, Port, Ssl);
-        Client = new ImapClient(Log) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
+        Client = new ImapClient(Session) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
         if (ClientCert != null) Client.ClientCertificates = new System.Security.Cryptography.X509Certificates.X509CertificateCollection { ClientCert };
         Client.ServerCertificateValidationCallback = (s, cert, chain, err) =>
         {
@@ -201,18 +201,11 @@ public class ImapObj : MailNetObj
         AppendRequest req = date == null ? new AppendRequest(m, flags) : new AppendRequest(m, flags, date.Value);
         UniqueId? u = Folder(mailbox).Append(req);
         AppendUid = (int)(u?.Id ?? 0);
-        LastAppendedMime = Mime(m);
+        LastAppendedMime = Mim.Text(Mim.Bytes(m));
         return true;
     }
 
-    public static MimeMessage Load(string mime) => MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(mime ?? "")));
-
-    public static string Mime(MimeMessage m)
-    {
-        MemoryStream ms = new MemoryStream();
-        m.WriteTo(ms);
-        return Encoding.UTF8.GetString(ms.ToArray());
-    }
+    public static MimeMessage Load(string mime) => Mim.LoadMessage(Encoding.UTF8.GetBytes(mime ?? ""));
 
     public static MessageFlags Flags(bool seen, bool flagged, bool answered, bool draft) =>
         (seen ? MessageFlags.Seen : 0) | (flagged ? MessageFlags.Flagged : 0) | (answered ? MessageFlags.Answered : 0) | (draft ? MessageFlags.Draft : 0);
@@ -253,7 +246,7 @@ public class ImapObj : MailNetObj
         byte[] raw = Raw(s, headerOnly);
         MailInfo info = new MailInfo { Uid = (int)s.UniqueId.Id, SeqNum = s.Index + 1, Size = (int)(s.Size ?? (uint)raw.Length), HeaderOnly = headerOnly };
         info.Flags = FlagNames(s.Flags.Value | (headerOnly || PeekMode || F.Access != FolderAccess.ReadWrite ? 0 : MessageFlags.Seen), s.Keywords);
-        return MailInfo.Email(NewEmail(MimeMessage.Load(new MemoryStream(raw)), true), info);
+        return MailInfo.Email(NewEmail(Mim.LoadMessage(raw), true), info);
     }
 
     public string FetchMime(int id, bool uid, bool headerOnly) => Encoding.UTF8.GetString(Raw(id, uid, headerOnly));
@@ -457,17 +450,17 @@ public class ImapObj : MailNetObj
     {
         if (C.IsSecure && !Ssl) throw new InvalidOperationException("After STARTTLS this command can't be sent here (it goes on the plain connection).");
         string tag = "R" + (++Link.Tag);
-        Link.Write(Log, Encoding.UTF8.GetBytes(tag + " ").Concat(command).Concat(new byte[] { 13, 10 }).ToArray());
+        Link.Write(Session, Encoding.UTF8.GetBytes(tag + " ").Concat(command).Concat(new byte[] { 13, 10 }).ToArray());
         RawResponse r = new RawResponse();
         while (true)
         {
-            string line = Link.ReadLine(Log);
+            string line = Link.ReadLine(Session);
             Match lit;
             while ((lit = Regex.Match(line, @"\{(\d+)\}\r\n$")).Success)
             {
                 byte[] data = new byte[int.Parse(lit.Groups[1].Value)];
                 for (int n = 0; n < data.Length;) n += Link.Stream.Read(data, n, data.Length - n) is int k && k > 0 ? k : throw new IOException("The server closed the connection.");
-                line += Encoding.UTF8.GetString(data) + Link.ReadLine(Log);
+                line += Encoding.UTF8.GetString(data) + Link.ReadLine(Session);
             }
             if (line.StartsWith(tag + " "))
             {
@@ -741,9 +734,9 @@ public static class ImapExports
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_getAppendUidW")] static int GetAppendUid(IntPtr h) => O(h).AppendUid;
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_connectedToHostW")] static IntPtr GetConnectedToHost(IntPtr h) => O(h).Out(O(h).ConnectedToHost);
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastAppendedMimeW")] static IntPtr GetLastAppendedMime(IntPtr h) => O(h).Out(O(h).LastAppendedMime);
-    [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastCommandW")] static IntPtr GetLastCommand(IntPtr h) => O(h).Out(O(h).Log.LastCommand);
+    [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastCommandW")] static IntPtr GetLastCommand(IntPtr h) => O(h).Out(O(h).Session.LastCommand);
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastIntermediateResponseW")] static IntPtr GetLastIntermediateResponse(IntPtr h) => O(h).Out(O(h).LastIntermediateResponse);
-    [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastResponseW")] static IntPtr GetLastResponse(IntPtr h) => O(h).Out(O(h).Log.LastResponse.ToString());
+    [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastResponseW")] static IntPtr GetLastResponse(IntPtr h) => O(h).Out(O(h).Session.LastResponse.ToString());
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_lastResponseCodeW")] static IntPtr GetLastResponseCode(IntPtr h) => O(h).Out(O(h).LastResponseCode);
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_loggedInUserW")] static IntPtr GetLoggedInUser(IntPtr h) => O(h).Out(O(h).LoggedInUser);
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_getNumMessagesW")] static int GetNumMessages(IntPtr h) => O(h).Sel?.Count ?? 0;
@@ -846,7 +839,7 @@ public static class ImapExports
     static IntPtr CheckForNewEmailAsync(IntPtr h) => Tasks.Async<ImapObj>(h, o => o.CheckForNewEmail());
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_ClearSessionLogW")]
-    static void ClearSessionLog(IntPtr h) => O(h).Log.Text.Clear();
+    static void ClearSessionLog(IntPtr h) => O(h).Session.Text.Clear();
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_CloseMailboxW")]
     static int CloseMailbox(IntPtr h, IntPtr mailbox) => H.Run<ImapObj>(h, o => o.CloseMailbox(H.S(mailbox)));
@@ -1195,7 +1188,7 @@ public static class ImapExports
     static int GetMailNumAttach(IntPtr h, IntPtr email) => H.Int<ImapObj>(h, o => H.Get<EmailObj>(email).Msg.Attachments.Count());
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_GetMailSizeW")]
-    static int GetMailSize(IntPtr h, IntPtr email) => H.Int<ImapObj>(h, o => MailInfo.Of(H.Get<EmailObj>(email))?.Size ?? Encoding.UTF8.GetByteCount(ImapObj.Mime(H.Get<EmailObj>(email).Msg)));
+    static int GetMailSize(IntPtr h, IntPtr email) => H.Int<ImapObj>(h, o => MailInfo.Of(H.Get<EmailObj>(email))?.Size ?? Mim.Bytes(H.Get<EmailObj>(email).Msg).Length);
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_getQuotaW")]
     static IntPtr GetQuota(IntPtr h, IntPtr quotaRoot) => H.Str<ImapObj>(h, o => o.Untagged("GETQUOTA " + ImapObj.Q(H.S(quotaRoot))));

@@ -204,13 +204,6 @@ public class MailManObj : MailNetObj
         return m;
     }
 
-    public static byte[] Bytes(MimeMessage m)
-    {
-        MemoryStream ms = new MemoryStream();
-        m.WriteTo(ms);
-        return ms.ToArray();
-    }
-
     /// <summary>Sends one message to the given envelope recipients over the open (or a new) SMTP connection.</summary>
     public bool Send(MimeMessage m, string from, IList<string> to)
     {
@@ -235,7 +228,7 @@ public class MailManObj : MailNetObj
         LastSmtpStatus = 250;
         SmtpFailReason = "Success";
         SentTo = to.Where(a => !BadAddrs.Skip(bad).Contains(a)).ToList();
-        if (LogMailSentFilename != "") File.AppendAllText(LogMailSentFilename, Encoding.UTF8.GetString(Bytes(m)) + "\r\n");
+        if (LogMailSentFilename != "") File.AppendAllText(LogMailSentFilename, Mim.Text(Mim.Bytes(m)) + "\r\n");
         LastJson = new JsonObject { ["smtpStatus"] = LastSmtpStatus, ["sentTo"] = new JsonArray(SentTo.Select(a => (JsonNode)a).ToArray()) };
         return true;
     }
@@ -252,7 +245,7 @@ public class MailManObj : MailNetObj
         e.BounceAddress != "" ? e.BounceAddress : (e.Msg.Sender ?? e.Msg.From.Mailboxes.FirstOrDefault())?.Address ?? throw new ArgumentException("The email has no From address.");
 
     public bool SendMime(string from, string recipients, byte[] mime) =>
-        Send(MimeMessage.Load(new MemoryStream(mime)), from, (recipients ?? "").Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries));
+        Send(Mim.LoadMessage(mime), from, (recipients ?? "").Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries));
 
     public bool SendToList(EmailObj e, IList<string> list)
     {
@@ -395,7 +388,7 @@ public class MailManObj : MailNetObj
     public EmailObj Email(int index, int top = -1)
     {
         byte[] d = Mime(index, top);
-        return MailInfo.Email(NewEmail(MimeMessage.Load(new MemoryStream(d)), AutoUnwrapSecurity), new MailInfo { Uidl = Uidls()[index], SeqNum = index + 1, Size = top < 0 ? d.Length : P.GetMessageSize(index), HeaderOnly = top >= 0 });
+        return MailInfo.Email(NewEmail(Mim.LoadMessage(d), AutoUnwrapSecurity), new MailInfo { Uidl = Uidls()[index], SeqNum = index + 1, Size = top < 0 ? d.Length : P.GetMessageSize(index), HeaderOnly = top >= 0 });
     }
 
     /// <summary>The indexes of the messages that CopyMail/TransferMail/GetAllHeaders take: within SizeLimit, at most MaxCount.</summary>
@@ -561,7 +554,7 @@ public class MailManObj : MailNetObj
         return NewEmail(m, AutoUnwrapSecurity);
     }
 
-    public EmailObj LoadMime(byte[] mime) => Loaded(MimeMessage.Load(new MemoryStream(mime)));
+    public EmailObj LoadMime(byte[] mime) => Loaded(Mim.LoadMessage(mime));
 
     public EmailBundleObj LoadMbx(string path)
     {
@@ -1184,16 +1177,16 @@ public static class MailManExports
     }
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_renderToMimeW")]
-    static IntPtr RenderToMime(IntPtr h, IntPtr email) => H.Str<MailManObj>(h, o => Encoding.UTF8.GetString(MailManObj.Bytes(o.Render(H.Get<EmailObj>(email)))));
+    static IntPtr RenderToMime(IntPtr h, IntPtr email) => H.Str<MailManObj>(h, o => Encoding.UTF8.GetString(Mim.Bytes(o.Render(H.Get<EmailObj>(email)))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_RenderToMimeBdW")]
-    static int RenderToMimeBd(IntPtr h, IntPtr email, IntPtr renderedMime) => H.Run<MailManObj>(h, o => ImapObj.Put(H.Get<BinDataObj>(renderedMime), MailManObj.Bytes(o.Render(H.Get<EmailObj>(email)))));
+    static int RenderToMimeBd(IntPtr h, IntPtr email, IntPtr renderedMime) => H.Run<MailManObj>(h, o => ImapObj.Put(H.Get<BinDataObj>(renderedMime), Mim.Bytes(o.Render(H.Get<EmailObj>(email)))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_RenderToMimeBytesW")]
-    static int RenderToMimeBytes(IntPtr h, IntPtr email, IntPtr outBytes) => H.Bytes<MailManObj>(h, outBytes, o => MailManObj.Bytes(o.Render(H.Get<EmailObj>(email))));
+    static int RenderToMimeBytes(IntPtr h, IntPtr email, IntPtr outBytes) => H.Bytes<MailManObj>(h, outBytes, o => Mim.Bytes(o.Render(H.Get<EmailObj>(email))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_RenderToMimeSbW")]
-    static int RenderToMimeSb(IntPtr h, IntPtr email, IntPtr renderedMime) => H.Run<MailManObj>(h, o => ImapObj.Put(H.Get<StringBuilderObj>(renderedMime), Encoding.UTF8.GetString(MailManObj.Bytes(o.Render(H.Get<EmailObj>(email))))));
+    static int RenderToMimeSb(IntPtr h, IntPtr email, IntPtr renderedMime) => H.Run<MailManObj>(h, o => ImapObj.Put(H.Get<StringBuilderObj>(renderedMime), Encoding.UTF8.GetString(Mim.Bytes(o.Render(H.Get<EmailObj>(email))))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_SendBundleW")]
     static int SendBundle(IntPtr h, IntPtr bundle) => H.Run<MailManObj>(h, o => H.Get<EmailBundleObj>(bundle).Emails.ToList().All(o.SendEmail));

@@ -154,7 +154,7 @@ public class MailNetObj : CkObj
             throw;
         }
         MailLink link = new MailLink { Stream = s };
-        if (ssl) StartTls(link, host);
+        if (ssl) Secure(link, host);
         return link;
     }
 
@@ -200,7 +200,7 @@ public class MailNetObj : CkObj
     }
 
     /// <summary>TLS over the link's stream: server certificate checked and pinned as the properties say.</summary>
-    public void StartTls(MailLink link, string host)
+    public void Secure(MailLink link, string host)
     {
         SslStream tls = new SslStream(link.Stream, false, (sender, cert, chain, errors) =>
         {
