@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Chilkat;
@@ -71,7 +72,7 @@ public class KeyCertTests
 
     // Pem, Pfx, JavaKeyStore, Csr, Cert, CertChain, TrustedRoots, CertStore
 
-    /// <summary>Made once with openssl: a CA, a leaf signed by it (leaf.key), and leaf.pfx (password "pw") holding both.</summary>
+    /// <summary>Made once with openssl: a CA, a leaf signed by it (leaf.key), leaf.pfx (password "pw") holding both, and another CA of the same name.</summary>
     static readonly Lazy<string> Pki = new Lazy<string>(() =>
     {
         string d = StandIn.TempDir();
@@ -80,6 +81,7 @@ public class KeyCertTests
         Ossl("req -newkey rsa:2048 -nodes -keyout @leaf.key -out @leaf.csr -subj /CN=leaf.test/O=Test-Org/C=US");
         Ossl("x509 -req -in @leaf.csr -CA @ca.pem -CAkey @ca.key -set_serial 4660 -out @leaf.pem -days 30");
         Ossl("pkcs12 -export -in @leaf.pem -inkey @leaf.key -certfile @ca.pem -out @leaf.pfx -passout pass:pw");
+        Ossl("req -x509 -newkey rsa:2048 -nodes -keyout @other.key -out @other.pem -subj /CN=Test-CA/O=Test-Org/C=US -days 30");
         return d;
     });
 
@@ -120,5 +122,140 @@ public class KeyCertTests
         Assert.True(c.LoadPfxFile(P("leaf.pfx"), "pw"));
         Assert.False(ca.SetPrivateKey(c.ExportPrivateKey()));
         Assert.Contains("does not match", ca.LastErrorText);
+    }
+
+    [Fact]
+    public void Pem_LoadsCertAndKeyAndMakesAPfxThatOpensslReads()
+    {
+        Pem pem = new Pem();
+        Assert.True(pem.LoadPem(File.ReadAllText(P("leaf.pem")) + File.ReadAllText(P("leaf.key")), ""));
+        Assert.Equal(1, pem.NumCerts);
+        Assert.Equal(1, pem.NumPrivateKeys);
+        Assert.Equal("leaf.test", pem.GetCert(0).SubjectCN);
+        Assert.Equal(2048, pem.GetPrivateKey(0).BitLength);
+        Assert.Contains("-----BEGIN CERTIFICATE-----", pem.ToPem());
+        string pfx = Path.Combine(StandIn.TempDir(), "pem.pfx");
+        Assert.True(pem.ToPfx().ToFile("pw", pfx));
+        string dump = Ossl($"pkcs12 -in {pfx} -passin pass:pw -nodes");
+        Assert.Contains("-----BEGIN PRIVATE KEY-----", dump);
+        Assert.Contains("CN=leaf.test", dump.Replace(" = ", "="));
+    }
+
+    [Fact]
+    public void Pfx_LoadsOpensslsPfxAndWritesOneOpensslReads()
+    {
+        Pfx pfx = new Pfx();
+        Assert.True(pfx.LoadPfxFile(P("leaf.pfx"), "pw"));
+        Assert.Equal(2, pfx.NumCerts);
+        Assert.Equal(1, pfx.NumPrivateKeys);
+        Assert.True(pfx.GetCert(0).HasPrivateKey());
+        string p2 = Path.Combine(StandIn.TempDir(), "two.pfx");
+        Assert.True(pfx.ToFile("pw2", p2));
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(Ossl($"pkcs12 -in {p2} -passin pass:pw2 -nokeys"), "BEGIN CERTIFICATE").Count);
+    }
+
+    [Fact]
+    public void JavaKeyStore_WritesAKeystoreThatKeytoolListsAndReadsItBack()
+    {
+        JavaKeyStore jks = new JavaKeyStore();
+        StandIn.Unlocked(jks, jks.getImpl());
+        Cert ca = new Cert();
+        Assert.True(ca.LoadFromFile(P("ca.pem")));
+        Assert.True(jks.AddTrustedCert(ca, "ca"));
+        Pfx pfx = new Pfx();
+        Assert.True(pfx.LoadPfxFile(P("leaf.pfx"), "pw"));
+        Assert.True(jks.AddPfx(pfx, "k", "pw"));
+        string path = Path.Combine(StandIn.TempDir(), "store.jks");
+        Assert.True(jks.ToFile("changeit", path));
+        string list = StandIn.Sh("keytool", $"-list -keystore {path} -storepass changeit -storetype JKS");
+        Assert.Contains("ca, ", list);
+        Assert.Contains("k, ", list);
+
+        JavaKeyStore back = new JavaKeyStore();
+        StandIn.Unlocked(back, back.getImpl());
+        Assert.True(back.LoadFile("changeit", path));
+        Assert.Equal(1, back.NumTrustedCerts);
+        Assert.Equal("ca", back.GetTrustedCertAlias(0));
+        Assert.Equal(2048, back.GetPrivateKey("pw", 0).BitLength);
+        Assert.Null(back.GetPrivateKey("wrong", 0));
+        Assert.False(back.LoadFile("wrong", path));
+        Assert.Contains("keyed digest", back.LastErrorText);
+    }
+
+    [Fact]
+    public void JavaKeyStore_RefusesWhileLocked()
+    {
+        JavaKeyStore jks = new JavaKeyStore();
+        Assert.False(jks.UnlockComponent("anything"));
+        Assert.False(jks.LoadFile("changeit", P("ca.pem")));
+        Assert.Contains("not unlocked", jks.LastErrorText);
+    }
+
+    [Fact]
+    public void Csr_MakesARequestThatOpensslVerifiesAndReadsItBack()
+    {
+        PrivateKey key = new PrivateKey();
+        Assert.True(key.LoadPemFile(P("leaf.key")));
+        Csr csr = new Csr();
+        csr.CommonName = "csr.test";
+        csr.Country = "US";
+        csr.Company = "Test-Org";
+        string pem = csr.GenCsrPem(key);
+        string csrPath = Path.Combine(StandIn.TempDir(), "req.csr");
+        File.WriteAllText(csrPath, pem);
+        string text = StandIn.Sh("openssl", $"req -in {csrPath} -verify -noout -subject").Replace(" = ", "=");
+        Assert.Contains("CN=csr.test", text);
+        Csr back = new Csr();
+        Assert.True(back.LoadCsrPem(pem));
+        Assert.Equal("csr.test", back.CommonName);
+        Assert.Equal("Test-Org", back.Company);
+        // A request whose signed part was changed no longer verifies.
+        byte[] der = Convert.FromBase64String(string.Concat(pem.Split('\n').Where(l => !l.StartsWith("-----"))));
+        der[der.Length - 10] ^= 1;
+        Assert.False(back.LoadCsrPem("-----BEGIN CERTIFICATE REQUEST-----\n" + Convert.ToBase64String(der) + "\n-----END CERTIFICATE REQUEST-----\n"));
+    }
+
+    [Fact]
+    public void CertChain_VerifiesSignaturesAndTrustsOnlyTheLoadedRoot()
+    {
+        string B64(string f) => Convert.ToBase64String(Convert.FromBase64String(string.Concat(File.ReadAllLines(P(f)).Where(l => !l.StartsWith("-----")))));
+        JsonObject jwk = new JsonObject();
+        Assert.True(jwk.Load("{\"kty\":\"RSA\",\"x5c\":[\"" + B64("leaf.pem") + "\",\"" + B64("ca.pem") + "\"]}"));
+        CertChain chain = new CertChain();
+        Assert.True(chain.LoadX5C(jwk));
+        Assert.Equal(2, chain.NumCerts);
+        Assert.True(chain.VerifyCertSignatures());
+        Assert.True(chain.ReachesRoot);
+
+        TrustedRoots roots = new TrustedRoots();
+        Assert.False(chain.IsRootTrusted(roots));
+        Assert.True(roots.LoadCaCertsPem(P("ca.pem")));
+        Assert.Equal(1, roots.NumCerts);
+        Assert.True(chain.IsRootTrusted(roots));
+        Assert.True(roots.Activate());
+        Cert leaf = new Cert();
+        Assert.True(leaf.LoadFromFile(P("leaf.pem")));
+        Assert.True(leaf.TrustedRoot);
+        Assert.True(roots.Deactivate());
+
+        // The leaf followed by a CA that did not sign it: the signature check fails.
+        Assert.True(jwk.Load("{\"x5c\":[\"" + B64("leaf.pem") + "\",\"" + B64("other.pem") + "\"]}"));
+        Assert.True(chain.LoadX5C(jwk));
+        Assert.False(chain.VerifyCertSignatures());
+    }
+
+    [Fact]
+    public void CertStore_FindsCertificatesLoadedFromPem()
+    {
+        string both = Path.Combine(StandIn.TempDir(), "both.pem");
+        File.WriteAllText(both, File.ReadAllText(P("leaf.pem")) + File.ReadAllText(P("ca.pem")));
+        CertStore store = new CertStore();
+        Assert.True(store.LoadPemFile(both));
+        Assert.Equal(2, store.NumCertificates);
+        Assert.Equal("Test-CA", store.FindCertBySubjectCN("test-ca").SubjectCN);
+        string thumb = Ossl("x509 -in @ca.pem -noout -fingerprint -sha1").Trim().Split('=')[1];
+        Assert.Equal("Test-CA", store.FindCertBySha1Thumbprint(thumb).SubjectCN);
+        Assert.Equal("Test-CA", store.GetCertificate(1).SubjectCN);
+        Assert.Null(store.FindCertBySubjectCN("nobody"));
     }
 }

@@ -208,24 +208,23 @@ public static class Pki
         PemBlocks(text).Where(b => b.Label == "CERTIFICATE" || b.Label == "X509 CERTIFICATE" || b.Label == "TRUSTED CERTIFICATE")
             .Select(b => X509CertificateLoader.LoadCertificate(b.Der)).ToList();
 
-    public static List<AsymmetricAlgorithm> PemKeys(string text, string password)
+    public static List<AsymmetricAlgorithm> PemKeys(string text, string password) =>
+        PemBlocks(text).Select(b => KeyFromBlock(b.Label, b.Der, password)).Where(k => k != null).ToList();
+
+    /// <summary>The private key in one PEM block; null for a block that holds no private key.</summary>
+    public static AsymmetricAlgorithm KeyFromBlock(string label, byte[] der, string password)
     {
-        List<AsymmetricAlgorithm> r = new List<AsymmetricAlgorithm>();
-        foreach ((string label, byte[] der) in PemBlocks(text))
+        switch (label)
         {
-            switch (label)
-            {
-                case "PRIVATE KEY": r.Add(FromPkcs8(der, null)); break;
-                case "ENCRYPTED PRIVATE KEY":
-                    if (string.IsNullOrEmpty(password)) throw new CryptographicException("The PEM holds an encrypted private key and no password was given.");
-                    r.Add(FromPkcs8(der, password));
-                    break;
-                case "RSA PRIVATE KEY": { RSA k = RSA.Create(); k.ImportRSAPrivateKey(der, out _); r.Add(k); break; }
-                case "EC PRIVATE KEY": { ECDsa k = ECDsa.Create(); k.ImportECPrivateKey(der, out _); r.Add(k); break; }
-                case "DSA PRIVATE KEY": r.Add(DsaFromOpenSsl(der)); break;
-            }
+            case "PRIVATE KEY": return FromPkcs8(der, null);
+            case "ENCRYPTED PRIVATE KEY":
+                if (string.IsNullOrEmpty(password)) throw new CryptographicException("The PEM holds an encrypted private key and no password was given.");
+                return FromPkcs8(der, password);
+            case "RSA PRIVATE KEY": { RSA k = RSA.Create(); k.ImportRSAPrivateKey(der, out _); return k; }
+            case "EC PRIVATE KEY": { ECDsa k = ECDsa.Create(); k.ImportECPrivateKey(der, out _); return k; }
+            case "DSA PRIVATE KEY": return DsaFromOpenSsl(der);
+            default: return null;
         }
-        return r;
     }
 
     /// <summary>OpenSSL's traditional DSA key: SEQUENCE { 0, p, q, g, y, x }.</summary>
@@ -244,15 +243,14 @@ public static class Pki
 
     static byte[] Pad(byte[] b, int n) => b.Length >= n ? b : new byte[n - b.Length].Concat(b).ToArray();
 
-    public static List<AsymmetricAlgorithm> PemPublicKeys(string text)
+    /// <summary>The public key in one PEM block; null for a block that holds no public key.</summary>
+    public static AsymmetricAlgorithm PublicFromBlock(string label, byte[] der)
     {
-        List<AsymmetricAlgorithm> r = new List<AsymmetricAlgorithm>();
-        foreach ((string label, byte[] der) in PemBlocks(text))
-        {
-            if (label == "PUBLIC KEY") r.Add(FromSpki(der));
-            if (label == "RSA PUBLIC KEY") { RSA k = RSA.Create(); k.ImportRSAPublicKey(der, out _); r.Add(k); }
-        }
-        return r;
+        if (label == "PUBLIC KEY") return FromSpki(der);
+        if (label != "RSA PUBLIC KEY") return null;
+        RSA k = RSA.Create();
+        k.ImportRSAPublicKey(der, out _);
+        return k;
     }
 
     public static string AlgOid(byte[] pkcs8) => Pkcs8PrivateKeyInfo.Decode(pkcs8, out _).AlgorithmId.Value;
@@ -273,6 +271,26 @@ public static class Pki
         };
         k.ImportPkcs8PrivateKey(der, out _);
         return k;
+    }
+
+    /// <summary>A DER private key: PKCS#8, or PKCS#1 RSA, or SEC1 EC.</summary>
+    public static AsymmetricAlgorithm FromPkcs8OrPkcs1(byte[] der)
+    {
+        try
+        {
+            return FromPkcs8(der, null);
+        }
+        catch (Exception)
+        {
+            try
+            {
+                return KeyFromBlock("RSA PRIVATE KEY", der, null);
+            }
+            catch (CryptographicException)
+            {
+                return KeyFromBlock("EC PRIVATE KEY", der, null);
+            }
+        }
     }
 
     public static AsymmetricAlgorithm FromSpki(byte[] der)
@@ -349,7 +367,7 @@ public static class Pki
     {
         try
         {
-            return X509CertificateLoader.LoadPkcs12Collection(pfx, password ?? "", X509KeyStorageFlags.Exportable);
+            return X509CertificateLoader.LoadPkcs12Collection(pfx, password ?? "", X509KeyStorageFlags.Exportable, Pkcs12LoaderLimits.DangerousNoLimits);
         }
         catch (CryptographicException e)
         {
@@ -898,4 +916,119 @@ public static class CertExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkCertU_x509PKIPathv1W")]
     static IntPtr X509PKIPathv1(IntPtr h) => S(h, o => o.PkiPath());
+}
+
+/// <summary>Certificates and keys held together, as a PEM file or a PFX holds them (Pem, Pfx, CertStore).</summary>
+public class CertKeys
+{
+    public List<X509Certificate2> Certs = new List<X509Certificate2>();
+    public List<AsymmetricAlgorithm> Keys = new List<AsymmetricAlgorithm>();
+    public List<AsymmetricAlgorithm> PublicKeys = new List<AsymmetricAlgorithm>();
+    public List<byte[]> Csrs = new List<byte[]>();
+    public List<byte[]> Crls = new List<byte[]>();
+
+    public void Clear()
+    {
+        Certs.Clear(); Keys.Clear(); PublicKeys.Clear(); Csrs.Clear(); Crls.Clear();
+    }
+
+    public CertKeys Copy() => new CertKeys { Certs = Certs.ToList(), Keys = Keys.ToList(), PublicKeys = PublicKeys.ToList(), Csrs = Csrs.ToList(), Crls = Crls.ToList() };
+
+    public void AddCert(X509Certificate2 c)
+    {
+        if (!Certs.Any(x => x.Thumbprint == c.Thumbprint)) Certs.Add(Pki.Plain(c));
+    }
+
+    public void AddKey(AsymmetricAlgorithm k)
+    {
+        byte[] spki = k.ExportSubjectPublicKeyInfo();
+        if (!Keys.Any(x => x.ExportSubjectPublicKeyInfo().AsSpan().SequenceEqual(spki))) Keys.Add(k);
+    }
+
+    /// <summary>Adds a PFX's certificates and keys.</summary>
+    public void AddPfx(byte[] pfx, string password)
+    {
+        foreach (X509Certificate2 c in Pki.LoadPfx(pfx, password).OrderBy(c => !c.HasPrivateKey))
+        {
+            if (c.HasPrivateKey) AddKey(Pki.KeyOf(c));
+            AddCert(c);
+        }
+    }
+
+    /// <summary>Adds what a PEM holds: certificates, private keys (decrypted with password), public keys, CSRs, CRLs, PKCS#7 bundles.</summary>
+    public void AddPem(string text, string password)
+    {
+        List<(string Label, byte[] Der)> blocks = Pki.PemBlocks(text);
+        if (blocks.Count == 0) throw new CryptographicException("The text holds no PEM blocks.");
+        foreach ((string label, byte[] der) in blocks)
+        {
+            AsymmetricAlgorithm k = Pki.KeyFromBlock(label, der, password), pub = Pki.PublicFromBlock(label, der);
+            if (k != null) AddKey(k);
+            else if (pub != null) PublicKeys.Add(pub);
+            else if (label.EndsWith("CERTIFICATE")) AddCert(X509CertificateLoader.LoadCertificate(der));
+            else if (label.EndsWith("CERTIFICATE REQUEST")) Csrs.Add(der);
+            else if (label == "X509 CRL") Crls.Add(der);
+            else if (label == "PKCS7") AddP7b(der);
+        }
+    }
+
+    /// <summary>Adds the certificates of a PKCS#7 SignedData (a .p7b/.p7c bundle), DER or PEM.</summary>
+    public void AddP7b(byte[] data)
+    {
+        string text = Encoding.ASCII.GetString(data);
+        if (text.Contains("-----BEGIN")) data = Pki.PemBlocks(text).First(b => b.Label == "PKCS7").Der;
+        SignedCms cms = new SignedCms();
+        cms.Decode(data);
+        foreach (X509Certificate2 c in cms.Certificates) AddCert(c);
+    }
+
+    public AsymmetricAlgorithm KeyFor(X509Certificate2 c) => Keys.FirstOrDefault(k => Pki.Matches(c, k));
+
+    public X509Certificate2 CertFor(AsymmetricAlgorithm k) => Certs.FirstOrDefault(c => Pki.Matches(c, k));
+
+    public CertObj CertAt(int i)
+    {
+        if (i < 0 || i >= Certs.Count) throw new ArgumentOutOfRangeException(nameof(i), "No certificate at index " + i + ".");
+        return CertObj.Of(Certs[i], KeyFor(Certs[i]), Certs);
+    }
+
+    public AsymmetricAlgorithm KeyAt(int i) =>
+        i >= 0 && i < Keys.Count ? Keys[i] : throw new ArgumentOutOfRangeException(nameof(i), "No private key at index " + i + ".");
+
+    /// <summary>The chain of the certificate that goes with key k, leaf first, as far as it goes in these certificates.</summary>
+    public List<X509Certificate2> ChainOf(AsymmetricAlgorithm k)
+    {
+        X509Certificate2 c = CertFor(k);
+        return c == null ? new List<X509Certificate2>() : Pki.BuildChain(c, Certs);
+    }
+
+    public byte[] ToPfx(string password) => Pki.BuildPfx(Keys.Select(k => (CertFor(k), k)), Certs, password);
+
+    static bool IsCa(X509Certificate2 c) =>
+        c.Extensions.OfType<X509BasicConstraintsExtension>().FirstOrDefault()?.CertificateAuthority ?? Pki.SelfSigned(c);
+
+    /// <summary>The items as PEM: private keys, public keys, then certificates (leaf first), CSRs and CRLs.</summary>
+    public string ToPem(string keyFormat, string pubFormat, bool extendedAttrs = false, bool noKeys = false, bool noCerts = false,
+        bool noCaCerts = false, string encryptAlg = null, string password = null)
+    {
+        StringBuilder sb = new StringBuilder();
+        if (!noKeys)
+            foreach (AsymmetricAlgorithm k in Keys)
+            {
+                X509Certificate2 c = CertFor(k);
+                if (extendedAttrs && c != null) sb.Append("Key Attributes: subject=").Append(c.Subject).Append('\n');
+                sb.Append(string.IsNullOrEmpty(password) ? Pki.KeyPem(k, keyFormat) : Pki.EncryptedKeyPem(k, encryptAlg, password));
+            }
+        foreach (AsymmetricAlgorithm k in PublicKeys) sb.Append(Pki.PublicPem(k, pubFormat));
+        if (!noCerts)
+            foreach (X509Certificate2 c in Certs)
+            {
+                if (noCaCerts && IsCa(c)) continue;
+                if (extendedAttrs) sb.Append("subject=").Append(c.Subject).Append('\n').Append("issuer=").Append(c.Issuer).Append('\n');
+                sb.Append(Pki.Pem("CERTIFICATE", c.RawData));
+            }
+        foreach (byte[] csr in Csrs) sb.Append(Pki.Pem("CERTIFICATE REQUEST", csr));
+        foreach (byte[] crl in Crls) sb.Append(Pki.Pem("X509 CRL", crl));
+        return sb.ToString();
+    }
 }
