@@ -220,5 +220,43 @@ public class SignatureTokenTests
         Assert.Contains("<lmResponse>98DEF7B87F88AA5DAFE2DF779688A172DEF11C7D5CCDEF13</lmResponse>", xml);
     }
 
+    /// <summary>A self-signed RSA certificate and key made by openssl: (dir, cert.pem, key.pem, p.pfx with password "pw").</summary>
+    static (string Dir, string CertPem, string KeyPem, string Pfx) Signer()
+    {
+        string d = StandIn.TempDir();
+        StandIn.Sh("openssl", $"req -x509 -newkey rsa:2048 -nodes -keyout {d}/key.pem -out {d}/cert.pem -subj /CN=signer -days 2");
+        StandIn.Sh("openssl", $"pkcs12 -export -in {d}/cert.pem -inkey {d}/key.pem -out {d}/p.pfx -passout pass:pw");
+        return (d, d + "/cert.pem", d + "/key.pem", d + "/p.pfx");
+    }
+
+    [Fact]
+    public void XmlDSig_SignatureVerifiesWithXmlsec1AndFailsAfterAnEdit()
+    {
+        var s = Signer();
+        Cert cert = new Cert();
+        Assert.True(cert.LoadPfxFile(s.Pfx, "pw"), cert.LastErrorText);
+        XmlDSigGen gen = new XmlDSigGen();
+        gen.SigLocation = "root";
+        gen.SignedInfoCanonAlg = "EXCL_C14N";
+        gen.SignedInfoDigestMethod = "sha256";
+        Assert.True(gen.AddSameDocRef("", "sha256", "EXCL_C14N", "", ""));
+        Assert.True(gen.SetX509Cert(cert, true));
+        Chilkat.StringBuilder sb = new Chilkat.StringBuilder();
+        sb.Append("<?xml version=\"1.0\"?>\n<root xmlns:x=\"urn:x\"><x:a>hello</x:a>\n  <b>2</b></root>");
+        Assert.True(gen.CreateXmlDSigSb(sb), gen.LastErrorText);
+        string signed = sb.GetAsString();
+        System.IO.File.WriteAllText(s.Dir + "/signed.xml", signed);
+        StandIn.Sh("xmlsec1", $"--verify --insecure --pubkey-cert-pem {s.CertPem} {s.Dir}/signed.xml");
+
+        XmlDSig v = new XmlDSig();
+        Assert.True(v.LoadSignature(signed));
+        Assert.Equal(1, v.NumSignatures);
+        Assert.True(v.VerifySignature(true), v.LastErrorText);
+        Assert.True(v.LoadSignature(signed.Replace("hello", "hellO")));
+        Assert.False(v.VerifySignature(true));
+        Assert.Equal(1, v.RefFailReason);
+        Assert.True(v.VerifySignature(false));
+    }
+
     // Crypt2 with certificates
 }
