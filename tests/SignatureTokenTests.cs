@@ -220,27 +220,26 @@ public class SignatureTokenTests
         Assert.Contains("<lmResponse>98DEF7B87F88AA5DAFE2DF779688A172DEF11C7D5CCDEF13</lmResponse>", xml);
     }
 
-    /// <summary>A self-signed RSA certificate and key made by openssl: (dir, cert.pem, key.pem, p.pfx with password "pw").</summary>
-    static (string Dir, string CertPem, string KeyPem, string Pfx) Signer()
+    /// <summary>A self-signed RSA certificate and its key made by openssl: (dir, cert.pem, key.pem).</summary>
+    static (string Dir, string CertPem, string KeyPem) Signer()
     {
         string d = StandIn.TempDir();
         StandIn.Sh("openssl", $"req -x509 -newkey rsa:2048 -nodes -keyout {d}/key.pem -out {d}/cert.pem -subj /CN=signer -days 2");
-        StandIn.Sh("openssl", $"pkcs12 -export -in {d}/cert.pem -inkey {d}/key.pem -out {d}/p.pfx -passout pass:pw");
-        return (d, d + "/cert.pem", d + "/key.pem", d + "/p.pfx");
+        return (d, d + "/cert.pem", d + "/key.pem");
     }
 
     [Fact]
     public void XmlDSig_SignatureVerifiesWithXmlsec1AndFailsAfterAnEdit()
     {
         var s = Signer();
-        Cert cert = new Cert();
-        Assert.True(cert.LoadPfxFile(s.Pfx, "pw"), cert.LastErrorText);
+        PrivateKey key = new PrivateKey();
+        Assert.True(key.LoadPemFile(s.KeyPem), key.LastErrorText);
         XmlDSigGen gen = new XmlDSigGen();
         gen.SigLocation = "root";
         gen.SignedInfoCanonAlg = "EXCL_C14N";
         gen.SignedInfoDigestMethod = "sha256";
         Assert.True(gen.AddSameDocRef("", "sha256", "EXCL_C14N", "", ""));
-        Assert.True(gen.SetX509Cert(cert, true));
+        Assert.True(gen.SetPrivateKey(key));
         Chilkat.StringBuilder sb = new Chilkat.StringBuilder();
         sb.Append("<?xml version=\"1.0\"?>\n<root xmlns:x=\"urn:x\"><x:a>hello</x:a>\n  <b>2</b></root>");
         Assert.True(gen.CreateXmlDSigSb(sb), gen.LastErrorText);
@@ -256,6 +255,56 @@ public class SignatureTokenTests
         Assert.False(v.VerifySignature(true));
         Assert.Equal(1, v.RefFailReason);
         Assert.True(v.VerifySignature(false));
+    }
+
+    [Fact]
+    public void Jwt_Rs256VerifiesWithOpensslAndWithThePublicKey()
+    {
+        var s = Signer();
+        PrivateKey key = new PrivateKey();
+        Assert.True(key.LoadPemFile(s.KeyPem), key.LastErrorText);
+        Jwt jwt = new Jwt();
+        string token = jwt.CreateJwtPk("{\"alg\":\"RS256\",\"typ\":\"JWT\"}", "{\"sub\":\"me\"}", key);
+        string[] p = token.Split('.');
+        System.IO.File.WriteAllText(s.Dir + "/in.txt", p[0] + "." + p[1]);
+        System.IO.File.WriteAllBytes(s.Dir + "/sig.bin", Convert.FromBase64String(p[2].Replace('-', '+').Replace('_', '/') + new string('=', (4 - p[2].Length % 4) % 4)));
+        StandIn.Sh("openssl", $"pkey -in {s.KeyPem} -pubout -out {s.Dir}/pub.pem");
+        Assert.Contains("Verified OK", StandIn.Sh("openssl", $"dgst -sha256 -verify {s.Dir}/pub.pem -signature {s.Dir}/sig.bin {s.Dir}/in.txt"));
+        Assert.True(jwt.VerifyJwtPk(token, key.GetPublicKey()));
+        Assert.False(jwt.VerifyJwtPk(p[0] + "." + p[1].Replace('J', 'K') + "." + p[2], key.GetPublicKey()));
+    }
+
+    const string Mime = "From: a@example.com\r\nTo: b@example.com\r\nSubject: Hi\r\nDate: Sun, 13 Dec 2026 12:00:00 +0000\r\nMessage-ID: <1@example.com>\r\n\r\nHello DKIM\r\n";
+
+    [Fact]
+    public void Dkim_SignsAndVerifiesAndABodyEditFails()
+    {
+        var s = Signer();
+        Dkim dkim = new Dkim();
+        Assert.True(dkim.AddDkimSignature(Encoding.ASCII.GetBytes(Mime)) is null or { Length: 0 });
+        Assert.Contains("not unlocked", dkim.LastErrorText);
+        StandIn.Unlocked(dkim, dkim.getImpl());
+        dkim.DkimDomain = "example.com";
+        dkim.DkimSelector = "sel";
+        Assert.True(dkim.LoadDkimPk(System.IO.File.ReadAllText(s.KeyPem), ""), dkim.LastErrorText);
+        byte[] signed = dkim.AddDkimSignature(Encoding.ASCII.GetBytes(Mime));
+        Assert.StartsWith("DKIM-Signature:", Encoding.ASCII.GetString(signed));
+        Assert.EndsWith(Mime, Encoding.ASCII.GetString(signed));
+
+        Dkim v = new Dkim();
+        StandIn.Unlocked(v, v.getImpl());
+        Assert.True(v.LoadPublicKey("sel", "example.com", StandIn.Sh("openssl", $"pkey -in {s.KeyPem} -pubout")));
+        Assert.Equal(1, v.NumDkimSignatures(signed));
+        Assert.True(v.VerifyDkimSignature(0, signed), v.LastErrorText);
+        Assert.False(v.VerifyDkimSignature(0, Encoding.ASCII.GetBytes(Encoding.ASCII.GetString(signed).Replace("Hello DKIM", "Hello DKIN"))));
+
+        // DomainKeys, the same way.
+        dkim.DomainKeyDomain = "example.com";
+        dkim.DomainKeySelector = "sel";
+        Assert.True(dkim.LoadDomainKeyPkFile(s.KeyPem, ""));
+        byte[] dk = dkim.AddDomainKeySignature(Encoding.ASCII.GetBytes(Mime));
+        Assert.True(v.VerifyDomainKeySignature(0, dk), v.LastErrorText);
+        Assert.False(v.VerifyDomainKeySignature(0, Encoding.ASCII.GetBytes(Encoding.ASCII.GetString(dk).Replace("Subject: Hi", "Subject: Ho"))));
     }
 
     // Crypt2 with certificates
