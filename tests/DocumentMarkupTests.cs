@@ -69,6 +69,77 @@ public class DocumentMarkupTests
         Assert.False(x.UpdateAttrAt("b", false, "k", "1"));
     }
 
+    [Fact]
+    public void Xml_SortsSearchesAndTraversesInDocumentOrder()
+    {
+        Xml x = new Xml();
+        Assert.True(x.LoadXml("<r><p n=\"10\">b</p><q>z</q><p n=\"9\">a</p><p n=\"100\">c<s>deep</s></p></r>"));
+        x.SortByAttributeInt("n", true);
+        Assert.Equal("9 10 100", string.Join(" ", Enumerable.Range(0, 4).Select(i => x.GetChild(i).GetAttrValue("n")).Where(v => v != null)));
+        x.SortRecordsByContent("p", false);
+        Assert.Equal("z,c,b,a", string.Join(",", Enumerable.Range(0, 4).Select(i => x.GetChild(i).Content)));
+
+        Xml first = x.SearchForTag(null, "?");
+        Xml next = x.SearchForTag(first, "?");
+        Assert.Equal("z/c", first.Content + "/" + next.Content);
+        Assert.Equal("n", x.SearchForContent(null, "*", "d*p").GetParent().GetAttributeName(0));
+
+        Chilkat.StringBuilder state = new Chilkat.StringBuilder();
+        Xml walker = x.GetSelf();
+        string order = "";
+        while (walker.NextInTraversal2(state)) order += walker.Tag;
+        Assert.Equal("qpspp", order);
+        Assert.Equal("r", x.Tag);
+    }
+
+    [Fact]
+    public void Xml_BinaryContentZipsAndEncryptsAndPythonInflatesZippedContent()
+    {
+        Xml x = new Xml();
+        x.Tag = "doc";
+        byte[] data = Encoding.ASCII.GetBytes(string.Concat(Enumerable.Repeat("zip me ", 50)));
+        Assert.True(x.SetBinaryContent(data, true, true, "pw"));
+        Assert.Equal(data, x.GetBinaryContent(true, true, "pw"));
+        Assert.Empty(x.GetBinaryContent(true, true, "wrong"));
+        Assert.False(x.LastMethodSuccess);
+        Assert.Contains("wrong password", x.LastErrorText);
+
+        x.Content = "hello hello hello";
+        Assert.True(x.ZipContent());
+        string p = Path.Combine(StandIn.TempDir(), "z.b64");
+        File.WriteAllText(p, x.Content);
+        Assert.Equal("hello hello hello", Py("import base64,sys,zlib\nprint(zlib.decompress(base64.b64decode(open(sys.argv[1]).read()), -15).decode())\n", p));
+        Assert.True(x.UnzipContent());
+        Assert.Equal("hello hello hello", x.Content);
+    }
+
+    [Fact]
+    public void Xml_TreeEditsCdataAndDoctypeComeOutAsPythonReadsThem()
+    {
+        Xml x = new Xml();
+        Assert.True(x.LoadXml("<!DOCTYPE r><r><a><![CDATA[1 < 2]]></a><b/></r>"));
+        Assert.True(x.FindChild("a").Cdata);
+        Xml other = new Xml();
+        Assert.True(other.LoadXml("<t><u>moved</u></t>"));
+        Assert.True(x.AddChildTree(other.ExtractChildByIndex(0)));
+        Assert.Equal(0, other.NumChildren);
+        x.NewChild2("u", "second");
+        x.I = 1;
+        Assert.Equal("second", x.GetChildContent("u[i]"));
+        Assert.True(x.FindChild("a").SwapNode(x.FindChild("b")));
+        x.EmitBom = true;
+        BinData bd = new BinData();
+        Assert.True(x.GetXmlBd(bd));
+        byte[] bytes = bd.GetBinary();
+        Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, bytes.Take(3).ToArray());
+        string text = Encoding.UTF8.GetString(bytes, 3, bytes.Length - 3);
+        Assert.Contains("<!DOCTYPE r>", text);
+        Assert.Contains("<![CDATA[1 < 2]]>", text);
+        string p = Path.Combine(StandIn.TempDir(), "t.xml");
+        File.WriteAllBytes(p, bytes);
+        Assert.Equal("b a u u | 1 < 2", Py("import sys, xml.etree.ElementTree as E\nr = E.parse(sys.argv[1]).getroot()\nprint(*[c.tag for c in r], '|', r.find('a').text)\n", p));
+    }
+
     const string CsvRows = "import sys, csv\nprint(list(csv.reader(open(sys.argv[1], newline=''))))\n";
 
     [Fact]
@@ -104,6 +175,44 @@ public class DocumentMarkupTests
         Assert.Contains("not closed", csv.LastErrorText);
         Assert.False(csv.LoadFromString("a,\"b\"c\n"));
         Assert.Null(csv.GetCell(5, 0));
+    }
+
+    [Fact]
+    public void Csv_SortsDeletesAndMatchesRowsAsPythonReadsTheFile()
+    {
+        Csv csv = new Csv();
+        csv.HasColumnNames = true;
+        Assert.True(csv.LoadFromString("name,age,city\nbob,7,Rome\namy,9,Oslo\nCal,8,Nice\n"));
+        Assert.Equal(3, csv.NumColumns);
+        Assert.True(csv.SortByColumn("name", true, false));
+        Assert.True(csv.DeleteColumnByName("age"));
+        Assert.True(csv.SetCellByName(0, "city", "Paris"));
+        Assert.False(csv.SetCellByName(0, "zip", "1"));
+        Assert.True(csv.RowMatches(1, "bob,*", true));
+        Assert.False(csv.RowMatches(2, "cal*", true));
+        Assert.True(csv.RowMatches(2, "cal*", false));
+        string p = Path.Combine(StandIn.TempDir(), "s.csv");
+        Assert.True(csv.SaveFile(p));
+        Assert.Equal("[['name', 'city'], ['amy', 'Paris'], ['bob', 'Rome'], ['Cal', 'Nice']]", Py(CsvRows, p));
+    }
+
+    [Fact]
+    public void Csv_BackslashEscapesQuotesOffAndTrimming()
+    {
+        Csv csv = new Csv();
+        csv.EscapeBackslash = true;
+        Assert.True(csv.LoadFromString("a\\,b,\"q\\\"x\"\n"));
+        Assert.Equal("a,b", csv.GetCell(0, 0));
+        Assert.Equal("q\"x", csv.GetCell(0, 1));
+        csv.EscapeBackslash = false;
+        csv.EnableQuotes = false;
+        csv.AutoTrim = true;
+        Assert.True(csv.LoadFromString(" \"x\" ;  y \n"));
+        Assert.Equal("\"x\" ;  y", csv.GetCell(0, 0));
+        csv.Delimiter = ";";
+        Assert.True(csv.LoadFromString(" \"x\" ;  y \n"));
+        Assert.Equal("\"x\"", csv.GetCell(0, 0));
+        Assert.Equal("y", csv.GetCell(0, 1));
     }
 
     [Fact]
