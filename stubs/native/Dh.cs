@@ -34,7 +34,7 @@ public class DhObj : CkObj
     {
         if (index < 1 || index > Known.Length) return Fail("UseKnownPrime: index " + index + " is not 1 to " + Known.Length + ".");
         P = Big(Known[index - 1].P);
-        G = Big(Known[index - 1].G).IsOne ? 2 : (int)Big(Known[index - 1].G);
+        G = (int)Big(Known[index - 1].G);
         x = BigInteger.Zero;
         return true;
     }

@@ -46,12 +46,12 @@ public class EccObj : CkObj
         return ECDsa.Create(p);
     }
 
-    /// <summary>A new key: d drawn from the Prng's random bytes, in [1, n-1].</summary>
-    public static ECDsa Generate(string curveName)
+    /// <summary>A new key: d drawn from the Prng's random bytes (its entropy mixed in), in [1, n-1].</summary>
+    public static ECDsa Generate(string curveName, PrngObj prng)
     {
         X9ECParameters x9 = ECNamedCurveTable.GetByOid(new DerObjectIdentifier(CurveOid(curveName)));
         int n = (x9.N.BitLength + 7) / 8;
-        Org.BouncyCastle.Math.BigInteger d = new Org.BouncyCastle.Math.BigInteger(1, PrngObj.Bytes(n + 8)).Mod(x9.N.Subtract(Org.BouncyCastle.Math.BigInteger.One)).Add(Org.BouncyCastle.Math.BigInteger.One);
+        Org.BouncyCastle.Math.BigInteger d = new Org.BouncyCastle.Math.BigInteger(1, prng.Random(n + 8)).Mod(x9.N.Subtract(Org.BouncyCastle.Math.BigInteger.One)).Add(Org.BouncyCastle.Math.BigInteger.One);
         return FromD(curveName, d.ToByteArrayUnsigned());
     }
 
@@ -117,8 +117,8 @@ public static class EccExports
     [UnmanagedCallersOnly(EntryPoint = "CkEccU_GenEccKeyW")]
     static IntPtr GenEccKey(IntPtr h, IntPtr curveName, IntPtr prng) => H.NewObj<EccObj>(h, o =>
     {
-        if (H.Get<PrngObj>(prng) == null) throw new ArgumentException("A Prng object is needed.");
-        return new PrivateKeyObj { Key = EccObj.Generate(H.S(curveName)) };
+        PrngObj p = H.Get<PrngObj>(prng) ?? throw new ArgumentException("A Prng object is needed.");
+        return new PrivateKeyObj { Key = EccObj.Generate(H.S(curveName), p) };
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEccU_GenEccKey2W")]
