@@ -79,7 +79,7 @@ public sealed class HttpPeers
         }
         if (r.H("Expect") == "100-continue") s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
         r.Body = new byte[int.Parse(r.H("Content-Length") ?? "0")];
-        for (int got = 0; got < r.Body.Length;) got += s.Read(r.Body, got, r.Body.Length - got);
+        s.ReadExactly(r.Body);
         return r;
     }
 
