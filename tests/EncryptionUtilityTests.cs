@@ -163,6 +163,48 @@ public class EncryptionUtilityTests
     }
 
     [Fact]
+    public void Crypt2_TotpKeyWrapAndBcryptGiveThePublishedAnswers()
+    {
+        Crypt2 c = new Crypt2();
+        StandIn.Unlocked(c, c.getImpl());
+        // RFC 6238 appendix B, SHA-1, T = 59 and T = 1111111109.
+        Assert.Equal("94287082", c.Totp("12345678901234567890", "ascii", "0", "59", 30, 8, -1, "sha1"));
+        Assert.Equal("07081804", c.Totp("12345678901234567890", "ascii", "0", "1111111109", 30, 8, -1, "sha1"));
+        // RFC 3394 4.1: 128-bit key data with a 128-bit KEK; a changed byte fails the integrity check.
+        const string kek = "000102030405060708090A0B0C0D0E0F";
+        string wrapped = c.AesKeyWrap(kek, "00112233445566778899AABBCCDDEEFF", "hex");
+        Assert.Equal("1FA68B0A8112B447AEF34BD8FB5A7B829D3E862371D2CFE5", wrapped);
+        Assert.Equal("00112233445566778899AABBCCDDEEFF", c.AesKeyUnwrap(kek, wrapped, "hex"));
+        Assert.Null(c.AesKeyUnwrap(kek, "00" + wrapped.Substring(2), "hex"));
+        // OpenBSD's bcrypt test vector for "U*U".
+        Assert.True(c.BCryptVerify("U*U", "$2a$05$CCCCCCCCCCCCCCCCCCCCC.E5YPO9kmyuRGyh0XouQYb4YMJKvyOeW"));
+        Assert.False(c.BCryptVerify("U*V", "$2a$05$CCCCCCCCCCCCCCCCCCCCC.E5YPO9kmyuRGyh0XouQYb4YMJKvyOeW"));
+        c.BCryptWorkFactor = 4;
+        Assert.True(c.BCryptVerify("pw", c.BCryptHash("pw")));
+    }
+
+    [Fact]
+    public void Crypt2_TripleDesAndAesCtrMatchOpenssl()
+    {
+        Crypt2 c = new Crypt2();
+        StandIn.Unlocked(c, c.getImpl());
+        c.CryptAlgorithm = "3des";
+        c.CipherMode = "cbc";
+        c.KeyLength = 192;
+        c.SetEncodedKey(KeyHex.Substring(0, 48), "hex");
+        c.SetEncodedIV(IvHex.Substring(0, 16), "hex");
+        c.EncodingMode = "base64";
+        Assert.Equal(StandIn.Sh("openssl", $"enc -des-ede3-cbc -K {KeyHex.Substring(0, 48)} -iv {IvHex.Substring(0, 16)} -a", "Hello World").Trim(), c.EncryptStringENC("Hello World"));
+        c.CryptAlgorithm = "aes";
+        c.CipherMode = "ctr";
+        c.KeyLength = 128;
+        c.SetEncodedIV(IvHex, "hex");
+        string enc = c.EncryptStringENC("Hello World");
+        Assert.Equal(StandIn.Sh("openssl", $"enc -aes-128-ctr -K {KeyHex.Substring(0, 32)} -iv {IvHex} -a", "Hello World").Trim(), enc);
+        Assert.Equal("Hello World", c.DecryptStringENC(enc));
+    }
+
+    [Fact]
     public void LockedClassesRefuseTheirWorkAndAFailedTaskSaysWhy()
     {
         Crypt2 c = new Crypt2();

@@ -244,7 +244,7 @@ public class KeyCertTests
         return d;
     });
 
-    static string P(string name) => Path.Combine(Pki.Value, name);
+    internal static string P(string name) => Path.Combine(Pki.Value, name);
 
     static string Ossl(string args) => StandIn.Sh("openssl", args.Replace("@", Pki.Value + "/"));
 

@@ -221,4 +221,46 @@ public class SignatureTokenTests
     }
 
     // Crypt2 with certificates
+
+    [Fact]
+    public void Crypt2_CmsSignaturesAndEncryptionThatOpensslAccepts()
+    {
+        string P(string f) => KeyCertTests.P(f);
+        Cert cert = new Cert();
+        Assert.True(cert.LoadFromFile(P("leaf.pem")));
+        PrivateKey key = new PrivateKey();
+        Assert.True(key.LoadPemFile(P("leaf.key")));
+        Crypt2 c = new Crypt2();
+        StandIn.Unlocked(c, c.getImpl());
+        c.HashAlgorithm = "sha256";
+        Assert.True(c.SetSigningCert2(cert, key));
+        Assert.Equal("hello", c.OpaqueVerifyStringENC(c.OpaqueSignStringENC("hello")));
+        string sig = c.SignStringENC("hello");
+        Assert.True(c.VerifyStringENC("hello", sig));
+        Assert.False(c.VerifyStringENC("hellO", sig));
+        Assert.Contains("does not verify", c.LastErrorText);
+
+        string dir = StandIn.TempDir(), input = dir + "/in.txt", p7s = dir + "/in.p7s", p7m = dir + "/in.p7m";
+        System.IO.File.WriteAllText(input, "file content\n");
+        Assert.True(c.CreateP7S(input, p7s));
+        Assert.True(c.VerifyP7S(input, p7s));
+        StandIn.Sh("openssl", $"cms -verify -binary -inform DER -in {p7s} -content {input} -CAfile {P("ca.pem")} -out /dev/null");
+
+        c.CryptAlgorithm = "pki";
+        Assert.True(c.SetEncryptCert(cert));
+        string enc = c.EncryptStringENC("secret text");
+        System.IO.File.WriteAllBytes(p7m, Convert.FromBase64String(enc));
+        Assert.Equal("secret text", StandIn.Sh("openssl", $"cms -decrypt -inform DER -in {p7m} -recip {P("leaf.pem")} -inkey {P("leaf.key")}"));
+        Crypt2 d = new Crypt2();
+        StandIn.Unlocked(d, d.getImpl());
+        d.CryptAlgorithm = "pki";
+        Cert ca = new Cert();
+        Assert.True(ca.LoadFromFile(P("ca.pem")));
+        PrivateKey caKey = new PrivateKey();
+        Assert.True(caKey.LoadPemFile(P("ca.key")));
+        Assert.True(d.SetDecryptCert2(ca, caKey));
+        Assert.Null(d.DecryptStringENC(enc));
+        Assert.True(d.SetDecryptCert2(cert, key));
+        Assert.Equal("secret text", d.DecryptStringENC(enc));
+    }
 }
