@@ -180,6 +180,50 @@ public class ArchiveFileTests
     }
 
     [Fact]
+    public void Zip_PasswordsExclusionsAndMemoryAgreeWithUnzip()
+    {
+        string dir = StandIn.TempDir();
+        string tree = Tree(dir);
+        Zip zip = new Zip();
+        StandIn.Unlocked(zip, zip.getImpl());
+        Assert.True(zip.NewZip(Path.Combine(dir, "p.zip")));
+        zip.ExcludeDir("sub");
+        zip.PasswordProtect = true;
+        zip.SetPassword("secret");
+        Assert.True(zip.AppendFiles(tree + "/*", true));
+        Assert.NotNull(zip.AppendString2("note.txt", "caf\u00e9", "utf-8"));
+        Assert.True(zip.WriteZip());
+        Assert.Equal("one", StandIn.Sh("unzip", "-P secret -p " + Path.Combine(dir, "p.zip") + " a.txt"));
+        Assert.DoesNotContain("b.txt", StandIn.Sh("unzip", "-l " + Path.Combine(dir, "p.zip")));
+
+        Zip reader = new Zip();
+        StandIn.Unlocked(reader, reader.getImpl());
+        Assert.True(reader.OpenZip(Path.Combine(dir, "p.zip")));
+        Assert.True(reader.IsPasswordProtected(Path.Combine(dir, "p.zip")));
+        reader.DecryptPassword = "wrong";
+        Assert.False(reader.VerifyPassword());
+        reader.DecryptPassword = "secret";
+        Assert.Equal("caf\u00e9", reader.GetEntryByName("note.txt").UnzipToString(0, "utf-8"));
+
+        Zip aes = new Zip();
+        StandIn.Unlocked(aes, aes.getImpl());
+        aes.NewZip(Path.Combine(dir, "a.zip"));
+        aes.Encryption = 4;
+        aes.EncryptKeyLength = 256;
+        aes.EncryptPassword = "k";
+        aes.AppendString2("x.txt", "aes data", "utf-8");
+        byte[] mem = aes.WriteToMemory();
+        Zip back = new Zip();
+        StandIn.Unlocked(back, back.getImpl());
+        Assert.True(back.OpenFromMemory(mem));
+        ZipEntry e = back.FirstEntry();
+        Assert.True(e.IsAesEncrypted);
+        Assert.Equal(256, e.EncryptionKeyLen);
+        back.DecryptPassword = "k";
+        Assert.Equal("aes data", e.UnzipToString(0, "utf-8"));
+    }
+
+    [Fact]
     public void ZipEntry_WalkMatchesTheArchive()
     {
         string dir = StandIn.TempDir();
