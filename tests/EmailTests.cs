@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Chilkat;
 using Xunit;
 
@@ -8,5 +10,260 @@ public class EmailTests
 {
     // Email, Mime, Bounce, S/MIME
 
+    const string Py = "/usr/bin/python3";
+
+    /// <summary>Python's email package reads MIME from stdin and runs the given lines on m.</summary>
+    static string PyMail(string mime, string code) =>
+        StandIn.Sh(Py, "-c \"import email,sys; from email import policy; m=email.message_from_string(sys.stdin.read(), policy=policy.default); " + code + "\"", mime);
+
+    [Fact]
+    public void Email_BuildsMimeThatPythonAndAnotherEmailReadBack()
+    {
+        Email e = new Email();
+        e.Subject = "Hi Bob, caf\u00e9";
+        e.From = "Alice <alice@example.com>";
+        Assert.True(e.AddTo("Bob", "bob@example.com"));
+        e.Body = "Hello Bob";
+        Assert.True(e.AddStringAttachment("a.txt", "data"));
+        string mime = e.GetMime();
+        Assert.Equal("Hi Bob, caf\u00e9|Bob <bob@example.com>|a.txt:data|Hello Bob",
+            PyMail(mime, "a=next(m.iter_attachments()); print(m['subject'], m['to'], a.get_filename()+':'+a.get_content(), m.get_body(('plain',)).get_content().strip(), sep='|')").Trim());
+
+        Email r = new Email();
+        Assert.True(r.SetFromMimeText(mime), r.LastErrorText);
+        Assert.Equal("Hi Bob, caf\u00e9", r.Subject);
+        Assert.Equal("alice@example.com", r.FromAddress);
+        Assert.Equal("Bob", r.GetToName(0));
+        Assert.Equal("Hello Bob", r.Body);
+        Assert.Equal(1, r.NumAttachments);
+        Assert.Equal("a.txt", r.GetAttachmentFilename(0));
+        Assert.Equal("data", r.GetAttachmentString(0, "utf-8"));
+
+        Email html = new Email();
+        html.SetHtmlBody("<p>Hello</p>");
+        Assert.True(html.AddPlainTextAlternativeBody("Hello"));
+        Assert.Equal(2, html.NumAlternatives);
+        Assert.Equal("multipart/alternative|Hello|<p>Hello</p>",
+            PyMail(html.GetMime(), "print(m.get_content_type(), m.get_body(('plain',)).get_content().strip(), m.get_body(('html',)).get_content().strip(), sep='|')").Trim());
+        Email back = new Email();
+        Assert.True(back.SetFromMimeText(html.GetMime()));
+        Assert.Equal("<p>Hello</p>", back.GetHtmlBody());
+        Assert.Equal("Hello", back.GetPlainTextBody());
+    }
+
+    [Fact]
+    public void Mime_BuildsMultipartThatPythonAndLoadMimeReadBack()
+    {
+        Mime m = new Mime();
+        StandIn.Unlocked(m, m.getImpl());
+        Assert.True(m.NewMultipartMixed());
+        Mime part = new Mime();
+        StandIn.Unlocked(part, part.getImpl());
+        Assert.True(part.SetBodyFromPlainText("first part"));
+        Assert.True(m.AppendPart(part));
+        Assert.True(part.SetBodyFromHtml("<b>second</b>"));
+        Assert.True(m.AppendPart(part));
+        Assert.True(m.SetHeaderField("Subject", "parts"));
+        string mime = m.GetMime();
+        Assert.Equal("multipart/mixed|parts|text/plain:first part|text/html:<b>second</b>",
+            PyMail(mime, "print(m.get_content_type(), m['subject'], *[p.get_content_type()+':'+p.get_content().strip() for p in m.iter_parts()], sep='|')").Trim());
+
+        Mime back = new Mime();
+        StandIn.Unlocked(back, back.getImpl());
+        Assert.True(back.LoadMime(mime), back.LastErrorText);
+        Assert.Equal(2, back.NumParts);
+        Assert.Equal("first part", back.GetPart(0).GetBodyDecoded());
+        Assert.Equal("parts", back.GetHeaderField("Subject"));
+    }
+
+    [Fact]
+    public void Bounce_ReadsPermanentFailureFromDsn()
+    {
+        string dsn = "From: MAILER-DAEMON@mx.example.com\r\nTo: alice@example.com\r\nSubject: Undelivered Mail\r\nMIME-Version: 1.0\r\n" +
+            "Content-Type: multipart/report; report-type=delivery-status; boundary=\"b1\"\r\n\r\n" +
+            "--b1\r\nContent-Type: text/plain\r\n\r\nYour message could not be delivered.\r\n" +
+            "--b1\r\nContent-Type: message/delivery-status\r\n\r\nReporting-MTA: dns; mx.example.com\r\n\r\n" +
+            "Final-Recipient: rfc822; nobody@example.org\r\nAction: failed\r\nStatus: 5.1.1\r\n\r\n--b1--\r\n";
+        Bounce b = new Bounce();
+        StandIn.Unlocked(b, b.getImpl());
+        Assert.True(b.ExamineMime(dsn), b.LastErrorText);
+        Assert.Equal(1000, b.BounceType);
+        Assert.Equal("nobody@example.org", b.BounceAddress);
+
+        Assert.True(b.ExamineMime(dsn.Replace("failed", "delayed").Replace("5.1.1", "4.4.1")));
+        Assert.Equal(2000, b.BounceType);
+        Assert.True(b.ExamineMime("From: bob@example.com\r\nSubject: lunch?\r\n\r\nSee you at noon.\r\n"));
+        Assert.Equal(0, b.BounceType);
+        Assert.Equal("nobody@example.org", b.BounceAddress);
+    }
+
+    [Fact]
+    public void EmailMimeBounce_RefuseBadMimeAndLockedUse()
+    {
+        Email e = new Email();
+        Assert.False(e.SetFromMimeText("just some words, no header at all"));
+        Assert.Contains("header", e.LastErrorText);
+
+        Mime locked = new Mime();
+        Assert.False(locked.NewMultipartMixed());
+        Assert.Contains("not unlocked", locked.LastErrorText);
+        Assert.False(new Bounce().ExamineMime("From: a@b.c\r\n\r\nx"));
+
+        Mime m = new Mime();
+        StandIn.Unlocked(m, m.getImpl());
+        Assert.False(m.LoadMime(""));
+        Assert.True(m.SetBodyFromPlainText("leaf"));
+        Assert.False(m.AppendPart(m));
+        Assert.Contains("not multipart", m.LastErrorText);
+    }
+
     // MailMan, Imap, MessageSet, Mailboxes
+
+    static MailMan Mail()
+    {
+        MailMan mm = new MailMan();
+        StandIn.Unlocked(mm, mm.getImpl());
+        mm.SmtpHost = "127.0.0.1";
+        mm.SmtpPort = MailServers.Smtp;
+        mm.MailHost = "127.0.0.1";
+        mm.MailPort = MailServers.Pop3;
+        mm.PopUsername = "pop";
+        mm.PopPassword = MailServers.Password;
+        return mm;
+    }
+
+    static Imap ImapLogin()
+    {
+        Imap imap = new Imap();
+        StandIn.Unlocked(imap, imap.getImpl());
+        imap.Port = MailServers.Imap;
+        imap.Ssl = false;
+        Assert.True(imap.Connect("127.0.0.1"), imap.LastErrorText);
+        Assert.True(imap.Login("imap", MailServers.Password), imap.LastErrorText);
+        return imap;
+    }
+
+    static Email NewEmail(string subject)
+    {
+        Email e = new Email { Subject = subject, Body = "hello", From = "sender@example.com" };
+        e.AddTo("Pop", "pop@example.com");
+        return e;
+    }
+
+    /// <summary>SMTP delivers into the maildir (read from disk), then POP3 counts, lists, fetches and deletes it.</summary>
+    [Fact]
+    public void MailMan_SendsOverSmtpAndReadsBackOverPop3()
+    {
+        MailMan mm = Mail();
+        string subject = "Pop " + Guid.NewGuid().ToString("N");
+        Email e = NewEmail(subject);
+        string mime = mm.RenderToMime(e);
+        Assert.Contains("Subject: " + subject, mime);
+        Assert.Contains("pop@example.com", mime);
+        int before = mm.GetMailboxCount();
+        Assert.True(mm.Pop3EndSession(), mm.LastErrorText);
+
+        Assert.True(mm.SendEmail(e), mm.LastErrorText);
+        Assert.True(mm.CloseSmtpConnection());
+        Assert.Contains(Directory.GetFiles(MailServers.PopMaildir, "*", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains(subject));
+
+        Assert.Equal(before + 1, mm.GetMailboxCount());
+        StringArray uidls = mm.GetUidls();
+        string uidl = uidls.GetString(uidls.Count - 1);
+        Assert.Equal(subject, mm.FetchEmail(uidl).Subject);
+        Assert.True(mm.DeleteByUidl(uidl), mm.LastErrorText);
+        Assert.Equal(before, mm.GetMailboxCount());
+    }
+
+    [Fact]
+    public void Imap_AppendsSearchesFetchesFlagsAndExpunges()
+    {
+        Imap imap = ImapLogin();
+        string hi = "Hi " + Guid.NewGuid().ToString("N");
+        Assert.True(imap.AppendMime("INBOX", "From: a@example.com\r\nSubject: " + hi + "\r\n\r\nbody\r\n"), imap.LastErrorText);
+        Assert.True(imap.AppendMime("INBOX", "Subject: Other\r\n\r\nx\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+
+        MessageSet found = imap.Search("SUBJECT \"" + hi + "\"", true);
+        Assert.Equal(1, found.Count);
+        int uid = found.GetId(0);
+        Assert.Equal(hi, imap.FetchSingle(uid, true).Subject);
+        Assert.Contains("\\Seen", imap.FetchFlags(uid, true));
+
+        Assert.True(imap.SetFlag(uid, true, "Deleted", 1), imap.LastErrorText);
+        Assert.True(imap.Expunge(), imap.LastErrorText);
+        Assert.Equal(0, imap.Search("SUBJECT \"" + hi + "\"", true).Count);
+        Assert.True(imap.Disconnect());
+    }
+
+    [Fact]
+    public void Imap_CreatesListsAndDeletesMailboxes_MessageSetCompactForm()
+    {
+        Imap imap = ImapLogin();
+        string name = "Box" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Assert.True(imap.CreateMailbox(name), imap.LastErrorText);
+        Mailboxes boxes = imap.ListMailboxes("", "*");
+        Assert.True(boxes.GetMailboxIndex(name) >= 0);
+        Assert.True(boxes.IsSelectable(boxes.GetMailboxIndex("INBOX")));
+        Assert.True(imap.DeleteMailbox(name), imap.LastErrorText);
+        Assert.Equal(-1, imap.ListMailboxes("", "*").GetMailboxIndex(name));
+
+        MessageSet set = new MessageSet();
+        set.InsertId(1);
+        set.InsertId(2);
+        set.InsertId(3);
+        Assert.Equal("1:3", set.ToCompactString());
+        Assert.True(set.FromCompactString("7,3:5"));
+        Assert.Equal("7,3,4,5", set.ToCommaSeparatedStr());
+        Assert.True(set.ContainsId(4));
+    }
+
+    /// <summary>Imap's FetchBundle feeds MailMan's SendBundle; POP3's CopyMail bundle then goes to DeleteBundle.</summary>
+    [Fact]
+    public void Bundles_CarryMessagesFromImapToSmtpAndPop3()
+    {
+        Imap imap = ImapLogin();
+        string tag = Guid.NewGuid().ToString("N");
+        for (int i = 0; i < 2; i++)
+            Assert.True(imap.AppendMime("INBOX", "From: a@example.com\r\nTo: pop@example.com\r\nSubject: Bundle " + tag + " " + i + "\r\n\r\nb\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+        EmailBundle bundle = imap.FetchBundle(imap.Search("SUBJECT " + tag, true));
+        Assert.NotNull(bundle);
+
+        MailMan mm = Mail();
+        int before = mm.GetMailboxCount();
+        Assert.True(mm.Pop3EndSession());
+        Assert.True(mm.SendBundle(bundle), mm.LastErrorText);
+        EmailBundle all = mm.CopyMail();
+        Assert.Equal(before + 2, mm.GetMailboxCount());
+        Assert.True(mm.DeleteBundle(all), mm.LastErrorText);
+        Assert.Equal(0, mm.GetMailboxCount());
+    }
+
+    [Fact]
+    public void Faults_WrongPasswordUnknownMailboxAndLockedClasses()
+    {
+        Imap imap = ImapLogin();
+        Assert.False(imap.SelectMailbox("NoSuchBox"));
+        Assert.Null(imap.Search("ALL", true));
+
+        Imap bad = new Imap();
+        StandIn.Unlocked(bad, bad.getImpl());
+        bad.Port = MailServers.Imap;
+        Assert.True(bad.Connect("127.0.0.1"), bad.LastErrorText);
+        Assert.False(bad.Login("imap", "wrong"));
+        Assert.False(bad.IsLoggedIn());
+
+        MailMan mm = Mail();
+        mm.PopPassword = "wrong";
+        Assert.False(mm.VerifyPopLogin());
+        Assert.Equal(-1, mm.GetMailboxCount());
+
+        Imap locked = new Imap { Port = MailServers.Imap };
+        Assert.False(locked.Connect("127.0.0.1"));
+        Assert.Contains("not unlocked", locked.LastErrorText);
+        MailMan lockedMail = new MailMan { SmtpHost = "127.0.0.1", SmtpPort = MailServers.Smtp };
+        Assert.False(lockedMail.SendEmail(NewEmail("locked")));
+        Assert.Contains("not unlocked", lockedMail.LastErrorText);
+    }
 }
