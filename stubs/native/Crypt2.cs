@@ -118,6 +118,9 @@ public class Crypt2Obj : CkObj
         _ => throw new CryptographicException("CryptAlgorithm \"" + CryptAlgorithm + "\" is not supported (aes, 3des, des, blowfish2, twofish, rc2, serpent, camellia, chacha20, pki, pbes1, pbes2, none)."),
     };
 
+    /// <summary>The IV that the cipher takes: 12 bytes for GCM and ChaCha20, else one block.</summary>
+    public int IvLength => CipherName == "chacha20" || (CipherMode ?? "").ToLowerInvariant() == "gcm" ? 12 : Math.Max(8, BlockSize);
+
     public int BlockSize => CipherName switch { "chacha20" or "none" or "pki" => 1, _ => Engine().GetBlockSize() };
 
     byte[] SizedIV(int n)
@@ -1067,7 +1070,7 @@ public static class Crypt2Exports
     static void SetEncodedSalt(IntPtr h, IntPtr saltStr, IntPtr encoding) => H.Run<Crypt2Obj>(h, c => { c.Salt = c.Decode(H.S(saltStr), H.S(encoding)); return true; });
 
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_RandomizeIVW")]
-    static void RandomizeIV(IntPtr h) => H.Run<Crypt2Obj>(h, c => { c.IV = RandomNumberGenerator.GetBytes(Math.Max(c.BlockSize, 12) == 1 ? 16 : Math.Max(c.BlockSize, 8)); return true; });
+    static void RandomizeIV(IntPtr h) => H.Run<Crypt2Obj>(h, c => { c.IV = RandomNumberGenerator.GetBytes(c.IvLength); return true; });
 
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_RandomizeKeyW")]
     static void RandomizeKey(IntPtr h) => H.Run<Crypt2Obj>(h, c => { c.Key = RandomNumberGenerator.GetBytes(Math.Max(1, c.KeyLength / 8)); return true; });
