@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Chilkat;
 using Xunit;
 
@@ -82,6 +83,29 @@ public class EncryptionUtilityTests
     }
 
     [Fact]
+    public void TaskChain_StopsAtAFailedTaskUnlessToldNotTo()
+    {
+        string dir = StandIn.TempDir();
+        File.WriteAllText(Path.Combine(dir, "a.txt"), "a\n");
+        Crypt2 c = new Crypt2();
+        StandIn.Unlocked(c, c.getImpl());
+        foreach (bool stop in new[] { true, false })
+        {
+            TaskChain chain = new TaskChain();
+            chain.StopOnFailedTask = stop;
+            Assert.True(chain.Append(c.HashFileENCAsync(Path.Combine(dir, "missing.txt"))));
+            Assert.True(chain.Append(c.HashFileENCAsync(Path.Combine(dir, "a.txt"))));
+            Assert.True(chain.Inert);
+            Assert.True(chain.RunSynchronously());
+            Assert.False(chain.GetTask(0).TaskSuccess);
+            Task second = chain.GetTask(1);
+            Assert.Equal(!stop, second.TaskSuccess);
+            Assert.Equal(stop ? "loaded" : "completed", second.Status);
+            Assert.Equal(stop ? 6 : 7, chain.StatusInt);
+        }
+    }
+
+    [Fact]
     public void Prng_GivesRandomDataOfTheAskedShape()
     {
         Prng p = new Prng();
@@ -146,6 +170,23 @@ public class EncryptionUtilityTests
         Assert.Equal(new byte[] { 0x63, 0x61, 0x66, 0xE9 }, cs.ConvertData(new byte[] { 0x63, 0x61, 0x66, 0xC3, 0xA9 }));
         Assert.Equal(65001, cs.CharsetToCodePage("utf-8"));
         Assert.Equal("<b>", cs.HtmlDecodeToStr("&lt;b&gt;"));
+    }
+
+    [Fact]
+    public void Charset_ErrorActionDecidesWhatALostCharacterBecomes()
+    {
+        Charset cs = new Charset();
+        StandIn.Unlocked(cs, cs.getImpl());
+        cs.ToCharset = "iso-8859-1";
+        cs.ErrorAction = 0;
+        Assert.Equal("caf\u00e9 ", Encoding.Latin1.GetString(cs.ConvertFromUnicode("caf\u00e9 \u20ac")));
+        cs.ErrorAction = 3;
+        Assert.Equal("caf\u00e9 &#x20AC;", Encoding.Latin1.GetString(cs.ConvertFromUnicode("caf\u00e9 \u20ac")));
+        cs.ErrorAction = 1;
+        cs.SetErrorString("?", "us-ascii");
+        Assert.Equal("caf\u00e9 ?", Encoding.Latin1.GetString(cs.ConvertFromUnicode("caf\u00e9 \u20ac")));
+        Assert.True(cs.VerifyData("utf-8", new byte[] { 0x63, 0xC3, 0xA9 }));
+        Assert.False(cs.VerifyData("utf-8", new byte[] { 0x63, 0xC3, 0x28 }));
     }
 
     [Fact]
@@ -247,6 +288,29 @@ public class EncryptionUtilityTests
     }
 
     [Fact]
+    public void StringArray_TrimUniqueSetsAndSerialize()
+    {
+        StringArray sa = new StringArray();
+        sa.Trim = true;
+        sa.Unique = true;
+        sa.LoadFromText(" a \r\nb\na\nc*d\n");
+        Assert.Equal(3, sa.Count);
+        Assert.Equal("a", sa.GetString(0));
+        Assert.Equal(2, sa.FindFirstMatch("c*", 0));
+        StringArray other = new StringArray();
+        other.Append("b");
+        other.Append("z");
+        sa.Union(other);
+        Assert.Equal("a,b,c*d,z", string.Join(",", Enumerable.Range(0, sa.Count).Select(sa.GetString)));
+        sa.Subtract(other);
+        Assert.Equal("a\nc*d\n", sa.SaveToText());
+        StringArray copy = new StringArray();
+        Assert.True(copy.AppendSerialized(sa.Serialize()));
+        Assert.Equal("c*d", copy.Pop());
+        Assert.Equal(1, copy.Count);
+    }
+
+    [Fact]
     public void Hashtable_AddLookupQueryParamsRemoveAndKeys()
     {
         Hashtable ht = new Hashtable();
@@ -335,6 +399,25 @@ public class EncryptionUtilityTests
         Assert.False(c.LastHitExpired);
         Assert.Equal("always", c.FetchText("keep"));
         Assert.Null(c.FetchText("old"));
+    }
+
+    [Fact]
+    public void Cache_LevelsAndRfc822Expiry()
+    {
+        string dir = StandIn.TempDir();
+        Cache c = new Cache();
+        c.AddRoot(dir);
+        c.Level = 2;
+        Assert.True(c.SaveToCacheStr("k", "Sun, 13 Dec 2099 12:00:00 GMT", "e", new byte[] { 1, 2, 3 }));
+        string file = c.GetFilename("k");
+        Assert.Equal(dir, Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(file))));
+        Assert.Equal(new byte[] { 1, 2, 3 }, c.FetchFromCache("k"));
+        Assert.Equal("e", c.LastEtagFetched);
+        Assert.Equal("Sun, 13 Dec 2099 12:00:00 GMT", c.GetExpirationStr("k"));
+        Assert.True(c.UpdateExpirationStr("k", "Mon, 01 Jan 2001 00:00:00 GMT"));
+        Assert.Equal(1, c.DeleteAllExpired());
+        Assert.True(c.SaveToCacheNoExpire("k2", "", new byte[] { 9 }));
+        Assert.Equal(1, c.DeleteAll());
     }
 
     [Fact]

@@ -15,8 +15,63 @@ public class TaskObj : CkObj
     readonly object gate = new object();
     static readonly CountdownEvent running = new CountdownEvent(1);
 
-    /// <summary>"loaded" (not yet run), "running", "completed".</summary>
+    /// <summary>"empty", "loaded" (not yet run), "queued", "running", "canceled", "aborted", "completed".</summary>
     public string Status { get; private set; }
+    static int lastId;
+    public readonly int TaskId = Interlocked.Increment(ref lastId);
+    public string UserData = "";
+    public bool KeepProgressLog;
+    /// <summary>The progress events of the run (name, value), kept when KeepProgressLog is on.</summary>
+    public readonly System.Collections.Generic.List<(string Name, string Value)> ProgressLog = new System.Collections.Generic.List<(string, string)>();
+    volatile bool canceled;
+
+    static readonly string[] StatusNames = { "empty", "loaded", "queued", "running", "canceled", "aborted", "completed" };
+
+    /// <summary>Status as a number: 1 empty, 2 loaded, 3 queued, 4 running, 5 canceled, 6 aborted, 7 completed.</summary>
+    public int StatusInt => Array.IndexOf(StatusNames, Status) + 1;
+
+    /// <summary>True before a run has started (empty or loaded).</summary>
+    public bool Inert => Status == "empty" || Status == "loaded";
+
+    /// <summary>True while queued or running.</summary>
+    public bool Live => Status == "queued" || Status == "running";
+
+    /// <summary>The kind of result: "bool", "int", "string", "bytes", "object", or "void" before there is one.</summary>
+    public string ResultType => Result switch
+    {
+        bool => "bool",
+        int => "int",
+        string => "string",
+        byte[] => "bytes",
+        null => "void",
+        _ => "object",
+    };
+
+    void Progress(string name, string value)
+    {
+        if (KeepProgressLog) lock (ProgressLog) ProgressLog.Add((name, value));
+    }
+
+    /// <summary>
+    /// Cancels a task that has not started yet (it will not run), or asks a running one to stop through its
+    /// object's AbortCurrent; false for a finished task.
+    /// </summary>
+    public bool Cancel()
+    {
+        lock (gate)
+        {
+            if (Inert || Finished) return Fail("The task is " + Status + ": there is nothing to cancel.");
+            canceled = true;
+            if (Status == "queued")
+            {
+                Status = "canceled";
+                done.Set();
+                return true;
+            }
+        }
+        owner.AbortCurrent = true;
+        return true;
+    }
     public bool TaskSuccess { get; private set; }
     public string ResultErrorText { get; private set; } = "";
     /// <summary>What the call returned: a bool, an int, a string, a byte[] or an object.</summary>
@@ -34,7 +89,7 @@ public class TaskObj : CkObj
         Status = call == null ? "empty" : "loaded";
     }
 
-    public bool Finished => Status == "completed";
+    public bool Finished => Status == "completed" || Status == "aborted" || Status == "canceled";
 
     /// <summary>Starts the call on a background thread; false if it can't start.</summary>
     public bool Start(bool background)
@@ -43,7 +98,7 @@ public class TaskObj : CkObj
         {
             if (call == null) return Fail("The task holds no call to run.");
             if (Status != "loaded") return Fail("The task has already been started (status " + Status + ").");
-            Status = "running";
+            Status = background ? "queued" : "running";
         }
         running.AddCount();
         if (background) ThreadPool.QueueUserWorkItem(_ => Execute());
@@ -57,6 +112,16 @@ public class TaskObj : CkObj
         object r = null;
         bool ok;
         string err;
+        lock (gate)
+        {
+            if (canceled && Status == "canceled")
+            {
+                running.Signal();
+                return;
+            }
+            Status = "running";
+        }
+        Progress("TaskStarted", TaskId.ToString());
         lock (owner)
         {
             ok = owner.Begin();
@@ -81,8 +146,9 @@ public class TaskObj : CkObj
             Result = r;
             TaskSuccess = ok;
             ResultErrorText = err;
-            Status = "completed";
+            Status = canceled ? "aborted" : "completed";
         }
+        Progress("TaskCompleted", ok ? "success" : "failed");
         done.Set();
         running.Signal();
     }
@@ -97,7 +163,7 @@ public class TaskObj : CkObj
     /// <summary>Waits for a started task; maxWaitMs 0 or less waits without limit. True when it has finished.</summary>
     public bool WaitFor(int maxWaitMs)
     {
-        if (Status == "loaded" || Status == "empty") return Fail("The task has not been started: call Run first.");
+        if (Inert) return Fail("The task has not been started: call Run first.");
         if (done.Wait(maxWaitMs <= 0 ? Timeout.Infinite : maxWaitMs)) return true;
         return Fail("The task did not finish within " + maxWaitMs + " ms.");
     }
@@ -148,6 +214,106 @@ public static class TaskExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkTaskU_resultErrorTextW")]
     static IntPtr ResultErrorText(IntPtr h) => T(h).Out(T(h).ResultErrorText);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_debugLogFilePathW")]
+    static IntPtr GetDebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getHeartbeatMsW")]
+    static int GetHeartbeatMs(IntPtr h) => H.GetHeartbeatMs(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_putHeartbeatMsW")]
+    static void PutHeartbeatMs(IntPtr h, int v) => H.PutHeartbeatMs(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getInertW")]
+    static int GetInert(IntPtr h) => H.B(T(h).Inert);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getLiveW")]
+    static int GetLive(IntPtr h) => H.B(T(h).Live);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getStatusIntW")]
+    static int GetStatusInt(IntPtr h) => T(h).StatusInt;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getTaskIdW")]
+    static int GetTaskId(IntPtr h) => T(h).TaskId;
+
+    /// <summary>0 until the task has completed, then 100 (the stand-in's calls report no steps in between).</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getPercentDoneW")]
+    static int GetPercentDone(IntPtr h) => T(h).Status == "completed" ? 100 : 0;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_resultTypeW")]
+    static IntPtr ResultType(IntPtr h) => T(h).Out(T(h).ResultType);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_userDataW")]
+    static IntPtr GetUserData(IntPtr h) => T(h).Out(T(h).UserData);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_putUserDataW")]
+    static void PutUserData(IntPtr h, IntPtr v) => T(h).UserData = H.S(v) ?? "";
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getKeepProgressLogW")]
+    static int GetKeepProgressLog(IntPtr h) => H.B(T(h).KeepProgressLog);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_putKeepProgressLogW")]
+    static void PutKeepProgressLog(IntPtr h, int v) => T(h).KeepProgressLog = v != 0;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_getProgressLogSizeW")]
+    static int GetProgressLogSize(IntPtr h) => T(h).ProgressLog.Count;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_progressInfoNameW")]
+    static IntPtr ProgressInfoName(IntPtr h, int index) => H.Str<TaskObj>(h, t => LogEntry(t, index).Name);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_progressInfoValueW")]
+    static IntPtr ProgressInfoValue(IntPtr h, int index) => H.Str<TaskObj>(h, t => LogEntry(t, index).Value);
+
+    static (string Name, string Value) LogEntry(TaskObj t, int index)
+    {
+        lock (t.ProgressLog)
+        {
+            if (index < 0 || index >= t.ProgressLog.Count) throw new ArgumentOutOfRangeException(nameof(index), "the progress log has " + t.ProgressLog.Count + " entries; there is no " + index);
+            return t.ProgressLog[index];
+        }
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_RemoveProgressInfoW")]
+    static void RemoveProgressInfo(IntPtr h, int index)
+    {
+        TaskObj t = T(h);
+        lock (t.ProgressLog)
+            if (index >= 0 && index < t.ProgressLog.Count) t.ProgressLog.RemoveAt(index);
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_ClearProgressLogW")]
+    static void ClearProgressLog(IntPtr h)
+    {
+        TaskObj t = T(h);
+        lock (t.ProgressLog) t.ProgressLog.Clear();
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_CancelW")]
+    static int Cancel(IntPtr h) => H.Run<TaskObj>(h, t => t.Cancel());
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskU_SleepMsW")]
+    static void SleepMs(IntPtr h, int ms) => Thread.Sleep(Math.Max(0, ms));
 
     [UnmanagedCallersOnly(EntryPoint = "CkTaskU_RunW")]
     static int Run(IntPtr h) => H.Run<TaskObj>(h, t => t.Start(true));

@@ -11,10 +11,33 @@ public class TaskChainObj : CkObj
 {
     public readonly List<TaskObj> Tasks = new List<TaskObj>();
     readonly ManualResetEventSlim done = new ManualResetEventSlim(false);
-    /// <summary>"empty", "loaded", "running", "completed".</summary>
+    /// <summary>"empty", "loaded", "running", "canceled", "aborted" (stopped at a failed task), "completed".</summary>
     public volatile string Status = "empty";
+    /// <summary>When true, a task that fails stops the chain: the tasks after it are not run.</summary>
+    public bool StopOnFailedTask = true;
+    volatile bool canceled;
+    TaskObj current;
 
-    public bool Finished => Status == "completed";
+    public bool Finished => Status == "completed" || Status == "aborted" || Status == "canceled";
+
+    static readonly string[] StatusNames = { "empty", "loaded", "queued", "running", "canceled", "aborted", "completed" };
+
+    /// <summary>Status as a number, as for a Task: 1 empty, 2 loaded, 4 running, 5 canceled, 6 aborted, 7 completed.</summary>
+    public int StatusInt => Array.IndexOf(StatusNames, Status) + 1;
+
+    /// <summary>Stops the chain: no further task starts, and the running one is asked to stop.</summary>
+    public bool Cancel()
+    {
+        if (Status != "running" && Status != "loaded") return Fail("The chain is " + Status + ": there is nothing to cancel.");
+        canceled = true;
+        if (Status == "loaded")
+        {
+            Status = "canceled";
+            done.Set();
+        }
+        else current?.Cancel();
+        return true;
+    }
 
     public bool Append(TaskObj t)
     {
@@ -40,12 +63,24 @@ public class TaskChainObj : CkObj
     /// <summary>Runs each task in turn on this thread; a task that can't start is left as it is.</summary>
     void Execute()
     {
+        string end = "completed";
         foreach (TaskObj t in Tasks)
         {
-            if (t.Start(false)) continue;
-            Log("Task not run: " + t.LastErrorText);
+            if (canceled)
+            {
+                end = "canceled";
+                break;
+            }
+            current = t;
+            if (!t.Start(false)) Log("Task not run: " + t.LastErrorText);
+            else if (!t.TaskSuccess && StopOnFailedTask)
+            {
+                Log("Task " + t.TaskId + " failed, so the chain stops (StopOnFailedTask): " + t.ResultErrorText);
+                end = "aborted";
+                break;
+            }
         }
-        Status = "completed";
+        Status = end;
         done.Set();
     }
 
@@ -99,6 +134,57 @@ public static class TaskChainExports
         if (index < 0 || index >= c.Tasks.Count) throw new ArgumentOutOfRangeException(nameof(index), "GetTask: index " + index + " is outside 0.." + (c.Tasks.Count - 1) + ".");
         return c.Tasks[index];
     });
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_lastErrorHtmlW")]
+    static IntPtr LastErrorHtml(IntPtr h) => H.ErrorHtml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_lastErrorXmlW")]
+    static IntPtr LastErrorXml(IntPtr h) => H.ErrorXml(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_debugLogFilePathW")]
+    static IntPtr GetDebugLogFilePath(IntPtr h) => H.GetDebugLogFilePath(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_putDebugLogFilePathW")]
+    static void PutDebugLogFilePath(IntPtr h, IntPtr v) => H.PutDebugLogFilePath(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_getVerboseLoggingW")]
+    static int GetVerboseLogging(IntPtr h) => H.GetVerbose(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_putVerboseLoggingW")]
+    static void PutVerboseLogging(IntPtr h, int v) => H.PutVerbose(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_getHeartbeatMsW")]
+    static int GetHeartbeatMs(IntPtr h) => H.GetHeartbeatMs(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_putHeartbeatMsW")]
+    static void PutHeartbeatMs(IntPtr h, int v) => H.PutHeartbeatMs(h, v);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_versionW")]
+    static IntPtr Version(IntPtr h) => H.Version(h);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_SaveLastErrorW")]
+    static int SaveLastError(IntPtr h, IntPtr path) => H.SaveLastError(h, path);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_getInertW")]
+    static int GetInert(IntPtr h) => H.B(C(h).Status == "empty" || C(h).Status == "loaded");
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_getLiveW")]
+    static int GetLive(IntPtr h) => H.B(C(h).Status == "running");
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_getStatusIntW")]
+    static int GetStatusInt(IntPtr h) => C(h).StatusInt;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_getStopOnFailedTaskW")]
+    static int GetStopOnFailedTask(IntPtr h) => H.B(C(h).StopOnFailedTask);
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_putStopOnFailedTaskW")]
+    static void PutStopOnFailedTask(IntPtr h, int v) => C(h).StopOnFailedTask = v != 0;
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_CancelW")]
+    static int Cancel(IntPtr h) => H.Run<TaskChainObj>(h, c => c.Cancel());
+
+    [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_SleepMsW")]
+    static void SleepMs(IntPtr h, int ms) => Thread.Sleep(Math.Max(0, ms));
 
     [UnmanagedCallersOnly(EntryPoint = "CkTaskChainU_RunW")]
     static int Run(IntPtr h) => H.Run<TaskChainObj>(h, c => c.Start(true));
