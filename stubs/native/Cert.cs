@@ -43,7 +43,8 @@ public class CertObj : CkObj
             if (certs.Count == 0) return Fail("The PEM holds no CERTIFICATE block.");
             Cert = certs[0];
             Others = certs.Skip(1).ToList();
-            Key = Pki.PemKeys(text, null).FirstOrDefault(k => Pki.Matches(Cert, k));
+            Key = Pki.PemBlocks(text).Where(b => b.Label != "ENCRYPTED PRIVATE KEY")
+                .Select(b => Pki.KeyFromBlock(b.Label, b.Der, null)).FirstOrDefault(k => k != null && Pki.Matches(Cert, k));
             return true;
         }
         Cert = Pki.LoadCert(data);
