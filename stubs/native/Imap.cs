@@ -475,7 +475,9 @@ public class ImapObj : MailNetObj
 
     public bool Ok(RawResponse r) => r.Status == "OK" ? true : throw new InvalidOperationException("The IMAP server said: " + r.Tagged.TrimEnd());
 
-    public MessageSetObj SearchIds(string command, bool uid)
+    public MessageSetObj SearchIds(string command, bool uid) => SearchIds(Encoding.UTF8.GetBytes(command), uid);
+
+    public MessageSetObj SearchIds(byte[] command, bool uid)
     {
         RawResponse r = Raw(command);
         Ok(r);
@@ -486,12 +488,39 @@ public class ImapObj : MailNetObj
         return s;
     }
 
-    string Charset(string criteria) => criteria.Any(c => c > 127) ? "CHARSET " + SearchCharset + " " : "";
+    /// <summary>
+    /// Criteria with non-ASCII text: CHARSET (SearchCharset) first, and each word or quoted string holding such text sent
+    /// as a LITERAL+ literal in that charset.
+    /// </summary>
+    byte[] Criteria(string criteria)
+    {
+        if (!criteria.Any(c => c > 127)) return Encoding.ASCII.GetBytes(criteria);
+        Encoding enc = Enc.Charset(SearchCharset);
+        MemoryStream ms = new MemoryStream();
+        void Put(byte[] b) => ms.Write(b, 0, b.Length);
+        Put(Encoding.ASCII.GetBytes("CHARSET " + SearchCharset + " "));
+        int at = 0;
+        foreach (Match m in Regex.Matches(criteria, @"""(?:[^""\\]|\\.)*""|[^\s()""]+"))
+        {
+            Put(enc.GetBytes(criteria[at..m.Index]));
+            at = m.Index + m.Length;
+            if (!m.Value.Any(c => c > 127))
+            {
+                Put(enc.GetBytes(m.Value));
+                continue;
+            }
+            byte[] text = enc.GetBytes(m.Value.StartsWith('"') ? Regex.Replace(m.Value[1..^1], @"\\(.)", "$1") : m.Value);
+            Put(Encoding.ASCII.GetBytes("{" + text.Length + "+}\r\n"));
+            Put(text);
+        }
+        Put(enc.GetBytes(criteria[at..]));
+        return ms.ToArray();
+    }
 
     public MessageSetObj Search(string criteria, bool uid)
     {
         _ = F;
-        return SearchIds((uid ? "UID " : "") + "SEARCH " + Charset(criteria) + criteria, uid);
+        return SearchIds(Encoding.ASCII.GetBytes((uid ? "UID " : "") + "SEARCH ").Concat(Criteria(criteria)).ToArray(), uid);
     }
 
     public MessageSetObj Sort(string sort, string charset, string criteria, bool uid)

@@ -124,6 +124,8 @@ public class MailNetObj : CkObj
     public List<CertKey> DecryptKeys = new List<CertKey>();
     public XmlCertVaultObj Vault;
     public SshClient Ssh;
+    /// <summary>The SSH port forwards made so far, by "host:port", reused by later connections.</summary>
+    readonly Dictionary<string, ForwardedPortLocal> forwards = new Dictionary<string, ForwardedPortLocal>();
     string sshHost;
     int sshPort;
     public int ConnectFailReason;
@@ -163,9 +165,14 @@ public class MailNetObj : CkObj
         int ms = ConnectTimeout <= 0 ? -1 : ConnectTimeout * 1000;
         if (Ssh != null)
         {
-            ForwardedPortLocal fwd = new ForwardedPortLocal("127.0.0.1", 0, host, (uint)port);
-            Ssh.AddForwardedPort(fwd);
-            fwd.Start();
+            string k = host + ":" + port;
+            if (!forwards.TryGetValue(k, out ForwardedPortLocal fwd) || !fwd.IsStarted || !Ssh.ForwardedPorts.Contains(fwd))
+            {
+                fwd = new ForwardedPortLocal("127.0.0.1", 0, host, (uint)port);
+                Ssh.AddForwardedPort(fwd);
+                fwd.Start();
+                forwards[k] = fwd;
+            }
             host = "127.0.0.1";
             port = (int)fwd.BoundPort;
         }
@@ -249,6 +256,7 @@ public class MailNetObj : CkObj
         if (sshHost == null) return Fail("Call SshOpenTunnel first.");
         AuthenticationMethod m = key == null ? new PasswordAuthenticationMethod(login, password) : new PrivateKeyAuthenticationMethod(login, new PrivateKeyFile(new MemoryStream(Encoding.ASCII.GetBytes(Pem(key.Key)))));
         Ssh?.Dispose();
+        forwards.Clear();
         Ssh = new SshClient(new ConnectionInfo(sshHost, sshPort, login, m));
         Ssh.Connect();
         return true;
@@ -263,6 +271,7 @@ public class MailNetObj : CkObj
 
     public bool SshCloseTunnel()
     {
+        forwards.Clear();
         Ssh?.Dispose();
         Ssh = null;
         sshHost = null;
@@ -273,6 +282,7 @@ public class MailNetObj : CkObj
     {
         if (ssh?.Client == null || !ssh.Client.IsConnected) return Fail("The Ssh object is not connected and authenticated.");
         Ssh = ssh.Client;
+        forwards.Clear();
         return true;
     }
 
