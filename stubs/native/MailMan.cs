@@ -188,16 +188,35 @@ public class MailManObj : MailNetObj
         return bad.Items.Count == before;
     }
 
+    static void Name(MimePart p, string name)
+    {
+        if (name == "") return;
+        p.ContentType.Name = name;
+        if (p.ContentDisposition != null) p.ContentDisposition.FileName = name;
+    }
+
     public static List<string> Recipients(MimeMessage m) => m.To.Mailboxes.Concat(m.Cc.Mailboxes).Concat(m.Bcc.Mailboxes).Select(a => a.Address).ToList();
 
     /// <summary>
-    /// The message as it is sent: the Email's rendering (signed and/or encrypted when the Email asks for it), with Date and
-    /// Message-ID set as AutoGenMessageId says and no Bcc header.
+    /// The message as it is sent: the Email's rendering (signed and/or encrypted when the Email asks for it; with
+    /// OpaqueSigning the signature is signed-data rather than multipart/signed), S/MIME parts named by the P7* properties,
+    /// Date and Message-ID set as AutoGenMessageId says, and no Bcc header.
     /// </summary>
     public MimeMessage Render(EmailObj e)
     {
         if (e == null) throw new ArgumentException("No email was given.");
-        MimeMessage m = e.Render();
+        MimeMessage m;
+        if (OpaqueSigning && e.SendSigned)
+        {
+            EmailObj plain = e.CloneEmail();
+            plain.SendSigned = plain.SendEncrypted = false;
+            m = plain.Render();
+            m.Body = Smime.SignOpaque(m.Body, e.SigningCert ?? throw new InvalidOperationException("The email has no signing certificate."), e.SigningHashAlg, e.SigningAlg);
+            if (e.SendEncrypted) m.Body = Smime.Encrypt(m.Body, e.EncryptCerts, e.Pkcs7CryptAlg, e.Pkcs7KeyLength, e.OaepPadding, e.OaepHash);
+        }
+        else m = e.Render();
+        if (m.Body is MimeKit.Cryptography.ApplicationPkcs7Mime p7) Name(p7, Smime.IsEncrypted(p7) ? P7mEncryptAttachFilename : P7mSigAttachFilename);
+        if (m.Body is MimeKit.Cryptography.MultipartSigned ms && ms.Count > 1 && ms[1] is MimePart sig) Name(sig, P7sSigAttachFilename);
         if (AutoGenMessageId || string.IsNullOrEmpty(m.MessageId)) m.MessageId = MimeKit.Utils.MimeUtils.GenerateMessageId(HeloHostname == "" ? "localhost" : HeloHostname);
         if (!m.Headers.Contains(HeaderId.Date)) m.Date = DateTimeOffset.Now;
         m.Bcc.Clear();
