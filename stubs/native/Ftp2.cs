@@ -194,6 +194,8 @@ public class Ftp2Obj : CkObj
         ConnectVerified = LoginVerified = false;
         ConnectFailReason = 0;
         Greeting = "";
+        ServerCert = null;
+        SslServerCertVerified = false;
         FtpClient c = Make();
         if (!loginToo) c.Credentials = null;
         try
@@ -213,12 +215,13 @@ public class Ftp2Obj : CkObj
         return true;
     }
 
-    static int Reason(Exception e, FtpClient c)
+    /// <summary>ConnectFailReason: 2 DNS, 6 timeout, 7 refused, 100 TLS, 101 server certificate not verified, 200 no greeting, 301 login refused.</summary>
+    int Reason(Exception e, FtpClient c)
     {
         for (Exception x = e; x != null; x = x.InnerException)
         {
             if (x is FluentFTP.Exceptions.FtpAuthenticationException) return 301;
-            if (x is System.Security.Authentication.AuthenticationException) return 100;
+            if (x is System.Security.Authentication.AuthenticationException) return ServerCert != null && RequireSslCertVerify && !SslServerCertVerified ? 101 : 100;
             if (x is System.Net.Sockets.SocketException s)
                 return s.SocketErrorCode == System.Net.Sockets.SocketError.HostNotFound ? 2 : s.SocketErrorCode == System.Net.Sockets.SocketError.TimedOut ? 6 : 7;
             if (x is TimeoutException) return 6;
@@ -1310,7 +1313,7 @@ public static class Ftp2Exports
     static IntPtr GetSyncPreview(IntPtr h) => O(h).Out(O(h).SyncPreview);
 
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_tlsCipherSuiteW")]
-    static IntPtr GetTlsCipherSuite(IntPtr h) => O(h).Out(O(h).Client?.IsEncrypted == true ? O(h).Client.SslCipherSuite.ToString() : "");
+    static IntPtr GetTlsCipherSuite(IntPtr h) => O(h).Out(O(h).Client?.IsEncrypted == true ? Regex.Match(O(h).Client.SslCipherSuite.ToString(), "TLS_[A-Z0-9_]+|.+").Value : "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_tlsVersionW")]
     static IntPtr GetTlsVersion(IntPtr h) => O(h).Out(O(h).Client?.IsEncrypted == true ? Tls.VersionName(O(h).Client.SslProtocol) : "");
