@@ -137,6 +137,29 @@ public class SocketHttpTests
         Assert.Equal(200, rest.ResponseStatusCode);
     }
 
+    static Socket SocketToPeer()
+    {
+        Socket sock = new Socket();
+        StandIn.Unlocked(sock, sock.getImpl());
+        Assert.True(sock.Connect("127.0.0.1", HttpPeers.Shared.Port, false, 5000), sock.LastErrorText);
+        return sock;
+    }
+
+    [Fact]
+    public void AuthAzureAD_ObtainsATokenOnASocketThenAuthorizesRest()
+    {
+        AuthAzureAD ad = new AuthAzureAD { ClientId = "app", ClientSecret = "s3cret", TenantId = "good-tenant", Resource = "https://management.example/" };
+        Assert.True(ad.ObtainAccessToken(SocketToPeer()), ad.LastErrorText);
+        Assert.StartsWith("tok-", ad.AccessToken);
+        Assert.True(ad.Valid);
+        Assert.InRange(ad.NumSecondsRemaining, 3500, 3599);
+
+        Rest rest = new Rest();
+        Assert.True(rest.UseConnection(SocketToPeer(), false), rest.LastErrorText);
+        Assert.True(rest.SetAuthAzureAD(ad));
+        Assert.Contains("Authorization: Bearer " + ad.AccessToken + "\n", rest.FullRequestNoBody("GET", "/echo"));
+    }
+
     [Fact]
     public void Upload_MultipartToMemoryAndToThePeer()
     {
@@ -228,5 +251,10 @@ public class SocketHttpTests
         wsRest.FullRequestNoBody("GET", "/ws-bad");
         Assert.False(ws.ValidateServerHandshake());
         Assert.Contains("Sec-WebSocket-Accept", ws.LastErrorText);
+
+        AuthAzureAD ad = new AuthAzureAD { ClientId = "app", ClientSecret = "wrong", TenantId = "good-tenant", Resource = "https://management.example/" };
+        Assert.False(ad.ObtainAccessToken(SocketToPeer()));
+        Assert.Contains("401", ad.LastErrorText);
+        Assert.False(ad.Valid);
     }
 }
