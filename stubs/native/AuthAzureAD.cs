@@ -40,7 +40,7 @@ public class AuthAzureADObj : CkObj, IRestAuth
             s.Write(Encoding.ASCII.GetBytes(head));
             s.Write(b);
             s.Flush();
-            HttpResponse r = HttpResponse.ReadHeader(s);
+            HttpResponse r = HttpResponse.ReadFinalHeader(s);
             r.ReadBody(s, "POST");
             if (r.Status != 200) return Fail("The token endpoint answered " + r.Status + " " + r.StatusText + ": " + r.Text());
             JsonObject json = JsonNode.Parse(r.Text()).AsObject();

@@ -100,6 +100,14 @@ public class HttpResponse
         return r;
     }
 
+    /// <summary>Reads the final response header: interim 1xx answers (100 Continue, ...) are passed over, 101 Switching Protocols is final.</summary>
+    public static HttpResponse ReadFinalHeader(Stream s, bool allowFolding = true)
+    {
+        HttpResponse r = ReadHeader(s, allowFolding);
+        while (r.Status / 100 == 1 && r.Status != 101) r = ReadHeader(s, allowFolding);
+        return r;
+    }
+
     /// <summary>Reads the body that follows the header: chunked, Content-Length or up to the close; gzip/deflate undone.</summary>
     public byte[] ReadBody(Stream s, string verb)
     {
@@ -433,7 +441,7 @@ public class RestObj : CkObj
     {
         if (DebugMode) return Fail("DebugMode is on: the request was kept (GetLastDebugRequest), not sent, so there is no response.");
         if (Conn == null) return Fail("Not connected: no response to read.");
-        Response = HttpResponse.ReadHeader(Conn, AllowHeaderFolding);
+        Response = HttpResponse.ReadFinalHeader(Conn, AllowHeaderFolding);
         BodyRead = false;
         return true;
     }

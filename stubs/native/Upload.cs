@@ -99,7 +99,7 @@ public class UploadObj : CkObj
                 }
             }
             s.Flush();
-            Response = HttpResponse.ReadHeader(s);
+            Response = HttpResponse.ReadFinalHeader(s);
             Response.ReadBody(s, "POST");
             Success = Response.Status / 100 == 2;
             if (!Success) return Fail("The server answered " + Response.Status + " " + Response.StatusText + ".");
