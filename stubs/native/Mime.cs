@@ -1462,6 +1462,13 @@ public static class MimeExports
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_SetCSPW")]
     static int SetCSP(IntPtr h, IntPtr csp) => Run(h, o => o.Fail("SetCSP needs a Windows cryptographic service provider, which this machine does not have."));
 
+    /// <summary>The vault's certificates (with their keys) become sources for signing, decrypting and finding issuers.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_UseCertVaultW")]
-    static int UseCertVault(IntPtr h, IntPtr vault) => Run(h, o => H.Get<XmlCertVaultObj>(vault) != null || o.Fail("No certificate vault was given."));
+    static int UseCertVault(IntPtr h, IntPtr vault) => Run(h, o =>
+    {
+        XmlCertVaultObj v = H.Get<XmlCertVaultObj>(vault);
+        if (v == null) return o.Fail("No certificate vault was given.");
+        o.DecryptKeys.AddRange(v.Certs.Select(c => new CertKey(c, null)));
+        return true;
+    });
 }
