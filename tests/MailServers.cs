@@ -71,6 +71,7 @@ service pop3-login {{
         StandIn.Sh("chown", $"-R 65534:65534 {d}/mail");
         Process dovecot = Process.Start("dovecot", $"-F -c {d}/dovecot.conf");
         Process smtp = Process.Start("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{p[2]} -c aiosmtpd.handlers.Mailbox {d}/mail/pop");
+        StandIn.StopWithTestProcess(dovecot, smtp);
         AppDomain.CurrentDomain.ProcessExit += (s, e) =>
         {
             dovecot.Kill(true);

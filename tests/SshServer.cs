@@ -46,6 +46,7 @@ public static class SshServer
         Process sshd = Process.Start(new ProcessStartInfo("/usr/sbin/sshd", "-D -e -f " + dir + "/sshd_config") { RedirectStandardError = true });
         sshd.ErrorDataReceived += (s, e) => { };
         sshd.BeginErrorReadLine();
+        StandIn.StopWithTestProcess(sshd);
         AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { sshd.Kill(); } catch (Exception) { } };
         for (int i = 0; i < 100; i++)
         {

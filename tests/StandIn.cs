@@ -18,6 +18,16 @@ public static class StandIn
         return wrapper;
     }
 
+    /// <summary>
+    /// Stops the given server processes once the test process is gone (the test host may end without
+    /// running exit handlers): a detached shell watches the test process, then kills them.
+    /// </summary>
+    public static void StopWithTestProcess(params Process[] servers)
+    {
+        string pids = string.Join(" ", System.Linq.Enumerable.Select(servers, p => p.Id));
+        Process.Start("/bin/sh", $"-c \"(while kill -0 {Environment.ProcessId} 2>/dev/null; do sleep 1; done; kill {pids}) >/dev/null 2>&1 &\"").WaitForExit();
+    }
+
     public static string TempDir()
     {
         string d = Path.Combine(Path.GetTempPath(), "sec-tests-" + Guid.NewGuid().ToString("N"));
