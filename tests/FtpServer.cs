@@ -16,18 +16,10 @@ public static class FtpServer
     /// <summary>The folder the server serves: the test checks the server's side here.</summary>
     public static string Root => server.Value.Root;
 
-    public static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
 
     static (int, string) Start()
     {
-        int port = FreePort();
+        int port = StandIn.FreePort();
         string root = StandIn.TempDir();
         ProcessStartInfo psi = new ProcessStartInfo("/usr/bin/python3") { RedirectStandardOutput = true, RedirectStandardError = true };
         // pyftpdlib's main, plus a thread that ends the server once the test process is gone (its parent changes).

@@ -23,19 +23,11 @@ public static class MailServers
     /// <summary>The "pop" user's INBOX maildir, where the SMTP sink delivers.</summary>
     public static string PopMaildir { get; private set; }
 
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int p = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return p;
-    }
 
     static int[] Start()
     {
         string d = StandIn.TempDir();
-        int[] p = { FreePort(), FreePort(), FreePort() };
+        int[] p = { StandIn.FreePort(), StandIn.FreePort(), StandIn.FreePort() };
         foreach (string sub in new[] { "cur", "new", "tmp" }) Directory.CreateDirectory(Path.Combine(d, "mail", "pop", sub));
         Directory.CreateDirectory(Path.Combine(d, "mail", "imap"));
         File.WriteAllText(Path.Combine(d, "users"), "pop:{PLAIN}pw\nimap:{PLAIN}pw\n");

@@ -41,7 +41,7 @@ public class SocketHttpTests
     {
         SocksProxy proxy = new SocksProxy();
         StandIn.Unlocked(proxy, proxy.getImpl());
-        int port = FtpServer.FreePort();
+        int port = StandIn.FreePort();
         Assert.True(proxy.Initialize(port), proxy.LastErrorText);
 
         Socket s = NewSocket();
@@ -68,12 +68,12 @@ public class SocketHttpTests
     public void SocketFaultsRefusedRejectedLocked()
     {
         Socket s = NewSocket();
-        Assert.False(s.Connect("127.0.0.1", FtpServer.FreePort(), false, 2000));
+        Assert.False(s.Connect("127.0.0.1", StandIn.FreePort(), false, 2000));
         Assert.Equal(7, s.ConnectFailReason);
 
         SocksProxy proxy = new SocksProxy();
         StandIn.Unlocked(proxy, proxy.getImpl());
-        int port = FtpServer.FreePort();
+        int port = StandIn.FreePort();
         Assert.True(proxy.Initialize(port));
         s.SocksHostname = "127.0.0.1";
         s.SocksPort = port;
@@ -86,7 +86,7 @@ public class SocketHttpTests
         Socket locked = new Socket();
         Assert.False(locked.Connect("127.0.0.1", EchoPeer.Port, false, 2000));
         Assert.Contains("not unlocked", locked.LastErrorText);
-        Assert.False(new SocksProxy().Initialize(FtpServer.FreePort()));
+        Assert.False(new SocksProxy().Initialize(StandIn.FreePort()));
     }
 
     // Rest, AuthAws, AuthAzureStorage, AuthAzureAD, Upload, WebSocket, Spider, Rss download

@@ -60,7 +60,7 @@ public class SshFtpTests
         Assert.True(t.AuthenticatePw(SshServer.User, SshServer.Password), t.LastErrorText);
         t.DestHostname = "127.0.0.1";
         t.DestPort = ((IPEndPoint)dest.LocalEndpoint).Port;
-        int port = SshServer.FreePort();
+        int port = StandIn.FreePort();
         Assert.True(t.BeginAccepting(port), t.LastErrorText);
         using (HttpClient http = new HttpClient())
             Assert.Equal("dest saw GET /through HTTP/1.1", http.GetStringAsync("http://127.0.0.1:" + port + "/through").Result);

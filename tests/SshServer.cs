@@ -19,14 +19,6 @@ public static class SshServer
 
     public static int Port => port.Value;
 
-    public static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int p = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return p;
-    }
 
     static int Start()
     {
@@ -38,7 +30,7 @@ public static class SshServer
         StandIn.Sh("chpasswd", "", User + ":" + Password + "\n");
         string dir = StandIn.TempDir();
         StandIn.Sh("ssh-keygen", "-q -t ed25519 -N \"\" -f " + dir + "/hostkey");
-        int p = FreePort();
+        int p = StandIn.FreePort();
         File.WriteAllText(dir + "/sshd_config", "Port " + p + "\nListenAddress 127.0.0.1\nHostKey " + dir + "/hostkey\n" +
             "PidFile " + dir + "/sshd.pid\nPasswordAuthentication yes\nKbdInteractiveAuthentication no\nUsePAM no\n" +
             "AllowTcpForwarding yes\nSubsystem sftp internal-sftp\nStrictModes no\n");

@@ -28,6 +28,16 @@ public static class StandIn
         Process.Start("/bin/sh", $"-c \"(while kill -0 {Environment.ProcessId} 2>/dev/null; do sleep 1; done; kill {pids}) >/dev/null 2>&1 &\"").WaitForExit();
     }
 
+    /// <summary>A TCP port on 127.0.0.1 that is free now.</summary>
+    public static int FreePort()
+    {
+        System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
     public static string TempDir()
     {
         string d = Path.Combine(Path.GetTempPath(), "sec-tests-" + Guid.NewGuid().ToString("N"));

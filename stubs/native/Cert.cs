@@ -192,18 +192,9 @@ public static class Pki
     /// <summary>The certificate without any key attached (keys are kept apart, as CertObj.Key).</summary>
     public static X509Certificate2 Plain(X509Certificate2 c) => c.HasPrivateKey ? X509CertificateLoader.LoadCertificate(c.RawData) : c;
 
-    public static List<(string Label, byte[] Der)> PemBlocks(string text)
-    {
-        List<(string, byte[])> r = new List<(string, byte[])>();
-        foreach (Match m in Regex.Matches(text ?? "", @"-----BEGIN ([A-Z0-9 ]+)-----(.*?)-----END \1-----", RegexOptions.Singleline))
-        {
-            string body = string.Join("", m.Groups[2].Value.Split('\n').Where(l => !l.Contains(':')).Select(l => l.Trim()));
-            r.Add((m.Groups[1].Value, Convert.FromBase64String(body)));
-        }
-        return r;
-    }
+    public static List<(string Label, byte[] Der)> PemBlocks(string text) => PrivateKeyObj.PemBlocks(text).Select(b => (b.Label, b.Der)).ToList();
 
-    public static string Pem(string label, byte[] der) => new string(PemEncoding.Write(label, der)) + "\n";
+    public static string Pem(string label, byte[] der) => PrivateKeyObj.Pem(label, der);
 
     public static List<X509Certificate2> PemCerts(string text) =>
         PemBlocks(text).Where(b => b.Label == "CERTIFICATE" || b.Label == "X509 CERTIFICATE" || b.Label == "TRUSTED CERTIFICATE")
@@ -221,28 +212,12 @@ public static class Pki
             case "ENCRYPTED PRIVATE KEY":
                 if (string.IsNullOrEmpty(password)) throw new CryptographicException("The PEM holds an encrypted private key and no password was given.");
                 return FromPkcs8(der, password);
-            case "RSA PRIVATE KEY": { RSA k = RSA.Create(); k.ImportRSAPrivateKey(der, out _); return k; }
-            case "EC PRIVATE KEY": { ECDsa k = ECDsa.Create(); k.ImportECPrivateKey(der, out _); return k; }
-            case "DSA PRIVATE KEY": return DsaFromOpenSsl(der);
+            case "RSA PRIVATE KEY": return PrivateKeyObj.FromRsaDer(der);
+            case "EC PRIVATE KEY": return PrivateKeyObj.FromSec1(der);
+            case "DSA PRIVATE KEY": return PrivateKeyObj.FromDsaDer(der);
             default: return null;
         }
     }
-
-    /// <summary>OpenSSL's traditional DSA key: SEQUENCE { 0, p, q, g, y, x }.</summary>
-    static DSA DsaFromOpenSsl(byte[] der)
-    {
-        AsnReader s = new AsnReader(der, AsnEncodingRules.DER).ReadSequence();
-        s.ReadInteger();
-        byte[] U() => s.ReadIntegerBytes().ToArray().SkipWhile((b, i) => b == 0 && i == 0).ToArray();
-        DSAParameters p = new DSAParameters { P = U(), Q = U(), G = U(), Y = U(), X = U() };
-        int n = p.P.Length;
-        p.G = Pad(p.G, n); p.Y = Pad(p.Y, n); p.X = Pad(p.X, p.Q.Length);
-        DSA d = DSA.Create();
-        d.ImportParameters(p);
-        return d;
-    }
-
-    static byte[] Pad(byte[] b, int n) => b.Length >= n ? b : new byte[n - b.Length].Concat(b).ToArray();
 
     /// <summary>The public key in one PEM block; null for a block that holds no public key.</summary>
     public static AsymmetricAlgorithm PublicFromBlock(string label, byte[] der)

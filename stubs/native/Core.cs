@@ -389,3 +389,17 @@ public static class Enc
         return r.ToArray();
     }
 }
+
+/// <summary>Wildcard patterns: '*' matches any run of characters and, where question is set, '?' any one character.</summary>
+public static class Wildcard
+{
+    public static System.Text.RegularExpressions.Regex ToRegex(string pattern, bool caseSensitive, bool question = true)
+    {
+        string rx = System.Text.RegularExpressions.Regex.Escape(pattern ?? "").Replace("\\*", ".*");
+        if (question) rx = rx.Replace("\\?", ".");
+        return new System.Text.RegularExpressions.Regex("^" + rx + "$", System.Text.RegularExpressions.RegexOptions.Singleline
+            | (caseSensitive ? System.Text.RegularExpressions.RegexOptions.None : System.Text.RegularExpressions.RegexOptions.IgnoreCase));
+    }
+
+    public static bool IsMatch(string value, string pattern, bool caseSensitive, bool question = true) => ToRegex(pattern, caseSensitive, question).IsMatch(value ?? "");
+}

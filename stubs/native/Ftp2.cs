@@ -396,7 +396,7 @@ public class Ftp2Obj : CkObj
     public static Regex Wild(string pattern)
     {
         if (string.IsNullOrEmpty(pattern)) pattern = "*";
-        return new Regex("^" + Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase);
+        return Wildcard.ToRegex(pattern, false);
     }
 
     /// <summary>Semicolon-separated wildcard patterns; true for empty patterns when emptyMatches.</summary>

@@ -684,12 +684,11 @@ public static class JsonObjectExports
     static JsonObject Record(JsonObjectObj o, string arrayPath, string relPath, string value, int caseSensitive)
     {
         if (At(o, arrayPath) is not JsonArray a) throw new InvalidOperationException("no array at path \"" + arrayPath + "\"");
-        string pattern = "^" + System.Text.RegularExpressions.Regex.Escape(value ?? "").Replace("\\*", ".*") + "$";
-        System.Text.RegularExpressions.RegexOptions opt = caseSensitive != 0 ? System.Text.RegularExpressions.RegexOptions.Singleline : System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase;
+        System.Text.RegularExpressions.Regex pattern = Wildcard.ToRegex(value, caseSensitive != 0, false);
         foreach (JsonNode item in a)
         {
             if (item is JsonObject rec && Json.Find(rec, relPath, o.Delimiter, out JsonNode v) && Json.TypeCode(v) is 1 or 2 or 5
-                && System.Text.RegularExpressions.Regex.IsMatch(Json.Text(v), pattern, opt)) return rec;
+                && pattern.IsMatch(Json.Text(v))) return rec;
         }
         return null;
     }

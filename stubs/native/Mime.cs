@@ -129,8 +129,7 @@ public static class Mim
     /// <summary>A match with * wildcards.</summary>
     public static bool Wild(string pattern, string value, bool caseSensitive)
     {
-        string rx = "^" + Regex.Escape(pattern ?? "").Replace("\\*", ".*") + "$";
-        return Regex.IsMatch(value ?? "", rx, caseSensitive ? RegexOptions.Singleline : RegexOptions.Singleline | RegexOptions.IgnoreCase);
+        return Wildcard.IsMatch(value, pattern, caseSensitive, false);
     }
 
     /// <summary>A header value's attribute (a parameter such as charset, name, filename, boundary).</summary>

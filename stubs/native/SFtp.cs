@@ -420,8 +420,7 @@ public static class SyncFilter
     }
 
     static bool Any(string name, string patterns) => patterns.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
-        .Any(p => System.Text.RegularExpressions.Regex.IsMatch(name, "^" + System.Text.RegularExpressions.Regex.Escape(p).Replace("\\*", ".*").Replace("\\?", ".") + "$",
-            System.Text.RegularExpressions.RegexOptions.IgnoreCase));
+        .Any(p => Wildcard.IsMatch(name, p, false));
 
     static bool Wanted(int mode, bool exists, DateTime srcTime, long srcSize, DateTime dstTime, long dstSize) => mode switch
     {

@@ -37,7 +37,7 @@ public class SpiderObj : CkObj
 
     /// <summary>'*' matches any run of characters, '?' one character; case-insensitive.</summary>
     public static bool Matches(string pattern, string s) =>
-        Regex.IsMatch(s, "^" + Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase);
+        Wildcard.IsMatch(s, pattern, false);
 
     public string Canonicalize(string url)
     {

@@ -45,7 +45,7 @@ public class StringArrayObj : CkObj
 
     /// <summary>A "*" wildcard match (any run of characters), case-sensitive.</summary>
     public static bool Matches(string s, string pattern) =>
-        System.Text.RegularExpressions.Regex.IsMatch(s, "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("\\*", ".*") + "$", System.Text.RegularExpressions.RegexOptions.Singleline);
+        Wildcard.IsMatch(s, pattern, true, false);
 }
 
 public static class StringArrayExports

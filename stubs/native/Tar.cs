@@ -33,9 +33,7 @@ public class TarObj : CkObj
     /// <summary>A wildcard pattern (* and ?) as a test of a name; an empty pattern matches everything.</summary>
     public static bool Matches(string name, string pattern, bool caseSensitive)
     {
-        if (string.IsNullOrEmpty(pattern)) return true;
-        string rx = "^" + Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
-        return Regex.IsMatch(name, rx, caseSensitive ? RegexOptions.Singleline : RegexOptions.Singleline | RegexOptions.IgnoreCase);
+        return string.IsNullOrEmpty(pattern) || Wildcard.IsMatch(name, pattern, caseSensitive);
     }
 
     /// <summary>Whether a file to be written passes MustMatch and MustNotMatch (on its name in the archive or its file name).</summary>

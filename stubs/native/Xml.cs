@@ -1319,8 +1319,7 @@ public static class XmlOps
     /// <summary>A match where * is any run of characters and ? any one character.</summary>
     public static bool Wild(string pattern, string value, bool caseSensitive)
     {
-        string rx = "^" + System.Text.RegularExpressions.Regex.Escape(pattern ?? "").Replace("\\*", ".*").Replace("\\?", ".") + "$";
-        return System.Text.RegularExpressions.Regex.IsMatch(value ?? "", rx, System.Text.RegularExpressions.RegexOptions.Singleline | (caseSensitive ? 0 : System.Text.RegularExpressions.RegexOptions.IgnoreCase));
+        return Wildcard.IsMatch(value, pattern, caseSensitive);
     }
 
     /// <summary>The nodes below n (n excluded), in document order.</summary>

@@ -95,7 +95,6 @@ public class ZipObj : CkObj
                     CompressionMethod = (int)e.CompressionMethod, Encrypted = e.IsCrypted, AesKeyLength = e.AESKeySize,
                 };
                 it.CompressedLength = e.CompressedSize;
-                string name = e.Name;
                 long index = e.ZipFileIndex;
                 if (!e.IsDirectory) it.Loader = () => ReadEntry(raw, index);
                 items.Add(it);
@@ -992,7 +991,8 @@ public static class ZipExports
     {
         ZipItem item = H.Get<ZipEntryObj>(entry)?.Item;
         if (item == null) return o.Fail("ExtractOne: no entry given.");
-        return o.Extract(H.S(dirPath), it => it == item, false) >= 0 || true;
+        o.Extract(H.S(dirPath), it => it == item, false);
+        return true;
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_UnzipAsyncW")]
