@@ -119,6 +119,18 @@ public class SignatureTokenTests
             + "%26oauth_signature_method%3DHMAC-SHA1%26oauth_timestamp%3D1191242096%26oauth_token%3Dnnch734d00sl2jdk%26oauth_version%3D1.0%26size%3Doriginal", o.BaseString);
         Assert.StartsWith("OAuth ", o.AuthorizationHeader);
         Assert.Contains("oauth_signature=\"tR3%2BTy81lMeYAr%2FFid0kMTYa%2FWM%3D\"", o.AuthorizationHeader);
+
+        // A '+' in the query is a space (form decoding); python signs the same request independently.
+        o.OauthUrl = "https://api.example.test/search?q=winter+sale&lang=nb";
+        Assert.True(o.Generate());
+        string py = "import sys,hmac,hashlib,base64; from urllib.parse import urlsplit,parse_qsl,quote\n"
+            + "u=urlsplit(sys.argv[1]); e=lambda s: quote(s,safe='~')\n"
+            + "p=parse_qsl(u.query)+[('oauth_consumer_key','dpf43f3p2l4k3l03'),('oauth_nonce','kllo9940pd9333jh'),('oauth_signature_method','HMAC-SHA1'),"
+            + "('oauth_timestamp','1191242096'),('oauth_token','nnch734d00sl2jdk'),('oauth_version','1.0')]\n"
+            + "b='GET&'+e(u.scheme+'://'+u.netloc+u.path)+'&'+e('&'.join(k+'='+v for k,v in sorted((e(k),e(v)) for k,v in p)))\n"
+            + "sys.stdout.write(base64.b64encode(hmac.new(b'kd94hf93k423kf44&pfkkdhi9sl3r4s00',b.encode(),hashlib.sha1).digest()).decode())";
+        Assert.Equal(StandIn.Sh("/usr/bin/python3", "- \"" + o.OauthUrl + "\"", py), o.Signature);
+        Assert.Contains("q%3Dwinter%2520sale", o.BaseString);
     }
 
     static OAuth2 NewOAuth2()

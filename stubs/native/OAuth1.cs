@@ -51,7 +51,7 @@ public class OAuth1Obj : CkObj
         if (Token.Length > 0) oauth.Add(new("oauth_token", Token));
         if (OauthVersion.Length > 0) oauth.Add(new("oauth_version", OauthVersion));
         List<KeyValuePair<string, string>> all = new List<KeyValuePair<string, string>>(oauth.Concat(Params));
-        foreach (string pair in u.Query.TrimStart('?').Split('&', StringSplitOptions.RemoveEmptyEntries))
+        foreach (string pair in u.Query.TrimStart('?').Replace('+', ' ').Split('&', StringSplitOptions.RemoveEmptyEntries))
         {
             int eq = pair.IndexOf('=');
             all.Add(new(Uri.UnescapeDataString(eq < 0 ? pair : pair[..eq]), Uri.UnescapeDataString(eq < 0 ? "" : pair[(eq + 1)..])));
