@@ -111,7 +111,7 @@ public sealed class HttpPeers
         {
             case "/hello": return (200, text, "hello from the peer");
             case "/echo": return (200, text, r.Head + "\n" + Encoding.UTF8.GetString(r.Body));
-            case "/aws/bucket/key.txt": return AwsSigV4Ok(r) ? (200, text, "signature accepted") : (403, text, "SignatureDoesNotMatch");
+            case string p when p.StartsWith("/aws/"): return AwsSigV4Ok(r) ? (200, text, "signature accepted") : (403, text, "SignatureDoesNotMatch");
             case "/container/blob.txt": return AzureSharedKeyOk(r) ? (200, text, "signature accepted") : (403, text, "AuthenticationFailed");
             case "/good-tenant/oauth2/token":
                 return Encoding.UTF8.GetString(r.Body).Contains("client_secret=s3cret") ? (200, "application/json", "{\"token_type\":\"Bearer\",\"expires_in\":\"3599\",\"access_token\":\"tok-" + Guid.NewGuid().ToString("N") + "\"}")
@@ -141,8 +141,11 @@ public sealed class HttpPeers
         if (scope[0] != AwsKey) return false;
         string[] signed = f["SignedHeaders"].Split(';');
         string query = string.Join("&", r.Query.Split('&', StringSplitOptions.RemoveEmptyEntries).Select(q => q.Split('=', 2))
-            .Select(q => Rfc3986(Uri.UnescapeDataString(q[0])) + "=" + Rfc3986(Uri.UnescapeDataString(q.Length > 1 ? q[1] : ""))).OrderBy(q => q, StringComparer.Ordinal));
-        string canonical = r.Method + "\n" + r.Path + "\n" + query + "\n" + string.Concat(signed.Select(h => h + ":" + r.H(h).Trim() + "\n")) + "\n"
+            .Select(q => (N: Rfc3986(Uri.UnescapeDataString(q[0])), V: Rfc3986(Uri.UnescapeDataString(q.Length > 1 ? q[1] : ""))))
+            .OrderBy(q => q.N, StringComparer.Ordinal).ThenBy(q => q.V, StringComparer.Ordinal).Select(q => q.N + "=" + q.V));
+        // S3 signs the decoded path encoded once; the other services encode the path as sent once more.
+        string path = string.Join("/", (scope[3] == "s3" ? Uri.UnescapeDataString(r.Path) : r.Path).Split('/').Select(Rfc3986));
+        string canonical = r.Method + "\n" + path + "\n" + query + "\n" + string.Concat(signed.Select(h => h + ":" + r.H(h).Trim() + "\n")) + "\n"
             + f["SignedHeaders"] + "\n" + Hex(SHA256.HashData(r.Body));
         string toSign = "AWS4-HMAC-SHA256\n" + r.H("x-amz-date") + "\n" + string.Join("/", scope.Skip(1)) + "\n" + Hex(SHA256.HashData(Encoding.UTF8.GetBytes(canonical)));
         byte[] k = Encoding.UTF8.GetBytes("AWS4" + AwsSecret);

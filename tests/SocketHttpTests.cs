@@ -123,6 +123,10 @@ public class SocketHttpTests
         Assert.Equal("signature accepted", rest.FullRequestNoBody("GET", "/aws/bucket/key.txt?versionId=3&acl="));
         Assert.Equal(200, rest.ResponseStatusCode);
         Assert.Contains("Credential=AKIDEXAMPLE/", rest.LastRequestHeader);
+        // An S3 key with ':' and a query whose names share a prefix.
+        Assert.Equal("signature accepted", rest.FullRequestNoBody("GET", "/aws/bucket/logs/2024-05-01T10:00:00.txt"));
+        Assert.True(rest.SetAuthAws(new AuthAws { AccessKey = HttpPeers.AwsKey, SecretKey = HttpPeers.AwsSecret, Region = "eu-west-1", ServiceName = "execute-api" }));
+        Assert.Equal("signature accepted", rest.FullRequestNoBody("GET", "/aws/x?page=2&page-size=10&InstanceId.10=b&InstanceId.1=a"));
     }
 
     [Fact]

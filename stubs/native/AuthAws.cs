@@ -29,7 +29,7 @@ public class AuthAwsObj : CkObj, IRestAuth
 
     static byte[] Hmac(byte[] key, string data) => HMACSHA256.HashData(key, Encoding.UTF8.GetBytes(data));
 
-    /// <summary>SigV4 signs host, content-type, content-md5 and x-amz-* headers; the path is encoded once more except for S3.</summary>
+    /// <summary>SigV4 signs host, content-type, content-md5 and x-amz-* headers; S3 signs the decoded path encoded once, the others the path as sent encoded once more.</summary>
     public bool Sign(RestRequest r, CkObj caller)
     {
         if (AccessKey == "" || SecretKey == "") return caller.Fail("AuthAws: AccessKey and SecretKey must be set.");
@@ -46,8 +46,9 @@ public class AuthAwsObj : CkObj, IRestAuth
             .Select(kv => new KeyValuePair<string, string>(kv.Key.ToLowerInvariant(), string.Join(" ", kv.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries))))
             .OrderBy(kv => kv.Key, StringComparer.Ordinal).ToList();
         string signedHeaders = string.Join(";", signed.Select(kv => kv.Key));
-        string canonicalQuery = string.Join("&", r.Query.Select(kv => Enc3986(kv.Key, false) + "=" + Enc3986(kv.Value, false)).OrderBy(s => s, StringComparer.Ordinal));
-        string canonical = r.Verb + "\n" + (ServiceName == "s3" ? r.Path : Enc3986(r.Path, true)) + "\n" + canonicalQuery + "\n"
+        string canonicalQuery = string.Join("&", r.Query.Select(kv => (N: Enc3986(kv.Key, false), V: Enc3986(kv.Value, false)))
+            .OrderBy(p => p.N, StringComparer.Ordinal).ThenBy(p => p.V, StringComparer.Ordinal).Select(p => p.N + "=" + p.V));
+        string canonical = r.Verb + "\n" + Enc3986(ServiceName == "s3" ? Uri.UnescapeDataString(r.Path) : r.Path, true) + "\n" + canonicalQuery + "\n"
             + string.Concat(signed.Select(kv => kv.Key + ":" + kv.Value + "\n")) + "\n" + signedHeaders + "\n" + payloadHash;
         string scope = day + "/" + Region + "/" + ServiceName + "/aws4_request";
         string toSign = "AWS4-HMAC-SHA256\n" + amzDate + "\n" + scope + "\n" + Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(canonical))).ToLowerInvariant();
