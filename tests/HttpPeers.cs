@@ -167,7 +167,7 @@ public sealed class HttpPeers
         return r.H("Authorization") == "SharedKey " + AzureAccount + ":" + sig;
     }
 
-    /// <summary>Answers the opening handshake (a wrong accept key on /ws-bad), then echoes each message through .NET's WebSocket.</summary>
+    /// <summary>Answers the opening handshake (a wrong accept key on /ws-bad), then echoes each message, its frames put together, through .NET's WebSocket.</summary>
     static void WebSocketEcho(NetworkStream s, Req r)
     {
         string accept = Convert.ToBase64String(SHA1.HashData(Encoding.ASCII.GetBytes(r.H("Sec-WebSocket-Key") + "258EAFA5-E914-47DA-95CA-C5AB0DC85B11")));
@@ -175,15 +175,18 @@ public sealed class HttpPeers
         s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 101 Switching Protocols\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Accept: " + accept + "\r\n\r\n"));
         using System.Net.WebSockets.WebSocket ws = System.Net.WebSockets.WebSocket.CreateFromStream(s, true, null, TimeSpan.FromSeconds(30));
         byte[] buf = new byte[65536];
-        while (true)
+        for (int n = 0; true; )
         {
-            System.Net.WebSockets.WebSocketReceiveResult got = ws.ReceiveAsync(buf, CancellationToken.None).Result;
+            System.Net.WebSockets.WebSocketReceiveResult got = ws.ReceiveAsync(new ArraySegment<byte>(buf, n, buf.Length - n), CancellationToken.None).Result;
             if (got.MessageType == System.Net.WebSockets.WebSocketMessageType.Close)
             {
                 ws.CloseOutputAsync(System.Net.WebSockets.WebSocketCloseStatus.NormalClosure, "bye", CancellationToken.None).Wait();
                 return;
             }
-            ws.SendAsync(new ArraySegment<byte>(buf, 0, got.Count), got.MessageType, got.EndOfMessage, CancellationToken.None).Wait();
+            n += got.Count;
+            if (!got.EndOfMessage) continue;
+            ws.SendAsync(new ArraySegment<byte>(buf, 0, n), got.MessageType, true, CancellationToken.None).Wait();
+            n = 0;
         }
     }
 }

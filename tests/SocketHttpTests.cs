@@ -199,6 +199,11 @@ public class SocketHttpTests
         Assert.True(ws.ReadFrame(), ws.LastErrorText);
         Assert.Equal("hello", ws.GetFrameData());
         Assert.Equal("Text", ws.FrameOpcode);
+        // One message in two frames: the peer puts them together and echoes the message.
+        Assert.True(ws.SendFrame("part one, ", false));
+        Assert.True(ws.SendFrame("part two", true));
+        Assert.True(ws.ReadFrame(), ws.LastErrorText);
+        Assert.Equal("part one, part two", ws.GetFrameData());
         Assert.True(ws.SendClose(true, 1000, "done"));
         Assert.True(ws.ReadFrame(), ws.LastErrorText);
         Assert.True(ws.CloseReceived);

@@ -21,6 +21,8 @@ public class WebSocketObj : CkObj
     public int ReadFrameFailReason;
     public byte[] FrameData = Array.Empty<byte>();
     byte[] pingData = Array.Empty<byte>();
+    /// <summary>True while a message sent with final false on this connection awaits its last frame.</summary>
+    bool inMessage;
 
     public Stream Conn => Rest?.Conn;
 
@@ -49,13 +51,15 @@ public class WebSocketObj : CkObj
         if (r.Get("Sec-WebSocket-Accept") != AcceptFor(Key)) return Fail("Sec-WebSocket-Accept does not match the key sent.");
         foreach (string h in new[] { "Upgrade", "Connection", "Sec-WebSocket-Key", "Sec-WebSocket-Version" }) Rest.RemoveHeader(h);
         Handshaken = true;
+        inMessage = false;
         return true;
     }
 
-    /// <summary>Writes one masked client frame.</summary>
+    /// <summary>Writes one masked client frame; a data frame after the first of an unfinished message goes as a continuation (opcode 0).</summary>
     public bool Send(int opcode, byte[] payload, bool fin)
     {
         if (!Connected) return Fail("Not connected.");
+        if (opcode < 8) { if (inMessage) opcode = 0; inMessage = !fin; }
         MemoryStream f = new MemoryStream();
         f.WriteByte((byte)((fin ? 0x80 : 0) | opcode));
         if (payload.Length < 126) f.WriteByte((byte)(0x80 | payload.Length));
