@@ -211,6 +211,8 @@ public class EncryptionUtilityTests
         // RFC 6238 appendix B, SHA-1, T = 59 and T = 1111111109.
         Assert.Equal("94287082", c.Totp("12345678901234567890", "ascii", "0", "59", 30, 8, -1, "sha1"));
         Assert.Equal("07081804", c.Totp("12345678901234567890", "ascii", "0", "1111111109", 30, 8, -1, "sha1"));
+        // The same secret in base32, as authenticator apps take it.
+        Assert.Equal("94287082", c.Totp("GEZDGNBVGY3TQOJQGEZDGNBVGY3TQOJQ", "base32", "0", "59", 30, 8, -1, "sha1"));
         // RFC 3394 4.1: 128-bit key data with a 128-bit KEK; a changed byte fails the integrity check.
         const string kek = "000102030405060708090A0B0C0D0E0F";
         string wrapped = c.AesKeyWrap(kek, "00112233445566778899AABBCCDDEEFF", "hex");

@@ -84,6 +84,16 @@ public class FoundationTests
         Assert.True(bd.ContentsEqual(back));
         back.AppendString("x", "utf-8");
         Assert.False(bd.ContentsEqual(back));
+
+        // base32 (RFC 4648) and base58 (Bitcoin alphabet: the bytes as one number in base 58, a '1' per leading zero byte) as python computes them.
+        BinData z = new BinData();
+        Assert.True(z.AppendEncoded("0000FF3C26E9", "hex"));
+        string[] py = StandIn.Sh("/usr/bin/python3", "-c \"import base64;b=bytes.fromhex('0000FF3C26E9');A='123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz';"
+            + "f=lambda n:f(n//58)+A[n%58] if n else '';print(base64.b32encode(b).decode());print('1'*(len(b)-len(b.lstrip(bytes(1))))+f(int.from_bytes(b,'big')))\"").Split('\n');
+        Assert.Equal(py[0], z.GetEncoded("base32"));
+        Assert.Equal(py[1], z.GetEncoded("base58"));
+        Assert.True(back.LoadEncoded(py[1], "base58"));
+        Assert.True(z.ContentsEqual(back));
     }
 
     [Fact]

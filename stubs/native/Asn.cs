@@ -234,8 +234,6 @@ public class AsnObj : CkObj
         return true;
     }
 
-    public static byte[] Bytes(string encoded, string encoding) => PrivateKeyObj.Decode(encoded, encoding);
-
     /// <summary>An UTCTime or GeneralizedTime from "now" (or empty) or a date text (RFC 822, ISO 8601, ...), as UTC.</summary>
     public static AsnNode Time(string format, string when)
     {
@@ -369,11 +367,11 @@ public static class AsnExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendBigIntW")]
     static int AppendBigInt(IntPtr h, IntPtr bytes, IntPtr encoding) =>
-        Add(h, () => AsnNode.Universal(2, AsnNode.IntContent(new BigInteger(AsnObj.Bytes(H.S(bytes), H.S(encoding)), true, true))));
+        Add(h, () => AsnNode.Universal(2, AsnNode.IntContent(new BigInteger(Enc.Decode(H.S(bytes), H.S(encoding)), true, true))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendBitsW")]
     static int AppendBits(IntPtr h, IntPtr bytes, IntPtr encoding) =>
-        Add(h, () => AsnNode.Universal(3, new byte[] { 0 }.Concat(AsnObj.Bytes(H.S(bytes), H.S(encoding))).ToArray()));
+        Add(h, () => AsnNode.Universal(3, new byte[] { 0 }.Concat(Enc.Decode(H.S(bytes), H.S(encoding))).ToArray()));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendBoolW")]
     static int AppendBool(IntPtr h, int value) => Add(h, () => AsnNode.Universal(1, new[] { value != 0 ? (byte)0xFF : (byte)0 }));
@@ -383,7 +381,7 @@ public static class AsnExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendContextPrimitiveW")]
     static int AppendContextPrimitive(IntPtr h, int tag, IntPtr bytes, IntPtr encoding) =>
-        Add(h, () => new AsnNode { Cls = 2, Tag = tag, Content = AsnObj.Bytes(H.S(bytes), H.S(encoding)) });
+        Add(h, () => new AsnNode { Cls = 2, Tag = tag, Content = Enc.Decode(H.S(bytes), H.S(encoding)) });
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendIntW")]
     static int AppendInt(IntPtr h, int value) => Add(h, () => AsnNode.Universal(2, AsnNode.IntContent(value)));
@@ -392,7 +390,7 @@ public static class AsnExports
     static int AppendNull(IntPtr h) => Add(h, () => AsnNode.Universal(5, Array.Empty<byte>()));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendOctetsW")]
-    static int AppendOctets(IntPtr h, IntPtr bytes, IntPtr encoding) => Add(h, () => AsnNode.Universal(4, AsnObj.Bytes(H.S(bytes), H.S(encoding))));
+    static int AppendOctets(IntPtr h, IntPtr bytes, IntPtr encoding) => Add(h, () => AsnNode.Universal(4, Enc.Decode(H.S(bytes), H.S(encoding))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_AppendOidW")]
     static int AppendOid(IntPtr h, IntPtr oid) => Add(h, () => AsnNode.Universal(6, AsnNode.Oid(H.S(oid))));
@@ -458,10 +456,10 @@ public static class AsnExports
     static int GetBinaryDer(IntPtr h, IntPtr outBytes) => H.Bytes<AsnObj>(h, outBytes, o => o.Node.Encode());
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_getEncodedContentW")]
-    static IntPtr GetEncodedContent(IntPtr h, IntPtr encoding) => H.Str<AsnObj>(h, o => PrivateKeyObj.Encode(o.Node.EncodedContent(), H.S(encoding)));
+    static IntPtr GetEncodedContent(IntPtr h, IntPtr encoding) => H.Str<AsnObj>(h, o => Enc.Encode(o.Node.EncodedContent(), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_getEncodedDerW")]
-    static IntPtr GetEncodedDer(IntPtr h, IntPtr encoding) => H.Str<AsnObj>(h, o => PrivateKeyObj.Encode(o.Node.Encode(), H.S(encoding)));
+    static IntPtr GetEncodedDer(IntPtr h, IntPtr encoding) => H.Str<AsnObj>(h, o => Enc.Encode(o.Node.Encode(), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_GetLastSubItemW")]
     static IntPtr GetLastSubItem(IntPtr h) => H.NewObj<AsnObj>(h, o =>
@@ -482,13 +480,13 @@ public static class AsnExports
     static int LoadBinaryFile(IntPtr h, IntPtr path) => H.Run<AsnObj>(h, o => o.Load(File.ReadAllBytes(H.S(path))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_LoadEncodedW")]
-    static int LoadEncoded(IntPtr h, IntPtr content, IntPtr encoding) => H.Run<AsnObj>(h, o => o.Load(AsnObj.Bytes(H.S(content), H.S(encoding))));
+    static int LoadEncoded(IntPtr h, IntPtr content, IntPtr encoding) => H.Run<AsnObj>(h, o => o.Load(Enc.Decode(H.S(content), H.S(encoding))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkAsnU_SetEncodedContentW")]
     static int SetEncodedContent(IntPtr h, IntPtr bytes, IntPtr encoding) => H.Run<AsnObj>(h, o =>
     {
         if (o.Node.Constructed) return o.Fail("SetEncodedContent: this item is constructed; its content is its sub-items.");
-        o.Node.Content = AsnObj.Bytes(H.S(bytes), H.S(encoding));
+        o.Node.Content = Enc.Decode(H.S(bytes), H.S(encoding));
         return true;
     });
 

@@ -1,6 +1,8 @@
 // Part of the stand-in for the native library: handles, strings, byte buffers, errors and the licence.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Numerics;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -330,6 +332,13 @@ public static class Enc
         {
             case "base64": return Convert.ToBase64String(data);
             case "base64url": return Convert.ToBase64String(data).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            case "modbase64":
+            case "urlsafe_base64":
+            case "modbase64url": return Convert.ToBase64String(data).Replace('+', '-').Replace('/', '_');
+            case "crypt_base64": return Map(Convert.ToBase64String(data).TrimEnd('='), B64, Crypt64);
+            case "base32": return Base32(data);
+            case "base58": return Base58(data);
+            case "html_encode": return string.Concat(Encoding.UTF8.GetString(data).EnumerateRunes().Select(r => r.Value >= 32 && r.Value < 127 && "<>&\"'".IndexOf((char)r.Value) < 0 ? r.ToString() : "&#" + r.Value + ";"));
             case "hex":
             case "base16": return Convert.ToHexString(data);
             case "hex_lower":
@@ -350,8 +359,13 @@ public static class Enc
         {
             case "base64": return Convert.FromBase64String(s.Trim());
             case "base64url":
-                string b = s.Trim().Replace('-', '+').Replace('_', '/');
-                return Convert.FromBase64String(b.PadRight(b.Length + (4 - b.Length % 4) % 4, '='));
+            case "modbase64":
+            case "urlsafe_base64":
+            case "modbase64url": return Unpadded(s.Trim().Replace('-', '+').Replace('_', '/'));
+            case "crypt_base64": return Unpadded(Map(s.Trim(), Crypt64, B64));
+            case "base32": return FromBase32(s);
+            case "base58": return FromBase58(s);
+            case "html_encode": return Encoding.UTF8.GetBytes(System.Net.WebUtility.HtmlDecode(s));
             case "hex":
             case "base16":
             case "hex_lower":
@@ -363,6 +377,71 @@ public static class Enc
             case "qp": return QpDecode(s);
             default: return Charset(encoding).GetBytes(s);
         }
+    }
+
+    const string B64 = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/", Crypt64 = "./0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
+    const string B32 = "ABCDEFGHIJKLMNOPQRSTUVWXYZ234567", B58 = "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz";
+
+    /// <summary>Replaces each character of s found in one alphabet with the one at the same place in the other.</summary>
+    static string Map(string s, string from, string to) => string.Concat(s.Select(c => from.IndexOf(c) is int i and >= 0 ? to[i] : c));
+
+    static byte[] Unpadded(string b) => Convert.FromBase64String(b.PadRight(b.Length + (4 - b.Length % 4) % 4, '='));
+
+    /// <summary>RFC 4648 base32: five bits a character, padded with '=' to a multiple of eight characters.</summary>
+    static string Base32(byte[] data)
+    {
+        StringBuilder sb = new StringBuilder();
+        for (int i = 0; i < data.Length * 8; i += 5)
+        {
+            int v = 0;
+            for (int j = i; j < i + 5; j++) v = v << 1 | (j < data.Length * 8 ? data[j / 8] >> (7 - j % 8) & 1 : 0);
+            sb.Append(B32[v]);
+        }
+        return sb.Append('=', (8 - sb.Length % 8) % 8).ToString();
+    }
+
+    static byte[] FromBase32(string s)
+    {
+        s = s.Trim().TrimEnd('=').ToUpperInvariant();
+        byte[] r = new byte[s.Length * 5 / 8];
+        for (int i = 0; i < r.Length * 8; i++)
+        {
+            int c = B32.IndexOf(s[i / 5]);
+            if (c < 0) throw new FormatException("Not base32: '" + s[i / 5] + "'.");
+            if ((c >> (4 - i % 5) & 1) != 0) r[i / 8] |= (byte)(0x80 >> (i % 8));
+        }
+        return r;
+    }
+
+    /// <summary>Base58 with the Bitcoin alphabet: the bytes as one big-endian number in base 58, a '1' for each leading zero byte.</summary>
+    static string Base58(byte[] b)
+    {
+        BigInteger v = new BigInteger(b, true, true);
+        StringBuilder s = new StringBuilder();
+        while (v > 0)
+        {
+            s.Insert(0, B58[(int)(v % 58)]);
+            v /= 58;
+        }
+        foreach (byte x in b)
+        {
+            if (x != 0) break;
+            s.Insert(0, '1');
+        }
+        return s.ToString();
+    }
+
+    static byte[] FromBase58(string s)
+    {
+        BigInteger v = 0;
+        foreach (char c in s.Trim())
+        {
+            int i = B58.IndexOf(c);
+            if (i < 0) throw new FormatException("Not base58: '" + c + "'.");
+            v = v * 58 + i;
+        }
+        int zeros = s.Trim().TakeWhile(c => c == '1').Count();
+        return new byte[zeros].Concat(v.IsZero ? Array.Empty<byte>() : v.ToByteArray(true, true)).ToArray();
     }
 
     static string QpEncode(byte[] data)

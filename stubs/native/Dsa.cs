@@ -276,10 +276,10 @@ public static class DsaExports
     static int GenKeyFromParamsPemFile(IntPtr h, IntPtr path) => Load(h, () => DsaObj.KeyFromParamsPem(File.ReadAllText(H.S(path))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_getEncodedHashW")]
-    static IntPtr GetEncodedHash(IntPtr h, IntPtr encoding) => H.Str<DsaObj>(h, o => PrivateKeyObj.Encode(o.Hash, H.S(encoding)));
+    static IntPtr GetEncodedHash(IntPtr h, IntPtr encoding) => H.Str<DsaObj>(h, o => Enc.Encode(o.Hash, H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_getEncodedSignatureW")]
-    static IntPtr GetEncodedSignature(IntPtr h, IntPtr encoding) => H.Str<DsaObj>(h, o => PrivateKeyObj.Encode(o.Signature, H.S(encoding)));
+    static IntPtr GetEncodedSignature(IntPtr h, IntPtr encoding) => H.Str<DsaObj>(h, o => Enc.Encode(o.Signature, H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_loadTextW")]
     static IntPtr LoadText(IntPtr h, IntPtr path) => H.Str<DsaObj>(h, o => File.ReadAllText(H.S(path)));
@@ -294,21 +294,21 @@ public static class DsaExports
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_SetEncodedHashW")]
     static int SetEncodedHash(IntPtr h, IntPtr encoding, IntPtr hash) => H.Run<DsaObj>(h, o =>
     {
-        o.Hash = PrivateKeyObj.Decode(H.S(hash), H.S(encoding));
+        o.Hash = Enc.Decode(H.S(hash), H.S(encoding));
         return true;
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_SetEncodedSignatureW")]
     static int SetEncodedSignature(IntPtr h, IntPtr encoding, IntPtr sig) => H.Run<DsaObj>(h, o =>
     {
-        o.Signature = PrivateKeyObj.Decode(H.S(sig), H.S(encoding));
+        o.Signature = Enc.Decode(H.S(sig), H.S(encoding));
         return true;
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_SetEncodedSignatureRSW")]
     static int SetEncodedSignatureRS(IntPtr h, IntPtr encoding, IntPtr r, IntPtr s) => H.Run<DsaObj>(h, o =>
     {
-        o.Signature = DsaObj.RsDer(PrivateKeyObj.Decode(H.S(r), H.S(encoding)), PrivateKeyObj.Decode(H.S(s), H.S(encoding)));
+        o.Signature = DsaObj.RsDer(Enc.Decode(H.S(r), H.S(encoding)), Enc.Decode(H.S(s), H.S(encoding)));
         return true;
     });
 

@@ -123,29 +123,29 @@ public static class EccExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkEccU_GenEccKey2W")]
     static IntPtr GenEccKey2(IntPtr h, IntPtr curveName, IntPtr encodedK, IntPtr encoding) =>
-        H.NewObj<EccObj>(h, o => new PrivateKeyObj { Key = EccObj.FromD(H.S(curveName), PrivateKeyObj.Decode(H.S(encodedK), H.S(encoding))) });
+        H.NewObj<EccObj>(h, o => new PrivateKeyObj { Key = EccObj.FromD(H.S(curveName), Enc.Decode(H.S(encodedK), H.S(encoding))) });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEccU_sharedSecretENCW")]
     static IntPtr SharedSecretENC(IntPtr h, IntPtr privKey, IntPtr pubKey, IntPtr encoding) => H.Str<EccObj>(h, o =>
     {
         ECDsa priv = EccObj.Ec(H.Get<PrivateKeyObj>(privKey)?.Key ?? throw new ArgumentException("No private key was given."));
         ECDsa pub = EccObj.Ec(H.Get<PublicKeyObj>(pubKey)?.Key ?? throw new ArgumentException("No public key was given."));
-        return PrivateKeyObj.Encode(EccObj.SharedSecret(priv, pub), H.S(encoding));
+        return Enc.Encode(EccObj.SharedSecret(priv, pub), H.S(encoding));
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEccU_signHashENCW")]
     static IntPtr SignHashENC(IntPtr h, IntPtr encodedHash, IntPtr encoding, IntPtr privKey, IntPtr prng) => H.Str<EccObj>(h, o =>
     {
         ECDsa k = EccObj.Ec(H.Get<PrivateKeyObj>(privKey)?.Key ?? throw new ArgumentException("No private key was given."));
-        byte[] hash = PrivateKeyObj.Decode(H.S(encodedHash), H.S(encoding));
-        return PrivateKeyObj.Encode(k.SignHash(hash, DSASignatureFormat.Rfc3279DerSequence), H.S(encoding));
+        byte[] hash = Enc.Decode(H.S(encodedHash), H.S(encoding));
+        return Enc.Encode(k.SignHash(hash, DSASignatureFormat.Rfc3279DerSequence), H.S(encoding));
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEccU_VerifyHashENCW")]
     static int VerifyHashENC(IntPtr h, IntPtr encodedHash, IntPtr encodedSig, IntPtr encoding, IntPtr pubKey) => H.Int<EccObj>(h, o =>
     {
         ECDsa k = EccObj.Ec(H.Get<PublicKeyObj>(pubKey)?.Key ?? throw new ArgumentException("No public key was given."));
-        int r = EccObj.Verify(k, PrivateKeyObj.Decode(H.S(encodedHash), H.S(encoding)), PrivateKeyObj.Decode(H.S(encodedSig), H.S(encoding)));
+        int r = EccObj.Verify(k, Enc.Decode(H.S(encodedHash), H.S(encoding)), Enc.Decode(H.S(encodedSig), H.S(encoding)));
         if (r == 0) o.Fail("The ECDSA signature does not verify for this hash and public key.");
         return r;
     });

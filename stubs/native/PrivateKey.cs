@@ -453,59 +453,6 @@ public class PrivateKeyObj : CkObj
         return k;
     }
 
-    /// <summary>Encodes bytes; knows "base58" and "modBase64" besides the shared encodings.</summary>
-    public static string Encode(byte[] b, string encoding)
-    {
-        switch ((encoding ?? "").ToLowerInvariant())
-        {
-            case "base58": return Base58(b);
-            case "modbase64": return Convert.ToBase64String(b).Replace('+', '-').Replace('/', '_');
-        }
-        return Enc.Encode(b, encoding);
-    }
-
-    public static byte[] Decode(string s, string encoding)
-    {
-        switch ((encoding ?? "").ToLowerInvariant())
-        {
-            case "base58": return FromBase58(s);
-            case "modbase64": return Enc.Decode(s, "base64url");
-        }
-        return Enc.Decode(s, encoding);
-    }
-
-    const string B58 = "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz";
-
-    static string Base58(byte[] b)
-    {
-        BigInteger v = new BigInteger(b, true, true);
-        StringBuilder s = new StringBuilder();
-        while (v > 0)
-        {
-            s.Insert(0, B58[(int)(v % 58)]);
-            v /= 58;
-        }
-        foreach (byte x in b)
-        {
-            if (x != 0) break;
-            s.Insert(0, '1');
-        }
-        return s.ToString();
-    }
-
-    static byte[] FromBase58(string s)
-    {
-        BigInteger v = 0;
-        foreach (char c in s.Trim())
-        {
-            int i = B58.IndexOf(c);
-            if (i < 0) throw new FormatException("Not base58: '" + c + "'.");
-            v = v * 58 + i;
-        }
-        int zeros = s.Trim().TakeWhile(c => c == '1').Count();
-        return new byte[zeros].Concat(v.IsZero ? Array.Empty<byte>() : v.ToByteArray(true, true)).ToArray();
-    }
-
     /// <summary>Unsigned big-endian bytes without leading zeros.</summary>
     public static byte[] U(ReadOnlyMemory<byte> asnInteger) => Trim(asnInteger.ToArray());
 
@@ -608,7 +555,7 @@ public static class PrivateKeyExports
     static int GetPkcs1(IntPtr h, IntPtr outBytes) => H.Bytes<PrivateKeyObj>(h, outBytes, o => PrivateKeyObj.Traditional(o.K));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEchoxhxChrT_lmbFdwc1ERBK")]
-    static IntPtr GetPkcs1ENC(IntPtr h, IntPtr encoding) => H.Str<PrivateKeyObj>(h, o => PrivateKeyObj.Encode(PrivateKeyObj.Traditional(o.K), H.S(encoding)));
+    static IntPtr GetPkcs1ENC(IntPtr h, IntPtr encoding) => H.Str<PrivateKeyObj>(h, o => Enc.Encode(PrivateKeyObj.Traditional(o.K), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkDgwpcipMuiZ_ytsUruo4FlnQ")]
     static IntPtr GetPkcs1Pem(IntPtr h) => H.Str<PrivateKeyObj>(h, o => PrivateKeyObj.Pem(PrivateKeyObj.TraditionalLabel(o.K), PrivateKeyObj.Traditional(o.K)));
@@ -617,7 +564,7 @@ public static class PrivateKeyExports
     static int GetPkcs8(IntPtr h, IntPtr outBytes) => H.Bytes<PrivateKeyObj>(h, outBytes, Pkcs8);
 
     [UnmanagedCallersOnly(EntryPoint = "CkPucrjgvIuvP_aigVqvp0JKCZ")]
-    static IntPtr GetPkcs8ENC(IntPtr h, IntPtr encoding) => H.Str<PrivateKeyObj>(h, o => PrivateKeyObj.Encode(Pkcs8(o), H.S(encoding)));
+    static IntPtr GetPkcs8ENC(IntPtr h, IntPtr encoding) => H.Str<PrivateKeyObj>(h, o => Enc.Encode(Pkcs8(o), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkFzspwztHijN_blbNlvy8QsmB")]
     static IntPtr GetPkcs8Pem(IntPtr h) => H.Str<PrivateKeyObj>(h, o => PrivateKeyObj.Pem("PRIVATE KEY", Pkcs8(o)));
@@ -627,7 +574,7 @@ public static class PrivateKeyExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkPrivateKeyU_getPkcs8EncryptedENCW")]
     static IntPtr GetPkcs8EncryptedENC(IntPtr h, IntPtr encoding, IntPtr password) =>
-        H.Str<PrivateKeyObj>(h, o => PrivateKeyObj.Encode(Enc8(o, H.S(password)), H.S(encoding)));
+        H.Str<PrivateKeyObj>(h, o => Enc.Encode(Enc8(o, H.S(password)), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkPrivateKeyU_getPkcs8EncryptedPemW")]
     static IntPtr GetPkcs8EncryptedPem(IntPtr h, IntPtr password) => H.Str<PrivateKeyObj>(h, o => PrivateKeyObj.Pem("ENCRYPTED PRIVATE KEY", Enc8(o, H.S(password))));

@@ -118,7 +118,7 @@ public static class PrngExports
     static void PutLastMethodSuccess(IntPtr h, int v) => P(h).LastMethodSuccess = v != 0;
 
     [UnmanagedCallersOnly(EntryPoint = "CkPrngU_genRandomW")]
-    static IntPtr GenRandom(IntPtr h, int numBytes, IntPtr encoding) => H.Str<PrngObj>(h, p => PrivateKeyObj.Encode(p.Random(numBytes), H.S(encoding)));
+    static IntPtr GenRandom(IntPtr h, int numBytes, IntPtr encoding) => H.Str<PrngObj>(h, p => Enc.Encode(p.Random(numBytes), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkPrngU_GenRandomBytesW")]
     static int GenRandomBytes(IntPtr h, int numBytes, IntPtr outBytes) => H.Bytes<PrngObj>(h, outBytes, p => p.Random(numBytes));
@@ -163,7 +163,7 @@ public static class PrngExports
     [UnmanagedCallersOnly(EntryPoint = "CkPrngU_AddEntropyW")]
     static int AddEntropy(IntPtr h, IntPtr entropy, IntPtr encoding) => H.Run<PrngObj>(h, p =>
     {
-        p.AddEntropy(PrivateKeyObj.Decode(H.S(entropy), H.S(encoding)));
+        p.AddEntropy(Enc.Decode(H.S(entropy), H.S(encoding)));
         return true;
     });
 
@@ -187,7 +187,7 @@ public static class PrngExports
 
     /// <summary>Fresh entropy from the operating system's generator.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkPrngU_getEntropyW")]
-    static IntPtr GetEntropy(IntPtr h, int numBytes, IntPtr encoding) => H.Str<PrngObj>(h, p => PrivateKeyObj.Encode(PrngObj.Bytes(numBytes), H.S(encoding)));
+    static IntPtr GetEntropy(IntPtr h, int numBytes, IntPtr encoding) => H.Str<PrngObj>(h, p => Enc.Encode(PrngObj.Bytes(numBytes), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkPrngU_GetEntropyBytesW")]
     static int GetEntropyBytes(IntPtr h, int numBytes, IntPtr outBytes) => H.Bytes<PrngObj>(h, outBytes, p => PrngObj.Bytes(numBytes));

@@ -178,7 +178,7 @@ public static class PublicKeyExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkPublicKeyU_getEncodedW")]
     static IntPtr GetEncoded(IntPtr h, int preferPkcs1, IntPtr encoding) =>
-        H.Str<PublicKeyObj>(h, o => PrivateKeyObj.Encode(PublicKeyObj.Der(o.K, preferPkcs1 != 0), H.S(encoding)));
+        H.Str<PublicKeyObj>(h, o => Enc.Encode(PublicKeyObj.Der(o.K, preferPkcs1 != 0), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkPublicKeyU_getJwkW")]
     static IntPtr GetJwk(IntPtr h) => H.Str<PublicKeyObj>(h, o => PrivateKeyObj.Jwk(o.K, false));
@@ -197,10 +197,10 @@ public static class PublicKeyExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkPublicKeyU_getPkcs1ENCW")]
     static IntPtr GetPkcs1ENC(IntPtr h, IntPtr encoding) =>
-        H.Str<PublicKeyObj>(h, o => PrivateKeyObj.Encode(PrivateKeyObj.Rsa(o.K).ExportRSAPublicKey(), H.S(encoding)));
+        H.Str<PublicKeyObj>(h, o => Enc.Encode(PrivateKeyObj.Rsa(o.K).ExportRSAPublicKey(), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkPublicKeyU_getPkcs8ENCW")]
-    static IntPtr GetPkcs8ENC(IntPtr h, IntPtr encoding) => H.Str<PublicKeyObj>(h, o => PrivateKeyObj.Encode(PublicKeyObj.Spki(o.K), H.S(encoding)));
+    static IntPtr GetPkcs8ENC(IntPtr h, IntPtr encoding) => H.Str<PublicKeyObj>(h, o => Enc.Encode(PublicKeyObj.Spki(o.K), H.S(encoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkPublicKeyU_GetRsaDerW")]
     static int GetRsaDer(IntPtr h, IntPtr outBytes) => H.Bytes<PublicKeyObj>(h, outBytes, o => PrivateKeyObj.Rsa(o.K).ExportRSAPublicKey());

@@ -157,9 +157,9 @@ public class RsaObj : CkObj
 
     public string Text(byte[] b) => Enc.Charset(Charset).GetString(b);
 
-    public string E(byte[] b) => PrivateKeyObj.Encode(b, EncodingMode);
+    public string E(byte[] b) => Enc.Encode(b, EncodingMode);
 
-    public byte[] D(string s) => PrivateKeyObj.Decode(s, EncodingMode);
+    public byte[] D(string s) => Enc.Decode(s, EncodingMode);
 
     /// <summary>A private key is consistent: n = p*q and e*d = 1 mod lcm(p-1, q-1) hold.</summary>
     public static bool Consistent(RSA k)
