@@ -149,6 +149,11 @@ public class KeyCertTests
         string k = a.FindK(eb);
         Assert.NotNull(k);
         Assert.Equal(k, b.FindK(ea));
+        // A peer that prints its E unpadded, as python's format(e, 'x') does, here of odd length.
+        string[] peer = StandIn.Sh("/usr/bin/python3", $"-c \"import sys;p=int(sys.argv[1],16);e=int(sys.argv[2],16);y=next(y for y in range(1100,9999) if len(format(pow({a.G},y,p),'x'))%2);"
+            + $"print(format(pow({a.G},y,p),'x'));print(format(pow(e,y,p),'X'))\" {a.P} {ea}").Split('\n');
+        Assert.Equal(1, peer[0].Length % 2);
+        Assert.Equal(peer[1], a.FindK(peer[0]).TrimStart('0'));
     }
 
     [Fact]
