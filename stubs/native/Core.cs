@@ -343,7 +343,7 @@ public static class Enc
             case "base16": return Convert.ToHexString(data);
             case "hex_lower":
             case "hexlower": return Convert.ToHexString(data).ToLowerInvariant();
-            case "url": return Uri.EscapeDataString(Encoding.Latin1.GetString(data));
+            case "url": return string.Concat(data.Select(b => char.IsAsciiLetterOrDigit((char)b) || "-_.~".IndexOf((char)b) >= 0 ? ((char)b).ToString() : "%" + b.ToString("X2")));
             case "ascii":
             case "us-ascii": return Encoding.ASCII.GetString(data);
             case "quoted-printable":
@@ -370,7 +370,7 @@ public static class Enc
             case "base16":
             case "hex_lower":
             case "hexlower": return Convert.FromHexString(s.Trim());
-            case "url": return Encoding.Latin1.GetBytes(Uri.UnescapeDataString(s));
+            case "url": return System.Web.HttpUtility.UrlDecodeToBytes(s.Replace("+", "%2B"));
             case "ascii":
             case "us-ascii": return Encoding.ASCII.GetBytes(s);
             case "quoted-printable":
