@@ -96,6 +96,14 @@ public class EmailTests
         Assert.True(b.ExamineMime("From: bob@example.com\r\nSubject: lunch?\r\n\r\nSee you at noon.\r\n"));
         Assert.Equal(0, b.BounceType);
         Assert.Equal("nobody@example.org", b.BounceAddress);
+
+        string twoGroups = dsn.Replace("Final-Recipient: rfc822; nobody@example.org\r\nAction: failed\r\nStatus: 5.1.1\r\n",
+            "Final-Recipient: rfc822; gone@harbor.test\r\nAction: failed\r\nStatus: 5.2.1\r\n\r\nFinal-Recipient: rfc822; slow@harbor.test\r\nAction: delayed\r\nStatus: 4.4.7\r\n");
+        Bounce two = new Bounce();
+        StandIn.Unlocked(two, two.getImpl());
+        Assert.True(two.ExamineMime(twoGroups), two.LastErrorText);
+        Assert.Equal(1000, two.BounceType);
+        Assert.Equal("gone@harbor.test", two.BounceAddress);
     }
 
     [Fact]

@@ -33,8 +33,8 @@ public class BounceObj : CkObj
             if (status == null && action == null) continue;
             int t = status != null && status.StartsWith("5") || action == "failed" ? 1000 : status != null && status.StartsWith("4") || action == "delayed" ? 2000 : 0;
             if (t == 0) continue;
+            if (rcpt != null && (address == null || t == 1000 && type == 2000)) address = rcpt.Substring(rcpt.IndexOf(';') + 1).Trim();
             if (type == 0 || t == 1000) type = t;
-            if (rcpt != null) address = rcpt.Substring(rcpt.IndexOf(';') + 1).Trim();
         }
         string text = Mim.TextOf(e.Layout().Plain) ?? "";
         if (type == 0 && Regex.IsMatch((m.Subject ?? "") + "\n" + (m.From.ToString()), "undeliver|delivery (status notification|failure|has failed)|returned mail|failure notice|mailer-daemon|postmaster|delivery delayed", RegexOptions.IgnoreCase))
