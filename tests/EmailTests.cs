@@ -358,7 +358,7 @@ public class EmailTests
     public void Imap_CreatesListsAndDeletesMailboxes_MessageSetCompactForm()
     {
         Imap imap = ImapLogin();
-        string name = "Box" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        string name = "Entw\u00fcrfe" + Guid.NewGuid().ToString("N").Substring(0, 8);
         Assert.True(imap.CreateMailbox(name), imap.LastErrorText);
         Mailboxes boxes = imap.ListMailboxes("", "*");
         Assert.True(boxes.GetMailboxIndex(name) >= 0);

@@ -39,9 +39,15 @@ public class ImapObj : MailNetObj
     ImapClient C => Client is { IsConnected: true } ? Client : throw new InvalidOperationException("Not connected to an IMAP server: call Connect first.");
     IMailFolder F => Sel is { IsOpen: true } ? Sel : throw new InvalidOperationException("No mailbox is selected: call SelectMailbox or ExamineMailbox first.");
     string ServerSep => C.PersonalNamespaces.FirstOrDefault()?.DirectorySeparator.ToString() ?? SeparatorChar;
-    string ToServer(string name) => SeparatorChar == "" ? name : (name ?? "").Replace(SeparatorChar, ServerSep);
-    string FromServer(string name) => SeparatorChar == "" ? name : name.Replace(ServerSep, SeparatorChar);
-    IMailFolder Folder(string name) => name.Equals("INBOX", StringComparison.OrdinalIgnoreCase) ? C.Inbox : C.GetFolder(ToServer(name));
+    /// <summary>A mailbox name as the server has it: its separator and, on the wire, modified UTF-7 (MailKit's folder calls take it off the wire and encode it themselves).</summary>
+    public string ToServer(string name, bool wire = true) => wire ? MUtf7(ToServer(name, false), true) : SeparatorChar == "" ? name : (name ?? "").Replace(SeparatorChar, ServerSep);
+    string FromServer(string name) => MUtf7(SeparatorChar == "" ? name : name.Replace(ServerSep, SeparatorChar), false);
+    IMailFolder Folder(string name) => name.Equals("INBOX", StringComparison.OrdinalIgnoreCase) ? C.Inbox : C.GetFolder(ToServer(name, false));
+
+    /// <summary>Modified UTF-7 of IMAP mailbox names (RFC 3501 §5.1.3): "&amp;" is "&amp;-", a run of other characters outside printable ASCII is "&amp;" + its UTF-16BE in base64 (',' for '/', unpadded) + "-".</summary>
+    static string MUtf7(string s, bool encode) => encode
+        ? Regex.Replace(s ?? "", @"&|[^\x20-\x7e]+", m => m.Value == "&" ? "&-" : "&" + Convert.ToBase64String(Encoding.BigEndianUnicode.GetBytes(m.Value)).TrimEnd('=').Replace('/', ',') + "-")
+        : Regex.Replace(s ?? "", @"&([A-Za-z0-9+,]*)-", m => m.Groups[1].Value == "" ? "&" : Encoding.BigEndianUnicode.GetString(Convert.FromBase64String(m.Groups[1].Value.Replace(',', '/').PadRight((m.Groups[1].Value.Length + 3) / 4 * 4, '='))));
 
     public string LastResponseCode
     {
@@ -1230,13 +1236,13 @@ public static class ImapExports
     }
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_getQuotaRootW")]
-    static IntPtr GetQuotaRoot(IntPtr h, IntPtr mailboxName) => H.Str<ImapObj>(h, o => o.Untagged("GETQUOTAROOT " + ImapObj.Q(H.S(mailboxName))));
+    static IntPtr GetQuotaRoot(IntPtr h, IntPtr mailboxName) => H.Str<ImapObj>(h, o => o.Untagged("GETQUOTAROOT " + ImapObj.Q(o.ToServer(H.S(mailboxName)))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_GetQuotaRootAsyncW")]
     static IntPtr GetQuotaRootAsync(IntPtr h, IntPtr mailboxName)
     {
         string amailboxName = H.S(mailboxName);
-        return Tasks.Async<ImapObj>(h, o => o.Untagged("GETQUOTAROOT " + ImapObj.Q(amailboxName)));
+        return Tasks.Async<ImapObj>(h, o => o.Untagged("GETQUOTAROOT " + ImapObj.Q(o.ToServer(amailboxName))));
     }
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_GetSslServerCertW")]
