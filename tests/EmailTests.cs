@@ -186,6 +186,13 @@ public class EmailTests
         Assert.True(d.ReceivedEncrypted && d.Decrypted);
         Assert.Equal("signed body", d.Body.TrimEnd());
         Assert.Equal("secure", d.Subject);
+
+        e.SendSigned = true;
+        Email both = new Email();
+        Assert.True(both.SetDecryptCert2(cert, key));
+        Assert.True(both.SetFromMimeText(mm.RenderToMime(e)), both.LastErrorText);
+        Assert.True(both.Decrypted && both.ReceivedSigned);
+        Assert.True(both.SignaturesValid, both.LastErrorText);
     }
 
     [Fact]

@@ -168,10 +168,10 @@ public class EmailObj : CkObj
             MimeEntity b = Msg.Body;
             if (Smime.IsSigned(b))
             {
-                ReceivedSigned = true;
                 List<X509Certificate2> pool = Smime.EmbeddedCerts(b);
                 bool ok = Smime.Verify(b, out MimeEntity content, out List<X509Certificate2> signers, out _, out string why);
-                SignaturesValid = guard == 0 || SignaturesValid ? ok : SignaturesValid;
+                SignaturesValid = ok && (SignaturesValid || !ReceivedSigned);
+                ReceivedSigned = true;
                 if (!ok) Log(why);
                 SignedByCert = signers.FirstOrDefault();
                 SignedByChain = SignedByCert == null ? new List<X509Certificate2>() : Smime.Chain(SignedByCert, pool);
