@@ -383,6 +383,25 @@ public class EmailTests
         Assert.True(set.ContainsId(4));
     }
 
+    [Fact]
+    public void Imap_LogsInAndSearchesThroughSocketSshTunnel()
+    {
+        Socket tunnel = new Socket();
+        StandIn.Unlocked(tunnel, tunnel.getImpl());
+        Assert.True(tunnel.SshOpenTunnel("127.0.0.1", SshServer.Port), tunnel.LastErrorText);
+        Assert.True(tunnel.SshAuthenticatePw(SshServer.User, SshServer.Password), tunnel.LastErrorText);
+        Imap imap = new Imap();
+        StandIn.Unlocked(imap, imap.getImpl());
+        imap.Port = MailServers.Imap;
+        Assert.True(imap.UseSshTunnel(tunnel), imap.LastErrorText);
+        Assert.True(imap.Connect("127.0.0.1"), imap.LastErrorText);
+        Assert.True(imap.Login("imap", MailServers.Password), imap.LastErrorText);
+        string subject = "Tunnel " + Guid.NewGuid().ToString("N");
+        Assert.True(imap.AppendMime("INBOX", "Subject: " + subject + "\r\n\r\nx\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+        Assert.Equal(1, imap.Search("SUBJECT \"" + subject + "\"", true).Count);
+    }
+
     /// <summary>Imap's FetchBundle feeds MailMan's SendBundle; POP3's CopyMail bundle then goes to DeleteBundle.</summary>
     [Fact]
     public void Bundles_CarryMessagesFromImapToSmtpAndPop3()

@@ -1581,7 +1581,7 @@ public static class ImapExports
     static int UseCertVault(IntPtr h, IntPtr vault) => H.Run<ImapObj>(h, o => o.UseVault(H.Get<XmlCertVaultObj>(vault)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_UseSshW")]
-    static int UseSsh(IntPtr h, IntPtr ssh) => H.Run<ImapObj>(h, o => o.UseSsh(H.Get<SshObj>(ssh)));
+    static int UseSsh(IntPtr h, IntPtr ssh) => H.Run<ImapObj>(h, o => o.UseSsh(H.Get<SshObj>(ssh)?.Client));
 
     [UnmanagedCallersOnly(EntryPoint = "CkImapU_UseSshTunnelW")]
     static int UseSshTunnel(IntPtr h, IntPtr tunnel) => H.Run<ImapObj>(h, o => o.UseSshTunnel(H.Get<SocketObj>(tunnel)));

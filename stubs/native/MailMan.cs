@@ -1414,7 +1414,7 @@ public static class MailManExports
     static int UseCertVault(IntPtr h, IntPtr vault) => H.Run<MailManObj>(h, o => o.UseVault(H.Get<XmlCertVaultObj>(vault)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_UseSshW")]
-    static int UseSsh(IntPtr h, IntPtr ssh) => H.Run<MailManObj>(h, o => o.UseSsh(H.Get<SshObj>(ssh)));
+    static int UseSsh(IntPtr h, IntPtr ssh) => H.Run<MailManObj>(h, o => o.UseSsh(H.Get<SshObj>(ssh)?.Client));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMailManU_UseSshTunnelW")]
     static int UseSshTunnel(IntPtr h, IntPtr tunnel) => H.Run<MailManObj>(h, o => o.UseSshTunnel(H.Get<SocketObj>(tunnel)));

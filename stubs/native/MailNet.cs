@@ -278,10 +278,11 @@ public class MailNetObj : CkObj
         return true;
     }
 
-    public bool UseSsh(SshObj ssh)
+    /// <summary>The connections go through this SSH session: an Ssh object's (UseSsh) or a Socket's SSH tunnel (UseSshTunnel).</summary>
+    public bool UseSsh(SshClient c)
     {
-        if (ssh?.Client == null || !ssh.Client.IsConnected) return Fail("The Ssh object is not connected and authenticated.");
-        Ssh = ssh.Client;
+        if (c == null || !c.IsConnected) return Fail("The SSH session (of the Ssh object, or the Socket's SSH tunnel) is not connected and authenticated.");
+        Ssh = c;
         forwards.Clear();
         return true;
     }
@@ -317,9 +318,8 @@ public class MailNetObj : CkObj
         return true;
     }
 
-    /// <summary>A Socket's SSH tunnel: this stand-in reaches SSH tunnels through an Ssh object (UseSsh) or SshOpenTunnel.</summary>
-    public bool UseSshTunnel(SocketObj tunnel) =>
-        Fail("UseSshTunnel: the Socket object holds no SSH session that this stand-in can reach; use UseSsh with a connected Ssh object, or SshOpenTunnel.");
+    /// <summary>A Socket's SSH tunnel (after its SshOpenTunnel and SshAuthenticatePw/Pk): its SSH session carries the connections, as with UseSsh.</summary>
+    public bool UseSshTunnel(SocketObj tunnel) => UseSsh(tunnel?.Ssh);
 
     public bool SetClientCertPem(string pemOrFile, string password)
     {
