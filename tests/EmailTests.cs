@@ -40,6 +40,11 @@ public class EmailTests
         Assert.Equal("a.txt", r.GetAttachmentFilename(0));
         Assert.Equal("data", r.GetAttachmentString(0, "utf-8"));
 
+        Email dessert = new Email();
+        Assert.True(dessert.AddStringAttachment("dessert.txt", "Cr\u00e8me br\u00fbl\u00e9e"));
+        Assert.Equal("utf-8|Cr\u00e8me br\u00fbl\u00e9e",
+            PyMail(dessert.GetMime(), "a=next(m.iter_attachments()); print(a.get_content_charset(), a.get_content(), sep='|')").Trim());
+
         Email html = new Email();
         html.SetHtmlBody("<p>Hello</p>");
         Assert.True(html.AddPlainTextAlternativeBody("Hello"));

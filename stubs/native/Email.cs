@@ -875,7 +875,8 @@ public static class EmailExports
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_AddStringAttachmentW")]
     static int AddStringAttachment(IntPtr h, IntPtr path, IntPtr content) => Run(h, o =>
     {
-        o.AddAttachment(Path.GetFileName(H.S(path)), Encoding.UTF8.GetBytes(H.S(content) ?? ""), null);
+        string name = Path.GetFileName(H.S(path));
+        o.AddAttachment(name, Encoding.UTF8.GetBytes(H.S(content) ?? ""), MimeTypes.GetMimeType(name) + "; charset=utf-8");
         return true;
     });
 
