@@ -39,6 +39,9 @@ public class EmailTests
         Assert.Equal(1, r.NumAttachments);
         Assert.Equal("a.txt", r.GetAttachmentFilename(0));
         Assert.Equal("data", r.GetAttachmentString(0, "utf-8"));
+        Assert.Null(r.GetHeaderField("X-Absent"));
+        Assert.Equal("Hi Bob, caf\u00e9", r.Subject);
+        Assert.Contains("X-Absent", r.LastErrorText);
 
         Email dessert = new Email();
         Assert.True(dessert.AddStringAttachment("dessert.txt", "Cr\u00e8me br\u00fbl\u00e9e"));

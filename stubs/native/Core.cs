@@ -163,6 +163,20 @@ public static class H
 
     public static int B(bool b) => b ? 1 : 0;
 
+    /// <summary>Reads a property: LastErrorText and LastMethodSuccess stay as the last call left them; an exception gives fail and its message.</summary>
+    public static R Prop<T, R>(IntPtr h, Func<T, R> f, R fail = default) where T : CkObj
+    {
+        try
+        {
+            return f(Get<T>(h));
+        }
+        catch (Exception e)
+        {
+            Obj(h).Fail(e.Message);
+            return fail;
+        }
+    }
+
     /// <summary>Runs a job member that returns a bool.</summary>
     public static int Run<T>(IntPtr h, Func<T, bool> f) where T : CkObj
     {

@@ -500,6 +500,14 @@ public static class EmailExports
 
     static int Flag(IntPtr h, Func<EmailObj, bool> f) => H.Int<EmailObj>(h, o => H.B(f(o)), 0);
 
+    // Property reads leave the last call's LastErrorText and LastMethodSuccess as they are.
+
+    static IntPtr Prop(IntPtr h, Func<EmailObj, string> f) => H.Obj(h).Out(H.Prop(h, f));
+
+    static int PropInt(IntPtr h, Func<EmailObj, int> f) => H.Prop(h, f);
+
+    static int PropFlag(IntPtr h, Func<EmailObj, bool> f) => H.B(H.Prop(h, f));
+
     static IntPtr NewCert(X509Certificate2 c, AsymmetricAlgorithm key = null) => c == null ? IntPtr.Zero : H.New(new CertObj { Cert = c, Key = key });
 
     static CertKey CertKeyOf(IntPtr cert, IntPtr key)
@@ -559,19 +567,19 @@ public static class EmailExports
     // Properties.
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_bodyW")]
-    static IntPtr Body(IntPtr h) => Str(h, o => Mim.TextOf(o.MainBody()) ?? "");
+    static IntPtr Body(IntPtr h) => Prop(h, o => Mim.TextOf(o.MainBody()) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putBodyW")]
     static void PutBody(IntPtr h, IntPtr v) => Do(h, o => o.SetAlt(o.Layout().Plain == null && o.Layout().Html != null ? "html" : "plain", H.S(v), true));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_bounceAddressW")]
-    static IntPtr BounceAddress(IntPtr h) => Str(h, o => o.BounceAddress != "" ? o.BounceAddress : (o.Header("Return-Path") ?? "").Trim('<', '>', ' '));
+    static IntPtr BounceAddress(IntPtr h) => Prop(h, o => o.BounceAddress != "" ? o.BounceAddress : (o.Header("Return-Path") ?? "").Trim('<', '>', ' '));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putBounceAddressW")]
     static void PutBounceAddress(IntPtr h, IntPtr v) => Do(h, o => o.BounceAddress = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_charsetW")]
-    static IntPtr Charset(IntPtr h) => Str(h, o => o.Charset);
+    static IntPtr Charset(IntPtr h) => Prop(h, o => o.Charset);
 
     /// <summary>Re-encodes the text bodies in the charset (and uses it for bodies added later).</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putCharsetW")]
@@ -589,10 +597,10 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getDecryptedW")]
-    static int GetDecrypted(IntPtr h) => Flag(h, o => o.Decrypted);
+    static int GetDecrypted(IntPtr h) => PropFlag(h, o => o.Decrypted);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_emailDateStrW")]
-    static IntPtr EmailDateStr(IntPtr h) => Str(h, o => DateUtils.FormatDate(o.Msg.Date.ToUniversalTime()));
+    static IntPtr EmailDateStr(IntPtr h) => Prop(h, o => DateUtils.FormatDate(o.Msg.Date.ToUniversalTime()));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putEmailDateStrW")]
     static void PutEmailDateStr(IntPtr h, IntPtr v) => Do(h, o =>
@@ -602,7 +610,7 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_localDateStrW")]
-    static IntPtr LocalDateStr(IntPtr h) => Str(h, o => DateUtils.FormatDate(o.Msg.Date.ToLocalTime()));
+    static IntPtr LocalDateStr(IntPtr h) => Prop(h, o => DateUtils.FormatDate(o.Msg.Date.ToLocalTime()));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putLocalDateStrW")]
     static void PutLocalDateStr(IntPtr h, IntPtr v) => Do(h, o =>
@@ -612,19 +620,19 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_encryptedByW")]
-    static IntPtr EncryptedBy(IntPtr h) => Str(h, o => o.EncryptedByCert == null ? "" : o.EncryptedByCert.GetNameInfo(X509NameType.SimpleName, false) + " <" + o.EncryptedByCert.GetNameInfo(X509NameType.EmailName, false) + ">");
+    static IntPtr EncryptedBy(IntPtr h) => Prop(h, o => o.EncryptedByCert == null ? "" : o.EncryptedByCert.GetNameInfo(X509NameType.SimpleName, false) + " <" + o.EncryptedByCert.GetNameInfo(X509NameType.EmailName, false) + ">");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_signedByW")]
-    static IntPtr SignedBy(IntPtr h) => Str(h, o => o.SignedByCert == null ? "" : o.SignedByCert.GetNameInfo(X509NameType.EmailName, false) is string m && m != "" ? m : o.SignedByCert.GetNameInfo(X509NameType.SimpleName, false));
+    static IntPtr SignedBy(IntPtr h) => Prop(h, o => o.SignedByCert == null ? "" : o.SignedByCert.GetNameInfo(X509NameType.EmailName, false) is string m && m != "" ? m : o.SignedByCert.GetNameInfo(X509NameType.SimpleName, false));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_fileDistListW")]
-    static IntPtr FileDistList(IntPtr h) => Str(h, o => o.FileDistList);
+    static IntPtr FileDistList(IntPtr h) => Prop(h, o => o.FileDistList);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putFileDistListW")]
     static void PutFileDistList(IntPtr h, IntPtr v) => Do(h, o => o.FileDistList = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_fromW")]
-    static IntPtr From(IntPtr h) => Str(h, o => o.Msg.From.Mailboxes.FirstOrDefault()?.ToString() ?? "");
+    static IntPtr From(IntPtr h) => Prop(h, o => o.Msg.From.Mailboxes.FirstOrDefault()?.ToString() ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putFromW")]
     static void PutFrom(IntPtr h, IntPtr v) => Do(h, o =>
@@ -634,7 +642,7 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_fromAddressW")]
-    static IntPtr FromAddress(IntPtr h) => Str(h, o => o.Msg.From.Mailboxes.FirstOrDefault()?.Address ?? "");
+    static IntPtr FromAddress(IntPtr h) => Prop(h, o => o.Msg.From.Mailboxes.FirstOrDefault()?.Address ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putFromAddressW")]
     static void PutFromAddress(IntPtr h, IntPtr v) => Do(h, o =>
@@ -645,7 +653,7 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_fromNameW")]
-    static IntPtr FromName(IntPtr h) => Str(h, o => o.Msg.From.Mailboxes.FirstOrDefault()?.Name ?? "");
+    static IntPtr FromName(IntPtr h) => Prop(h, o => o.Msg.From.Mailboxes.FirstOrDefault()?.Name ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putFromNameW")]
     static void PutFromName(IntPtr h, IntPtr v) => Do(h, o =>
@@ -656,112 +664,112 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_headerW")]
-    static IntPtr Header(IntPtr h) => Str(h, o => o.HeaderText());
+    static IntPtr Header(IntPtr h) => Prop(h, o => o.HeaderText());
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_languageW")]
-    static IntPtr Language(IntPtr h) => Str(h, o => o.Header("Content-Language") ?? "");
+    static IntPtr Language(IntPtr h) => Prop(h, o => o.Header("Content-Language") ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_mailerW")]
-    static IntPtr Mailer(IntPtr h) => Str(h, o => o.Header("X-Mailer") ?? "");
+    static IntPtr Mailer(IntPtr h) => Prop(h, o => o.Header("X-Mailer") ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putMailerW")]
     static void PutMailer(IntPtr h, IntPtr v) => Do(h, o => Mim.SetHeader(o.Msg.Headers, "X-Mailer", string.IsNullOrEmpty(H.S(v)) ? null : H.S(v), true));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumAlternativesW")]
-    static int GetNumAlternatives(IntPtr h) => Int(h, o => o.Layout().Alternatives.Count is int n && n > 1 ? n : 0);
+    static int GetNumAlternatives(IntPtr h) => PropInt(h, o => o.Layout().Alternatives.Count is int n && n > 1 ? n : 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumAttachedMessagesW")]
-    static int GetNumAttachedMessages(IntPtr h) => Int(h, o => o.Layout().Messages.Count);
+    static int GetNumAttachedMessages(IntPtr h) => PropInt(h, o => o.Layout().Messages.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumAttachmentsW")]
-    static int GetNumAttachments(IntPtr h) => Int(h, o => o.Layout().Files.Count);
+    static int GetNumAttachments(IntPtr h) => PropInt(h, o => o.Layout().Files.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumBccW")]
-    static int GetNumBcc(IntPtr h) => Int(h, o => o.Msg.Bcc.Mailboxes.Count());
+    static int GetNumBcc(IntPtr h) => PropInt(h, o => o.Msg.Bcc.Mailboxes.Count());
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumCCW")]
-    static int GetNumCC(IntPtr h) => Int(h, o => o.Msg.Cc.Mailboxes.Count());
+    static int GetNumCC(IntPtr h) => PropInt(h, o => o.Msg.Cc.Mailboxes.Count());
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumToW")]
-    static int GetNumTo(IntPtr h) => Int(h, o => o.Msg.To.Mailboxes.Count());
+    static int GetNumTo(IntPtr h) => PropInt(h, o => o.Msg.To.Mailboxes.Count());
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumDaysOldW")]
-    static int GetNumDaysOld(IntPtr h) => Int(h, o => (int)(DateTimeOffset.Now - o.Msg.Date).TotalDays);
+    static int GetNumDaysOld(IntPtr h) => PropInt(h, o => (int)(DateTimeOffset.Now - o.Msg.Date).TotalDays);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumDigestsW")]
-    static int GetNumDigests(IntPtr h) => Int(h, o => o.Digests().Count);
+    static int GetNumDigests(IntPtr h) => PropInt(h, o => o.Digests().Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumHeaderFieldsW")]
-    static int GetNumHeaderFields(IntPtr h) => Int(h, o => o.AllHeaders().Count);
+    static int GetNumHeaderFields(IntPtr h) => PropInt(h, o => o.AllHeaders().Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumRelatedItemsW")]
-    static int GetNumRelatedItems(IntPtr h) => Int(h, o => o.Layout().Related.Count);
+    static int GetNumRelatedItems(IntPtr h) => PropInt(h, o => o.Layout().Related.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumReplacePatternsW")]
-    static int GetNumReplacePatterns(IntPtr h) => Int(h, o => o.ReplacePatterns.Count);
+    static int GetNumReplacePatterns(IntPtr h) => PropInt(h, o => o.ReplacePatterns.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumReportsW")]
-    static int GetNumReports(IntPtr h) => Int(h, o => o.Reports().Count);
+    static int GetNumReports(IntPtr h) => PropInt(h, o => o.Reports().Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_oaepHashW")]
-    static IntPtr OaepHash(IntPtr h) => Str(h, o => o.OaepHash);
+    static IntPtr OaepHash(IntPtr h) => Prop(h, o => o.OaepHash);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putOaepHashW")]
     static void PutOaepHash(IntPtr h, IntPtr v) => Do(h, o => o.OaepHash = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_oaepMgfHashW")]
-    static IntPtr OaepMgfHash(IntPtr h) => Str(h, o => o.OaepMgfHash);
+    static IntPtr OaepMgfHash(IntPtr h) => Prop(h, o => o.OaepMgfHash);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putOaepMgfHashW")]
     static void PutOaepMgfHash(IntPtr h, IntPtr v) => Do(h, o => o.OaepMgfHash = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getOaepPaddingW")]
-    static int GetOaepPadding(IntPtr h) => Flag(h, o => o.OaepPadding);
+    static int GetOaepPadding(IntPtr h) => PropFlag(h, o => o.OaepPadding);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putOaepPaddingW")]
     static void PutOaepPadding(IntPtr h, int v) => Do(h, o => o.OaepPadding = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getOverwriteExistingW")]
-    static int GetOverwriteExisting(IntPtr h) => Flag(h, o => o.OverwriteExisting);
+    static int GetOverwriteExisting(IntPtr h) => PropFlag(h, o => o.OverwriteExisting);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putOverwriteExistingW")]
     static void PutOverwriteExisting(IntPtr h, int v) => Do(h, o => o.OverwriteExisting = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_pkcs7CryptAlgW")]
-    static IntPtr Pkcs7CryptAlg(IntPtr h) => Str(h, o => o.Pkcs7CryptAlg);
+    static IntPtr Pkcs7CryptAlg(IntPtr h) => Prop(h, o => o.Pkcs7CryptAlg);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putPkcs7CryptAlgW")]
     static void PutPkcs7CryptAlg(IntPtr h, IntPtr v) => Do(h, o => o.Pkcs7CryptAlg = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getPkcs7KeyLengthW")]
-    static int GetPkcs7KeyLength(IntPtr h) => Int(h, o => o.Pkcs7KeyLength);
+    static int GetPkcs7KeyLength(IntPtr h) => PropInt(h, o => o.Pkcs7KeyLength);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putPkcs7KeyLengthW")]
     static void PutPkcs7KeyLength(IntPtr h, int v) => Do(h, o => o.Pkcs7KeyLength = v);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_preferredCharsetW")]
-    static IntPtr PreferredCharset(IntPtr h) => Str(h, o => o.PreferredCharset);
+    static IntPtr PreferredCharset(IntPtr h) => Prop(h, o => o.PreferredCharset);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putPreferredCharsetW")]
     static void PutPreferredCharset(IntPtr h, IntPtr v) => Do(h, o => o.PreferredCharset = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getPrependHeadersW")]
-    static int GetPrependHeaders(IntPtr h) => Flag(h, o => o.PrependHeaders);
+    static int GetPrependHeaders(IntPtr h) => PropFlag(h, o => o.PrependHeaders);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putPrependHeadersW")]
     static void PutPrependHeaders(IntPtr h, int v) => Do(h, o => o.PrependHeaders = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getReceivedEncryptedW")]
-    static int GetReceivedEncrypted(IntPtr h) => Flag(h, o => o.ReceivedEncrypted);
+    static int GetReceivedEncrypted(IntPtr h) => PropFlag(h, o => o.ReceivedEncrypted);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getReceivedSignedW")]
-    static int GetReceivedSigned(IntPtr h) => Flag(h, o => o.ReceivedSigned);
+    static int GetReceivedSigned(IntPtr h) => PropFlag(h, o => o.ReceivedSigned);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getSignaturesValidW")]
-    static int GetSignaturesValid(IntPtr h) => Flag(h, o => o.SignaturesValid);
+    static int GetSignaturesValid(IntPtr h) => PropFlag(h, o => o.SignaturesValid);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_replyToW")]
-    static IntPtr ReplyTo(IntPtr h) => Str(h, o => o.Msg.ReplyTo.ToString());
+    static IntPtr ReplyTo(IntPtr h) => Prop(h, o => o.Msg.ReplyTo.ToString());
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putReplyToW")]
     static void PutReplyTo(IntPtr h, IntPtr v) => Do(h, o =>
@@ -772,7 +780,7 @@ public static class EmailExports
 
     /// <summary>A return receipt is asked for with Disposition-Notification-To (RFC 8098), addressed to the sender.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getReturnReceiptW")]
-    static int GetReturnReceipt(IntPtr h) => Flag(h, o => o.Msg.Headers.Contains("Disposition-Notification-To"));
+    static int GetReturnReceipt(IntPtr h) => PropFlag(h, o => o.Msg.Headers.Contains("Disposition-Notification-To"));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putReturnReceiptW")]
     static void PutReturnReceipt(IntPtr h, int v) => Do(h, o =>
@@ -782,49 +790,49 @@ public static class EmailExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getSendEncryptedW")]
-    static int GetSendEncrypted(IntPtr h) => Flag(h, o => o.SendEncrypted);
+    static int GetSendEncrypted(IntPtr h) => PropFlag(h, o => o.SendEncrypted);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putSendEncryptedW")]
     static void PutSendEncrypted(IntPtr h, int v) => Do(h, o => o.SendEncrypted = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getSendSignedW")]
-    static int GetSendSigned(IntPtr h) => Flag(h, o => o.SendSigned);
+    static int GetSendSigned(IntPtr h) => PropFlag(h, o => o.SendSigned);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putSendSignedW")]
     static void PutSendSigned(IntPtr h, int v) => Do(h, o => o.SendSigned = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_senderW")]
-    static IntPtr Sender(IntPtr h) => Str(h, o => o.Msg.Sender?.ToString() ?? "");
+    static IntPtr Sender(IntPtr h) => Prop(h, o => o.Msg.Sender?.ToString() ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putSenderW")]
     static void PutSender(IntPtr h, IntPtr v) => Do(h, o => o.Msg.Sender = string.IsNullOrWhiteSpace(H.S(v)) ? null : EmailObj.Mailbox(H.S(v)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_signingAlgW")]
-    static IntPtr SigningAlg(IntPtr h) => Str(h, o => o.SigningAlg);
+    static IntPtr SigningAlg(IntPtr h) => Prop(h, o => o.SigningAlg);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putSigningAlgW")]
     static void PutSigningAlg(IntPtr h, IntPtr v) => Do(h, o => o.SigningAlg = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_signingHashAlgW")]
-    static IntPtr SigningHashAlg(IntPtr h) => Str(h, o => o.SigningHashAlg);
+    static IntPtr SigningHashAlg(IntPtr h) => Prop(h, o => o.SigningHashAlg);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putSigningHashAlgW")]
     static void PutSigningHashAlg(IntPtr h, IntPtr v) => Do(h, o => o.SigningHashAlg = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getSizeW")]
-    static int GetSize(IntPtr h) => Int(h, o => o.MimeBytes().Length);
+    static int GetSize(IntPtr h) => PropInt(h, o => o.MimeBytes().Length);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_subjectW")]
-    static IntPtr Subject(IntPtr h) => Str(h, o => o.Msg.Subject ?? "");
+    static IntPtr Subject(IntPtr h) => Prop(h, o => o.Msg.Subject ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putSubjectW")]
     static void PutSubject(IntPtr h, IntPtr v) => Do(h, o => o.Msg.Subject = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_uidlW")]
-    static IntPtr Uidl(IntPtr h) => Str(h, o => o.Uidl != "" ? o.Uidl : o.Header("X-UIDL") ?? "");
+    static IntPtr Uidl(IntPtr h) => Prop(h, o => o.Uidl != "" ? o.Uidl : o.Header("X-UIDL") ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getUnpackUseRelPathsW")]
-    static int GetUnpackUseRelPaths(IntPtr h) => Flag(h, o => o.UnpackUseRelPaths);
+    static int GetUnpackUseRelPaths(IntPtr h) => PropFlag(h, o => o.UnpackUseRelPaths);
 
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putUnpackUseRelPathsW")]
     static void PutUnpackUseRelPaths(IntPtr h, int v) => Do(h, o => o.UnpackUseRelPaths = v != 0);

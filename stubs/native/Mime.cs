@@ -659,6 +659,14 @@ public static class MimeExports
 
     static int Flag(IntPtr h, Func<MimeObj, bool> f) => H.Int<MimeObj>(h, o => H.B(f(o)), 0);
 
+    // Property reads leave the last call's LastErrorText and LastMethodSuccess as they are.
+
+    static IntPtr Prop(IntPtr h, Func<MimeObj, string> f) => H.Obj(h).Out(H.Prop(h, f));
+
+    static int PropInt(IntPtr h, Func<MimeObj, int> f) => H.Prop(h, f);
+
+    static int PropFlag(IntPtr h, Func<MimeObj, bool> f) => H.B(H.Prop(h, f));
+
     static X509Certificate2 CertOf(IntPtr cert) => H.Get<CertObj>(cert)?.Cert ?? throw new ArgumentException("No certificate was given (or it holds none).");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_CreateW")]
@@ -709,13 +717,13 @@ public static class MimeExports
     // Properties of this node.
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_boundaryW")]
-    static IntPtr Boundary(IntPtr h) => Str(h, o => o.Part.ContentType.Boundary ?? "");
+    static IntPtr Boundary(IntPtr h) => Prop(h, o => o.Part.ContentType.Boundary ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putBoundaryW")]
     static void PutBoundary(IntPtr h, IntPtr v) => Do(h, o => o.Part.ContentType.Boundary = H.S(v));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_charsetW")]
-    static IntPtr Charset(IntPtr h) => Str(h, o => o.Part.ContentType.Charset ?? "");
+    static IntPtr Charset(IntPtr h) => Prop(h, o => o.Part.ContentType.Charset ?? "");
 
     /// <summary>Sets the charset; a text body is re-encoded in it.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putCharsetW")]
@@ -731,13 +739,13 @@ public static class MimeExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_cmsOptionsW")]
-    static IntPtr CmsOptions(IntPtr h) => Str(h, o => o.CmsOptions);
+    static IntPtr CmsOptions(IntPtr h) => Prop(h, o => o.CmsOptions);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putCmsOptionsW")]
     static void PutCmsOptions(IntPtr h, IntPtr v) => Do(h, o => o.CmsOptions = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_contentTypeW")]
-    static IntPtr ContentTypeGet(IntPtr h) => Str(h, o => o.Part.ContentType.MimeType);
+    static IntPtr ContentTypeGet(IntPtr h) => Prop(h, o => o.Part.ContentType.MimeType);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putContentTypeW")]
     static void PutContentType(IntPtr h, IntPtr v) => Do(h, o =>
@@ -749,10 +757,10 @@ public static class MimeExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_currentDateTimeW")]
-    static IntPtr CurrentDateTime(IntPtr h) => Str(h, o => MimeKit.Utils.DateUtils.FormatDate(DateTimeOffset.Now));
+    static IntPtr CurrentDateTime(IntPtr h) => Prop(h, o => MimeKit.Utils.DateUtils.FormatDate(DateTimeOffset.Now));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_dispositionW")]
-    static IntPtr Disposition(IntPtr h) => Str(h, o => o.Part.ContentDisposition?.Disposition ?? "");
+    static IntPtr Disposition(IntPtr h) => Prop(h, o => o.Part.ContentDisposition?.Disposition ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putDispositionW")]
     static void PutDisposition(IntPtr h, IntPtr v) => Do(h, o =>
@@ -763,7 +771,7 @@ public static class MimeExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_encodingW")]
-    static IntPtr EncodingGet(IntPtr h) => Str(h, o => o.Part.Headers["Content-Transfer-Encoding"]?.Trim() ?? "");
+    static IntPtr EncodingGet(IntPtr h) => Prop(h, o => o.Part.Headers["Content-Transfer-Encoding"]?.Trim() ?? "");
 
     /// <summary>Sets Content-Transfer-Encoding (base64, quoted-printable, 7bit, 8bit, binary); the body is written in it.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putEncodingW")]
@@ -784,97 +792,97 @@ public static class MimeExports
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_filenameW")]
-    static IntPtr Filename(IntPtr h) => Str(h, o => o.Part.ContentDisposition?.FileName ?? "");
+    static IntPtr Filename(IntPtr h) => Prop(h, o => o.Part.ContentDisposition?.FileName ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putFilenameW")]
     static void PutFilename(IntPtr h, IntPtr v) => Do(h, o => (o.Part.ContentDisposition ??= new ContentDisposition(ContentDisposition.Attachment)).FileName = string.IsNullOrEmpty(H.S(v)) ? null : H.S(v));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_micalgW")]
-    static IntPtr Micalg(IntPtr h) => Str(h, o => o.Part.ContentType.Parameters["micalg"] ?? "");
+    static IntPtr Micalg(IntPtr h) => Prop(h, o => o.Part.ContentType.Parameters["micalg"] ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putMicalgW")]
     static void PutMicalg(IntPtr h, IntPtr v) => Do(h, o => o.Part.ContentType.Parameters["micalg"] = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_nameW")]
-    static IntPtr Name(IntPtr h) => Str(h, o => o.Part.ContentType.Name ?? "");
+    static IntPtr Name(IntPtr h) => Prop(h, o => o.Part.ContentType.Name ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putNameW")]
     static void PutName(IntPtr h, IntPtr v) => Do(h, o => o.Part.ContentType.Name = string.IsNullOrEmpty(H.S(v)) ? null : H.S(v));
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_protocolW")]
-    static IntPtr Protocol(IntPtr h) => Str(h, o => o.Part.ContentType.Parameters["protocol"] ?? "");
+    static IntPtr Protocol(IntPtr h) => Prop(h, o => o.Part.ContentType.Parameters["protocol"] ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putProtocolW")]
     static void PutProtocol(IntPtr h, IntPtr v) => Do(h, o => o.Part.ContentType.Parameters["protocol"] = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getNumEncryptCertsW")]
-    static int GetNumEncryptCerts(IntPtr h) => H.Int<MimeObj>(h, o => o.EncryptCerts.Count, 0);
+    static int GetNumEncryptCerts(IntPtr h) => PropInt(h, o => o.EncryptCerts.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getNumHeaderFieldsW")]
-    static int GetNumHeaderFields(IntPtr h) => H.Int<MimeObj>(h, o => o.Part.Headers.Count, 0);
+    static int GetNumHeaderFields(IntPtr h) => PropInt(h, o => o.Part.Headers.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getNumPartsW")]
-    static int GetNumParts(IntPtr h) => H.Int<MimeObj>(h, o => o.Part is Multipart mp ? mp.Count : 0, 0);
+    static int GetNumParts(IntPtr h) => PropInt(h, o => o.Part is Multipart mp ? mp.Count : 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getNumSignerCertsW")]
-    static int GetNumSignerCerts(IntPtr h) => H.Int<MimeObj>(h, o => o.SignerCerts.Count, 0);
+    static int GetNumSignerCerts(IntPtr h) => PropInt(h, o => o.SignerCerts.Count);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_oaepHashW")]
-    static IntPtr OaepHash(IntPtr h) => Str(h, o => o.OaepHash);
+    static IntPtr OaepHash(IntPtr h) => Prop(h, o => o.OaepHash);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putOaepHashW")]
     static void PutOaepHash(IntPtr h, IntPtr v) => Do(h, o => o.OaepHash = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_oaepMgfHashW")]
-    static IntPtr OaepMgfHash(IntPtr h) => Str(h, o => o.OaepMgfHash);
+    static IntPtr OaepMgfHash(IntPtr h) => Prop(h, o => o.OaepMgfHash);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putOaepMgfHashW")]
     static void PutOaepMgfHash(IntPtr h, IntPtr v) => Do(h, o => o.OaepMgfHash = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getOaepPaddingW")]
-    static int GetOaepPadding(IntPtr h) => Flag(h, o => o.OaepPadding);
+    static int GetOaepPadding(IntPtr h) => PropFlag(h, o => o.OaepPadding);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putOaepPaddingW")]
     static void PutOaepPadding(IntPtr h, int v) => Do(h, o => o.OaepPadding = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_pkcs7CryptAlgW")]
-    static IntPtr Pkcs7CryptAlg(IntPtr h) => Str(h, o => o.Pkcs7CryptAlg);
+    static IntPtr Pkcs7CryptAlg(IntPtr h) => Prop(h, o => o.Pkcs7CryptAlg);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putPkcs7CryptAlgW")]
     static void PutPkcs7CryptAlg(IntPtr h, IntPtr v) => Do(h, o => o.Pkcs7CryptAlg = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getPkcs7KeyLengthW")]
-    static int GetPkcs7KeyLength(IntPtr h) => H.Int<MimeObj>(h, o => o.Pkcs7KeyLength, 0);
+    static int GetPkcs7KeyLength(IntPtr h) => PropInt(h, o => o.Pkcs7KeyLength);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putPkcs7KeyLengthW")]
     static void PutPkcs7KeyLength(IntPtr h, int v) => Do(h, o => o.Pkcs7KeyLength = v);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_signingAlgW")]
-    static IntPtr SigningAlg(IntPtr h) => Str(h, o => o.SigningAlg);
+    static IntPtr SigningAlg(IntPtr h) => Prop(h, o => o.SigningAlg);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putSigningAlgW")]
     static void PutSigningAlg(IntPtr h, IntPtr v) => Do(h, o => o.SigningAlg = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_signingHashAlgW")]
-    static IntPtr SigningHashAlg(IntPtr h) => Str(h, o => o.SigningHashAlg);
+    static IntPtr SigningHashAlg(IntPtr h) => Prop(h, o => o.SigningHashAlg);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putSigningHashAlgW")]
     static void PutSigningHashAlg(IntPtr h, IntPtr v) => Do(h, o => o.SigningHashAlg = H.S(v) ?? "");
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getUnwrapExtrasW")]
-    static int GetUnwrapExtras(IntPtr h) => Flag(h, o => o.UnwrapExtras);
+    static int GetUnwrapExtras(IntPtr h) => PropFlag(h, o => o.UnwrapExtras);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putUnwrapExtrasW")]
     static void PutUnwrapExtras(IntPtr h, int v) => Do(h, o => o.UnwrapExtras = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getUseMmDescriptionW")]
-    static int GetUseMmDescription(IntPtr h) => Flag(h, o => o.UseMmDescription);
+    static int GetUseMmDescription(IntPtr h) => PropFlag(h, o => o.UseMmDescription);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putUseMmDescriptionW")]
     static void PutUseMmDescription(IntPtr h, int v) => Do(h, o => o.UseMmDescription = v != 0);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_getUseXPkcs7W")]
-    static int GetUseXPkcs7(IntPtr h) => Flag(h, o => o.UseXPkcs7);
+    static int GetUseXPkcs7(IntPtr h) => PropFlag(h, o => o.UseXPkcs7);
 
     [UnmanagedCallersOnly(EntryPoint = "CkMimeU_putUseXPkcs7W")]
     static void PutUseXPkcs7(IntPtr h, int v) => Do(h, o => o.UseXPkcs7 = v != 0);
