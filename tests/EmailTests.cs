@@ -39,6 +39,14 @@ public class EmailTests
         Assert.Equal(1, r.NumAttachments);
         Assert.Equal("a.txt", r.GetAttachmentFilename(0));
         Assert.Equal("data", r.GetAttachmentString(0, "utf-8"));
+        Assert.Null(r.GetHeaderField("X-Absent"));
+        Assert.Equal("Hi Bob, caf\u00e9", r.Subject);
+        Assert.Contains("X-Absent", r.LastErrorText);
+
+        Email dessert = new Email();
+        Assert.True(dessert.AddStringAttachment("dessert.txt", "Cr\u00e8me br\u00fbl\u00e9e"));
+        Assert.Equal("utf-8|Cr\u00e8me br\u00fbl\u00e9e",
+            PyMail(dessert.GetMime(), "a=next(m.iter_attachments()); print(a.get_content_charset(), a.get_content(), sep='|')").Trim());
 
         Email html = new Email();
         html.SetHtmlBody("<p>Hello</p>");
@@ -96,6 +104,14 @@ public class EmailTests
         Assert.True(b.ExamineMime("From: bob@example.com\r\nSubject: lunch?\r\n\r\nSee you at noon.\r\n"));
         Assert.Equal(0, b.BounceType);
         Assert.Equal("nobody@example.org", b.BounceAddress);
+
+        string twoGroups = dsn.Replace("Final-Recipient: rfc822; nobody@example.org\r\nAction: failed\r\nStatus: 5.1.1\r\n",
+            "Final-Recipient: rfc822; gone@harbor.test\r\nAction: failed\r\nStatus: 5.2.1\r\n\r\nFinal-Recipient: rfc822; slow@harbor.test\r\nAction: delayed\r\nStatus: 4.4.7\r\n");
+        Bounce two = new Bounce();
+        StandIn.Unlocked(two, two.getImpl());
+        Assert.True(two.ExamineMime(twoGroups), two.LastErrorText);
+        Assert.Equal(1000, two.BounceType);
+        Assert.Equal("gone@harbor.test", two.BounceAddress);
     }
 
     [Fact]
@@ -178,6 +194,13 @@ public class EmailTests
         Assert.True(d.ReceivedEncrypted && d.Decrypted);
         Assert.Equal("signed body", d.Body.TrimEnd());
         Assert.Equal("secure", d.Subject);
+
+        e.SendSigned = true;
+        Email both = new Email();
+        Assert.True(both.SetDecryptCert2(cert, key));
+        Assert.True(both.SetFromMimeText(mm.RenderToMime(e)), both.LastErrorText);
+        Assert.True(both.Decrypted && both.ReceivedSigned);
+        Assert.True(both.SignaturesValid, both.LastErrorText);
     }
 
     [Fact]
@@ -350,7 +373,7 @@ public class EmailTests
     public void Imap_CreatesListsAndDeletesMailboxes_MessageSetCompactForm()
     {
         Imap imap = ImapLogin();
-        string name = "Box" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        string name = "Entw\u00fcrfe" + Guid.NewGuid().ToString("N").Substring(0, 8);
         Assert.True(imap.CreateMailbox(name), imap.LastErrorText);
         Mailboxes boxes = imap.ListMailboxes("", "*");
         Assert.True(boxes.GetMailboxIndex(name) >= 0);
@@ -366,6 +389,25 @@ public class EmailTests
         Assert.True(set.FromCompactString("7,3:5"));
         Assert.Equal("7,3,4,5", set.ToCommaSeparatedStr());
         Assert.True(set.ContainsId(4));
+    }
+
+    [Fact]
+    public void Imap_LogsInAndSearchesThroughSocketSshTunnel()
+    {
+        Socket tunnel = new Socket();
+        StandIn.Unlocked(tunnel, tunnel.getImpl());
+        Assert.True(tunnel.SshOpenTunnel("127.0.0.1", SshServer.Port), tunnel.LastErrorText);
+        Assert.True(tunnel.SshAuthenticatePw(SshServer.User, SshServer.Password), tunnel.LastErrorText);
+        Imap imap = new Imap();
+        StandIn.Unlocked(imap, imap.getImpl());
+        imap.Port = MailServers.Imap;
+        Assert.True(imap.UseSshTunnel(tunnel), imap.LastErrorText);
+        Assert.True(imap.Connect("127.0.0.1"), imap.LastErrorText);
+        Assert.True(imap.Login("imap", MailServers.Password), imap.LastErrorText);
+        string subject = "Tunnel " + Guid.NewGuid().ToString("N");
+        Assert.True(imap.AppendMime("INBOX", "Subject: " + subject + "\r\n\r\nx\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+        Assert.Equal(1, imap.Search("SUBJECT \"" + subject + "\"", true).Count);
     }
 
     /// <summary>Imap's FetchBundle feeds MailMan's SendBundle; POP3's CopyMail bundle then goes to DeleteBundle.</summary>
