@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group C of JOBS.md: Compression, Bz2, UnixCompress, ZipCrc, Zip, ZipEntry, Tar, Stream, FileAccess, DirTree.</summary>
+/// <summary>Compression, Bz2, UnixCompress, ZipCrc, Zip, ZipEntry, Tar, Stream, FileAccess, DirTree.</summary>
 public class ArchiveFileTests
 {
     const string Py = "/usr/bin/python3";

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group D of JOBS.md: Xml, Csv, HtmlToXml, HtmlToText, Xmp, Pdf, Rss, ServerSentEvent and ServerSideEvent.</summary>
+/// <summary>Xml, Csv, HtmlToXml, HtmlToText, Xmp, Pdf, Rss, ServerSentEvent and ServerSideEvent.</summary>
 public class DocumentMarkupTests
 {
     /// <summary>Runs a python3 script (Debian's) on one file and returns its trimmed output.</summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group G of JOBS.md: email, against local mail servers.</summary>
+/// <summary>Email, Mime, Bounce, MailMan, Imap with MessageSet and Mailboxes, EmailBundle and S/MIME, against local mail servers.</summary>
 public class EmailTests
 {
     // Email, Mime, Bounce, S/MIME

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group B of JOBS.md: Crypt2 (encryption, hashing, Task/TaskChain), Prng, SecureString, Charset, CkDateTime + DtObj, StringArray, Hashtable + StringTable, Cache, Log, Url.</summary>
+/// <summary>Crypt2 (encryption, hashing, Task/TaskChain), Prng, SecureString, Charset, CkDateTime + DtObj, StringArray, Hashtable + StringTable, Cache, Log, Url.</summary>
 public class EncryptionUtilityTests
 {
     const string KeyHex = "000102030405060708090A0B0C0D0E0F101112131415161718191A1B1C1D1E1F";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group A of JOBS.md: Global, StringBuilder, BinData, JsonObject, JsonArray, Gzip.</summary>
+/// <summary>Global, StringBuilder, BinData, JsonObject, JsonArray, Gzip.</summary>
 public class FoundationTests
 {
     [Fact]

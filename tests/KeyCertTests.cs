@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group E of JOBS.md: keys and certificates.</summary>
+/// <summary>Keys and certificates: PrivateKey, PublicKey, Rsa, Dsa, Ecc, Dh, SshKey, Asn, Pem, Pfx, JavaKeyStore, Csr, Cert, CertChain, TrustedRoots, CertStore.</summary>
 public class KeyCertTests
 {
     // PrivateKey, PublicKey, Rsa, Dsa, Ecc, Dh, SshKey, Asn

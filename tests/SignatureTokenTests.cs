@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group F of JOBS.md: signatures, tokens and sign-in messages.</summary>
+/// <summary>Signatures, tokens and sign-in messages: Jws, Jwt, Jwe, XmlDSigGen, XmlDSig, Dkim, OAuth1, OAuth2, AuthAzureSAS, Ntlm and Crypt2 with certificates.</summary>
 public class SignatureTokenTests
 {
     // Jws, Jwt, Jwe, XmlDSigGen, XmlDSig, Dkim, OAuth1, OAuth2, AuthAzureSAS, Ntlm

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group H2 of JOBS.md: sockets and HTTP, against local peers.</summary>
+/// <summary>Socket, SocksProxy, Rest with its Auth classes, Upload, WebSocket and Spider, against local peers.</summary>
 public class SocketHttpTests
 {
     // Socket, SocksProxy

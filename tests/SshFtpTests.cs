@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Security.Tests;
 
-/// <summary>Group H1 of JOBS.md: SSH and FTP, against local servers.</summary>
+/// <summary>Ssh, SshTunnel, Scp, SFtp and Ftp2, against local servers.</summary>
 public class SshFtpTests
 {
     // Ssh, SshTunnel, Scp, SFtp, SFtpDir, SFtpFile

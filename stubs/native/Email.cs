@@ -508,8 +508,6 @@ public static class EmailExports
 
     static int PropFlag(IntPtr h, Func<EmailObj, bool> f) => H.B(H.Prop(h, f));
 
-    static IntPtr NewCert(X509Certificate2 c, AsymmetricAlgorithm key = null) => c == null ? IntPtr.Zero : H.New(new CertObj { Cert = c, Key = key });
-
     static CertKey CertKeyOf(IntPtr cert, IntPtr key)
     {
         CertObj c = H.Get<CertObj>(cert);

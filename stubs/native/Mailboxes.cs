@@ -44,7 +44,7 @@ public static class MailboxesExports
     [UnmanagedCallersOnly(EntryPoint = "CkMailboxesU_GetMailboxIndexW")]
     static int GetMailboxIndex(IntPtr h, IntPtr mbxName)
     {
-        Regex re = new Regex("^" + Regex.Escape(H.S(mbxName) ?? "").Replace("\\*", ".*").Replace("%", ".*") + "$");
+        Regex re = Wildcard.ToRegex((H.S(mbxName) ?? "").Replace('%', '*'), true, false);
         return O(h).Items.FindIndex(m => re.IsMatch(m.Name));
     }
 

@@ -29,7 +29,7 @@ public class PrivateKeyObj : CkObj
         return true;
     }
 
-    // Reusable helpers: any part may call these.
+    // Private key reading and writing: PEM, PKCS#1/PKCS#8 (encrypted too), SEC1, PFX, PVK, JWK and XML forms, and key facts.
 
     /// <summary>The PEM blocks of a text: (label, headers present, DER body).</summary>
     public static (string Label, bool Encrypted, byte[] Der)[] PemBlocks(string text)

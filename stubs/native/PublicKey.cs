@@ -22,7 +22,7 @@ public class PublicKeyObj : CkObj
         return true;
     }
 
-    // Reusable helpers: any part may call these.
+    // Public key reading and writing: SubjectPublicKeyInfo, PKCS#1, certificates, PEM and DER.
 
     /// <summary>A key from a DER SubjectPublicKeyInfo.</summary>
     public static AsymmetricAlgorithm FromSpki(byte[] der)

@@ -28,7 +28,7 @@ public class SshKeyObj : CkObj
         return true;
     }
 
-    // Reusable helpers: any part may call these.
+    // SSH key forms: public key blobs, OpenSSH public and private keys, RFC 4716, PuTTY and fingerprints.
 
     /// <summary>The SSH name of a key's algorithm: ssh-rsa, ssh-dss, ecdsa-sha2-nistp256/384/521.</summary>
     public static string AlgName(AsymmetricAlgorithm k) => k switch
