@@ -320,6 +320,7 @@ public class KeyCertTests
         StandIn.Unlocked(jks, jks.getImpl());
         Cert ca = new Cert();
         Assert.True(ca.LoadFromFile(P("ca.pem")));
+        Assert.True(jks.AddTrustedCert(ca, "CA"));
         Assert.True(jks.AddTrustedCert(ca, "ca"));
         Pfx pfx = new Pfx();
         Assert.True(pfx.LoadPfxFile(P("leaf.pfx"), "pw"));

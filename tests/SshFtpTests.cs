@@ -127,6 +127,8 @@ public class SshFtpTests
         Assert.True(f.IsRegular);
         Assert.True(sftp.DownloadFileByName(name + "/up.bin", dir + "/down.bin"), sftp.LastErrorText);
         Assert.Equal(data, File.ReadAllBytes(dir + "/down.bin"));
+        Assert.False(sftp.DownloadFileByName(name + "/none.bin", dir + "/down.bin"));
+        Assert.Equal(data, File.ReadAllBytes(dir + "/down.bin"));
         Assert.True(sftp.RemoveFile(name + "/up.bin"), sftp.LastErrorText);
         Assert.True(sftp.RemoveDir(name), sftp.LastErrorText);
         Assert.True(sftp.RemoveFile(name + ".txt"), sftp.LastErrorText);

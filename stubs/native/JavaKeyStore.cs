@@ -346,6 +346,7 @@ public static class JavaKeyStoreExports
     {
         CertObj c = H.Get<CertObj>(cert);
         if (c?.Cert == null) return o.Fail("No certificate was given.");
+        o.Trusted.RemoveAll(t => JavaKeyStoreObj.Same(t.Alias, H.S(alias), false));
         o.Trusted.Add((H.S(alias), Pki.Plain(c.Cert)));
         return true;
     });

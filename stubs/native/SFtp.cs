@@ -319,9 +319,10 @@ public class SFtpObj : SshSession
 
     public bool DownloadFileByName(string remote, string local)
     {
+        using (SftpFileStream src = Sftp().OpenRead(remote))
         using (FileStream f = System.IO.File.Create(local))
         {
-            Sftp().DownloadFile(remote, f);
+            src.CopyTo(f);
             XferByteCount64 = f.Length;
         }
         if (PreserveDate)
