@@ -89,7 +89,7 @@ public class SocketHttpTests
         Assert.False(new SocksProxy().Initialize(StandIn.FreePort()));
     }
 
-    // Rest, AuthAws, AuthAzureStorage, AuthAzureAD, Upload, WebSocket, Spider, Rss download
+    // Rest, AuthAws, AuthAzureStorage, AuthAzureAD, Upload, WebSocket, Spider, Rss download; the handed-in XmlCertVault, Http, AuthGoogle
 
     static Rest Connected()
     {
@@ -228,6 +228,28 @@ public class SocketHttpTests
         Rss rss = new Rss();
         Assert.True(rss.DownloadRss(HttpPeers.Shared.Url("/feed.xml")), rss.LastErrorText);
         Assert.Equal("Peer News", rss.GetChannel(0).GetString("title"));
+    }
+
+    [Fact]
+    public void HandedIn_VaultGivesALoneCertItsIssuerAndRestKeepsAuthGoogle()
+    {
+        XmlCertVault vault = new XmlCertVault();
+        Pfx pfx = new Pfx();
+        Assert.True(pfx.UseCertVault(vault));
+        Assert.True(pfx.LoadPfxFile(KeyCertTests.P("leaf.pfx"), "pw"), pfx.LastErrorText);
+        Cert leaf = new Cert();
+        Assert.True(leaf.LoadFromFile(KeyCertTests.P("leaf.pem")));
+        Assert.True(leaf.UseCertVault(vault));
+        Assert.Equal("Test-CA", leaf.FindIssuer().SubjectCN);
+        Assert.Equal(2, leaf.GetCertChain().NumCerts);
+        new Crypt2().SetTsaHttpObj(new Http());
+
+        Rest rest = Connected();
+        Assert.True(rest.SetAuthGoogle(new AuthGoogle()));
+        Assert.Null(rest.FullRequestNoBody("GET", "/hello"));
+        Assert.Contains("AuthGoogle provider gives no Authorization", rest.LastErrorText);
+        Assert.True(rest.ClearAuth());
+        Assert.StartsWith("GET /echo HTTP/1.1\n", rest.FullRequestNoBody("GET", "/echo"));
     }
 
     [Fact]
