@@ -15,31 +15,37 @@ public class CompressionObj : CkObj
     public string EncodingMode = "base64";
     public int DeflateLevel = 6;
 
-    public byte[] Compress(byte[] data)
+    public byte[] Compress(byte[] data) => Compress(Algorithm, data, DeflateLevel);
+
+    public byte[] Decompress(byte[] data) => Decompress(Algorithm, data);
+
+    /// <summary>Compresses data with algorithm "deflate" (raw), "zlib" or "bzip2"; level is zlib's 0-9.</summary>
+    public static byte[] Compress(string algorithm, byte[] data, int level = 6)
     {
         MemoryStream ms = new MemoryStream();
-        ZLibCompressionOptions level = new ZLibCompressionOptions { CompressionLevel = Math.Clamp(DeflateLevel, 0, 9) };
-        switch ((Algorithm ?? "").ToLowerInvariant())
+        ZLibCompressionOptions options = new ZLibCompressionOptions { CompressionLevel = Math.Clamp(level, 0, 9) };
+        switch ((algorithm ?? "").ToLowerInvariant())
         {
             case "deflate":
-                using (DeflateStream d = new DeflateStream(ms, level, true)) d.Write(data);
+                using (DeflateStream d = new DeflateStream(ms, options, true)) d.Write(data);
                 break;
             case "zlib":
-                using (ZLibStream z = new ZLibStream(ms, level, true)) z.Write(data);
+                using (ZLibStream z = new ZLibStream(ms, options, true)) z.Write(data);
                 break;
             case "bzip2":
                 return Bz2Obj.Compress(data);
             default:
-                throw new NotSupportedException("Unsupported compression algorithm: " + Algorithm);
+                throw new NotSupportedException("Unsupported compression algorithm: " + algorithm);
         }
         return ms.ToArray();
     }
 
-    public byte[] Decompress(byte[] data)
+    /// <summary>Decompresses data made with algorithm "deflate" (raw), "zlib" or "bzip2".</summary>
+    public static byte[] Decompress(string algorithm, byte[] data)
     {
         MemoryStream input = new MemoryStream(data);
         MemoryStream ms = new MemoryStream();
-        switch ((Algorithm ?? "").ToLowerInvariant())
+        switch ((algorithm ?? "").ToLowerInvariant())
         {
             case "deflate":
                 using (DeflateStream d = new DeflateStream(input, CompressionMode.Decompress)) d.CopyTo(ms);
@@ -50,7 +56,7 @@ public class CompressionObj : CkObj
             case "bzip2":
                 return Bz2Obj.Uncompress(data);
             default:
-                throw new NotSupportedException("Unsupported compression algorithm: " + Algorithm);
+                throw new NotSupportedException("Unsupported compression algorithm: " + algorithm);
         }
         return ms.ToArray();
     }

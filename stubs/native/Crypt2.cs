@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Formats.Asn1;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
@@ -434,31 +433,9 @@ public class Crypt2Obj : CkObj
         return k.Take(n).ToArray();
     }
 
-    public byte[] Compress(byte[] data)
-    {
-        MemoryStream ms = new MemoryStream();
-        switch ((CompressionAlgorithm ?? "").ToLowerInvariant())
-        {
-            case "bzip2": return Bz2Obj.Compress(data);
-            case "zlib": using (ZLibStream z = new ZLibStream(ms, CompressionLevel.Optimal, true)) z.Write(data); break;
-            case "deflate": using (DeflateStream d = new DeflateStream(ms, CompressionLevel.Optimal, true)) d.Write(data); break;
-            default: throw new CryptographicException("CompressionAlgorithm \"" + CompressionAlgorithm + "\" is not supported (deflate, zlib, bzip2).");
-        }
-        return ms.ToArray();
-    }
+    public byte[] Compress(byte[] data) => CompressionObj.Compress(CompressionAlgorithm, data);
 
-    public byte[] Inflate(byte[] data)
-    {
-        MemoryStream outStream = new MemoryStream();
-        switch ((CompressionAlgorithm ?? "").ToLowerInvariant())
-        {
-            case "bzip2": return Bz2Obj.Uncompress(data);
-            case "zlib": using (ZLibStream z = new ZLibStream(new MemoryStream(data), CompressionMode.Decompress)) z.CopyTo(outStream); break;
-            case "deflate": using (DeflateStream d = new DeflateStream(new MemoryStream(data), CompressionMode.Decompress)) d.CopyTo(outStream); break;
-            default: throw new CryptographicException("CompressionAlgorithm \"" + CompressionAlgorithm + "\" is not supported (deflate, zlib, bzip2).");
-        }
-        return outStream.ToArray();
-    }
+    public byte[] Inflate(byte[] data) => CompressionObj.Decompress(CompressionAlgorithm, data);
 
     /// <summary>HOTP (RFC 4226): HMAC over the 8-byte counter, dynamic truncation (truncOffset -1) or a fixed offset, numDigits decimal digits.</summary>
     public static string Hotp(byte[] secret, ulong counter, int digits, int truncOffset, string hashAlg)

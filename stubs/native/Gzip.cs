@@ -158,20 +158,6 @@ public class GzipObj : CkObj
         return System.Text.Encoding.UTF8.GetString(Uncompress(Convert.FromBase64String(body.Trim())));
     }
 
-    public static byte[] Deflate(byte[] data)
-    {
-        MemoryStream ms = new MemoryStream();
-        using (DeflateStream d = new DeflateStream(ms, System.IO.Compression.CompressionLevel.Optimal, true)) d.Write(data, 0, data.Length);
-        return ms.ToArray();
-    }
-
-    public static byte[] Inflate(byte[] data)
-    {
-        MemoryStream outStream = new MemoryStream();
-        using (DeflateStream d = new DeflateStream(new MemoryStream(data), CompressionMode.Decompress)) d.CopyTo(outStream);
-        return outStream.ToArray();
-    }
-
     public static byte[] Compress(byte[] data)
     {
         MemoryStream ms = new MemoryStream();
@@ -508,11 +494,11 @@ public static class GzipExports
 
     [UnmanagedCallersOnly(EntryPoint = "CkGzipU_deflateStringENCW")]
     static IntPtr DeflateStringENC(IntPtr h, IntPtr inString, IntPtr charsetName, IntPtr outputEncoding) =>
-        H.Str<GzipObj>(h, o => Enc.Encode(GzipObj.Deflate(Enc.Charset(H.S(charsetName)).GetBytes(H.S(inString) ?? "")), H.S(outputEncoding)));
+        H.Str<GzipObj>(h, o => Enc.Encode(CompressionObj.Compress("deflate", Enc.Charset(H.S(charsetName)).GetBytes(H.S(inString) ?? "")), H.S(outputEncoding)));
 
     [UnmanagedCallersOnly(EntryPoint = "CkGzipU_inflateStringENCW")]
     static IntPtr InflateStringENC(IntPtr h, IntPtr inString, IntPtr convertFromCharset, IntPtr inputEncoding) =>
-        H.Str<GzipObj>(h, o => Enc.Charset(H.S(convertFromCharset)).GetString(GzipObj.Inflate(Enc.Decode(H.S(inString), H.S(inputEncoding)))));
+        H.Str<GzipObj>(h, o => Enc.Charset(H.S(convertFromCharset)).GetString(CompressionObj.Decompress("deflate", Enc.Decode(H.S(inString), H.S(inputEncoding)))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkGzipU_encodeW")]
     static IntPtr Encode(IntPtr h, IntPtr byteData, IntPtr encoding) => H.Str<GzipObj>(h, o => Enc.Encode(H.In(byteData), H.S(encoding)));

@@ -489,6 +489,17 @@ public static class JsonObjectExports
     [UnmanagedCallersOnly(EntryPoint = "CkJsonObjectU_AppendStringW")]
     static int AppendString(IntPtr h, IntPtr name, IntPtr value) => H.Run<JsonObjectObj>(h, o => o.Insert(-1, H.S(name), JsonValue.Create(H.S(value) ?? "")));
 
+    /// <summary>Appends name: [the StringTable's strings] at the end of the JSON object.</summary>
+    [UnmanagedCallersOnly(EntryPoint = "CkJsonObjectU_AppendStringArrayW")]
+    static int AppendStringArray(IntPtr h, IntPtr name, IntPtr values) => H.Run<JsonObjectObj>(h, o =>
+    {
+        StringTableObj t = H.Get<StringTableObj>(values);
+        if (t == null) return o.Fail("No StringTable was given.");
+        if (name == IntPtr.Zero) return o.Fail("No member name was given.");
+        o.Node.Add(H.S(name), new JsonArray(t.Strings.Select(v => (JsonNode)JsonValue.Create(v)).ToArray()));
+        return true;
+    });
+
     [UnmanagedCallersOnly(EntryPoint = "CkJsonObjectU_ArrayAtW")]
     static IntPtr ArrayAt(IntPtr h, int index) => H.NewObj<JsonObjectObj>(h, o =>
     {

@@ -2,8 +2,6 @@
 // JSON Web Encryption (RFC 7516/7518): AES-GCM and AES-CBC-HMAC content, keys by dir, AES key wrap (BouncyCastle), AES-GCM wrap, RSA and PBES2.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -201,7 +199,7 @@ public class JweObj : CkObj
             if (r.EncryptedKey.Length > 0) entry["encrypted_key"] = Jose.B64(r.EncryptedKey);
             recips.Add(entry);
         }
-        if (Jose.Str(Merged(Recipients[0], Json.Emit(prot, true)), "zip") == "DEF") content = Deflate(content, true);
+        if (Jose.Str(Merged(Recipients[0], Json.Emit(prot, true)), "zip") == "DEF") content = CompressionObj.Compress("deflate", content);
         protectedB64 = Jose.B64(Encoding.UTF8.GetBytes(Json.Emit(prot, true)));
         aadB64 = Aad == null ? null : Jose.B64(Aad);
         iv = RandomNumberGenerator.GetBytes(enc.EndsWith("GCM") ? 12 : 16);
@@ -218,18 +216,6 @@ public class JweObj : CkObj
         doc["ciphertext"] = Jose.B64(cipherText);
         doc["tag"] = Jose.B64(tag);
         return Json.Emit(doc, true);
-    }
-
-    static byte[] Deflate(byte[] data, bool compress)
-    {
-        MemoryStream ms = new MemoryStream();
-        if (compress)
-        {
-            using (DeflateStream d = new DeflateStream(ms, CompressionLevel.Optimal, true)) d.Write(data);
-            return ms.ToArray();
-        }
-        using (DeflateStream d = new DeflateStream(new MemoryStream(data), CompressionMode.Decompress)) d.CopyTo(ms);
-        return ms.ToArray();
     }
 
     public void Load(string jwe)
@@ -283,7 +269,7 @@ public class JweObj : CkObj
         byte[] aad = Encoding.ASCII.GetBytes(protectedB64 + (aadB64 == null ? "" : "." + aadB64));
         byte[] t = tag;
         byte[] plain = Content(false, enc, cek, iv, aad, cipherText, ref t);
-        return Jose.Str(h, "zip") == "DEF" ? Deflate(plain, false) : plain;
+        return Jose.Str(h, "zip") == "DEF" ? CompressionObj.Decompress("deflate", plain) : plain;
     }
 
     public int Find(string name, string value, bool caseSensitive)

@@ -1,8 +1,10 @@
 // Part of the stand-in for the native library: Rss.
 // An RSS 2.0 document as an XML tree: the feed, its channels and items are handles on elements of one tree.
+// DownloadRss fetches a feed with HttpClient and loads it through the same parsing.
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
@@ -244,4 +246,22 @@ public static class RssExports
         e?.SetAttributeValue(H.S(attr), H.S(value) ?? "");
         return e != null;
     });
+
+    static bool Download(RssObj o, string url)
+    {
+        using HttpClient c = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        using HttpResponseMessage r = c.GetAsync(url).Result;
+        if (!r.IsSuccessStatusCode) return o.Fail(url + " answered " + (int)r.StatusCode + " " + r.ReasonPhrase + ".");
+        return o.Load(r.Content.ReadAsStringAsync().Result);
+    }
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_DownloadRssW")]
+    static int DownloadRss(IntPtr h, IntPtr url) => H.Run<RssObj>(h, o => Download(o, H.S(url)));
+
+    [UnmanagedCallersOnly(EntryPoint = "CkRssU_DownloadRssAsyncW")]
+    static IntPtr DownloadRssAsync(IntPtr h, IntPtr url)
+    {
+        string u = H.S(url);
+        return Tasks.Async<RssObj>(h, o => Download(o, u));
+    }
 }

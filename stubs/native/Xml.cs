@@ -440,8 +440,6 @@ public static class XmlExports
         return bom.Concat(body).ToArray();
     }
 
-    static string Path1(XmlObj o, string p) => o.Path(p);
-
     // Members every class has.
 
     [UnmanagedCallersOnly(EntryPoint = "CkXmlU_lastErrorHtmlW")]
@@ -725,14 +723,14 @@ public static class XmlExports
     [UnmanagedCallersOnly(EntryPoint = "CkXmlU_ZipContentW")]
     static int ZipContent(IntPtr h) => R(h, o =>
     {
-        o.Node.Content = Convert.ToBase64String(XmlOps.Deflate(System.Text.Encoding.UTF8.GetBytes(o.Node.Content)));
+        o.Node.Content = Convert.ToBase64String(CompressionObj.Compress("deflate", System.Text.Encoding.UTF8.GetBytes(o.Node.Content)));
         return true;
     });
 
     [UnmanagedCallersOnly(EntryPoint = "CkXmlU_UnzipContentW")]
     static int UnzipContent(IntPtr h) => R(h, o =>
     {
-        o.Node.Content = System.Text.Encoding.UTF8.GetString(XmlOps.Inflate(XmlOps.FromB64(o.Node.Content)));
+        o.Node.Content = System.Text.Encoding.UTF8.GetString(CompressionObj.Decompress("deflate", XmlOps.FromB64(o.Node.Content)));
         return true;
     });
 
@@ -741,7 +739,7 @@ public static class XmlExports
     static int ZipTree(IntPtr h) => R(h, o =>
     {
         foreach (XmlElem n in new[] { o.Node }.Concat(XmlOps.Descendants(o.Node)).Where(n => n.Content.Length > 0))
-            n.Content = Convert.ToBase64String(XmlOps.Deflate(System.Text.Encoding.UTF8.GetBytes(n.Content)));
+            n.Content = Convert.ToBase64String(CompressionObj.Compress("deflate", System.Text.Encoding.UTF8.GetBytes(n.Content)));
         return true;
     });
 
@@ -753,7 +751,7 @@ public static class XmlExports
         {
             try
             {
-                n.Content = System.Text.Encoding.UTF8.GetString(XmlOps.Inflate(XmlOps.FromB64(n.Content)));
+                n.Content = System.Text.Encoding.UTF8.GetString(CompressionObj.Decompress("deflate", XmlOps.FromB64(n.Content)));
             }
             catch (Exception e) when (e is FormatException || e is InvalidDataException)
             {
@@ -771,7 +769,7 @@ public static class XmlExports
 
     static bool SetBinary(XmlObj o, byte[] d, bool zip, bool encrypt, string password)
     {
-        if (zip) d = XmlOps.Deflate(d);
+        if (zip) d = CompressionObj.Compress("deflate", d);
         if (encrypt) d = XmlOps.Encrypt(d, password);
         o.Node.Content = Convert.ToBase64String(d);
         return true;
@@ -781,7 +779,7 @@ public static class XmlExports
     {
         byte[] d = XmlOps.FromB64(o.Node.Content);
         if (decrypt) d = XmlOps.Decrypt(d, password);
-        if (unzip) d = XmlOps.Inflate(d);
+        if (unzip) d = CompressionObj.Decompress("deflate", d);
         return d;
     }
 
@@ -1384,20 +1382,6 @@ public static class XmlOps
     }
 
     public static int ToInt(string s) => int.TryParse((s ?? "").Trim(), out int v) ? v : 0;
-
-    public static byte[] Deflate(byte[] d)
-    {
-        MemoryStream ms = new MemoryStream();
-        using (System.IO.Compression.DeflateStream z = new System.IO.Compression.DeflateStream(ms, System.IO.Compression.CompressionLevel.Optimal, true)) z.Write(d, 0, d.Length);
-        return ms.ToArray();
-    }
-
-    public static byte[] Inflate(byte[] d)
-    {
-        MemoryStream o = new MemoryStream();
-        using (System.IO.Compression.DeflateStream z = new System.IO.Compression.DeflateStream(new MemoryStream(d), System.IO.Compression.CompressionMode.Decompress)) z.CopyTo(o);
-        return o.ToArray();
-    }
 
     /// <summary>AES-256-CBC with a key from SHA-256 of the password; the random IV leads the output.</summary>
     public static byte[] Encrypt(byte[] d, string password)

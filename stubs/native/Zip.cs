@@ -753,21 +753,8 @@ public static class ZipExports
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_WriteExeW")]
     static int WriteExe(IntPtr h, IntPtr exeFilename) => NoExe(h, "WriteExe");
 
-    [UnmanagedCallersOnly(EntryPoint = "CkZipU_WriteExeAsyncW")]
-    static IntPtr WriteExeAsync(IntPtr h, IntPtr exeFilename) => Tasks.Async<ZipObj>(h, o => o.Fail("WriteExe: self-extracting Windows .exe files can't be made on this system."));
-
-    [UnmanagedCallersOnly(EntryPoint = "CkZipU_WriteExe2W")]
-    static int WriteExe2(IntPtr h, IntPtr exePath, IntPtr destExePath, int bAesEncrypt, int keyLength, IntPtr password) => NoExe(h, "WriteExe2");
-
-    [UnmanagedCallersOnly(EntryPoint = "CkZipU_WriteExe2AsyncW")]
-    static IntPtr WriteExe2Async(IntPtr h, IntPtr exePath, IntPtr destExePath, int bAesEncrypt, int keyLength, IntPtr password) =>
-        Tasks.Async<ZipObj>(h, o => o.Fail("WriteExe2: self-extracting Windows .exe files can't be made on this system."));
-
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_WriteExeToMemoryW")]
     static int WriteExeToMemory(IntPtr h, IntPtr outBytes) => NoExe(h, "WriteExeToMemory");
-
-    [UnmanagedCallersOnly(EntryPoint = "CkZipU_WriteExeToMemoryAsyncW")]
-    static IntPtr WriteExeToMemoryAsync(IntPtr h) => Tasks.Async<ZipObj>(h, o => o.Fail("WriteExeToMemory: self-extracting Windows .exe files can't be made on this system."));
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_AddNoCompressExtensionW")]
     static void AddNoCompressExtension(IntPtr h, IntPtr ext) => O(h).NoCompressExtensions.Add((H.S(ext) ?? "").TrimStart('.'));
@@ -797,14 +784,14 @@ public static class ZipExports
     }
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_AppendBase64W")]
-    static IntPtr AppendBase64(IntPtr h, IntPtr fileName, IntPtr data) => NewEntry(h, o => o.Add(H.S(fileName), GzipObj.Inflate(Convert.FromBase64String(H.S(data) ?? ""))));
+    static IntPtr AppendBase64(IntPtr h, IntPtr fileName, IntPtr data) => NewEntry(h, o => o.Add(H.S(fileName), CompressionObj.Decompress("deflate", Convert.FromBase64String(H.S(data) ?? ""))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_AppendHexW")]
-    static IntPtr AppendHex(IntPtr h, IntPtr fileName, IntPtr data) => NewEntry(h, o => o.Add(H.S(fileName), GzipObj.Inflate(Convert.FromHexString(H.S(data) ?? ""))));
+    static IntPtr AppendHex(IntPtr h, IntPtr fileName, IntPtr data) => NewEntry(h, o => o.Add(H.S(fileName), CompressionObj.Decompress("deflate", Convert.FromHexString(H.S(data) ?? ""))));
 
     /// <summary>inData is deflate-compressed; the entry holds what it inflates to.</summary>
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_AppendCompressedW")]
-    static IntPtr AppendCompressed(IntPtr h, IntPtr fileName, IntPtr inData) => NewEntry(h, o => o.Add(H.S(fileName), GzipObj.Inflate(H.In(inData))));
+    static IntPtr AppendCompressed(IntPtr h, IntPtr fileName, IntPtr inData) => NewEntry(h, o => o.Add(H.S(fileName), CompressionObj.Decompress("deflate", H.In(inData))));
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipU_AppendBdW")]
     static IntPtr AppendBd(IntPtr h, IntPtr pathInZip, IntPtr bd) => NewEntry(h, o => o.Add(H.S(pathInZip), H.Get<BinDataObj>(bd).Bytes()));

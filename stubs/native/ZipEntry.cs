@@ -190,7 +190,7 @@ public static class ZipEntryExports
     static int GetCrc(IntPtr h) => H.Int<ZipEntryObj>(h, o => o.Item.IsDir ? 0 : (int)o.Item.Crc, 0);
 
     /// <summary>The compressed size, as the zip was read or last written; before that, the size deflate gives now.</summary>
-    static long Compressed(ZipEntryObj o) => o.Item.CompressedLength >= 0 ? o.Item.CompressedLength : o.Item.IsDir ? 0 : GzipObj.Deflate(o.Item.Data).Length;
+    static long Compressed(ZipEntryObj o) => o.Item.CompressedLength >= 0 ? o.Item.CompressedLength : o.Item.IsDir ? 0 : CompressionObj.Compress("deflate", o.Item.Data).Length;
 
     [UnmanagedCallersOnly(EntryPoint = "CkZipEntryU_getCompressedLengthW")]
     static uint GetCompressedLength(IntPtr h) => (uint)H.Int<ZipEntryObj>(h, o => (int)Compressed(o), 0);
