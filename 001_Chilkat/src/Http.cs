@@ -1,25 +1,46 @@
 namespace Chilkat {
 using System;
 using System.Runtime.InteropServices;
+/// <summary>
+/// C# wrapper class for Http: an HTTP object that Crypt2.SetTsaHttpObj keeps for talking to a timestamp server.
+/// </summary>
 public class Http : Chilkat.CkObject
 {
+    /// <summary>
+    /// The native object's handle.
+    /// </summary>
     private IntPtr m_pObj;
 
+	/// <summary>
+	/// Creates the native object and returns its handle.
+	/// </summary>
 	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkHttpU_CreateW();
+	/// <summary>
+	/// Frees the native object.
+	/// </summary>
 	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkHttpU_DisposeW(IntPtr pObj);
 
 
+    /// <summary>
+    /// True while this wrapper still owns a native object to free.
+    /// </summary>
     private bool m_needDisposal;
 
 
+    /// <summary>
+    /// Creates an HTTP object to hand to Crypt2.SetTsaHttpObj.
+    /// </summary>
     public Http()
     {
 	    m_pObj =  CkHttpU_CreateW();
         m_needDisposal = true;
     }
 
+    /// <summary>
+    /// Wraps a native handle that another member returned; this wrapper frees it.
+    /// </summary>
     public Http(System.IntPtr p)
     {
         m_pObj = p;
@@ -27,6 +48,9 @@ public class Http : Chilkat.CkObject
     }
 
 
+    /// <summary>
+    /// Frees the native object once; later calls do nothing.
+    /// </summary>
     protected override void disposeUnmanaged()
     {
         if (m_needDisposal) {
@@ -39,12 +63,18 @@ public class Http : Chilkat.CkObject
         }
     }
 
+    /// <summary>
+    /// Frees the native object when the wrapper is collected.
+    /// </summary>
     ~Http()
     {
         disposeUnmanaged();
     }
 
 
+    /// <summary>
+    /// The native handle, for the members that take this object.
+    /// </summary>
     public System.IntPtr getImpl()
     {
         return m_pObj;

@@ -1,25 +1,46 @@
 namespace Chilkat {
 using System;
 using System.Runtime.InteropServices;
+/// <summary>
+/// C# wrapper class for XmlCertVault: a vault of certificates that the objects given it through UseCertVault fill (Pfx, JavaKeyStore) or draw on (issuers, signing and decryption certificates).
+/// </summary>
 public class XmlCertVault : Chilkat.CkObject
 {
+    /// <summary>
+    /// The native object's handle.
+    /// </summary>
     private IntPtr m_pObj;
 
+	/// <summary>
+	/// Creates the native object and returns its handle.
+	/// </summary>
 	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern IntPtr CkXmlCertVaultU_CreateW();
+	/// <summary>
+	/// Frees the native object.
+	/// </summary>
 	[DllImport(ChilkatConst.DllPath, CharSet=CharSet.Unicode)]
     static extern void CkXmlCertVaultU_DisposeW(IntPtr pObj);
 
 
+    /// <summary>
+    /// True while this wrapper still owns a native object to free.
+    /// </summary>
     private bool m_needDisposal;
 
 
+    /// <summary>
+    /// Creates an empty vault to hand to UseCertVault.
+    /// </summary>
     public XmlCertVault()
     {
 	    m_pObj =  CkXmlCertVaultU_CreateW();
         m_needDisposal = true;
     }
 
+    /// <summary>
+    /// Wraps a native handle that another member returned; this wrapper frees it.
+    /// </summary>
     public XmlCertVault(System.IntPtr p)
     {
         m_pObj = p;
@@ -27,6 +48,9 @@ public class XmlCertVault : Chilkat.CkObject
     }
 
 
+    /// <summary>
+    /// Frees the native object once; later calls do nothing.
+    /// </summary>
     protected override void disposeUnmanaged()
     {
         if (m_needDisposal) {
@@ -39,12 +63,18 @@ public class XmlCertVault : Chilkat.CkObject
         }
     }
 
+    /// <summary>
+    /// Frees the native object when the wrapper is collected.
+    /// </summary>
     ~XmlCertVault()
     {
         disposeUnmanaged();
     }
 
 
+    /// <summary>
+    /// The native handle, for the members that take this object.
+    /// </summary>
     public System.IntPtr getImpl()
     {
         return m_pObj;
