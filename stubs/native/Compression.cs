@@ -23,43 +23,35 @@ public class CompressionObj : CkObj
     public static byte[] Compress(string algorithm, byte[] data, int level = 6)
     {
         MemoryStream ms = new MemoryStream();
-        ZLibCompressionOptions options = new ZLibCompressionOptions { CompressionLevel = Math.Clamp(level, 0, 9) };
-        switch ((algorithm ?? "").ToLowerInvariant())
-        {
-            case "deflate":
-                using (DeflateStream d = new DeflateStream(ms, options, true)) d.Write(data);
-                break;
-            case "zlib":
-                using (ZLibStream z = new ZLibStream(ms, options, true)) z.Write(data);
-                break;
-            case "bzip2":
-                return Bz2Obj.Compress(data);
-            default:
-                throw new NotSupportedException("Unsupported compression algorithm: " + algorithm);
-        }
+        using (Stream c = Compressor(algorithm, ms, level)) c.Write(data);
         return ms.ToArray();
     }
 
     /// <summary>Decompresses data made with algorithm "deflate" (raw), "zlib" or "bzip2".</summary>
     public static byte[] Decompress(string algorithm, byte[] data)
     {
-        MemoryStream input = new MemoryStream(data);
         MemoryStream ms = new MemoryStream();
-        switch ((algorithm ?? "").ToLowerInvariant())
-        {
-            case "deflate":
-                using (DeflateStream d = new DeflateStream(input, CompressionMode.Decompress)) d.CopyTo(ms);
-                break;
-            case "zlib":
-                using (ZLibStream z = new ZLibStream(input, CompressionMode.Decompress)) z.CopyTo(ms);
-                break;
-            case "bzip2":
-                return Bz2Obj.Uncompress(data);
-            default:
-                throw new NotSupportedException("Unsupported compression algorithm: " + algorithm);
-        }
+        using (Stream d = Decompressor(algorithm, new MemoryStream(data))) d.CopyTo(ms);
         return ms.ToArray();
     }
+
+    /// <summary>A stream that compresses what is written to it into output, which stays open.</summary>
+    static Stream Compressor(string algorithm, Stream output, int level) => (algorithm ?? "").ToLowerInvariant() switch
+    {
+        "deflate" => new DeflateStream(output, new ZLibCompressionOptions { CompressionLevel = Math.Clamp(level, 0, 9) }, true),
+        "zlib" => new ZLibStream(output, new ZLibCompressionOptions { CompressionLevel = Math.Clamp(level, 0, 9) }, true),
+        "bzip2" => new ICSharpCode.SharpZipLib.BZip2.BZip2OutputStream(output) { IsStreamOwner = false },
+        _ => throw new NotSupportedException("Unsupported compression algorithm: " + algorithm),
+    };
+
+    /// <summary>A stream that reads input decompressed.</summary>
+    static Stream Decompressor(string algorithm, Stream input) => (algorithm ?? "").ToLowerInvariant() switch
+    {
+        "deflate" => new DeflateStream(input, CompressionMode.Decompress),
+        "zlib" => new ZLibStream(input, CompressionMode.Decompress),
+        "bzip2" => new ICSharpCode.SharpZipLib.BZip2.BZip2InputStream(input),
+        _ => throw new NotSupportedException("Unsupported compression algorithm: " + algorithm),
+    };
 
     public System.Text.Encoding Cs => Enc.Charset(Charset);
 
@@ -75,14 +67,7 @@ public class CompressionObj : CkObj
     public byte[] BeginC(byte[] data)
     {
         cOut = new MemoryStream();
-        ZLibCompressionOptions level = new ZLibCompressionOptions { CompressionLevel = Math.Clamp(DeflateLevel, 0, 9) };
-        cStream = (Algorithm ?? "").ToLowerInvariant() switch
-        {
-            "deflate" => new DeflateStream(cOut, level, true),
-            "zlib" => new ZLibStream(cOut, level, true),
-            "bzip2" => new ICSharpCode.SharpZipLib.BZip2.BZip2OutputStream(cOut) { IsStreamOwner = false },
-            _ => throw new NotSupportedException("Unsupported compression algorithm: " + Algorithm),
-        };
+        cStream = Compressor(Algorithm, cOut, DeflateLevel);
         cTaken = 0;
         return MoreC(data);
     }
@@ -152,13 +137,7 @@ public class CompressionObj : CkObj
         MemoryStream input = new MemoryStream(data), outStream = new MemoryStream();
         try
         {
-            using Stream d = (Algorithm ?? "").ToLowerInvariant() switch
-            {
-                "deflate" => new DeflateStream(input, CompressionMode.Decompress),
-                "zlib" => new ZLibStream(input, CompressionMode.Decompress),
-                "bzip2" => new ICSharpCode.SharpZipLib.BZip2.BZip2InputStream(input),
-                _ => throw new NotSupportedException("Unsupported compression algorithm: " + Algorithm),
-            };
+            using Stream d = Decompressor(Algorithm, input);
             byte[] buf = new byte[4096];
             int n;
             while ((n = d.Read(buf, 0, buf.Length)) > 0) outStream.Write(buf, 0, n);
