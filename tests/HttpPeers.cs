@@ -13,7 +13,7 @@ namespace Security.Tests;
 /// <summary>
 /// Local HTTP peers for group H2, on one TcpListener at 127.0.0.1 (a free port), started on first use and gone
 /// with the test process: echo, a SigV4 and a SharedKey checker (each signature recomputed here from the request
-/// as received), an OAuth token endpoint, a multipart receiver, a WebSocket echo, three linked pages and a feed.
+/// as received), an OAuth token endpoint, a multipart receiver, a WebSocket echo, three linked pages, a feed and a CONNECT proxy.
 /// </summary>
 public sealed class HttpPeers
 {
@@ -22,6 +22,7 @@ public sealed class HttpPeers
 
     public const string AwsKey = "AKIDEXAMPLE", AwsSecret = "wJalrXUtnFEMI/K7MDENG+bPxRfiCYEXAMPLEKEY";
     public const string AzureAccount = "devacct";
+    public const string ProxyUser = "proxyuser", ProxyPassword = "proxy-pw1", ProxyOnlyHost = "sshhost.invalid";
     public static readonly string AzureKey = Convert.ToBase64String(Encoding.ASCII.GetBytes("a shared key of the test account"));
 
     public readonly int Port;
@@ -93,6 +94,7 @@ public sealed class HttpPeers
                 for (Req r = Read(s); r != null; r = Read(s))
                 {
                     if (r.Path.StartsWith("/ws")) { WebSocketEcho(s, r); return; }
+                    if (r.Method == "CONNECT") { Tunnel(s, r); return; }
                     (int status, string type, string body) = Handle(r);
                     byte[] b = Encoding.UTF8.GetBytes(body);
                     s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 " + status + " " + (status == 200 ? "OK" : "No") + "\r\nContent-Type: " + type
@@ -165,6 +167,24 @@ public sealed class HttpPeers
                 .Select(q => "\n" + q[0].ToLowerInvariant() + ":" + Uri.UnescapeDataString(q.Length > 1 ? q[1] : "")));
         string sig = Convert.ToBase64String(HMACSHA256.HashData(Convert.FromBase64String(AzureKey), Encoding.UTF8.GetBytes(toSign)));
         return r.H("Authorization") == "SharedKey " + AzureAccount + ":" + sig;
+    }
+
+    /// <summary>
+    /// An HTTP CONNECT proxy that wants Basic credentials (ProxyUser, ProxyPassword) and knows one name of its own,
+    /// ProxyOnlyHost (127.0.0.1); relays the bytes both ways once connected.
+    /// </summary>
+    static void Tunnel(NetworkStream s, Req r)
+    {
+        if (r.H("Proxy-Authorization") != "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(ProxyUser + ":" + ProxyPassword)))
+        {
+            s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"peer\"\r\nContent-Length: 0\r\n\r\n"));
+            return;
+        }
+        string[] hp = r.Path.Split(':');
+        using TcpClient dest = new TcpClient(hp[0] == ProxyOnlyHost ? "127.0.0.1" : hp[0], int.Parse(hp[1]));
+        s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n"));
+        NetworkStream d = dest.GetStream();
+        System.Threading.Tasks.Task.WaitAny(s.CopyToAsync(d), d.CopyToAsync(s));
     }
 
     /// <summary>Answers the opening handshake (a wrong accept key on /ws-bad), then echoes each message, its frames put together, through .NET's WebSocket.</summary>

@@ -40,6 +40,21 @@ public class SshFtpTests
     }
 
     [Fact]
+    public void SshConnectsThroughHttpProxyToANameOnlyItKnows()
+    {
+        Ssh ssh = new Ssh();
+        StandIn.Unlocked(ssh, ssh.getImpl());
+        ssh.HttpProxyHostname = "127.0.0.1";
+        ssh.HttpProxyPort = HttpPeers.Shared.Port;
+        ssh.HttpProxyUsername = HttpPeers.ProxyUser;
+        ssh.HttpProxyPassword = HttpPeers.ProxyPassword;
+        Assert.True(ssh.Connect(HttpPeers.ProxyOnlyHost, SshServer.Port), ssh.LastErrorText);
+        Assert.True(ssh.AuthenticatePw(SshServer.User, SshServer.Password), ssh.LastErrorText);
+        Assert.Equal("hello\n", ssh.QuickCommand("echo hello", "utf-8"));
+        ssh.Disconnect();
+    }
+
+    [Fact]
     public void SshTunnelForwardsGet()
     {
         TcpListener dest = new TcpListener(IPAddress.Loopback, 0);

@@ -1,12 +1,14 @@
 // Part of the stand-in for the native library: what Ssh, SshTunnel and SFtp share (connect, authenticate).
-// Uses SSH.NET: the server is checked at Connect; the SSH session opens and authenticates in one step, at Authenticate*.
+// Uses SSH.NET: the server is checked at Connect (through the proxy, by MailKit's proxy clients); the SSH session opens and authenticates in one step, at Authenticate*.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using MailKit.Net.Proxy;
 using Renci.SshNet;
 using Renci.SshNet.Common;
 
@@ -72,17 +74,27 @@ public abstract class SshSession : CkObj
         if (KeepSessionLog) SessionLog += line + "\n";
     }
 
-    /// <summary>Connect: checks that an SSH server answers at host:port (its identification line) and keeps both.</summary>
+    /// <summary>Connect: checks that an SSH server answers at host:port (its identification line), through the proxy if one is set, and keeps both.</summary>
     public bool Connect(string host, int port)
     {
         CloseSession();
         Probed = false;
         if (port <= 0) port = 22;
+        int wait = ConnectTimeoutMs > 0 ? ConnectTimeoutMs : Timeout.Infinite;
+        (ProxyTypes pt, string ph, int pport, string pu, string pp) = Proxy();
+        NetworkCredential c = pu == null ? null : new NetworkCredential(pu, pp);
         using TcpClient tcp = new TcpClient(PreferIpv6 ? AddressFamily.InterNetworkV6 : AddressFamily.InterNetwork);
-        if (!tcp.ConnectAsync(host, port).Wait(ConnectTimeoutMs > 0 ? ConnectTimeoutMs : Timeout.Infinite))
+        if (pt == ProxyTypes.None && !tcp.ConnectAsync(host, port).Wait(wait))
             return Fail("Connect: no answer from " + host + ":" + port + " within " + ConnectTimeoutMs + " ms.");
-        tcp.ReceiveTimeout = ConnectTimeoutMs > 0 ? ConnectTimeoutMs : 0;
-        StreamReader r = new StreamReader(tcp.GetStream(), Encoding.ASCII);
+        using Stream s = pt switch
+        {
+            ProxyTypes.Http => new HttpProxyClient(ph, pport, c).Connect(host, port, wait),
+            ProxyTypes.Socks4 => new Socks4Client(ph, pport, c).Connect(host, port, wait),
+            ProxyTypes.Socks5 => new Socks5Client(ph, pport, c).Connect(host, port, wait),
+            _ => tcp.GetStream(),
+        };
+        s.ReadTimeout = wait;
+        StreamReader r = new StreamReader(s, Encoding.ASCII);
         string line;
         while ((line = r.ReadLine()) != null && !line.StartsWith("SSH-", StringComparison.Ordinal)) { }
         if (line == null) return Fail("Connect: " + host + ":" + port + " is not an SSH server (no identification line).");
@@ -94,25 +106,20 @@ public abstract class SshSession : CkObj
         return true;
     }
 
+    /// <summary>The proxy that Connect and the SSH session go through: SOCKS if set, else HTTP, else none.</summary>
+    (ProxyTypes, string, int, string, string) Proxy()
+    {
+        if (SocksHostname != "")
+            return (SocksVersion == 4 ? ProxyTypes.Socks4 : ProxyTypes.Socks5, SocksHostname, SocksPort > 0 ? SocksPort : 1080, SocksUsername == "" ? null : SocksUsername, SocksPassword == "" ? null : SocksPassword);
+        if (HttpProxyHostname == "") return (ProxyTypes.None, null, 0, null, null);
+        return (ProxyTypes.Http, HttpProxyHostname, HttpProxyPort > 0 ? HttpProxyPort : 80, HttpProxyUsername == "" ? null : HttpProxyUsername, HttpProxyPassword == "" ? null : HttpProxyPassword);
+    }
+
     /// <summary>The connection info for user with the given authentication methods, from this object's settings.</summary>
     public ConnectionInfo NewInfo(string user, params AuthenticationMethod[] methods)
     {
-        ProxyTypes pt = ProxyTypes.None;
-        string ph = null, pu = null, pp = null;
-        int pport = 0;
-        if (SocksHostname != "")
-        {
-            pt = SocksVersion == 4 ? ProxyTypes.Socks4 : ProxyTypes.Socks5;
-            ph = SocksHostname; pport = SocksPort > 0 ? SocksPort : 1080; pu = SocksUsername; pp = SocksPassword;
-        }
-        else if (HttpProxyHostname != "")
-        {
-            pt = ProxyTypes.Http;
-            ph = HttpProxyHostname; pport = HttpProxyPort > 0 ? HttpProxyPort : 80; pu = HttpProxyUsername; pp = HttpProxyPassword;
-        }
-        string host = Host;
-        int port = Port;
-        ConnectionInfo ci = new ConnectionInfo(host, port, user, pt, ph, pport, pu == "" ? null : pu, pp == "" ? null : pp, methods);
+        (ProxyTypes pt, string ph, int pport, string pu, string pp) = Proxy();
+        ConnectionInfo ci = new ConnectionInfo(Host, Port, user, pt, ph, pport, pu, pp, methods);
         if (ConnectTimeoutMs > 0) ci.Timeout = TimeSpan.FromMilliseconds(ConnectTimeoutMs);
         if (ForceCipher != "")
         {
