@@ -114,6 +114,24 @@ public class KeyCertTests
         File.WriteAllBytes(Path.Combine(d, "sig"), a.Signature);
         Assert.Contains("Signature Verified Successfully",
             StandIn.Sh("openssl", $"pkeyutl -verify -pubin -inkey {d}/pub.pem -in {d}/hash -sigfile {d}/sig"));
+
+        // A key printed unpadded, as python's format(x, 'x') does, here with an x of odd length; python signs "hello".
+        string[] k = StandIn.Sh("/usr/bin/python3", "-c \"from cryptography.hazmat.primitives.asymmetric import dsa;from cryptography.hazmat.primitives import hashes;"
+            + "pp=dsa.generate_parameters(1024);k=next(k for k in iter(pp.generate_private_key,0) if len(format(k.private_numbers().x,'x'))%2);"
+            + "n=k.private_numbers();u=n.public_numbers;m=u.parameter_numbers;[print(format(v,'x')) for v in (m.p,m.q,m.g,n.x,u.y)];print(k.sign(b'hello',hashes.SHA1()).hex())\"").Split('\n');
+        Assert.Equal(1, k[3].Length % 2);
+        Dsa c = new Dsa(), v = new Dsa();
+        StandIn.Unlocked(c, c.getImpl());
+        StandIn.Unlocked(v, v.getImpl());
+        Assert.True(v.SetPubKeyExplicit(20, k[0], k[1], k[2], k[4]), v.LastErrorText);
+        Assert.True(v.SetEncodedHash("hex", hash));
+        Assert.True(v.SetEncodedSignature("hex", k[5]));
+        Assert.True(v.Verify(), v.LastErrorText);
+        Assert.True(c.SetKeyExplicit(20, k[0], k[1], k[2], k[3]), c.LastErrorText);
+        Assert.True(c.SetEncodedHash("hex", hash));
+        Assert.True(c.SignHash(), c.LastErrorText);
+        Assert.True(v.SetEncodedSignature("base64", c.GetEncodedSignature("base64")));
+        Assert.True(v.Verify(), v.LastErrorText);
     }
 
     [Fact]

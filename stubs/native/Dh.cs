@@ -27,7 +27,7 @@ public class DhObj : CkObj
 
     public static string Hex(BigInteger v) => Convert.ToHexString(v.ToByteArray(true, true));
 
-    static BigInteger FromHex(string s) => BigInteger.Parse("0" + (s ?? "").Trim(), System.Globalization.NumberStyles.HexNumber);
+    public static BigInteger FromHex(string s) => BigInteger.Parse("0" + (s ?? "").Trim(), System.Globalization.NumberStyles.HexNumber);
 
     /// <summary>Index 1..8: the 768- and 1024-bit Oakley groups (RFC 2409), then the 1536- to 8192-bit MODP groups (RFC 3526).</summary>
     public bool UseKnownPrime(int index)

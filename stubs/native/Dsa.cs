@@ -326,7 +326,7 @@ public static class DsaExports
         return o.Set(PrivateKeyObj.DsaFrom(Hex(p), PrivateKeyObj.Pad(Hex(q), groupSize), Hex(g), Hex(y), null));
     });
 
-    static byte[] Hex(IntPtr s) => PrivateKeyObj.Trim(Convert.FromHexString((H.S(s) ?? "").Trim()));
+    static byte[] Hex(IntPtr s) => DhObj.FromHex(H.S(s)).ToByteArray(true, true);
 
     [UnmanagedCallersOnly(EntryPoint = "CkDsaU_SignHashW")]
     static int SignHash(IntPtr h) => H.Run<DsaObj>(h, o => o.SignHash());
