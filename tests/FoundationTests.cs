@@ -94,6 +94,21 @@ public class FoundationTests
         Assert.Equal(py[1], z.GetEncoded("base58"));
         Assert.True(back.LoadEncoded(py[1], "base58"));
         Assert.True(z.ContentsEqual(back));
+
+        // uu as python's binascii writes its lines (45 bytes a line; a space or, with backtick, '`' for zero), between begin and end lines.
+        string[] uu = StandIn.Sh("/usr/bin/python3", "-c \"import binascii as a;b=bytes(range(50));u=lambda t:a.b2a_uu(b[:45],backtick=t)+a.b2a_uu(b[45:],backtick=t);"
+            + "print(b.hex(),u(False).decode(),u(True).decode(),sep='|',end='')\"").Split('|');
+        BinData want = new BinData(), u = new BinData();
+        Assert.True(want.AppendEncoded(uu[0], "hex"));
+        Assert.True(u.AppendEncoded(uu[1], "uu"));
+        Assert.True(u.ContentsEqual(want));
+        Assert.Equal("begin 644 file.dat\n" + uu[2] + "`\nend\n", u.GetEncoded("uu"));
+
+        // "none": the text's own UTF-8 bytes, and back.
+        BinData n = new BinData();
+        Assert.True(n.AppendEncoded("h\u00e9", "none"));
+        Assert.Equal("68C3A9", n.GetEncoded("hex"));
+        Assert.Equal("h\u00e9", n.GetEncoded("none"));
     }
 
     [Fact]

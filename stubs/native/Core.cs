@@ -340,7 +340,8 @@ public static class Enc
         return Encoding.GetEncoding(name);
     }
 
-    public static string Encode(byte[] data, string encoding)
+    /// <summary>Bytes to text; uu text begins with "begin uuMode uuFilename".</summary>
+    public static string Encode(byte[] data, string encoding, string uuMode = "644", string uuFilename = "file.dat")
     {
         switch ((encoding ?? "").ToLowerInvariant())
         {
@@ -362,6 +363,8 @@ public static class Enc
             case "us-ascii": return Encoding.ASCII.GetString(data);
             case "quoted-printable":
             case "qp": return QpEncode(data);
+            case "uu": return UuEncode(data, uuMode, uuFilename);
+            case "none": return Encoding.UTF8.GetString(data);
             default: return Charset(encoding).GetString(data);
         }
     }
@@ -389,6 +392,8 @@ public static class Enc
             case "us-ascii": return Encoding.ASCII.GetBytes(s);
             case "quoted-printable":
             case "qp": return QpDecode(s);
+            case "uu": return UuDecode(s);
+            case "none": return Encoding.UTF8.GetBytes(s);
             default: return Charset(encoding).GetBytes(s);
         }
     }
@@ -443,6 +448,44 @@ public static class Enc
             s.Insert(0, '1');
         }
         return s.ToString();
+    }
+
+    /// <summary>uuencode: a "begin" line, lines of up to 45 bytes (a length character, then four characters per three bytes, '`' for zero), a "`" line and "end".</summary>
+    static string UuEncode(byte[] b, string mode, string filename)
+    {
+        StringBuilder sb = new StringBuilder("begin " + mode + " " + filename + "\n");
+        for (int i = 0; i < b.Length; i += 45)
+        {
+            int n = Math.Min(45, b.Length - i);
+            sb.Append((char)(32 + n));
+            for (int j = 0; j < n; j += 3)
+            {
+                int v = (b[i + j] << 16) | ((j + 1 < n ? b[i + j + 1] : 0) << 8) | (j + 2 < n ? b[i + j + 2] : 0);
+                for (int s = 18; s >= 0; s -= 6) sb.Append((char)(((v >> s) & 63) == 0 ? '`' : 32 + ((v >> s) & 63)));
+            }
+            sb.Append('\n');
+        }
+        return sb.Append("`\nend\n").ToString();
+    }
+
+    /// <summary>The bytes of uu lines; begin, end and empty lines are skipped.</summary>
+    static byte[] UuDecode(string s)
+    {
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        foreach (string line in s.Replace("\r", "").Split('\n'))
+        {
+            if (line.StartsWith("begin ") || line == "end" || line.Length == 0) continue;
+            int n = (line[0] - 32) & 63;
+            List<byte> bytes = new List<byte>();
+            for (int i = 1; i + 3 < line.Length + 1 && bytes.Count < n; i += 4)
+            {
+                int v = 0;
+                for (int k = 0; k < 4; k++) v = (v << 6) | ((i + k < line.Length ? line[i + k] - 32 : 0) & 63);
+                bytes.Add((byte)(v >> 16)); bytes.Add((byte)(v >> 8)); bytes.Add((byte)v);
+            }
+            ms.Write(bytes.Take(n).ToArray());
+        }
+        return ms.ToArray();
     }
 
     static byte[] FromBase58(string s)

@@ -242,43 +242,9 @@ public class Crypt2Obj : CkObj
 
     public byte[] Decode(string s) => Decode(s, EncodingMode);
 
-    public string Encode(byte[] b, string encoding)
-    {
-        if ((encoding ?? "").ToLowerInvariant() != "uu") return Enc.Encode(b, encoding);
-        StringBuilder sb = new StringBuilder("begin " + UuMode + " " + UuFilename + "\n");
-        for (int i = 0; i < b.Length; i += 45)
-        {
-            int n = Math.Min(45, b.Length - i);
-            sb.Append((char)(32 + n));
-            for (int j = 0; j < n; j += 3)
-            {
-                int v = (b[i + j] << 16) | ((j + 1 < n ? b[i + j + 1] : 0) << 8) | (j + 2 < n ? b[i + j + 2] : 0);
-                for (int s = 18; s >= 0; s -= 6) sb.Append((char)(((v >> s) & 63) == 0 ? '`' : 32 + ((v >> s) & 63)));
-            }
-            sb.Append('\n');
-        }
-        return sb.Append("`\nend\n").ToString();
-    }
+    public string Encode(byte[] b, string encoding) => Enc.Encode(b, encoding, UuMode, UuFilename);
 
-    public byte[] Decode(string s, string encoding)
-    {
-        if ((encoding ?? "").ToLowerInvariant() != "uu") return Enc.Decode(s, encoding);
-        MemoryStream ms = new MemoryStream();
-        foreach (string line in (s ?? "").Replace("\r", "").Split('\n'))
-        {
-            if (line.StartsWith("begin ") || line == "end" || line.Length == 0) continue;
-            int n = (line[0] - 32) & 63;
-            List<byte> bytes = new List<byte>();
-            for (int i = 1; i + 3 < line.Length + 1 && bytes.Count < n; i += 4)
-            {
-                int v = 0;
-                for (int k = 0; k < 4; k++) v = (v << 6) | ((i + k < line.Length ? line[i + k] - 32 : 0) & 63);
-                bytes.Add((byte)(v >> 16)); bytes.Add((byte)(v >> 8)); bytes.Add((byte)v);
-            }
-            ms.Write(bytes.Take(n).ToArray());
-        }
-        return ms.ToArray();
-    }
+    public byte[] Decode(string s, string encoding) => Enc.Decode(s, encoding);
 
     public static HashAlgorithmName HashName(string alg)
     {
