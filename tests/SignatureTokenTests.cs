@@ -88,6 +88,20 @@ public class SignatureTokenTests
         Assert.True(d.LoadJwe(s));
         Assert.True(d.SetWrappingKey(0, kek.Replace("00", "FF"), "hex"));
         Assert.Null(d.Decrypt(0, "utf-8"));
+
+        // ECDH-ES and its key-wrap forms fail plainly, even with an AES key set, and a JWE that names one isn't opened with it.
+        foreach (string alg in new[] { "ECDH-ES", "ECDH-ES+A128KW" })
+        {
+            Assert.True(jwe.SetProtectedHeader(JsonOf("{\"alg\":\"" + alg + "\",\"enc\":\"A256GCM\"}")));
+            Assert.Null(jwe.Encrypt("hello", "utf-8"));
+            Assert.Contains("ECDH-ES key agreement isn't available", jwe.LastErrorText);
+        }
+        Assert.True(jwe.SetProtectedHeader(JsonOf("{\"enc\":\"A256GCM\"}")));
+        Assert.True(jwe.SetUnprotectedHeader(JsonOf("{\"alg\":\"A256KW\"}")));
+        Assert.True(d.LoadJwe(jwe.Encrypt("hello", "utf-8").Replace("\"A256KW\"", "\"ECDH-ES+A256KW\"")));
+        Assert.True(d.SetWrappingKey(0, kek, "hex"));
+        Assert.Null(d.Decrypt(0, "utf-8"));
+        Assert.Contains("ECDH-ES key agreement isn't available", d.LastErrorText);
     }
 
     [Fact]

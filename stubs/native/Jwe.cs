@@ -86,6 +86,13 @@ public class JweObj : CkObj
         return Rfc2898DeriveBytes.Pbkdf2(Encoding.UTF8.GetBytes(password), salt, p2c, Jose.Hash(alg.Substring(6, 5)), KwLength(alg));
     }
 
+    /// <summary>The recipient's AES key-encryption key; ECDH-ES and its key-wrap forms have none here.</summary>
+    static byte[] Kek(string alg, Recipient r)
+    {
+        if (alg.StartsWith("ECDH-ES")) throw new NotSupportedException("alg " + alg + ": ECDH-ES key agreement isn't available in the stand-in");
+        return r.WrappingKey ?? throw new InvalidOperationException("alg " + alg + " needs a wrapping key (SetWrappingKey)");
+    }
+
     /// <summary>Makes the recipient's encrypted key for cek; header members that the algorithm adds go into extra.</summary>
     static byte[] WrapCek(string alg, Recipient r, byte[] cek, JsonObject extra)
     {
@@ -103,7 +110,7 @@ public class JweObj : CkObj
             extra["p2c"] = 2048;
             return AesKw(true, Pbes2Key(alg, r.Password, p2s, 2048), cek);
         }
-        byte[] kek = r.WrappingKey ?? throw new InvalidOperationException("alg " + alg + " needs a wrapping key (SetWrappingKey)");
+        byte[] kek = Kek(alg, r);
         if (alg.EndsWith("GCMKW"))
         {
             byte[] kiv = RandomNumberGenerator.GetBytes(12), ktag = new byte[16], wrapped = new byte[cek.Length];
@@ -130,7 +137,7 @@ public class JweObj : CkObj
             if (r.Password == null) throw new InvalidOperationException("alg " + alg + " needs a password (SetPassword)");
             return AesKw(false, Pbes2Key(alg, r.Password, Jose.UnB64(Jose.Str(h, "p2s")), Json.Int(h["p2c"])), r.EncryptedKey);
         }
-        byte[] kek = r.WrappingKey ?? throw new InvalidOperationException("alg " + alg + " needs a wrapping key (SetWrappingKey)");
+        byte[] kek = Kek(alg, r);
         if (alg.EndsWith("GCMKW"))
         {
             byte[] cek = new byte[r.EncryptedKey.Length];
