@@ -410,6 +410,42 @@ public class EmailTests
         Assert.Equal(1, imap.Search("SUBJECT \"" + subject + "\"", true).Count);
     }
 
+    /// <summary>After STARTTLS (POP3: STLS) the commands written past the MailKit clients go on the TLS connection too.</summary>
+    [Fact]
+    public void StartTls_ImapSearchesAndLists_SmtpVerifiesRecips_Pop3ReadsHeader()
+    {
+        Imap imap = new Imap();
+        StandIn.Unlocked(imap, imap.getImpl());
+        imap.Port = MailServers.Imap;
+        imap.Ssl = false;
+        imap.StartTls = true;
+        Assert.True(imap.Connect("127.0.0.1"), imap.LastErrorText);
+        Assert.True(imap.Login("imap", MailServers.Password), imap.LastErrorText);
+        string subject = "Tls " + Guid.NewGuid().ToString("N");
+        Assert.True(imap.AppendMime("INBOX", "Subject: " + subject + "\r\n\r\nx\r\n"), imap.LastErrorText);
+        Assert.True(imap.SelectMailbox("INBOX"), imap.LastErrorText);
+        MessageSet all = imap.Search("ALL", true);
+        Assert.True(all?.Count > 0, imap.LastErrorText);
+        Assert.True(imap.ListMailboxes("", "*")?.GetMailboxIndex("INBOX") >= 0, imap.LastErrorText);
+
+        MailMan mm = Mail();
+        mm.StartTLS = true;
+        mm.Pop3Stls = true;
+        Email e = NewEmail(subject);
+        e.AddTo("J\u00f6rg", "j\u00f6rg@example.com"); // the server takes no SMTPUTF8, so it refuses this one
+        StringArray bad = new StringArray();
+        Assert.False(mm.VerifyRecips(e, bad), mm.LastErrorText);
+        Assert.Equal(1, bad.Count);
+        Assert.Equal("j\u00f6rg@example.com", bad.GetString(0));
+
+        Assert.True(mm.SendEmail(NewEmail(subject)), mm.LastErrorText);
+        int n = mm.GetMailboxCount();
+        Email header = mm.FetchSingleHeader(0, n);
+        Assert.True(header != null, mm.LastErrorText);
+        Assert.Equal(subject, header.Subject);
+        Assert.True(mm.DeleteByMsgnum(n), mm.LastErrorText);
+    }
+
     /// <summary>Imap's FetchBundle feeds MailMan's SendBundle; POP3's CopyMail bundle then goes to DeleteBundle.</summary>
     [Fact]
     public void Bundles_CarryMessagesFromImapToSmtpAndPop3()

@@ -10,7 +10,7 @@ namespace Security.Tests;
 /// <summary>
 /// Local mail servers, started once on first use and stopped at process exit: dovecot (IMAP + POP3,
 /// plaintext logins, users "pop" and "imap" with password "pw", maildirs under a temp dir) and an aiosmtpd
-/// sink that delivers into the "pop" user's INBOX.
+/// sink that delivers into the "pop" user's INBOX. Both offer STARTTLS (POP3: STLS) with a self-signed certificate.
 /// </summary>
 public static class MailServers
 {
@@ -31,12 +31,15 @@ public static class MailServers
         foreach (string sub in new[] { "cur", "new", "tmp" }) Directory.CreateDirectory(Path.Combine(d, "mail", "pop", sub));
         Directory.CreateDirectory(Path.Combine(d, "mail", "imap"));
         File.WriteAllText(Path.Combine(d, "users"), "pop:{PLAIN}pw\nimap:{PLAIN}pw\n");
+        StandIn.Sh("openssl", $"req -x509 -newkey ec -pkeyopt ec_paramgen_curve:prime256v1 -nodes -subj /CN=127.0.0.1 -days 2 -keyout {d}/key.pem -out {d}/cert.pem");
         File.WriteAllText(Path.Combine(d, "dovecot.conf"), $@"base_dir = {d}/run
 state_dir = {d}/state
 log_path = {d}/log
 protocols = imap pop3
 listen = 127.0.0.1
-ssl = no
+ssl = yes
+ssl_cert = <{d}/cert.pem
+ssl_key = <{d}/key.pem
 disable_plaintext_auth = no
 auth_failure_delay = 0
 mail_location = maildir:{d}/mail/%u
@@ -62,7 +65,7 @@ service pop3-login {{
         PopMaildir = Path.Combine(d, "mail", "pop");
         StandIn.Sh("chown", $"-R 65534:65534 {d}/mail");
         Process dovecot = Process.Start("dovecot", $"-F -c {d}/dovecot.conf");
-        Process smtp = Process.Start("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{p[2]} -c aiosmtpd.handlers.Mailbox {d}/mail/pop");
+        Process smtp = Process.Start("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{p[2]} --tlscert {d}/cert.pem --tlskey {d}/key.pem --no-requiretls -c aiosmtpd.handlers.Mailbox {d}/mail/pop");
         StandIn.StopWithTestProcess(dovecot, smtp);
         AppDomain.CurrentDomain.ProcessExit += (s, e) =>
         {

@@ -67,7 +67,7 @@ public class ImapObj : MailNetObj
     {
         Disconnect();
         Link = Open(host, Port, Ssl);
-        Client = new ImapClient(Session) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
+        Client = new LinkImapClient(Session, Link) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
         if (ClientCert != null) Client.ClientCertificates = new System.Security.Cryptography.X509Certificates.X509CertificateCollection { ClientCert };
         Client.ServerCertificateValidationCallback = (s, cert, chain, err) =>
         {
@@ -454,7 +454,6 @@ public class ImapObj : MailNetObj
 
     public RawResponse Raw(byte[] command)
     {
-        if (C.IsSecure && !Ssl) throw new InvalidOperationException("After STARTTLS this command can't be sent here (it goes on the plain connection).");
         string tag = "R" + (++Link.Tag);
         Link.Write(Session, Encoding.UTF8.GetBytes(tag + " ").Concat(command).Concat(new byte[] { 13, 10 }).ToArray());
         RawResponse r = new RawResponse();

@@ -48,6 +48,8 @@ public class MailManObj : MailNetObj
             this.owner = owner;
         }
 
+        protected override System.Net.Security.SslClientAuthenticationOptions GetSslClientAuthenticationOptions(string host, System.Net.Security.RemoteCertificateValidationCallback check) => owner.SmtpLink.StartTls(base.GetSslClientAuthenticationOptions(host, check));
+
         protected override void OnRecipientNotAccepted(MimeMessage message, MailboxAddress mailbox, SmtpResponse response)
         {
             owner.BadAddrs.Add(mailbox.Address);
@@ -151,7 +153,6 @@ public class MailManObj : MailNetObj
     public string SmtpRaw(string command)
     {
         OpenSmtp();
-        if (smtp.IsSecure && !SmtpSsl) throw new InvalidOperationException("After STARTTLS this command can't be sent here (it goes on the plain connection).");
         SmtpLink.Write(SmtpLog, Encoding.UTF8.GetBytes(command + "\r\n"));
         StringBuilder sb = new StringBuilder();
         string line;
@@ -297,7 +298,7 @@ public class MailManObj : MailNetObj
     {
         PopClose(false);
         PopLink = Open(MailHost, MailPort, PopSsl);
-        pop = new Pop3Client(PopLog) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
+        pop = new LinkPop3Client(PopLog, PopLink) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
         if (ClientCert != null) pop.ClientCertificates = new System.Security.Cryptography.X509Certificates.X509CertificateCollection { ClientCert };
         MailLink link = PopLink;
         pop.ServerCertificateValidationCallback = (s, cert, chain, err) =>
@@ -462,8 +463,7 @@ public class MailManObj : MailNetObj
     /// <summary>One POP3 command past the MailKit client; multi is for the commands whose answer is a dot-ended list.</summary>
     public string PopRaw(string command, string charset, bool? multi = null)
     {
-        Pop3Client p = pop is { IsConnected: true } ? pop : P;
-        if (p.IsSecure && !PopSsl) throw new InvalidOperationException("After STLS this command can't be sent here (it goes on the plain connection).");
+        if (pop is not { IsConnected: true }) _ = P;
         PopLink.Write(PopLog, Enc.Charset(charset).GetBytes(command + "\r\n"));
         string first = PopLink.ReadLine(PopLog);
         if (!first.StartsWith("+OK")) throw new InvalidOperationException("The POP3 server said: " + first.TrimEnd());

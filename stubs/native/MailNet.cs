@@ -13,6 +13,8 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using MailKit;
+using MailKit.Net.Imap;
+using MailKit.Net.Pop3;
 using MailKit.Net.Proxy;
 using MimeKit;
 using Renci.SshNet;
@@ -108,6 +110,28 @@ public class MailLink
         log?.LogServer(d, 0, d.Length);
         return Encoding.UTF8.GetString(d);
     }
+
+    /// <summary>A MailKit client's TLS options for its STARTTLS: the TLS stream, which hands itself to the certificate selection callback, becomes the link's stream, so the raw command lines go on it too.</summary>
+    public SslClientAuthenticationOptions StartTls(SslClientAuthenticationOptions o)
+    {
+        o.LocalCertificateSelectionCallback = (tls, host, certs, remote, issuers) =>
+        {
+            Stream = (Stream)tls;
+            return certs?.Count > 0 ? certs[0] : null;
+        };
+        return o;
+    }
+}
+
+/// <summary>MailKit's IMAP and POP3 clients, whose STARTTLS stream goes into the link.</summary>
+public class LinkImapClient(IProtocolLogger log, MailLink link) : ImapClient(log)
+{
+    protected override SslClientAuthenticationOptions GetSslClientAuthenticationOptions(string host, RemoteCertificateValidationCallback check) => link.StartTls(base.GetSslClientAuthenticationOptions(host, check));
+}
+
+public class LinkPop3Client(IProtocolLogger log, MailLink link) : Pop3Client(log)
+{
+    protected override SslClientAuthenticationOptions GetSslClientAuthenticationOptions(string host, RemoteCertificateValidationCallback check) => link.StartTls(base.GetSslClientAuthenticationOptions(host, check));
 }
 
 /// <summary>The settings and connection code that MailMan and Imap have in common.</summary>
