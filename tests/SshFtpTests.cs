@@ -55,6 +55,29 @@ public class SshFtpTests
     }
 
     [Fact]
+    public void NtlmProxyLoginIsRefusedBeforeAnythingReachesTheProxy()
+    {
+        TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
+        proxy.Start();
+        bool seen = false;
+        System.Threading.Tasks.Task.Run(() => { while (true) using (proxy.AcceptTcpClient()) seen = true; });
+        foreach (dynamic o in new object[] { new Ssh(), new SFtp(), new SshTunnel(), NewFtp(), new Imap(), new MailMan { SmtpHost = "127.0.0.1" } })
+        {
+            StandIn.Unlocked(o, (IntPtr)o.getImpl());
+            o.HttpProxyHostname = "127.0.0.1";
+            o.HttpProxyPort = ((IPEndPoint)proxy.LocalEndpoint).Port;
+            o.HttpProxyUsername = "proxyuser";
+            o.HttpProxyPassword = "proxy-pw";
+            o.HttpProxyAuthMethod = "NTLM";
+            bool ok = o is Ftp2 ? o.Connect() : o is Imap ? o.Connect("127.0.0.1") : o is MailMan ? o.SmtpConnect() : o.Connect("127.0.0.1", SshServer.Port);
+            Assert.False(ok, o.GetType().Name);
+            Assert.Contains("NTLM", (string)o.LastErrorText);
+        }
+        Assert.False(seen || proxy.Pending());
+        proxy.Stop();
+    }
+
+    [Fact]
     public void SshTunnelForwardsGet()
     {
         TcpListener dest = new TcpListener(IPAddress.Loopback, 0);
