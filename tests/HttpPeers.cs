@@ -11,7 +11,7 @@ using System.Threading;
 namespace Security.Tests;
 
 /// <summary>
-/// Local HTTP peers for group H2, on one TcpListener at 127.0.0.1 (a free port), started on first use and gone
+/// Local HTTP peers for the HTTP and socket tests, on one TcpListener at 127.0.0.1 (a free port), started on first use and gone
 /// with the test process: echo, a SigV4 and a SharedKey checker (each signature recomputed here from the request
 /// as received), an OAuth token endpoint, a multipart receiver, a WebSocket echo, three linked pages, a feed and a CONNECT proxy.
 /// </summary>
