@@ -149,8 +149,7 @@ public class Ftp2Obj : CkObj
                 FtpCredentials = new NetworkCredential(Username, Password),
             };
         }
-        if (!string.IsNullOrEmpty(HttpProxyHostname) && !string.IsNullOrEmpty(HttpProxyUsername) && HttpProxyAuthMethod.Equals("ntlm", StringComparison.OrdinalIgnoreCase))
-            throw new NotSupportedException("NTLM proxy authentication is not available in the stand-in; use BASIC.");
+        if (!string.IsNullOrEmpty(HttpProxyHostname)) SocketObj.RefuseNtlmProxy(HttpProxyUsername, HttpProxyAuthMethod);
         if (ProxyMethod != 0) throw new NotSupportedException("ProxyMethod " + ProxyMethod + ": FTP proxy login methods are not available in the stand-in; use SocksHostname or HttpProxyHostname.");
         FtpClient c = proxy == null ? new FtpClient(Hostname, Port)
             : !string.IsNullOrEmpty(HttpProxyHostname) ? new FtpClientHttp11Proxy(proxy)

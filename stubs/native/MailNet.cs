@@ -208,7 +208,7 @@ public class MailNetObj : CkObj
         }
         else if (HttpProxyHostname != "")
         {
-            if (HttpProxyUsername != "" && HttpProxyAuthMethod.Equals("ntlm", StringComparison.OrdinalIgnoreCase)) throw new NotSupportedException("NTLM proxy authentication is not available in the stand-in; use BASIC.");
+            SocketObj.RefuseNtlmProxy(HttpProxyUsername, HttpProxyAuthMethod);
             HttpProxyClient p = HttpProxyUsername == "" ? new HttpProxyClient(HttpProxyHostname, HttpProxyPort)
                 : new HttpProxyClient(HttpProxyHostname, HttpProxyPort, new NetworkCredential(HttpProxyUsername, HttpProxyPassword, HttpProxyDomain));
             return p.Connect(host, port, ms);

@@ -288,12 +288,18 @@ public class SocketObj : CkObj
         return true;
     }
 
+    /// <summary>Refuses an NTLM login to an HTTP proxy (a login is set and the method is NTLM) before anything goes to the proxy.</summary>
+    public static void RefuseNtlmProxy(string user, string method)
+    {
+        if (!string.IsNullOrEmpty(user) && method.Equals("ntlm", StringComparison.OrdinalIgnoreCase)) throw new NotSupportedException("NTLM proxy authentication is not available in the stand-in; use BASIC.");
+    }
+
     void HttpConnect(string host, int port)
     {
         StringBuilder req = new StringBuilder("CONNECT " + host + ":" + port + " HTTP/1.1\r\nHost: " + host + ":" + port + "\r\n");
         if (!string.IsNullOrEmpty(HttpProxyUsername))
         {
-            if (HttpProxyAuthMethod.Equals("ntlm", StringComparison.OrdinalIgnoreCase)) throw new NotSupportedException("NTLM proxy authentication is not available in the stand-in; use BASIC.");
+            RefuseNtlmProxy(HttpProxyUsername, HttpProxyAuthMethod);
             req.Append("Proxy-Authorization: Basic ").Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(HttpProxyUsername + ":" + HttpProxyPassword))).Append("\r\n");
         }
         byte[] r = Encoding.ASCII.GetBytes(req.Append("\r\n").ToString());

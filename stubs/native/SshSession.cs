@@ -112,7 +112,7 @@ public abstract class SshSession : CkObj
         if (SocksHostname != "")
             return (SocksVersion == 4 ? ProxyTypes.Socks4 : ProxyTypes.Socks5, SocksHostname, SocksPort > 0 ? SocksPort : 1080, SocksUsername == "" ? null : SocksUsername, SocksPassword == "" ? null : SocksPassword);
         if (HttpProxyHostname == "") return (ProxyTypes.None, null, 0, null, null);
-        if (HttpProxyUsername != "" && HttpProxyAuthMethod.Equals("ntlm", StringComparison.OrdinalIgnoreCase)) throw new NotSupportedException("NTLM proxy authentication is not available in the stand-in; use BASIC.");
+        SocketObj.RefuseNtlmProxy(HttpProxyUsername, HttpProxyAuthMethod);
         return (ProxyTypes.Http, HttpProxyHostname, HttpProxyPort > 0 ? HttpProxyPort : 80, HttpProxyUsername == "" ? null : HttpProxyUsername, HttpProxyPassword == "" ? null : HttpProxyPassword);
     }
 
