@@ -254,6 +254,26 @@ public class SshFtpTests
     }
 
     [Fact]
+    public void Ftp2WithBothProxiesSetGreetsTheSocksOne()
+    {
+        TcpListener socks = new TcpListener(IPAddress.Loopback, 0);
+        socks.Start();
+        System.Threading.Tasks.Task<int> first = System.Threading.Tasks.Task.Run(() => { using TcpClient c = socks.AcceptTcpClient(); return c.GetStream().ReadByte(); });
+        Ftp2 ftp = NewFtp();
+        ftp.SocksHostname = "127.0.0.1";
+        ftp.SocksPort = ((IPEndPoint)socks.LocalEndpoint).Port;
+        ftp.SocksVersion = 5;
+        ftp.HttpProxyHostname = "127.0.0.1";
+        ftp.HttpProxyPort = StandIn.FreePort();
+        ftp.ConnectTimeout = 5;
+        ftp.ReadTimeout = 5;
+        Assert.False(ftp.Connect());
+        Assert.True(first.Wait(5000));
+        Assert.Equal(5, first.Result);
+        socks.Stop();
+    }
+
+    [Fact]
     public void Ftp2FaultsWrongPasswordMissingFileLocked()
     {
         Ftp2 bad = NewFtp("wrong");

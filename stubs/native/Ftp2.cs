@@ -152,7 +152,7 @@ public class Ftp2Obj : CkObj
         if (!string.IsNullOrEmpty(HttpProxyHostname)) SocketObj.RefuseNtlmProxy(HttpProxyUsername, HttpProxyAuthMethod);
         if (ProxyMethod != 0) throw new NotSupportedException("ProxyMethod " + ProxyMethod + ": FTP proxy login methods are not available in the stand-in; use SocksHostname or HttpProxyHostname.");
         FtpClient c = proxy == null ? new FtpClient(Hostname, Port)
-            : !string.IsNullOrEmpty(HttpProxyHostname) ? new FtpClientHttp11Proxy(proxy)
+            : string.IsNullOrEmpty(SocksHostname) ? new FtpClientHttp11Proxy(proxy)
             : SocksVersion == 4 ? new FtpClientSocks4Proxy(proxy) : new FtpClientSocks5Proxy(proxy);
         c.Credentials = new NetworkCredential(Username, Password, Account);
         FtpConfig k = c.Config;
