@@ -446,6 +446,32 @@ public class EmailTests
         Assert.True(mm.DeleteByMsgnum(n), mm.LastErrorText);
     }
 
+    /// <summary>After STARTTLS (POP3: STLS) the server key must match TlsPinSet (pin from openssl), and TlsVersion tells the negotiated version.</summary>
+    [Fact]
+    public void StartTls_ServerKeyPinConnects_OtherPinFails()
+    {
+        _ = MailServers.Imap; // starts the servers, which make the certificate
+        string pin = StandIn.Sh("bash", $"-c \"openssl x509 -pubkey -noout -in {MailServers.CertFile} | openssl pkey -pubin -outform der | openssl dgst -sha256 -binary | base64\"").Trim();
+        foreach (string p in new[] { pin, Convert.ToBase64String(new byte[32]) })
+        {
+            Imap imap = new Imap();
+            StandIn.Unlocked(imap, imap.getImpl());
+            imap.Port = MailServers.Imap;
+            imap.StartTls = true;
+            imap.TlsPinSet = "sha256, base64, " + p;
+            MailMan mm = Mail();
+            mm.StartTLS = true;
+            mm.Pop3Stls = true;
+            mm.TlsPinSet = imap.TlsPinSet;
+            Assert.True(imap.Connect("127.0.0.1") == (p == pin), imap.LastErrorText);
+            Assert.True(mm.SmtpConnect() == (p == pin), mm.LastErrorText);
+            Assert.True(mm.Pop3BeginSession() == (p == pin), mm.LastErrorText);
+            if (p != pin) continue;
+            Assert.StartsWith("TLS 1.", imap.TlsVersion);
+            Assert.StartsWith("TLS 1.", mm.TlsVersion);
+        }
+    }
+
     /// <summary>Imap's FetchBundle feeds MailMan's SendBundle; POP3's CopyMail bundle then goes to DeleteBundle.</summary>
     [Fact]
     public void Bundles_CarryMessagesFromImapToSmtpAndPop3()

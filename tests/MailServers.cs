@@ -22,6 +22,8 @@ public static class MailServers
     public static int Smtp => ports.Value[2];
     /// <summary>The "pop" user's INBOX maildir, where the SMTP sink delivers.</summary>
     public static string PopMaildir { get; private set; }
+    /// <summary>The servers' self-signed certificate (PEM), made by openssl.</summary>
+    public static string CertFile { get; private set; }
 
 
     static int[] Start()
@@ -63,6 +65,7 @@ service pop3-login {{
 }}
 ");
         PopMaildir = Path.Combine(d, "mail", "pop");
+        CertFile = Path.Combine(d, "cert.pem");
         StandIn.Sh("chown", $"-R 65534:65534 {d}/mail");
         Process dovecot = Process.Start("dovecot", $"-F -c {d}/dovecot.conf");
         Process smtp = Process.Start("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{p[2]} --tlscert {d}/cert.pem --tlskey {d}/key.pem --no-requiretls -c aiosmtpd.handlers.Mailbox {d}/mail/pop");

@@ -69,13 +69,9 @@ public class ImapObj : MailNetObj
         Link = Open(host, Port, Ssl);
         Client = new LinkImapClient(Session, Link) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
         if (ClientCert != null) Client.ClientCertificates = new System.Security.Cryptography.X509Certificates.X509CertificateCollection { ClientCert };
-        Client.ServerCertificateValidationCallback = (s, cert, chain, err) =>
-        {
-            Link.ServerCert = cert == null ? null : new System.Security.Cryptography.X509Certificates.X509Certificate2(cert);
-            Link.CertVerified = err == System.Net.Security.SslPolicyErrors.None;
-            return Link.CertVerified || !RequireSslCertVerify;
-        };
+        Client.ServerCertificateValidationCallback = (s, cert, chain, err) => CheckCert(Link, cert, err);
         Client.Connect(Link.Stream, host, Port, StartTls && !Ssl ? SecureSocketOptions.StartTls : SecureSocketOptions.None);
+        if (StartTls && !Ssl) Link.Negotiated(Client.SslProtocol, Client.SslCipherSuite);
         ConnectedToHost = host;
         return true;
     }

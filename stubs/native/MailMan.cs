@@ -88,16 +88,12 @@ public class MailManObj : MailNetObj
         smtp.DeliveryStatusNotificationType = DsnRet.Equals("HDRS", StringComparison.OrdinalIgnoreCase) ? DeliveryStatusNotificationType.HeadersOnly
             : DsnRet.Equals("FULL", StringComparison.OrdinalIgnoreCase) ? DeliveryStatusNotificationType.Full : DeliveryStatusNotificationType.Unspecified;
         MailLink link = SmtpLink;
-        smtp.ServerCertificateValidationCallback = (s, cert, chain, err) =>
-        {
-            link.ServerCert = cert == null ? null : new System.Security.Cryptography.X509Certificates.X509Certificate2(cert);
-            link.CertVerified = err == System.Net.Security.SslPolicyErrors.None;
-            return link.CertVerified || !RequireSslCertVerify;
-        };
+        smtp.ServerCertificateValidationCallback = (s, cert, chain, err) => CheckCert(link, cert, err);
         SecureSocketOptions tls = SmtpSsl ? SecureSocketOptions.None : StartTLS ? SecureSocketOptions.StartTls : StartTLSifPossible ? SecureSocketOptions.StartTlsWhenAvailable : SecureSocketOptions.None;
         try
         {
             smtp.Connect(link.Stream, SmtpHost, SmtpPort, tls);
+            if (tls != SecureSocketOptions.None && smtp.IsSecure) link.Negotiated(smtp.SslProtocol, smtp.SslCipherSuite);
         }
         catch (Exception)
         {
@@ -301,13 +297,9 @@ public class MailManObj : MailNetObj
         pop = new LinkPop3Client(PopLog, PopLink) { Timeout = ReadTimeout <= 0 ? -1 : ReadTimeout * 1000 };
         if (ClientCert != null) pop.ClientCertificates = new System.Security.Cryptography.X509Certificates.X509CertificateCollection { ClientCert };
         MailLink link = PopLink;
-        pop.ServerCertificateValidationCallback = (s, cert, chain, err) =>
-        {
-            link.ServerCert = cert == null ? null : new System.Security.Cryptography.X509Certificates.X509Certificate2(cert);
-            link.CertVerified = err == System.Net.Security.SslPolicyErrors.None;
-            return link.CertVerified || !RequireSslCertVerify;
-        };
+        pop.ServerCertificateValidationCallback = (s, cert, chain, err) => CheckCert(link, cert, err);
         pop.Connect(link.Stream, MailHost, MailPort, Pop3Stls && !PopSsl ? SecureSocketOptions.StartTls : SecureSocketOptions.None);
+        if (Pop3Stls && !PopSsl) link.Negotiated(pop.SslProtocol, pop.SslCipherSuite);
         Pop3SessionId++;
         uidls = null;
         return true;

@@ -111,6 +111,13 @@ public class MailLink
         return Encoding.UTF8.GetString(d);
     }
 
+    /// <summary>What TLS negotiated, as TlsVersion ("TLS 1.3") and TlsCipherSuite say it.</summary>
+    public void Negotiated(SslProtocols protocol, TlsCipherSuite? suite)
+    {
+        TlsVersion = protocol.ToString().Replace("Tls", "TLS ").Replace("TLS 1", "TLS 1.").Replace("..", ".");
+        Cipher = suite.ToString();
+    }
+
     /// <summary>A MailKit client's TLS options for its STARTTLS: the TLS stream, which hands itself to the certificate selection callback, becomes the link's stream, so the raw command lines go on it too.</summary>
     public SslClientAuthenticationOptions StartTls(SslClientAuthenticationOptions o)
     {
@@ -234,12 +241,7 @@ public class MailNetObj : CkObj
     /// <summary>TLS over the link's stream: server certificate checked and pinned as the properties say.</summary>
     public void Secure(MailLink link, string host)
     {
-        SslStream tls = new SslStream(link.Stream, false, (sender, cert, chain, errors) =>
-        {
-            link.ServerCert = cert == null ? null : new X509Certificate2(cert);
-            link.CertVerified = errors == SslPolicyErrors.None;
-            return (link.CertVerified || !RequireSslCertVerify) && Pinned(link.ServerCert);
-        });
+        SslStream tls = new SslStream(link.Stream, false, (sender, cert, chain, errors) => CheckCert(link, cert, errors));
         SslProtocols p = SslProtocol.Replace(" ", "").ToLowerInvariant() switch
         {
             "tls1.2" => SslProtocols.Tls12,
@@ -248,9 +250,16 @@ public class MailNetObj : CkObj
         };
         X509CertificateCollection certs = ClientCert == null ? null : new X509CertificateCollection { ClientCert };
         tls.AuthenticateAsClient(host, certs, p, false);
-        link.TlsVersion = tls.SslProtocol.ToString().Replace("Tls", "TLS ").Replace("TLS 1", "TLS 1.").Replace("..", ".");
-        link.Cipher = tls.NegotiatedCipherSuite.ToString();
+        link.Negotiated(tls.SslProtocol, tls.NegotiatedCipherSuite);
         link.Stream = tls;
+    }
+
+    /// <summary>The server certificate check of every TLS handshake (SslStream's and the MailKit clients'): records the certificate on the link, then accepts it when verified (or RequireSslCertVerify is off) and pinned.</summary>
+    public bool CheckCert(MailLink link, X509Certificate cert, SslPolicyErrors errors)
+    {
+        link.ServerCert = cert == null ? null : new X509Certificate2(cert);
+        link.CertVerified = errors == SslPolicyErrors.None;
+        return (link.CertVerified || !RequireSslCertVerify) && Pinned(link.ServerCert);
     }
 
     /// <summary>TlsPinSet "sha256, base64, pin1, pin2...": the server key's SPKI hash must be one of the pins.</summary>
