@@ -96,6 +96,11 @@ private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateF
     /// disposeUnmanaged.
     /// </summary>
     private bool m_needDisposal = false;
+    private AbortCheck m_abortCheckCb;
+    private PercentDone m_percentDoneCb;
+    private ProgressInfo m_progressInfoCb;
+    private TaskIdCompleted m_taskIdCompletedCb;
+    private TextData m_textDataCb;
 
     public Bz2()
     {
@@ -165,6 +170,7 @@ private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateF
     /// </summary>
     public void setAbortCheckCb(AbortCheck callbackObj)
     {
+         m_abortCheckCb = callbackObj;
          CkBz2U_setFnAbortCheckW(m_pObj,callbackObj);
 
     }
@@ -177,6 +183,7 @@ private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateF
 	
     public void setPercentDoneCb(PercentDone callbackObj)
     {
+         m_percentDoneCb = callbackObj;
          CkBz2U_setFnPercentDoneW(m_pObj,callbackObj);
 
     }
@@ -189,6 +196,7 @@ private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateF
 	
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
+         m_progressInfoCb = callbackObj;
          CkBz2U_setFnProgressInfoW(m_pObj,callbackObj);
 
     }
@@ -200,6 +208,7 @@ private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateF
 	
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
+         m_taskIdCompletedCb = callbackObj;
          CkBz2U_setFnTaskIdCompletedW(m_pObj,callbackObj);
 
     }
@@ -208,6 +217,7 @@ private static extern void CkBz2U_setFnTextDataW(IntPtr pObj, TextData delegateF
 	
     public void setTextDataCb(TextData callbackObj)
     {
+         m_textDataCb = callbackObj;
          CkBz2U_setFnTextDataW(m_pObj,callbackObj);
 
     }
