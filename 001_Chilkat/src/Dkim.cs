@@ -165,6 +165,11 @@ public class Dkim : CkObject
 	/// True only while this wrapper still owns a native object that it has not yet released.
 	/// </summary>
 	private bool m_needDisposal = false;
+	private AbortCheck m_abortCheckCb;
+	private PercentDone m_percentDoneCb;
+	private ProgressInfo m_progressInfoCb;
+	private TaskIdCompleted m_taskIdCompletedCb;
+	private TextData m_textDataCb;
     public Dkim()
 	    {
 	    // The argument 1 is passed as the bCallbackOwned flag, and the disposal flag is set only
@@ -239,6 +244,7 @@ public class Dkim : CkObject
 	    {
         // The delegate is handed straight to native code as a function pointer, and the native
         // side calls it during later operations on this object.
+        m_abortCheckCb = callbackObj;
         CkDkimU_setFnAbortCheckW(m_pObj,callbackObj);
 	    }
 
@@ -253,6 +259,7 @@ public class Dkim : CkObject
 	    {
         // Passes the PercentDone delegate to native code, which calls it with a value from 0 to
         // 100.
+        m_percentDoneCb = callbackObj;
         CkDkimU_setFnPercentDoneW(m_pObj,callbackObj);
 	    }
 
@@ -267,6 +274,7 @@ public class Dkim : CkObject
 	    {
         // Passes the ProgressInfo delegate to native code; both the name and value strings arrive
         // as LPWStr.
+        m_progressInfoCb = callbackObj;
         CkDkimU_setFnProgressInfoW(m_pObj,callbackObj);
 	    }
 
@@ -282,6 +290,7 @@ public class Dkim : CkObject
 	    {
         // Passes the TaskIdCompleted delegate to native code, which calls it when an asynchronous
         // task ends.
+        m_taskIdCompletedCb = callbackObj;
         CkDkimU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 	    }
 
@@ -297,6 +306,7 @@ public class Dkim : CkObject
     public void setTextDataCb(TextData callbackObj)
 	    {
         // Passes the TextData delegate to native code; the data argument arrives as an LPWStr.
+        m_textDataCb = callbackObj;
         CkDkimU_setFnTextDataW(m_pObj,callbackObj);
 	    }
 
