@@ -231,6 +231,7 @@ public class Dsa : CkObject
 		    if (bytesHandle != IntPtr.Zero) {
                 Marshal.FreeHGlobal(bytesHandle);
             }
+		    disposeCkByteData(inBytes);
 		}
 	}
 
@@ -319,6 +320,7 @@ public class Dsa : CkObject
 		    if (bytesHandle != IntPtr.Zero) {
                 Marshal.FreeHGlobal(bytesHandle);
             }
+		    disposeCkByteData(inBytes);
 		}
 	}
 
