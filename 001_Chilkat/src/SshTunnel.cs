@@ -253,6 +253,14 @@ namespace Chilkat {
     /// </summary>
     private bool m_needDisposal = false;
 
+    // Registered callbacks are held here so the marshalled function pointers stay valid while
+    // native code may invoke them.
+    private AbortCheck m_abortCheckCb;
+    private PercentDone m_percentDoneCb;
+    private ProgressInfo m_progressInfoCb;
+    private TaskIdCompleted m_taskIdCompletedCb;
+    private TextData m_textDataCb;
+
     /// <summary>
     /// Creates a new native tunnel object that this wrapper owns and must release.
     /// </summary>
@@ -322,6 +330,7 @@ namespace Chilkat {
     /// </summary>
     public void setAbortCheckCb(SshTunnel.AbortCheck callbackObj)
       {
+      m_abortCheckCb = callbackObj;
       CkSshTunnelU_setFnAbortCheckW(m_pObj,callbackObj);
       }
 
@@ -331,6 +340,7 @@ namespace Chilkat {
     /// </summary>
     public void setPercentDoneCb(SshTunnel.PercentDone callbackObj)
       {
+      m_percentDoneCb = callbackObj;
       CkSshTunnelU_setFnPercentDoneW(m_pObj,callbackObj);
       }
 
@@ -339,6 +349,7 @@ namespace Chilkat {
     /// </summary>
     public void setProgressInfoCb(SshTunnel.ProgressInfo callbackObj)
       {
+      m_progressInfoCb = callbackObj;
       CkSshTunnelU_setFnProgressInfoW(m_pObj,callbackObj);
       }
 
@@ -347,6 +358,7 @@ namespace Chilkat {
     /// </summary>
     public void setTaskIdCompletedCb(SshTunnel.TaskIdCompleted callbackObj)
       {
+      m_taskIdCompletedCb = callbackObj;
       CkSshTunnelU_setFnTaskIdCompletedW(m_pObj,callbackObj);
       }
 
@@ -355,6 +367,7 @@ namespace Chilkat {
     /// </summary>
     public void setTextDataCb(SshTunnel.TextData callbackObj)
       {
+      m_textDataCb = callbackObj;
       CkSshTunnelU_setFnTextDataW(m_pObj,callbackObj);
       }
 
