@@ -211,6 +211,12 @@ namespace Chilkat {
 		[DllImport(ChilkatConst.DllPath, CharSet = CharSet.Unicode)]
 		private static extern void CkTarU_setFnTextDataW(IntPtr pObj, TextData __fnPtr);
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private NextTarFile m_nextTarFileCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		// constructor
 		public Tar()
@@ -278,6 +284,7 @@ namespace Chilkat {
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
 			// The delegate is handed directly to native code as a function pointer.
+			m_abortCheckCb = callbackObj;
 			CkTarU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -289,6 +296,7 @@ namespace Chilkat {
 		// Set by the containing application.
 		public void setNextTarFileCb(NextTarFile callbackObj)
 		{
+			m_nextTarFileCb = callbackObj;
 			CkTarU_setFnNextTarFileW(m_pObj, callbackObj);
 		}
 
@@ -300,6 +308,7 @@ namespace Chilkat {
 		// Set by the containing application for callbacks.
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkTarU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -307,6 +316,7 @@ namespace Chilkat {
 		// Set by the containing application for progress event callbacks.
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkTarU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -314,6 +324,7 @@ namespace Chilkat {
 		// This callback is deprecated.
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkTarU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -321,6 +332,7 @@ namespace Chilkat {
 		// This callback has been deprecated in favor of NextTarFile.
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkTarU_setFnTextDataW(m_pObj, callbackObj);
 		}
 
