@@ -921,6 +921,14 @@ namespace Chilkat {
         public delegate void TaskIdCompleted(int taskId);
         public delegate void TextData([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]   string data);
 
+        // Installed callbacks are kept referenced here so they stay alive while native code holds
+        // their function pointers.
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
+
 
         /// <summary>
         /// Installs the abort-check callback on the native object. Passing null hands a null
@@ -928,26 +936,31 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkImapU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkImapU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkImapU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkImapU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkImapU_setFnTextDataW(m_pObj, callbackObj);
         }
 
