@@ -11,6 +11,8 @@ namespace Chilkat
 		/// </summary>
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private ProgressInfo m_progressInfoCb;
 
 		public SocksProxy()
 		{
@@ -66,6 +68,7 @@ namespace Chilkat
 		/// Registers the callback delegates with the native object.
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkSocksProxyU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
@@ -74,6 +77,7 @@ namespace Chilkat
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkSocksProxyU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
