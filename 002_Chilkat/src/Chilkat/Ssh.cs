@@ -12,6 +12,11 @@ public class Ssh : CkObject
 {
     bool m_needDisposal;
     IntPtr m_pObj;
+    PercentDone m_percentDoneCb;
+    AbortCheck m_abortCheckCb;
+    ProgressInfo m_progressInfoCb;
+    TaskIdCompleted m_taskIdCompletedCb;
+    TextData m_textDataCb;
 
 		
     [DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
@@ -495,9 +500,10 @@ public class Ssh : CkObject
     /// </summary>
     public void setPercentDoneCb(PercentDone callbackObj)
     {
-		// The delegate is handed straight to the native side, which calls it back during long
+		// The delegate is kept in a field and handed to the native side, which calls it back during long
 		// operations.
-		CkSshU_setFnPercentDoneW(m_pObj, callbackObj);
+		m_percentDoneCb = callbackObj;
+		CkSshU_setFnPercentDoneW(m_pObj, m_percentDoneCb);
     }
 
 
@@ -513,6 +519,7 @@ public class Ssh : CkObject
     {
 		// Setting abort to true in the callback asks the native side to stop the current
 		// operation.
+		m_abortCheckCb = callbackObj;
 		CkSshU_setFnAbortCheckW(m_pObj, callbackObj);
     }
 
@@ -528,6 +535,7 @@ public class Ssh : CkObject
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
 		// Receives name and value pairs marshalled as UTF-16 strings.
+		m_progressInfoCb = callbackObj;
 		CkSshU_setFnProgressInfoW(m_pObj, callbackObj);
     }
 
@@ -543,6 +551,7 @@ public class Ssh : CkObject
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
 		// Called with the taskId of a finished asynchronous Task.
+		m_taskIdCompletedCb = callbackObj;
 		CkSshU_setFnTaskIdCompletedW(m_pObj, callbackObj);
     }
 
@@ -558,6 +567,7 @@ public class Ssh : CkObject
     public void setTextDataCb(TextData callbackObj)
     {
 		// Incoming text arrives as a UTF-16 string marshalled from the native side.
+		m_textDataCb = callbackObj;
 		CkSshU_setFnTextDataW(m_pObj, callbackObj);
     }
 
