@@ -5,6 +5,11 @@ namespace Chilkat {
 	public class TrustedRoots : CkObject {
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		public TrustedRoots() {
 			// Passes 1 for the bCallbackOwned argument of the native constructor. This wrapper
@@ -62,6 +67,7 @@ namespace Chilkat {
 		// Assign the following object prior to calling a long-running method.
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkTrustedRootsU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -71,6 +77,7 @@ namespace Chilkat {
 		// Assign the following object prior to calling a long-running method.
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkTrustedRootsU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -80,6 +87,7 @@ namespace Chilkat {
 		// Assign the following object prior to calling a long-running method.
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkTrustedRootsU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -89,6 +97,7 @@ namespace Chilkat {
 		// Assign the following object prior to calling a long-running method.
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkTrustedRootsU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -98,6 +107,7 @@ namespace Chilkat {
 		// Assign the following object prior to calling a long-running method.
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkTrustedRootsU_setFnTextDataW(m_pObj, callbackObj);
 		}
 
