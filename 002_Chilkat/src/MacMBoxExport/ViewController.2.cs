@@ -285,7 +285,7 @@ namespace MacMBoxExport
                     string[] files = null;
                     // Only files directly in the store and one level below it are counted; deeper
                     // nesting is not counted here, and no nodes are created for cur/new/tmp.
-                    if (dir.LastIndexOf("cur", StringComparison.OrdinalIgnoreCase) != -1)
+                    if (string.Equals(temDir, "cur", StringComparison.OrdinalIgnoreCase))
                     {
                         files = System.IO.Directory.GetFiles(dir, "*.*", SearchOption.TopDirectoryOnly);
                         fileCount += files.Length;
@@ -312,7 +312,7 @@ namespace MacMBoxExport
                             }
                         }
                     }
-                    else if (dir.LastIndexOf("new", StringComparison.OrdinalIgnoreCase) != -1)
+                    else if (string.Equals(temDir, "new", StringComparison.OrdinalIgnoreCase))
                     {
                         files = System.IO.Directory.GetFiles(dir, "*.*", SearchOption.TopDirectoryOnly);
                         fileCount += files.Length;
@@ -340,7 +340,7 @@ namespace MacMBoxExport
 
                         }
                     }
-                    else if (dir.LastIndexOf("tmp", StringComparison.OrdinalIgnoreCase) != -1)
+                    else if (string.Equals(temDir, "tmp", StringComparison.OrdinalIgnoreCase))
                     {
                         files = System.IO.Directory.GetFiles(dir, "*.*", SearchOption.TopDirectoryOnly);
                         fileCount += files.Length;
@@ -669,10 +669,11 @@ namespace MacMBoxExport
                                 nodeL2_2.Parent = nodeL2_1;
                                 iTotFoldersCount++;
                                 nodeL2_1.NodeList.Add(nodeL2_2);
-                                // maildirNode is reassigned to the parent of each leaf added, so a
-                                // synthesized Inbox attaches under the last such parent, not
-                                // necessarily under the Maildir root.
-                                maildirNode = nodeL2_1;
+                                // maildirNode keeps the Maildir root when there is one, so a
+                                // synthesized Inbox attaches under that root; otherwise it takes
+                                // the parent of the first leaf added.
+                                if (maildirNode == null)
+                                    maildirNode = nodeL2_1;
                                 BeginInvokeOnMainThread(() =>
                                 {
                                     RefreshTab2();
