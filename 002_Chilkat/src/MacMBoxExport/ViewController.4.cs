@@ -42,6 +42,7 @@ namespace MacMBoxExport
 
             // Start conversion
 
+            PersonalStorage tempPstObj = null;
             try
             {
                 string strExportType = GetExportTypeString(iExportType);
@@ -74,7 +75,7 @@ namespace MacMBoxExport
                     }
                     try
                     {
-                        PersonalStorage tempPstObj= PersonalStorage.Create(tempPSTPath, FileFormatVersion.Unicode);
+                        tempPstObj= PersonalStorage.Create(tempPSTPath, FileFormatVersion.Unicode);
                         pstFolderInfoBase = tempPstObj.RootFolder;
                         pstFolderInfo = pstFolderInfoBase;
 
@@ -1394,6 +1395,7 @@ namespace MacMBoxExport
                                     {
                                         string strvExcep = (string.Format("{0} exception caught", ex));
                                         Log.WriteErrorLog(" " + strvExcep + " in VC.Thread23");
+                                        iInputFlags++;
                                         if (mboxStoreWriter != null)
                                         {
                                             mboxStoreWriter.Dispose();
@@ -4706,6 +4708,12 @@ namespace MacMBoxExport
 
                 }
 
+                if (tempPstObj != null)
+                {
+                    tempPstObj.Dispose();
+                    tempPstObj = null;
+                }
+
                 Log.WriteLog("Destination Path :" + strDestFilePath);
                 Log.WriteLog("\n");
                 Log.WriteLog("Total Folders Processed :" + iCurFoldersCount.ToString() + "/" + iTotFoldersCount.ToString());
@@ -4751,6 +4759,19 @@ namespace MacMBoxExport
             {
                 string strvExcep = (string.Format("{0} exception caught", ex));
                 Log.WriteErrorLog(" " + strvExcep + " in VC.Thread88");
+                BeginInvokeOnMainThread(
+                        () =>
+                        {
+                            OnExportCompleteInCaseOfError();
+                        }
+                    );
+            }
+            finally
+            {
+                if (tempPstObj != null)
+                {
+                    tempPstObj.Dispose();
+                }
             }
 
         }
