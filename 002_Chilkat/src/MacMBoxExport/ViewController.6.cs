@@ -536,6 +536,10 @@ namespace MacMBoxExport
                             this.strDestFilePath += "/" + currentDatetime + ".sbd";
                             System.IO.Directory.CreateDirectory(this.strDestFilePath);
                         }
+                        else
+                        {
+                            this.strDestFilePath = this.strDestFilePathTab3;
+                        }
                     }
                     else
                     {
@@ -578,8 +582,11 @@ namespace MacMBoxExport
             }
             catch (Exception ex)
             {
-                // A failure while starting the export hides the progress bar again.
+                // A failure while starting the export hides the progress bar again and lets the
+                // user go back.
                 HideFirstProgressBar();
+                BackButton.Enabled = true;
+                StopButton.Hidden = true;
                 var msge = String.Format("{0} exception caught", ex);
                 Log.WriteErrorLog(" " + msge.ToString() + " in VC.NextButtonClick04 func");
                 NSAlert Alert = new NSAlert
