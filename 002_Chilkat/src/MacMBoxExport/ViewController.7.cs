@@ -977,6 +977,7 @@ namespace MacMBoxExport
                         // The new state goes to all descendants before the reload, so the redraw
                         // picks up the children's states through GetNodeObjState.
                         ShowAllNodes(NodeObj, CheckboxState);
+                        ShowAllParent(NodeObj.Parent, CheckboxState);
                         outlineView.ReloadData();
                     };
                 }
