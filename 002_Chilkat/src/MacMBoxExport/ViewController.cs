@@ -111,6 +111,14 @@ namespace MacMBoxExport
                 attrTitle.AddAttribute(NSStringAttributeKey.ForegroundColor, vColor, range);
                 this.Tab3TBHelp.Cell.AttributedTitle = attrTitle;
 
+                if (nodeTree == null)
+                {
+                    nodeTree = new Node("Root", "Root", "Root", 101, 0, 0, 0, 0, "Root", "Root");
+                    nodeTreeRoot = nodeTree;
+                    nodeTree.Parent = null;
+                    nodeTree.State = 2;
+                }
+
                 Tab2DataSourceObj = new Tab2TableDataSource(nodeTree);
 
                 Tab2Table.DataSource = Tab2DataSourceObj;
@@ -508,14 +516,17 @@ namespace MacMBoxExport
         {
             try
             {
-                // The synthetic root node is created before base.ViewDidLoad, which runs ahead of
-                // AwakeFromNib and ViewWillAppear, so nodeTree is not null when AwakeFromNib
-                // passes it to the tab 2 data source. nodeTreeRoot keeps a reference to this root
-                // even if nodeTree is later moved.
-                nodeTree = new Node("Root", "Root", "Root", 101, 0, 0, 0, 0, "Root", "Root");
-                nodeTreeRoot = nodeTree;
-                nodeTree.Parent = null;
-                nodeTree.State = 2;
+                // The synthetic root node is normally created in AwakeFromNib, which runs ahead of
+                // ViewDidLoad, so nodeTree is not null when AwakeFromNib passes it to the tab 2
+                // data source; it is created here only if it does not exist yet. nodeTreeRoot keeps
+                // a reference to this root even if nodeTree is later moved.
+                if (nodeTree == null)
+                {
+                    nodeTree = new Node("Root", "Root", "Root", 101, 0, 0, 0, 0, "Root", "Root");
+                    nodeTreeRoot = nodeTree;
+                    nodeTree.Parent = null;
+                    nodeTree.State = 2;
+                }
 
                 base.ViewDidLoad();
             }
