@@ -214,6 +214,11 @@ namespace Chilkat {
 
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 		public AuthAzureAD()
 		{
 			m_pObj = CkAuthAzureADU_Create2W(1);
@@ -258,30 +263,35 @@ namespace Chilkat {
 		public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort); // only used for its function pointer
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkAuthAzureADU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
 		public delegate void PercentDone([MarshalAs(UnmanagedType.I4)] int pctDone, [MarshalAs(UnmanagedType.Bool)] out bool abort); // only used for its function pointer
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkAuthAzureADU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
 		public delegate void ProgressInfo([MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value); // only used for its function pointer
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkAuthAzureADU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
 		public delegate void TaskIdCompleted([MarshalAs(UnmanagedType.I4)] int taskId); // only used for its function pointer
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkAuthAzureADU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
 		public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] String data); // only used for its function pointer
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkAuthAzureADU_setFnTextDataW(m_pObj, callbackObj);
 		}
 

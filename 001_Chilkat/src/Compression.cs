@@ -235,6 +235,11 @@ namespace Chilkat {
 		private static extern void CkCompressionU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
         public Compression()
         {
@@ -303,26 +308,31 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkCompressionU_setFnAbortCheckW(m_pObj,callbackObj);
         }
 
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkCompressionU_setFnPercentDoneW(m_pObj,callbackObj);
         }
 
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkCompressionU_setFnProgressInfoW(m_pObj,callbackObj);
         }
 
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkCompressionU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
 
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkCompressionU_setFnTextDataW(m_pObj,callbackObj);
         }
 

@@ -801,6 +801,11 @@ namespace Chilkat {
 		/// and disposeUnmanaged is the only place that clears it.
 		/// </summary>
 		private bool m_needDisposal = false;
+		private Crypt2.AbortCheck m_abortCheckCb;
+		private Crypt2.PercentDone m_percentDoneCb;
+		private Crypt2.ProgressInfo m_progressInfoCb;
+		private Crypt2.TaskIdCompleted m_taskIdCompletedCb;
+		private Crypt2.TextData m_textDataCb;
 
 
 		// Constructor
@@ -865,22 +870,27 @@ namespace Chilkat {
 	/// setter in this group.
 	/// </summary>
 	public void setAbortCheckCb(Crypt2.AbortCheck callbackObj) {
+		m_abortCheckCb = callbackObj;
 		CkCrypt2U_setFnAbortCheckW(m_pObj, callbackObj);
 	}
 
 	public void setPercentDoneCb(Crypt2.PercentDone callbackObj) {
+		m_percentDoneCb = callbackObj;
 		CkCrypt2U_setFnPercentDoneW(m_pObj, callbackObj);
 	}
 
 	public void setProgressInfoCb(Crypt2.ProgressInfo callbackObj) {
+		m_progressInfoCb = callbackObj;
 		CkCrypt2U_setFnProgressInfoW(m_pObj, callbackObj);
 	}
 
 	public void setTaskIdCompletedCb(Crypt2.TaskIdCompleted callbackObj) {
+		m_taskIdCompletedCb = callbackObj;
 		CkCrypt2U_setFnTaskIdCompletedW(m_pObj, callbackObj);
 	}
 
 	public void setTextDataCb(Crypt2.TextData callbackObj) {
+		m_textDataCb = callbackObj;
 		CkCrypt2U_setFnTextDataW(m_pObj, callbackObj);
 	}
 

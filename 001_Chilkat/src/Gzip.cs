@@ -174,6 +174,11 @@ namespace Chilkat {
 		[DllImport(ChilkatConst.DllPath, EntryPoint = "CkGzipU_setFnTextDataW", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 		static extern void CkGzipU_setFnTextDataW(IntPtr objCallbacks, TextData callbackFn);
 		bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		public Gzip()
 		{
@@ -241,6 +246,7 @@ namespace Chilkat {
 			// The delegate is handed to the native side for this handle. Its out parameter is
 			// marshaled as a Win32 BOOL, so setting abort to true asks the running operation to
 			// stop.
+			m_abortCheckCb = callbackObj;
 			CkGzipU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
@@ -251,6 +257,7 @@ namespace Chilkat {
 		public void setPercentDoneCb(PercentDone callbackObj) {
 			// pctDone is marshaled as a 32-bit int. The out bool lets the handler request an abort
 			// from inside a progress report.
+			m_percentDoneCb = callbackObj;
 			CkGzipU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
@@ -261,6 +268,7 @@ namespace Chilkat {
 		public void setProgressInfoCb(ProgressInfo callbackObj) {
 			// name and value arrive as UTF-16 strings because the delegate marshals them as
 			// LPWStr.
+			m_progressInfoCb = callbackObj;
 			CkGzipU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
@@ -270,6 +278,7 @@ namespace Chilkat {
 		/////////////////////////////////////////////////////////////////////////////
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj) {
 			// The handler receives the integer id of the background task that finished.
+			m_taskIdCompletedCb = callbackObj;
 			CkGzipU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
@@ -279,6 +288,7 @@ namespace Chilkat {
 		/////////////////////////////////////////////////////////////////////////////
 		public void setTextDataCb(TextData callbackObj) {
 			// data arrives as a UTF-16 string marshaled as LPWStr.
+			m_textDataCb = callbackObj;
 			CkGzipU_setFnTextDataW(m_pObj,callbackObj);
 		}
 

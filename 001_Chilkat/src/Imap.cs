@@ -914,6 +914,7 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkImapU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
@@ -923,6 +924,7 @@ namespace Chilkat {
         /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkImapU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
@@ -932,6 +934,7 @@ namespace Chilkat {
         /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkImapU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
@@ -941,6 +944,7 @@ namespace Chilkat {
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkImapU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
@@ -950,6 +954,7 @@ namespace Chilkat {
         /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkImapU_setFnTextDataW(m_pObj, callbackObj);
         }
 
@@ -982,6 +987,11 @@ namespace Chilkat {
         /// False until a native handle is owned. It guards disposeUnmanaged against double frees.
         /// </summary>
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
 
 

@@ -164,6 +164,11 @@ namespace Chilkat {
 	private static extern void CkOAuth2U_setFnTextDataW(IntPtr pObj, OAuth2.TextData delegateFn);
 
 	private bool m_needDisposal = false;
+	private OAuth2.AbortCheck m_abortCheckCb;
+	private OAuth2.PercentDone m_percentDoneCb;
+	private OAuth2.ProgressInfo m_progressInfoCb;
+	private OAuth2.TaskIdCompleted m_taskIdCompletedCb;
+	private OAuth2.TextData m_textDataCb;
 	public OAuth2()
 	{
 	    // The argument 1 is passed as bCallbackOwned. This instance owns the new handle and must
@@ -233,26 +238,31 @@ namespace Chilkat {
 	/// </summary>
 	public void setAbortCheckCb(OAuth2.AbortCheck callbackObj)
 	{
+	    m_abortCheckCb = callbackObj;
 	    CkOAuth2U_setFnAbortCheckW(m_pObj, callbackObj);
 	}
 
 	public void setPercentDoneCb(OAuth2.PercentDone callbackObj)
 	{
+	    m_percentDoneCb = callbackObj;
 	    CkOAuth2U_setFnPercentDoneW(m_pObj, callbackObj);
 	}
 
 	public void setProgressInfoCb(OAuth2.ProgressInfo callbackObj)
 	{
+	    m_progressInfoCb = callbackObj;
 	    CkOAuth2U_setFnProgressInfoW(m_pObj, callbackObj);
 	}
 
 	public void setTaskIdCompletedCb(OAuth2.TaskIdCompleted callbackObj)
 	{
+	    m_taskIdCompletedCb = callbackObj;
 	    CkOAuth2U_setFnTaskIdCompletedW(m_pObj, callbackObj);
 	}
 
 	public void setTextDataCb(OAuth2.TextData callbackObj)
 	{
+	    m_textDataCb = callbackObj;
 	    CkOAuth2U_setFnTextDataW(m_pObj, callbackObj);
 	}
 

@@ -144,6 +144,11 @@ namespace Chilkat {
         public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] string data);
 
 	    private bool m_needDisposal = false;
+	    private Pem.AbortCheck m_abortCheckCb;
+	    private Pem.PercentDone m_percentDoneCb;
+	    private Pem.ProgressInfo m_progressInfoCb;
+	    private Pem.TaskIdCompleted m_taskIdCompletedCb;
+	    private Pem.TextData m_textDataCb;
 
 	    /// <summary>
 	    /// Creates a new native object that this wrapper owns and releases in disposeUnmanaged.
@@ -211,26 +216,31 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(Pem.AbortCheck callbackObj)
 	    {
+            m_abortCheckCb = callbackObj;
             CkPemU_setFnAbortCheckW(m_pObj,callbackObj);
 	    }
 
         public void setPercentDoneCb(Pem.PercentDone callbackObj)
 	    {
+            m_percentDoneCb = callbackObj;
             CkPemU_setFnPercentDoneW(m_pObj,callbackObj);
 	    }
 
         public void setProgressInfoCb(Pem.ProgressInfo callbackObj)
 	    {
+            m_progressInfoCb = callbackObj;
             CkPemU_setFnProgressInfoW(m_pObj,callbackObj);
 	    }
 
         public void setTaskIdCompletedCb(Pem.TaskIdCompleted callbackObj)
 	    {
+            m_taskIdCompletedCb = callbackObj;
             CkPemU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 	    }
 
         public void setTextDataCb(Pem.TextData callbackObj)
 	    {
+            m_textDataCb = callbackObj;
             CkPemU_setFnTextDataW(m_pObj,callbackObj);
 	    }
 

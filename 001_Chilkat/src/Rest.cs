@@ -464,6 +464,11 @@ namespace Chilkat {
 		/// twice, whether through an explicit dispose or through the finalizer.
 		/// </summary>
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		// ------------------------------------------------------------
 		// Constructor
@@ -525,32 +530,32 @@ namespace Chilkat {
 		/// Register a callback to check for abort.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
-			{ CkRestU_setFnAbortCheckW(m_pObj,callbackObj); }
+			{ m_abortCheckCb = callbackObj; CkRestU_setFnAbortCheckW(m_pObj,callbackObj); }
 
 		/// <summary>
 		/// Register a callback to receive a progress percentage (integer from 0 to 100).
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
-			{ CkRestU_setFnPercentDoneW(m_pObj,callbackObj); }
+			{ m_percentDoneCb = callbackObj; CkRestU_setFnPercentDoneW(m_pObj,callbackObj); }
 
 		/// <summary>
 		/// Register a callback to receive miscellaneous progress information (and error messages).
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
-			{ CkRestU_setFnProgressInfoW(m_pObj,callbackObj); }
+			{ m_progressInfoCb = callbackObj; CkRestU_setFnProgressInfoW(m_pObj,callbackObj); }
 
 		/// <summary>
 		/// Register a callback to take an action when an asynchronous method currently executing in
 		/// a background thread has completed.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
-			{ CkRestU_setFnTaskIdCompletedW(m_pObj,callbackObj); }
+			{ m_taskIdCompletedCb = callbackObj; CkRestU_setFnTaskIdCompletedW(m_pObj,callbackObj); }
 
 		/// <summary>
 		/// Register a callback to receive text data.
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
-			{ CkRestU_setFnTextDataW(m_pObj,callbackObj); }
+			{ m_textDataCb = callbackObj; CkRestU_setFnTextDataW(m_pObj,callbackObj); }
 
 		/// <summary>
 		/// When true, allows received HTTP header values to contain line folding, i.e. a header that spans 

@@ -559,6 +559,13 @@ namespace Chilkat {
         /// only disposeUnmanaged clears it.
         /// </summary>
         bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private DownloadRate m_downloadRateCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
+        private UploadRate m_uploadRateCb;
 
 		public SFtp()
 		{
@@ -659,6 +666,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkSFtpU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -669,6 +677,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setDownloadRateCb(DownloadRate callbackObj)
 		{
+			m_downloadRateCb = callbackObj;
 			CkSFtpU_setFnDownloadRateW(m_pObj, callbackObj);
 		}
 
@@ -679,6 +688,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkSFtpU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -689,6 +699,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkSFtpU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -699,6 +710,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkSFtpU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -708,6 +720,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkSFtpU_setFnTextDataW(m_pObj, callbackObj);
 		}
 
@@ -717,6 +730,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setUploadRateCb(UploadRate callbackObj)
 		{
+			m_uploadRateCb = callbackObj;
 			CkSFtpU_setFnUploadRateW(m_pObj, callbackObj);
 		}
 

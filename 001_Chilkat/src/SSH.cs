@@ -18,6 +18,11 @@ namespace Chilkat {
         /// constructors set it, so every instance owns its handle.
         /// </summary>
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         //  Constructors
         public Ssh() 
@@ -111,6 +116,7 @@ namespace Chilkat {
             // Only the delegate is handed to the native side; this class keeps no reference to it.
             // The caller must hold the delegate for as long as it stays registered, because the
             // garbage collector can reclaim a delegate that only native code refers to.
+            m_abortCheckCb = callbackObj;
             CkSshU_setFnAbortCheckW(m_pObj,callbackObj);
         }
         
@@ -129,6 +135,7 @@ namespace Chilkat {
         {
             // The wrapper keeps no reference to this delegate either. It must stay reachable for
             // as long as native code can call it.
+            m_percentDoneCb = callbackObj;
             CkSshU_setFnPercentDoneW(m_pObj,callbackObj);
         }
         
@@ -146,6 +153,7 @@ namespace Chilkat {
         {
             // The wrapper keeps no reference to this delegate. The caller must keep it alive while
             // it is registered.
+            m_progressInfoCb = callbackObj;
             CkSshU_setFnProgressInfoW(m_pObj,callbackObj);
         }
         
@@ -162,6 +170,7 @@ namespace Chilkat {
         {
             // The wrapper keeps no reference to this delegate. The caller must keep it alive while
             // asynchronous tasks can still complete.
+            m_taskIdCompletedCb = callbackObj;
             CkSshU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
         
@@ -177,6 +186,7 @@ namespace Chilkat {
         {
             // The wrapper keeps no reference to this delegate. The caller must keep it alive while
             // it is registered.
+            m_textDataCb = callbackObj;
             CkSshU_setFnTextDataW(m_pObj,callbackObj);
         }
 

@@ -149,6 +149,11 @@ namespace Chilkat {
         private static extern void CkScpU_setFnTextDataW(System.IntPtr pObj, Chilkat.Scp.TextData delegateFn);
 
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         public Scp()
         {
@@ -213,6 +218,7 @@ namespace Chilkat {
             // The delegate is handed to native code as a function pointer. A marshalled pointer
             // does not keep the delegate alive, so the caller must hold a reference for as long as
             // callbacks can fire.
+            m_abortCheckCb = callbackObj;
             CkScpU_setFnAbortCheckW(m_pObj,callbackObj);
         }
 
@@ -223,6 +229,7 @@ namespace Chilkat {
         {
             // The same lifetime rule applies: keep the PercentDone delegate referenced while
             // transfers run.
+            m_percentDoneCb = callbackObj;
             CkScpU_setFnPercentDoneW(m_pObj,callbackObj);
         }
 
@@ -232,6 +239,7 @@ namespace Chilkat {
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
             // Keep the ProgressInfo delegate referenced for as long as native code may call it.
+            m_progressInfoCb = callbackObj;
             CkScpU_setFnProgressInfoW(m_pObj,callbackObj);
         }
 
@@ -242,6 +250,7 @@ namespace Chilkat {
         {
             // Keep the TaskIdCompleted delegate referenced until every background task has
             // finished.
+            m_taskIdCompletedCb = callbackObj;
             CkScpU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
 
@@ -251,6 +260,7 @@ namespace Chilkat {
         public void setTextDataCb(TextData callbackObj)
         {
             // Keep the TextData delegate referenced for as long as native code may call it.
+            m_textDataCb = callbackObj;
             CkScpU_setFnTextDataW(m_pObj,callbackObj);
         }
 

@@ -21,6 +21,11 @@ namespace Chilkat {
         /// this wrapper.
         /// </summary>
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         
         /// <summary>
@@ -119,6 +124,7 @@ namespace Chilkat {
             // The delegate is marshalled to a native function pointer. Under the usual P/Invoke
             // rules, the caller must keep callbackObj referenced for as long as native code may
             // invoke it, because this wrapper stores no reference to it.
+            m_abortCheckCb = callbackObj;
             CkSocketU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
@@ -131,6 +137,7 @@ namespace Chilkat {
         {
             // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
             // delegate.
+            m_percentDoneCb = callbackObj;
             CkSocketU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
@@ -143,6 +150,7 @@ namespace Chilkat {
         {
             // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
             // delegate.
+            m_progressInfoCb = callbackObj;
             CkSocketU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
@@ -155,6 +163,7 @@ namespace Chilkat {
         {
             // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
             // delegate.
+            m_taskIdCompletedCb = callbackObj;
             CkSocketU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
@@ -167,6 +176,7 @@ namespace Chilkat {
         {
             // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
             // delegate.
+            m_textDataCb = callbackObj;
             CkSocketU_setFnTextDataW(m_pObj, callbackObj);
         }
 

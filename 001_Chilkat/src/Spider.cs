@@ -277,6 +277,11 @@ namespace Chilkat {
 		static extern void CkSpiderU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 		public Spider()
 			{
 			// Creates a new native spider and passes 1 as the bCallbackOwned flag. The wrapper
@@ -334,26 +339,31 @@ namespace Chilkat {
 			{
 			// The delegate is handed directly to native code, which invokes it during crawl
 			// operations.
+			m_abortCheckCb = callbackObj;
 			CkSpiderU_setFnAbortCheckW(m_pObj,callbackObj);
 			}
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 			{
+			m_percentDoneCb = callbackObj;
 			CkSpiderU_setFnPercentDoneW(m_pObj,callbackObj);
 			}
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 			{
+			m_progressInfoCb = callbackObj;
 			CkSpiderU_setFnProgressInfoW(m_pObj,callbackObj);
 			}
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 			{
+			m_taskIdCompletedCb = callbackObj;
 			CkSpiderU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 			}
 
 		public void setTextDataCb(TextData callbackObj)
 			{
+			m_textDataCb = callbackObj;
 			CkSpiderU_setFnTextDataW(m_pObj,callbackObj);
 			}
 

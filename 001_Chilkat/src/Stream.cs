@@ -205,6 +205,11 @@ namespace Chilkat
         private static extern void CkStreamU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
         bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
         public Stream()
         {
             // The argument 1 is passed as bCallbackOwned, marking callbacks for this object as
@@ -262,22 +267,27 @@ namespace Chilkat
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkStreamU_setFnAbortCheckW(m_pObj, callbackObj);
         }
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkStreamU_setFnPercentDoneW(m_pObj, callbackObj);
         }
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkStreamU_setFnProgressInfoW(m_pObj, callbackObj);
         }
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkStreamU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkStreamU_setFnTextDataW(m_pObj, callbackObj);
         }
         public bool AbortCurrent

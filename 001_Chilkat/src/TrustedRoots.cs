@@ -87,6 +87,11 @@ namespace Chilkat {
 			TextData delegateFn);
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		// ----------------------------------------------------
 		// Constructors/Destructors
@@ -148,6 +153,7 @@ namespace Chilkat {
 			/// </summary>
 			public void setAbortCheckCb(AbortCheck callbackObj)
 			{
+				m_abortCheckCb = callbackObj;
 				CkTrustedRootsU_setFnAbortCheckW(m_pObj, callbackObj);
 			}
 			/// <summary>
@@ -156,10 +162,12 @@ namespace Chilkat {
 			/// </summary>
 			public void setPercentDoneCb(PercentDone callbackObj)
 			{
+				m_percentDoneCb = callbackObj;
 				CkTrustedRootsU_setFnPercentDoneW(m_pObj, callbackObj);
 			}
 			public void setProgressInfoCb(ProgressInfo callbackObj)
 			{
+				m_progressInfoCb = callbackObj;
 				CkTrustedRootsU_setFnProgressInfoW(m_pObj, callbackObj);
 			}
 			/// <summary>
@@ -168,10 +176,12 @@ namespace Chilkat {
 			/// </summary>
 			public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 			{
+				m_taskIdCompletedCb = callbackObj;
 				CkTrustedRootsU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 			}
 			public void setTextDataCb(TextData callbackObj)
 			{
+				m_textDataCb = callbackObj;
 				CkTrustedRootsU_setFnTextDataW(m_pObj, callbackObj);
 			}
 

@@ -132,6 +132,11 @@ public class WebSocket : CkObject
     private static extern void CkWebSocketU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
     private bool m_needDisposal = false;
+    private AbortCheck m_abortCheckCb;
+    private PercentDone m_percentDoneCb;
+    private ProgressInfo m_progressInfoCb;
+    private TaskIdCompleted m_taskIdCompletedCb;
+    private TextData m_textDataCb;
     public WebSocket()
     {
         // Passing 1 marks the native object as created from managed code with callback ownership;
@@ -196,6 +201,7 @@ public class WebSocket : CkObject
     /// </summary>
     public void setAbortCheckCb(AbortCheck callbackObj)
     {
+        m_abortCheckCb = callbackObj;
         CkWebSocketU_setFnAbortCheckW(m_pObj, callbackObj);
     }
 
@@ -203,6 +209,7 @@ public class WebSocket : CkObject
     public delegate void PercentDone([MarshalAs(UnmanagedType.I4)] int pctDone, [MarshalAs(UnmanagedType.Bool)] out bool abort);
     public void setPercentDoneCb(PercentDone callbackObj)
     {
+        m_percentDoneCb = callbackObj;
         CkWebSocketU_setFnPercentDoneW(m_pObj, callbackObj);
     }
 
@@ -214,6 +221,7 @@ public class WebSocket : CkObject
     public delegate void ProgressInfo([MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
+        m_progressInfoCb = callbackObj;
         CkWebSocketU_setFnProgressInfoW(m_pObj, callbackObj);
     }
 
@@ -225,6 +233,7 @@ public class WebSocket : CkObject
     public delegate void TaskIdCompleted([MarshalAs(UnmanagedType.I4)] int taskId);
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
+        m_taskIdCompletedCb = callbackObj;
         CkWebSocketU_setFnTaskIdCompletedW(m_pObj, callbackObj);
     }
 
@@ -232,6 +241,7 @@ public class WebSocket : CkObject
     public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] string data);
     public void setTextDataCb(TextData callbackObj)
     {
+        m_textDataCb = callbackObj;
         CkWebSocketU_setFnTextDataW(m_pObj, callbackObj);
     }
     public bool CloseAutoRespond {

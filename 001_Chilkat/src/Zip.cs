@@ -68,6 +68,7 @@ namespace Chilkat {
 			// The native engine keeps a function pointer built from the delegate. The delegate
 			// must stay reachable from managed code for as long as the native side can call it, or
 			// the pointer will refer to a collected delegate.
+			m_abortCheckCb = callbackObj;
 			CkZipU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 		/// <summary>
@@ -76,57 +77,75 @@ namespace Chilkat {
 		/// function.
 		/// </summary>
 		public void setAddFilesBeginCb(AddFilesBegin callbackObj) {
+			m_addFilesBeginCb = callbackObj;
 			CkZipU_setFnAddFilesBeginW(m_pObj,callbackObj);
 		}
 		public void setAddFilesEndCb(AddFilesEnd callbackObj) {
+			m_addFilesEndCb = callbackObj;
 			CkZipU_setFnAddFilesEndW(m_pObj,callbackObj);
 		}
 		public void setDirToBeAddedCb(DirToBeAdded callbackObj) {
+			m_dirToBeAddedCb = callbackObj;
 			CkZipU_setFnDirToBeAddedW(m_pObj,callbackObj);
 		}
 		public void setFileAddedCb(FileAdded callbackObj) {
+			m_fileAddedCb = callbackObj;
 			CkZipU_setFnFileAddedW(m_pObj,callbackObj);
 		}
 		public void setFileUnzippedCb(FileUnzipped callbackObj) {
+			m_fileUnzippedCb = callbackObj;
 			CkZipU_setFnFileUnzippedW(m_pObj,callbackObj);
 		}
 		public void setFileZippedCb(FileZipped callbackObj) {
+			m_fileZippedCb = callbackObj;
 			CkZipU_setFnFileZippedW(m_pObj,callbackObj);
 		}
 		public void setPercentDoneCb(PercentDone callbackObj) {
+			m_percentDoneCb = callbackObj;
 			CkZipU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 		public void setProgressInfoCb(ProgressInfo callbackObj) {
+			m_progressInfoCb = callbackObj;
 			CkZipU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 		public void setSkippedForUnzipCb(SkippedForUnzip callbackObj) {
+			m_skippedForUnzipCb = callbackObj;
 			CkZipU_setFnSkippedForUnzipW(m_pObj,callbackObj);
 		}
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj) {
+			m_taskIdCompletedCb = callbackObj;
 			CkZipU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 		public void setTextDataCb(TextData callbackObj) {
+			m_textDataCb = callbackObj;
 			CkZipU_setFnTextDataW(m_pObj,callbackObj);
 		}
 		public void setToBeAddedCb(ToBeAdded callbackObj) {
+			m_toBeAddedCb = callbackObj;
 			CkZipU_setFnToBeAddedW(m_pObj,callbackObj);
 		}
 		public void setToBeUnzippedCb(ToBeUnzipped callbackObj) {
+			m_toBeUnzippedCb = callbackObj;
 			CkZipU_setFnToBeUnzippedW(m_pObj,callbackObj);
 		}
 		public void setToBeZippedCb(ToBeZipped callbackObj) {
+			m_toBeZippedCb = callbackObj;
 			CkZipU_setFnToBeZippedW(m_pObj,callbackObj);
 		}
 		public void setUnzipBeginCb(UnzipBegin callbackObj) {
+			m_unzipBeginCb = callbackObj;
 			CkZipU_setFnUnzipBeginW(m_pObj,callbackObj);
 		}
 		public void setUnzipEndCb(UnzipEnd callbackObj) {
+			m_unzipEndCb = callbackObj;
 			CkZipU_setFnUnzipEndW(m_pObj,callbackObj);
 		}
 		public void setWriteZipBeginCb(WriteZipBegin callbackObj) {
+			m_writeZipBeginCb = callbackObj;
 			CkZipU_setFnWriteZipBeginW(m_pObj,callbackObj);
 		}
 		public void setWriteZipEndCb(WriteZipEnd callbackObj) {
+			m_writeZipEndCb = callbackObj;
 			CkZipU_setFnWriteZipEndW(m_pObj,callbackObj);
 		}
 
@@ -1725,6 +1744,25 @@ namespace Chilkat {
 	/// both constructors and cleared by disposeUnmanaged.
 	/// </summary>
 	private bool m_needDisposal = false;
+	private AbortCheck m_abortCheckCb;
+	private AddFilesBegin m_addFilesBeginCb;
+	private AddFilesEnd m_addFilesEndCb;
+	private DirToBeAdded m_dirToBeAddedCb;
+	private FileAdded m_fileAddedCb;
+	private FileUnzipped m_fileUnzippedCb;
+	private FileZipped m_fileZippedCb;
+	private PercentDone m_percentDoneCb;
+	private ProgressInfo m_progressInfoCb;
+	private SkippedForUnzip m_skippedForUnzipCb;
+	private TaskIdCompleted m_taskIdCompletedCb;
+	private TextData m_textDataCb;
+	private ToBeAdded m_toBeAddedCb;
+	private ToBeUnzipped m_toBeUnzippedCb;
+	private ToBeZipped m_toBeZippedCb;
+	private UnzipBegin m_unzipBeginCb;
+	private UnzipEnd m_unzipEndCb;
+	private WriteZipBegin m_writeZipBeginCb;
+	private WriteZipEnd m_writeZipEndCb;
 
 		} // END PUBLIC INTERFACE
 }

@@ -76,6 +76,11 @@ public class ZipCrc : CkObject
     private static extern void CkZipCrcU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 	bool m_needDisposal = false;
+	private AbortCheck m_abortCheckCb;
+	private PercentDone m_percentDoneCb;
+	private ProgressInfo m_progressInfoCb;
+	private TaskIdCompleted m_taskIdCompletedCb;
+	private TextData m_textDataCb;
 
 	public ZipCrc()
         {
@@ -150,30 +155,35 @@ public class ZipCrc : CkObject
         // Only the delegate is passed to native code; the caller must keep the delegate referenced
         // for as long as callbacks may fire, or the garbage collector can collect it while native
         // code still holds the pointer.
+        m_abortCheckCb = callbackObj;
         CkZipCrcU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
 
     public void setPercentDoneCb(PercentDone callbackObj)
         {
+        m_percentDoneCb = callbackObj;
         CkZipCrcU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
 
     public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+        m_progressInfoCb = callbackObj;
         CkZipCrcU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
 
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+        m_taskIdCompletedCb = callbackObj;
         CkZipCrcU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
 
     public void setTextDataCb(TextData callbackObj)
         {
+        m_textDataCb = callbackObj;
         CkZipCrcU_setFnTextDataW(m_pObj, callbackObj);
         }
 

@@ -195,6 +195,11 @@ namespace Chilkat {
 		/// object.
 		/// </summary>
 		private bool m_needDisposal = false;	// true if our object is disposable -- i.e. if it exists only within the context of this object.
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 		
 		/// <summary>
 		/// Creates a new instance of the ZipEntry class.
@@ -282,6 +287,7 @@ namespace Chilkat {
 		{
 		    // Replaces any earlier AbortCheck callback; the native side calls the delegate with an
 		    // out flag, and setting it true requests an abort.
+		    m_abortCheckCb = callbackObj;
 		    CkZipEntryU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 		
@@ -301,6 +307,7 @@ namespace Chilkat {
 		{
 		    // The callback gets the percent done as an int plus an out flag that can abort the
 		    // operation.
+		    m_percentDoneCb = callbackObj;
 		    CkZipEntryU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 		
@@ -320,6 +327,7 @@ namespace Chilkat {
 		{
 		    // The callback receives name/value pairs as wide-character strings during the
 		    // operation.
+		    m_progressInfoCb = callbackObj;
 		    CkZipEntryU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 		
@@ -338,6 +346,7 @@ namespace Chilkat {
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
 		    // The callback receives the id of each background task that completes.
+		    m_taskIdCompletedCb = callbackObj;
 		    CkZipEntryU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 		
@@ -356,6 +365,7 @@ namespace Chilkat {
 		public void setTextDataCb(TextData callbackObj)
 		{
 		    // The callback receives text as a wide-character string.
+		    m_textDataCb = callbackObj;
 		    CkZipEntryU_setFnTextDataW(m_pObj,callbackObj);
 		}
 		

@@ -169,6 +169,11 @@ namespace Chilkat {
 		/// True while this wrapper still owns a live native object that it must free.
 		/// </summary>
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		public Rss()
 		{
@@ -233,6 +238,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkRssU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
@@ -244,6 +250,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkRssU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
@@ -254,6 +261,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkRssU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
@@ -264,6 +272,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkRssU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
@@ -274,6 +283,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkRssU_setFnTextDataW(m_pObj,callbackObj);
 		}
 
