@@ -345,7 +345,8 @@ namespace Chilkat {
 			// freed here only when a nonzero pointer came back.
 			set { IntPtr value_bytes = newCkByteData(); IntPtr value_mgdBytes = ckFromBytes(value,value_bytes);
 			      CkGzipU_putExtraDataW(m_pObj,value_bytes);
-			      if (value_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(value_mgdBytes); } }
+			      if (value_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(value_mgdBytes); }
+			      disposeCkByteData(value_bytes); }
 		}
 
 

@@ -759,13 +759,13 @@ namespace Chilkat {
 				}
 
 			// ckFromBytes fills bdValue and may return an extra unmanaged buffer, which is freed
-			// after the native put. bdValue itself is not passed to disposeCkByteData in this
-			// setter.
+			// after the native put. bdValue itself is then passed to disposeCkByteData.
 			set { IntPtr bdValue = newCkByteData();
 				  IntPtr skValue = ckFromBytes(value,bdValue);
 
 				  CkCrypt2U_putIVW(m_pObj, bdValue);
 				  if (skValue != IntPtr.Zero) Marshal.FreeHGlobal(skValue);
+				  disposeCkByteData(bdValue);
 				}
 		}
 
@@ -861,6 +861,7 @@ namespace Chilkat {
 
 				  CkCrypt2U_putSaltW(m_pObj, bdValue);
 				  if (skValue != IntPtr.Zero) Marshal.FreeHGlobal(skValue);
+				  disposeCkByteData(bdValue);
 				}
 		}
 
@@ -881,6 +882,7 @@ namespace Chilkat {
 
 				  CkCrypt2U_putSecretKeyW(m_pObj, bdValue);
 				  if (skValue != IntPtr.Zero) Marshal.FreeHGlobal(skValue);
+				  disposeCkByteData(bdValue);
 				}
 		}
 
