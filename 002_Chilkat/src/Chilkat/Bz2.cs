@@ -5,6 +5,11 @@ namespace Chilkat {
     public class Bz2 : CkObject {
         private bool m_needDisposal;
         private IntPtr m_pObj;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         [DllImport("chilkatMono-9_5_0", EntryPoint = "CkBz2U_Create2W", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkBz2U_Create2W(int bCallbackOwned);
@@ -166,22 +171,27 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkBz2U_setFnAbortCheckW(m_pObj,callbackObj);
         }
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkBz2U_setFnPercentDoneW(m_pObj,callbackObj);
         }
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkBz2U_setFnProgressInfoW(m_pObj,callbackObj);
         }
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkBz2U_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkBz2U_setFnTextDataW(m_pObj,callbackObj);
         }    
 

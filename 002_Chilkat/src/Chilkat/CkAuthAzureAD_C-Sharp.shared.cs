@@ -13,6 +13,11 @@ namespace Chilkat {
 		/// Native handle for every call. It becomes IntPtr.Zero after disposal.
 		/// </summary>
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		// -- Interface to the C callback functions ----------
 		public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);
@@ -263,6 +268,7 @@ namespace Chilkat {
 		{
 			// Replaces any previously registered abort check on the native object. Keep
 			// callbackObj alive while operations run.
+			m_abortCheckCb = callbackObj;
 			CkAuthAzureADU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -271,6 +277,7 @@ namespace Chilkat {
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
 			// Keep callbackObj alive while native operations may report progress.
+			m_percentDoneCb = callbackObj;
 			CkAuthAzureADU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -279,6 +286,7 @@ namespace Chilkat {
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
 			// Keep callbackObj alive while native operations may report progress info.
+			m_progressInfoCb = callbackObj;
 			CkAuthAzureADU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -287,6 +295,7 @@ namespace Chilkat {
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
 			// Keep callbackObj alive until every started task has completed.
+			m_taskIdCompletedCb = callbackObj;
 			CkAuthAzureADU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -295,6 +304,7 @@ namespace Chilkat {
 		public void setTextDataCb(TextData callbackObj)
 		{
 			// Keep callbackObj alive while native code may deliver text data.
+			m_textDataCb = callbackObj;
 			CkAuthAzureADU_setFnTextDataW(m_pObj, callbackObj);
 		}
 

@@ -17,6 +17,11 @@ namespace Chilkat {
 
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		[DllImport(DLL_NAME, EntryPoint="CkCrypt2U_Create2W", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_Create2W(int bCallbackOwned);
@@ -616,26 +621,31 @@ namespace Chilkat {
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 				{
+			m_abortCheckCb = callbackObj;
 			CkCrypt2U_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 				{
+			m_percentDoneCb = callbackObj;
 			CkCrypt2U_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 				{
+			m_progressInfoCb = callbackObj;
 			CkCrypt2U_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 				{
+			m_taskIdCompletedCb = callbackObj;
 			CkCrypt2U_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
 		public void setTextDataCb(TextData callbackObj)
 				{
+			m_textDataCb = callbackObj;
 			CkCrypt2U_setFnTextDataW(m_pObj, callbackObj);
 		}
 

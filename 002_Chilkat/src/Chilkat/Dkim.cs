@@ -14,6 +14,11 @@ public class Dkim : CkObject
     /// </summary>
     private bool m_needDisposal;
     private IntPtr m_pObj;
+    private Chilkat.Dkim.AbortCheck m_abortCheckCb;
+    private Chilkat.Dkim.PercentDone m_percentDoneCb;
+    private Chilkat.Dkim.ProgressInfo m_progressInfoCb;
+    private Chilkat.Dkim.TaskIdCompleted m_taskIdCompletedCb;
+    private Chilkat.Dkim.TextData m_textDataCb;
 
     ///////////////////////////////////////////////
     // Default constructor
@@ -112,6 +117,7 @@ public class Dkim : CkObject
     /// </summary>
     public void setAbortCheckCb(Chilkat.Dkim.AbortCheck callbackObj)
       {
+      m_abortCheckCb = callbackObj;
       CkDkimU_setFnAbortCheckW(m_pObj, callbackObj);
       }
 
@@ -126,6 +132,7 @@ public class Dkim : CkObject
     /// </summary>
     public void setPercentDoneCb(Chilkat.Dkim.PercentDone callbackObj)
       {
+      m_percentDoneCb = callbackObj;
       CkDkimU_setFnPercentDoneW(m_pObj, callbackObj);
       }
 
@@ -139,6 +146,7 @@ public class Dkim : CkObject
     /// </summary>
     public void setProgressInfoCb(Chilkat.Dkim.ProgressInfo callbackObj)
       {
+      m_progressInfoCb = callbackObj;
       CkDkimU_setFnProgressInfoW(m_pObj, callbackObj);
       }
 
@@ -153,6 +161,7 @@ public class Dkim : CkObject
     /// </summary>
     public void setTaskIdCompletedCb(Chilkat.Dkim.TaskIdCompleted callbackObj)
       {
+      m_taskIdCompletedCb = callbackObj;
       CkDkimU_setFnTaskIdCompletedW(m_pObj, callbackObj);
       }
 
@@ -166,6 +175,7 @@ public class Dkim : CkObject
     /// </summary>
     public void setTextDataCb(Chilkat.Dkim.TextData callbackObj)
       {
+      m_textDataCb = callbackObj;
       CkDkimU_setFnTextDataW(m_pObj, callbackObj);
       }
 

@@ -14,6 +14,21 @@ namespace Chilkat
     {
         private bool m_needDisposal;
         private IntPtr m_pObj;
+        private AbortCheck m_abortCheckCb;
+        private BeginDownloadFile m_beginDownloadFileCb;
+        private BeginUploadFile m_beginUploadFileCb;
+        private DownloadRate m_downloadRateCb;
+        private EndDownloadFile m_endDownloadFileCb;
+        private EndUploadFile m_endUploadFileCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
+        private UploadRate m_uploadRateCb;
+        private VerifyDeleteDir m_verifyDeleteDirCb;
+        private VerifyDeleteFile m_verifyDeleteFileCb;
+        private VerifyDownloadDir m_verifyDownloadDirCb;
+        private VerifyUploadDir m_verifyUploadDirCb;
 
         #region DLL Imports
         const string dllName = "chilkatMono-9_5_0";
@@ -871,6 +886,7 @@ namespace Chilkat
 	        // reference to callbackObj for as long as callbacks can fire, or the garbage collector
 	        // may reclaim it while native code still calls it. Setting abort to true asks the
 	        // running operation to stop. The same rule applies to every set...Cb method below.
+	        m_abortCheckCb = callbackObj;
 	        CkFtp2U_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
@@ -887,6 +903,7 @@ namespace Chilkat
         {
 	        // Setting skip to true in the callback asks for this one file to be passed over, not
 	        // for the whole operation to stop.
+	        m_beginDownloadFileCb = callbackObj;
 	        CkFtp2U_setFnBeginDownloadFileW(m_pObj, callbackObj);
         }
 
@@ -901,6 +918,7 @@ namespace Chilkat
         /// </summary>
         public void setBeginUploadFileCb(BeginUploadFile callbackObj)
         {
+	        m_beginUploadFileCb = callbackObj;
 	        CkFtp2U_setFnBeginUploadFileW(m_pObj, callbackObj);
         }
 
@@ -917,6 +935,7 @@ namespace Chilkat
         {
 	        // byteCount is marshalled as a 64-bit value, so counts beyond 2 GB arrive intact.
 	        // bytesPerSec is unsigned 32-bit.
+	        m_downloadRateCb = callbackObj;
 	        CkFtp2U_setFnDownloadRateW(m_pObj, callbackObj);
         }
 
@@ -931,6 +950,7 @@ namespace Chilkat
         /// </summary>
         public void setEndDownloadFileCb(EndDownloadFile callbackObj)
         {
+	        m_endDownloadFileCb = callbackObj;
 	        CkFtp2U_setFnEndDownloadFileW(m_pObj, callbackObj);
         }
 
@@ -945,6 +965,7 @@ namespace Chilkat
         /// </summary>
         public void setEndUploadFileCb(EndUploadFile callbackObj)
         {
+	        m_endUploadFileCb = callbackObj;
 	        CkFtp2U_setFnEndUploadFileW(m_pObj, callbackObj);
         }
 
@@ -961,6 +982,7 @@ namespace Chilkat
         {
 	        // pctDone runs up to PercentDoneScale rather than always up to 100. Setting abort to
 	        // true stops the operation.
+	        m_percentDoneCb = callbackObj;
 	        CkFtp2U_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
@@ -975,6 +997,7 @@ namespace Chilkat
         /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+	        m_progressInfoCb = callbackObj;
 	        CkFtp2U_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
@@ -988,6 +1011,7 @@ namespace Chilkat
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+	        m_taskIdCompletedCb = callbackObj;
 	        CkFtp2U_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
@@ -1002,6 +1026,7 @@ namespace Chilkat
         /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
+	        m_textDataCb = callbackObj;
 	        CkFtp2U_setFnTextDataW(m_pObj, callbackObj);
         }
 
@@ -1016,6 +1041,7 @@ namespace Chilkat
         /// </summary>
         public void setUploadRateCb(UploadRate callbackObj)
         {
+	        m_uploadRateCb = callbackObj;
 	        CkFtp2U_setFnUploadRateW(m_pObj, callbackObj);
         }
 
@@ -1032,6 +1058,7 @@ namespace Chilkat
         {
 	        // The Verify... callbacks pass the path that is about to be processed. Setting skip to
 	        // true leaves that directory or file alone.
+	        m_verifyDeleteDirCb = callbackObj;
 	        CkFtp2U_setFnVerifyDeleteDirW(m_pObj, callbackObj);
         }
 
@@ -1046,6 +1073,7 @@ namespace Chilkat
         /// </summary>
         public void setVerifyDeleteFileCb(VerifyDeleteFile callbackObj)
         {
+	        m_verifyDeleteFileCb = callbackObj;
 	        CkFtp2U_setFnVerifyDeleteFileW(m_pObj, callbackObj);
         }
 
@@ -1060,6 +1088,7 @@ namespace Chilkat
         /// </summary>
         public void setVerifyDownloadDirCb(VerifyDownloadDir callbackObj)
         {
+	        m_verifyDownloadDirCb = callbackObj;
 	        CkFtp2U_setFnVerifyDownloadDirW(m_pObj, callbackObj);
         }
 
@@ -1074,6 +1103,7 @@ namespace Chilkat
         /// </summary>
         public void setVerifyUploadDirCb(VerifyUploadDir callbackObj)
         {
+	        m_verifyUploadDirCb = callbackObj;
 	        CkFtp2U_setFnVerifyUploadDirW(m_pObj, callbackObj);
         }
         #endregion

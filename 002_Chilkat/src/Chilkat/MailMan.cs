@@ -41,6 +41,12 @@ namespace Chilkat
 		/// </summary>
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private EmailReceived m_emailReceivedCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		public MailMan()
 		{
@@ -103,37 +109,37 @@ namespace Chilkat
 		/// gone.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
-			{ CkMailManU_setFnAbortCheckW(m_pObj,callbackObj); }
+			{ m_abortCheckCb = callbackObj; CkMailManU_setFnAbortCheckW(m_pObj,callbackObj); }
 		/// <summary>
 		/// Same lifetime rule as setAbortCheckCb: the caller must keep this delegate referenced
 		/// while it is registered.
 		/// </summary>
 		public void setEmailReceivedCb(EmailReceived callbackObj)
-			{ CkMailManU_setFnEmailReceivedW(m_pObj,callbackObj); }
+			{ m_emailReceivedCb = callbackObj; CkMailManU_setFnEmailReceivedW(m_pObj,callbackObj); }
 		/// <summary>
 		/// Same lifetime rule as setAbortCheckCb. The abort out-parameter is marshalled as a 4-byte
 		/// Win32 BOOL.
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
-			{ CkMailManU_setFnPercentDoneW(m_pObj,callbackObj); }
+			{ m_percentDoneCb = callbackObj; CkMailManU_setFnPercentDoneW(m_pObj,callbackObj); }
 		/// <summary>
 		/// Same lifetime rule as setAbortCheckCb: keep the delegate referenced while it is
 		/// registered.
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
-			{ CkMailManU_setFnProgressInfoW(m_pObj,callbackObj); }
+			{ m_progressInfoCb = callbackObj; CkMailManU_setFnProgressInfoW(m_pObj,callbackObj); }
 		/// <summary>
 		/// Same lifetime rule as setAbortCheckCb. This callback receives a task id as a plain
 		/// Int32.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
-			{ CkMailManU_setFnTaskIdCompletedW(m_pObj,callbackObj); }
+			{ m_taskIdCompletedCb = callbackObj; CkMailManU_setFnTaskIdCompletedW(m_pObj,callbackObj); }
 		/// <summary>
 		/// Same lifetime rule as setAbortCheckCb: keep the delegate referenced while it is
 		/// registered.
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
-			{ CkMailManU_setFnTextDataW(m_pObj,callbackObj); }
+			{ m_textDataCb = callbackObj; CkMailManU_setFnTextDataW(m_pObj,callbackObj); }
 		public bool AbortCurrent
 		{
 			get { return (CkMailManU_getAbortCurrentW(m_pObj)!=0); }

@@ -258,6 +258,11 @@ namespace Chilkat {
 
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		public OAuth2()
 		{
@@ -326,30 +331,35 @@ namespace Chilkat {
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+		    m_abortCheckCb = callbackObj;
 		    CkOAuth2U_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+		    m_percentDoneCb = callbackObj;
 		    CkOAuth2U_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+		    m_progressInfoCb = callbackObj;
 		    CkOAuth2U_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+		    m_taskIdCompletedCb = callbackObj;
 		    CkOAuth2U_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
 
 		public void setTextDataCb(TextData callbackObj)
 		{
+		    m_textDataCb = callbackObj;
 		    CkOAuth2U_setFnTextDataW(m_pObj,callbackObj);
 		}
 

@@ -13,6 +13,11 @@ namespace Chilkat {
         /// unchecked.
         /// </summary>
         private System.IntPtr m_pObj;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern System.IntPtr CkPemU_Create2W(int bCallbackOwned);
@@ -196,6 +201,7 @@ namespace Chilkat {
             // The delegate is handed straight to native code, and this wrapper keeps no managed
             // reference to it. The caller must keep the delegate alive for as long as native code
             // may call it, or the garbage collector may reclaim it.
+            m_abortCheckCb = callbackObj;
             CkPemU_setFnAbortCheckW(m_pObj,callbackObj);
         }
 
@@ -203,6 +209,7 @@ namespace Chilkat {
         {
             // Same lifetime rule as setAbortCheckCb. The caller must hold the delegate while any
             // operation on this object can report progress.
+            m_percentDoneCb = callbackObj;
             CkPemU_setFnPercentDoneW(m_pObj,callbackObj);
         }
 
@@ -210,6 +217,7 @@ namespace Chilkat {
         {
             // Same lifetime rule. The caller must keep the delegate referenced for as long as
             // native code may call it.
+            m_progressInfoCb = callbackObj;
             CkPemU_setFnProgressInfoW(m_pObj,callbackObj);
         }
 
@@ -217,6 +225,7 @@ namespace Chilkat {
         {
             // Same lifetime rule. The caller must keep the delegate referenced for as long as
             // native code may call it.
+            m_taskIdCompletedCb = callbackObj;
             CkPemU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
 
@@ -224,6 +233,7 @@ namespace Chilkat {
         {
             // Same lifetime rule. The caller must keep the delegate referenced for as long as
             // native code may call it.
+            m_textDataCb = callbackObj;
             CkPemU_setFnTextDataW(m_pObj,callbackObj);
         }
 

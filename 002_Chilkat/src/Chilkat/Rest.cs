@@ -296,6 +296,11 @@ public class Rest : CkObject {
 
 	private bool m_needDisposal;
 	private IntPtr m_pObj;
+	private Rest.AbortCheck m_abortCheckCb;
+	private Rest.PercentDone m_percentDoneCb;
+	private Rest.ProgressInfo m_progressInfoCb;
+	private Rest.TaskIdCompleted m_taskIdCompletedCb;
+	private Rest.TextData m_textDataCb;
 
 	public Rest()
 	{
@@ -362,6 +367,7 @@ public class Rest : CkObject {
     public void setAbortCheckCb(Rest.AbortCheck callbackObj) {
      // The delegate is handed straight to native code and may be invoked on another thread. The
      // caller keeps a reference to it for as long as it stays registered.
+     m_abortCheckCb = callbackObj;
      CkRestU_setFnAbortCheckW(m_pObj,callbackObj);
     }
 
@@ -371,6 +377,7 @@ public class Rest : CkObject {
     public void setPercentDoneCb(Rest.PercentDone callbackObj) {
      // The same reference rule applies. Per the note above, progress on sends is reported only
      // when PercentDoneOnSend is true.
+     m_percentDoneCb = callbackObj;
      CkRestU_setFnPercentDoneW(m_pObj,callbackObj);
     }
 
@@ -380,6 +387,7 @@ public class Rest : CkObject {
     public void setProgressInfoCb(Rest.ProgressInfo callbackObj) {
      // The delegate is passed to native as is; the caller keeps it referenced while it is
      // registered.
+     m_progressInfoCb = callbackObj;
      CkRestU_setFnProgressInfoW(m_pObj,callbackObj);
     }
 
@@ -391,6 +399,7 @@ public class Rest : CkObject {
     public void setTaskIdCompletedCb(Rest.TaskIdCompleted callbackObj) {
      // Fired once per queued task, including synchronous ones, as described above. Keep the
      // delegate referenced.
+     m_taskIdCompletedCb = callbackObj;
      CkRestU_setFnTaskIdCompletedW(m_pObj,callbackObj);
     }
 
@@ -405,6 +414,7 @@ public class Rest : CkObject {
     public void setTextDataCb(Rest.TextData callbackObj) {
      // The delegate is passed through unchanged. It is fired only for full-request calls, not for
      // ReadRespBodyXXX.
+     m_textDataCb = callbackObj;
      CkRestU_setFnTextDataW(m_pObj,callbackObj);
     }
 

@@ -12,6 +12,13 @@ namespace Chilkat {
 		
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private DownloadRate m_downloadRateCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
+		private UploadRate m_uploadRateCb;
 
 		#if (MONODROID || IOS)
 			const string chilkatDLL = "chilkatMono-9_5_0";
@@ -1745,42 +1752,49 @@ namespace Chilkat {
 
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkSFtpU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
 
 		public void setDownloadRateCb(DownloadRate callbackObj)
 		{
+			m_downloadRateCb = callbackObj;
 			CkSFtpU_setFnDownloadRateW(m_pObj,callbackObj);
 		}
 
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkSFtpU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkSFtpU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkSFtpU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
 
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkSFtpU_setFnTextDataW(m_pObj,callbackObj);
 		}
 
 
 		public void setUploadRateCb(UploadRate callbackObj)
 		{
+			m_uploadRateCb = callbackObj;
 			CkSFtpU_setFnUploadRateW(m_pObj,callbackObj);
 		}
 

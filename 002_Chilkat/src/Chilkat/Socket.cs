@@ -68,26 +68,31 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(Socket.AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkSocketU_setFnAbortCheckW(m_pObj,callbackObj);
         }
         
         public void setPercentDoneCb(Socket.PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkSocketU_setFnPercentDoneW(m_pObj,callbackObj);
         }
         
         public void setProgressInfoCb(Socket.ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkSocketU_setFnProgressInfoW(m_pObj,callbackObj);
         }
         
         public void setTaskIdCompletedCb(Socket.TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkSocketU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
         
         public void setTextDataCb(Socket.TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkSocketU_setFnTextDataW(m_pObj,callbackObj);
         }
         
@@ -98,6 +103,11 @@ namespace Chilkat {
         private bool m_needDisposal;
         
         private IntPtr m_pObj;
+        private Socket.AbortCheck m_abortCheckCb;
+        private Socket.PercentDone m_percentDoneCb;
+        private Socket.ProgressInfo m_progressInfoCb;
+        private Socket.TaskIdCompleted m_taskIdCompletedCb;
+        private Socket.TextData m_textDataCb;
         
         [DllImport("chilkatMono-9_5_0", CharSet = CharSet.Unicode)]
         extern static IntPtr CkSocketU_Create2W(int bCallbackOwned);

@@ -10,6 +10,11 @@ public class UnixCompress : CkObject
 {
     private bool m_needDisposal;
     private System.IntPtr m_pObj;
+    private AbortCheck m_abortCheckCb;
+    private PercentDone m_percentDoneCb;
+    private ProgressInfo m_progressInfoCb;
+    private TaskIdCompleted m_taskIdCompletedCb;
+    private TextData m_textDataCb;
 
     #if MACOS
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
@@ -466,6 +471,7 @@ public class UnixCompress : CkObject
     /// </summary>
     public void setAbortCheckCb(AbortCheck callbackObj)
     {
+        m_abortCheckCb = callbackObj;
         CkUnixCompressU_setFnAbortCheckW(m_pObj, callbackObj);
     }
 
@@ -476,6 +482,7 @@ public class UnixCompress : CkObject
     /// </summary>
     public void setPercentDoneCb(PercentDone callbackObj)
     {
+        m_percentDoneCb = callbackObj;
         CkUnixCompressU_setFnPercentDoneW(m_pObj, callbackObj);
     }
 
@@ -484,6 +491,7 @@ public class UnixCompress : CkObject
     /// </summary>
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
+        m_progressInfoCb = callbackObj;
         CkUnixCompressU_setFnProgressInfoW(m_pObj, callbackObj);
     }
 
@@ -492,6 +500,7 @@ public class UnixCompress : CkObject
     /// </summary>
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
+        m_taskIdCompletedCb = callbackObj;
         CkUnixCompressU_setFnTaskIdCompletedW(m_pObj, callbackObj);
     }
 
@@ -501,6 +510,7 @@ public class UnixCompress : CkObject
     /// </summary>
     public void setTextDataCb(TextData callbackObj)
     {
+        m_textDataCb = callbackObj;
         CkUnixCompressU_setFnTextDataW(m_pObj, callbackObj);
     }
 

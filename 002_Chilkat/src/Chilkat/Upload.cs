@@ -4,6 +4,11 @@ namespace Chilkat {
     public class Upload : CkObject {
         private bool m_needDisposal;
         private IntPtr m_pObj;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
         #if !WIN32
         [DllImport("chilkatMono-9_5_0", EntryPoint="CkUploadU_Create2W", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkUploadU_Create2W(int bCallbackOwned);
@@ -384,30 +389,35 @@ namespace Chilkat {
 
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkUploadU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
 
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkUploadU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
 
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkUploadU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
 
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkUploadU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
 
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkUploadU_setFnTextDataW(m_pObj, callbackObj);
         }
 

@@ -12,6 +12,11 @@ namespace Chilkat {
 	{
 		private bool m_needDisposal;
 		private System.IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		[DllImport ("chilkatMono-9_5_0", CharSet = CharSet.Unicode, EntryPoint="CkWebSocketU_Create2W")]
 		private static extern System.IntPtr CkWebSocketU_Create2W(int bCallbackOwned);
@@ -201,6 +206,7 @@ namespace Chilkat {
 		/// collector may collect it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj) {
+			m_abortCheckCb = callbackObj;
 			CkWebSocketU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -209,6 +215,7 @@ namespace Chilkat {
 		/// to the delegate.
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj) {
+			m_percentDoneCb = callbackObj;
 			CkWebSocketU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -217,6 +224,7 @@ namespace Chilkat {
 		/// to the delegate.
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj) {
+			m_progressInfoCb = callbackObj;
 			CkWebSocketU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -225,6 +233,7 @@ namespace Chilkat {
 		/// task completes, so the delegate must outlive every pending task.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj) {
+			m_taskIdCompletedCb = callbackObj;
 			CkWebSocketU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -233,6 +242,7 @@ namespace Chilkat {
 		/// during async reads.
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj) {
+			m_textDataCb = callbackObj;
 			CkWebSocketU_setFnTextDataW(m_pObj, callbackObj);
 		}
 

@@ -19,6 +19,11 @@ public class ZipEntry  : CkObject
     /// library instead of a live handle.
     /// </summary>
     private System.IntPtr m_pObj;
+    private AbortCheck m_abortCheckCb;
+    private PercentDone m_percentDoneCb;
+    private ProgressInfo m_progressInfoCb;
+    private TaskIdCompleted m_taskIdCompletedCb;
+    private TextData m_textDataCb;
 
     [DllImport("chilkatMono-9_5_0", CharSet = CharSet.Unicode)]
     private static extern IntPtr CkZipEntryU_Create2W(int bCallbackOwned);
@@ -246,6 +251,7 @@ public class ZipEntry  : CkObject
         // Only the delegate is passed to native code. This wrapper keeps no reference to it, so
         // the caller must keep it alive for as long as native code may call it. Otherwise the
         // garbage collector can reclaim it while native code still holds it.
+        m_abortCheckCb = callbackObj;
         CkZipEntryU_setFnAbortCheckW(m_pObj, callbackObj);
     }
 
@@ -263,6 +269,7 @@ public class ZipEntry  : CkObject
     {
         // Same lifetime rule as the abort callback: the caller must hold the delegate while native
         // code may invoke it.
+        m_percentDoneCb = callbackObj;
         CkZipEntryU_setFnPercentDoneW(m_pObj, callbackObj);
     }
 
@@ -278,6 +285,7 @@ public class ZipEntry  : CkObject
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
         // Same lifetime rule: the delegate must be kept reachable by the caller.
+        m_progressInfoCb = callbackObj;
         CkZipEntryU_setFnProgressInfoW(m_pObj, callbackObj);
     }
 
@@ -294,6 +302,7 @@ public class ZipEntry  : CkObject
     {
         // Same lifetime rule: the delegate must stay reachable until every task that may report
         // completion has finished.
+        m_taskIdCompletedCb = callbackObj;
         CkZipEntryU_setFnTaskIdCompletedW(m_pObj, callbackObj);
     }
 
@@ -306,6 +315,7 @@ public class ZipEntry  : CkObject
     public void setTextDataCb(TextData callbackObj)
     {
         // Same lifetime rule: the delegate must be kept reachable by the caller.
+        m_textDataCb = callbackObj;
         CkZipEntryU_setFnTextDataW(m_pObj, callbackObj);
     }
 
