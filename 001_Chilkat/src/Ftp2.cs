@@ -800,6 +800,21 @@ namespace Chilkat
 		public delegate void VerifyUploadDir([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string  path, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] out bool  skip);
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private BeginDownloadFile m_beginDownloadFileCb;
+		private BeginUploadFile m_beginUploadFileCb;
+		private DownloadRate m_downloadRateCb;
+		private EndDownloadFile m_endDownloadFileCb;
+		private EndUploadFile m_endUploadFileCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
+		private UploadRate m_uploadRateCb;
+		private VerifyDeleteDir m_verifyDeleteDirCb;
+		private VerifyDeleteFile m_verifyDeleteFileCb;
+		private VerifyDownloadDir m_verifyDownloadDirCb;
+		private VerifyUploadDir m_verifyUploadDirCb;
 
 		// Constructors
 
@@ -870,36 +885,44 @@ namespace Chilkat
 		    // keep the delegate alive, so the caller must hold a reference for as long as native
 		    // code may call it. If the garbage collector reclaims the delegate, a later callback
 		    // jumps into freed memory.
+		    m_abortCheckCb = callbackObj;
 		    CkFtp2U_setFnAbortCheckW(this.m_pObj, callbackObj);
 		}
 		public void setBeginDownloadFileCb(BeginDownloadFile callbackObj)
 		{
 		    // The same rule applies here: keep callbackObj referenced for as long as native code
 		    // may invoke it.
+		    m_beginDownloadFileCb = callbackObj;
 		    CkFtp2U_setFnBeginDownloadFileW(this.m_pObj, callbackObj);
 		}
 		public void setBeginUploadFileCb(BeginUploadFile callbackObj)
 		{
+		    m_beginUploadFileCb = callbackObj;
 		    CkFtp2U_setFnBeginUploadFileW(this.m_pObj, callbackObj);
 		}
 		public void setDownloadRateCb(DownloadRate callbackObj)
 		{
+		    m_downloadRateCb = callbackObj;
 		    CkFtp2U_setFnDownloadRateW(this.m_pObj, callbackObj);
 		}
 		public void setEndDownloadFileCb(EndDownloadFile callbackObj)
 		{
+		    m_endDownloadFileCb = callbackObj;
 		    CkFtp2U_setFnEndDownloadFileW(this.m_pObj, callbackObj);
 		}
 		public void setEndUploadFileCb(EndUploadFile callbackObj)
 		{
+		    m_endUploadFileCb = callbackObj;
 		    CkFtp2U_setFnEndUploadFileW(this.m_pObj, callbackObj);
 		}
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+		    m_percentDoneCb = callbackObj;
 		    CkFtp2U_setFnPercentDoneW(this.m_pObj, callbackObj);
 		}
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+		    m_progressInfoCb = callbackObj;
 		    CkFtp2U_setFnProgressInfoW(this.m_pObj, callbackObj);
 		}
 		/// <summary>
@@ -908,30 +931,37 @@ namespace Chilkat
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+		    m_taskIdCompletedCb = callbackObj;
 		    CkFtp2U_setFnTaskIdCompletedW(this.m_pObj, callbackObj);
 		}
 		public void setTextDataCb(TextData callbackObj)
 		{
+		    m_textDataCb = callbackObj;
 		    CkFtp2U_setFnTextDataW(this.m_pObj, callbackObj);
 		}
 		public void setUploadRateCb(UploadRate callbackObj)
 		{
+		    m_uploadRateCb = callbackObj;
 		    CkFtp2U_setFnUploadRateW(this.m_pObj, callbackObj);
 		}
 		public void setVerifyDeleteDirCb(VerifyDeleteDir callbackObj)
 		{
+		    m_verifyDeleteDirCb = callbackObj;
 		    CkFtp2U_setFnVerifyDeleteDirW(this.m_pObj, callbackObj);
 		}
 		public void setVerifyDeleteFileCb(VerifyDeleteFile callbackObj)
 		{
+		    m_verifyDeleteFileCb = callbackObj;
 		    CkFtp2U_setFnVerifyDeleteFileW(this.m_pObj, callbackObj);
 		}
 		public void setVerifyDownloadDirCb(VerifyDownloadDir callbackObj)
 		{
+		    m_verifyDownloadDirCb = callbackObj;
 		    CkFtp2U_setFnVerifyDownloadDirW(this.m_pObj, callbackObj);
 		}
 		public void setVerifyUploadDirCb(VerifyUploadDir callbackObj)
 		{
+		    m_verifyUploadDirCb = callbackObj;
 		    CkFtp2U_setFnVerifyUploadDirW(this.m_pObj, callbackObj);
 		}
 

@@ -11,6 +11,11 @@ namespace Chilkat {
         private IntPtr m_pObj;
         
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
         
         [DllImport("chilkatMono-9_5_0", EntryPoint="CkUploadU_Create2W", CharSet=CharSet.Unicode)]
         private static extern IntPtr CkUploadU_Create2W(int bCallbackOwned);
@@ -106,6 +111,7 @@ namespace Chilkat {
         /// registration, but the previous delegate's lifetime is still up to the caller.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj) {
+            m_abortCheckCb = callbackObj;
             CkUploadU_setFnAbortCheckW(this.m_pObj, callbackObj);
         }
         
@@ -113,6 +119,7 @@ namespace Chilkat {
         private static extern void CkUploadU_setFnPercentDoneW(IntPtr pObj, PercentDone delegateFn);
         
         public void setPercentDoneCb(PercentDone callbackObj) {
+            m_percentDoneCb = callbackObj;
             CkUploadU_setFnPercentDoneW(this.m_pObj, callbackObj);
         }
         
@@ -120,6 +127,7 @@ namespace Chilkat {
         private static extern void CkUploadU_setFnProgressInfoW(IntPtr pObj, ProgressInfo delegateFn);
         
         public void setProgressInfoCb(ProgressInfo callbackObj) {
+            m_progressInfoCb = callbackObj;
             CkUploadU_setFnProgressInfoW(this.m_pObj, callbackObj);
         }
         
@@ -127,6 +135,7 @@ namespace Chilkat {
         private static extern void CkUploadU_setFnTaskIdCompletedW(IntPtr pObj, TaskIdCompleted delegateFn);
         
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj) {
+            m_taskIdCompletedCb = callbackObj;
             CkUploadU_setFnTaskIdCompletedW(this.m_pObj, callbackObj);
         }
         
@@ -134,6 +143,7 @@ namespace Chilkat {
         private static extern void CkUploadU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
         
         public void setTextDataCb(TextData callbackObj) {
+            m_textDataCb = callbackObj;
             CkUploadU_setFnTextDataW(this.m_pObj, callbackObj);
         }
         
