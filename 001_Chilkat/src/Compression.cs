@@ -302,9 +302,8 @@ namespace Chilkat {
         }
 
         /// <summary>
-        /// The delegate is handed straight to native code, and this class keeps no managed
-        /// reference to it. The caller must keep the delegate alive for as long as native code may
-        /// invoke it, because the GC can collect an unreferenced delegate.
+        /// The delegate is handed straight to native code, and this class keeps a managed
+        /// reference to it in a field, because the GC can collect an unreferenced delegate.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {

@@ -864,10 +864,8 @@ namespace Chilkat {
 
 
 	/// <summary>
-	/// Passes the delegate to native code, and this wrapper keeps no reference to it. The caller
-	/// must keep the delegate reachable for as long as native code may invoke it, because a
-	/// collected delegate's function pointer is no longer valid. The same rule applies to every
-	/// setter in this group.
+	/// Passes the delegate to native code and keeps it in a field so that it stays reachable
+	/// while native code may invoke it. The same applies to every setter in this group.
 	/// </summary>
 	public void setAbortCheckCb(Crypt2.AbortCheck callbackObj) {
 		m_abortCheckCb = callbackObj;

@@ -882,16 +882,13 @@ namespace Chilkat
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
 		    // The delegate is handed to native code as a function pointer. The marshaller does not
-		    // keep the delegate alive, so the caller must hold a reference for as long as native
-		    // code may call it. If the garbage collector reclaims the delegate, a later callback
-		    // jumps into freed memory.
+		    // keep the delegate alive, so the wrapper keeps it in a field for as long as native code
+		    // may call it.
 		    m_abortCheckCb = callbackObj;
 		    CkFtp2U_setFnAbortCheckW(this.m_pObj, callbackObj);
 		}
 		public void setBeginDownloadFileCb(BeginDownloadFile callbackObj)
 		{
-		    // The same rule applies here: keep callbackObj referenced for as long as native code
-		    // may invoke it.
 		    m_beginDownloadFileCb = callbackObj;
 		    CkFtp2U_setFnBeginDownloadFileW(this.m_pObj, callbackObj);
 		}
@@ -926,8 +923,8 @@ namespace Chilkat
 		    CkFtp2U_setFnProgressInfoW(this.m_pObj, callbackObj);
 		}
 		/// <summary>
-		/// The same delegate lifetime rule applies. This callback can fire from background tasks,
-		/// so it may run on a thread other than the one that set it.
+		/// This callback can fire from background tasks, so it may run on a thread other than the
+		/// one that set it.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{

@@ -908,9 +908,7 @@ namespace Chilkat {
 
         /// <summary>
         /// Registers a managed delegate as a native function pointer. The marshalled pointer stays
-        /// valid only while the delegate is reachable. If the native side keeps it beyond this
-        /// call, the caller must hold a reference to callbackObj for as long as callbacks may fire,
-        /// or the garbage collector may reclaim it.
+        /// valid only while the delegate is reachable, so the wrapper keeps callbackObj in a field.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
@@ -918,20 +916,12 @@ namespace Chilkat {
             CkImapU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
-        /// <summary>
-        /// Same lifetime rule as setAbortCheckCb: keep callbackObj referenced while percent-done
-        /// callbacks can arrive.
-        /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
             m_percentDoneCb = callbackObj;
             CkImapU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
-        /// <summary>
-        /// Same lifetime rule as setAbortCheckCb: keep callbackObj referenced while progress
-        /// callbacks can arrive.
-        /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
             m_progressInfoCb = callbackObj;
@@ -939,8 +929,8 @@ namespace Chilkat {
         }
 
         /// <summary>
-        /// Same lifetime rule as setAbortCheckCb. Completion callbacks for async Tasks can arrive
-        /// on another thread after this call returns.
+        /// Completion callbacks for async Tasks can arrive on another thread after this call
+        /// returns.
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
@@ -948,10 +938,6 @@ namespace Chilkat {
             CkImapU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
-        /// <summary>
-        /// Same lifetime rule as setAbortCheckCb: keep callbackObj referenced while text callbacks
-        /// can arrive.
-        /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
             m_textDataCb = callbackObj;

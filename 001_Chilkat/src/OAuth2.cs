@@ -231,10 +231,9 @@ namespace Chilkat {
 	}
 
 	/// <summary>
-	/// The delegate is marshalled to a native function pointer, and no reference to it is stored
-	/// here. The caller must keep the delegate reachable for as long as native code may invoke it.
-	/// If the GC collects it, the native side would call into freed memory. The same rule applies
-	/// to the other set...Cb methods.
+	/// The delegate is marshalled to a native function pointer, and a reference to it is stored
+	/// in a field so that it stays reachable while native code may invoke it. The other
+	/// set...Cb methods do the same.
 	/// </summary>
 	public void setAbortCheckCb(OAuth2.AbortCheck callbackObj)
 	{

@@ -210,9 +210,8 @@ namespace Chilkat {
         }
 
         /// <summary>
-        /// The delegate is marshalled to a native function pointer, and this class keeps no
-        /// reference to it. The caller must hold the delegate for as long as native code may call
-        /// it, or the garbage collector can collect it and a later callback would fail.
+        /// The delegate is marshalled to a native function pointer, and this class keeps it in a
+        /// field so that it stays alive while native code may call it.
         /// </summary>
         public void setAbortCheckCb(Pem.AbortCheck callbackObj)
 	    {

@@ -660,9 +660,8 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// The delegate is marshaled to a native function pointer. This class keeps no reference to
-		/// it, so the caller must keep the delegate alive as long as native code may call it. Once
-		/// the garbage collector reclaims the delegate, the function pointer is no longer valid.
+		/// The delegate is marshaled to a native function pointer. This class keeps each registered
+		/// delegate in a field so that it stays alive as long as native code may call it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
@@ -671,10 +670,6 @@ namespace Chilkat {
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced, as with setAbortCheckCb; this class stores
-		/// nothing.
-		/// </summary>
 		public void setDownloadRateCb(DownloadRate callbackObj)
 		{
 			m_downloadRateCb = callbackObj;
@@ -682,10 +677,6 @@ namespace Chilkat {
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced while operations run, because the wrapper
-		/// holds no copy.
-		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
 			m_percentDoneCb = callbackObj;
@@ -693,10 +684,6 @@ namespace Chilkat {
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced, since native code holds only the marshaled
-		/// pointer.
-		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
 			m_progressInfoCb = callbackObj;
@@ -704,10 +691,6 @@ namespace Chilkat {
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced until all tasks that may report completion
-		/// are done.
-		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
 			m_taskIdCompletedCb = callbackObj;
@@ -715,9 +698,6 @@ namespace Chilkat {
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced, because the wrapper does not.
-		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
 		{
 			m_textDataCb = callbackObj;
@@ -725,9 +705,6 @@ namespace Chilkat {
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced while uploads may report rates.
-		/// </summary>
 		public void setUploadRateCb(UploadRate callbackObj)
 		{
 			m_uploadRateCb = callbackObj;

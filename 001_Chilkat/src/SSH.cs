@@ -113,9 +113,9 @@ namespace Chilkat {
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
-            // Only the delegate is handed to the native side; this class keeps no reference to it.
-            // The caller must hold the delegate for as long as it stays registered, because the
-            // garbage collector can reclaim a delegate that only native code refers to.
+            // The delegate is handed to the native side and kept in a field for as long as it stays
+            // registered, because the garbage collector can reclaim a delegate that only native code
+            // refers to.
             m_abortCheckCb = callbackObj;
             CkSshU_setFnAbortCheckW(m_pObj,callbackObj);
         }
@@ -133,8 +133,6 @@ namespace Chilkat {
         /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
-            // The wrapper keeps no reference to this delegate either. It must stay reachable for
-            // as long as native code can call it.
             m_percentDoneCb = callbackObj;
             CkSshU_setFnPercentDoneW(m_pObj,callbackObj);
         }
@@ -151,8 +149,6 @@ namespace Chilkat {
         /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
-            // The wrapper keeps no reference to this delegate. The caller must keep it alive while
-            // it is registered.
             m_progressInfoCb = callbackObj;
             CkSshU_setFnProgressInfoW(m_pObj,callbackObj);
         }
@@ -168,8 +164,6 @@ namespace Chilkat {
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
-            // The wrapper keeps no reference to this delegate. The caller must keep it alive while
-            // asynchronous tasks can still complete.
             m_taskIdCompletedCb = callbackObj;
             CkSshU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
@@ -184,8 +178,6 @@ namespace Chilkat {
         /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
-            // The wrapper keeps no reference to this delegate. The caller must keep it alive while
-            // it is registered.
             m_textDataCb = callbackObj;
             CkSshU_setFnTextDataW(m_pObj,callbackObj);
         }

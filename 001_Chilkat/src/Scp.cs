@@ -216,8 +216,8 @@ namespace Chilkat {
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
             // The delegate is handed to native code as a function pointer. A marshalled pointer
-            // does not keep the delegate alive, so the caller must hold a reference for as long as
-            // callbacks can fire.
+            // does not keep the delegate alive, so the wrapper keeps a reference in a field for as
+            // long as callbacks can fire.
             m_abortCheckCb = callbackObj;
             CkScpU_setFnAbortCheckW(m_pObj,callbackObj);
         }
@@ -227,8 +227,6 @@ namespace Chilkat {
         /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
-            // The same lifetime rule applies: keep the PercentDone delegate referenced while
-            // transfers run.
             m_percentDoneCb = callbackObj;
             CkScpU_setFnPercentDoneW(m_pObj,callbackObj);
         }
@@ -238,7 +236,6 @@ namespace Chilkat {
         /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
-            // Keep the ProgressInfo delegate referenced for as long as native code may call it.
             m_progressInfoCb = callbackObj;
             CkScpU_setFnProgressInfoW(m_pObj,callbackObj);
         }
@@ -248,8 +245,6 @@ namespace Chilkat {
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
-            // Keep the TaskIdCompleted delegate referenced until every background task has
-            // finished.
             m_taskIdCompletedCb = callbackObj;
             CkScpU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
@@ -259,7 +254,6 @@ namespace Chilkat {
         /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
-            // Keep the TextData delegate referenced for as long as native code may call it.
             m_textDataCb = callbackObj;
             CkScpU_setFnTextDataW(m_pObj,callbackObj);
         }

@@ -122,8 +122,8 @@ namespace Chilkat {
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
             // The delegate is marshalled to a native function pointer. Under the usual P/Invoke
-            // rules, the caller must keep callbackObj referenced for as long as native code may
-            // invoke it, because this wrapper stores no reference to it.
+            // rules, it must stay referenced for as long as native code may invoke it, so this
+            // wrapper keeps it in a field.
             m_abortCheckCb = callbackObj;
             CkSocketU_setFnAbortCheckW(m_pObj, callbackObj);
         }
@@ -135,8 +135,6 @@ namespace Chilkat {
         /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
             m_percentDoneCb = callbackObj;
             CkSocketU_setFnPercentDoneW(m_pObj, callbackObj);
         }
@@ -148,8 +146,6 @@ namespace Chilkat {
         /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
             m_progressInfoCb = callbackObj;
             CkSocketU_setFnProgressInfoW(m_pObj, callbackObj);
         }
@@ -161,8 +157,6 @@ namespace Chilkat {
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
             m_taskIdCompletedCb = callbackObj;
             CkSocketU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
@@ -174,8 +168,6 @@ namespace Chilkat {
         /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
             m_textDataCb = callbackObj;
             CkSocketU_setFnTextDataW(m_pObj, callbackObj);
         }

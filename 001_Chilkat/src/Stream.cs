@@ -262,8 +262,8 @@ namespace Chilkat
         }
 
         /// <summary>
-        /// Only the delegate is passed to native code, so the caller must keep a reference to it
-        /// for as long as native code may call it, or the garbage collector can reclaim it.
+        /// Each setter keeps its delegate in a field so that it stays alive while native code may
+        /// call it.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {

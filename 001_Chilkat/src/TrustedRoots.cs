@@ -147,9 +147,8 @@ namespace Chilkat {
 		}
 
 			/// <summary>
-			/// The delegate is passed to native code, but the wrapper keeps no reference to it. The
-			/// caller must keep the delegate alive for as long as native code may invoke it, or the
-			/// garbage collector may reclaim it and the callback will fail.
+			/// The delegate is passed to native code, and the wrapper keeps it in a field so that it
+			/// stays alive while native code may invoke it.
 			/// </summary>
 			public void setAbortCheckCb(AbortCheck callbackObj)
 			{
@@ -157,8 +156,7 @@ namespace Chilkat {
 				CkTrustedRootsU_setFnAbortCheckW(m_pObj, callbackObj);
 			}
 			/// <summary>
-			/// Keep a reference to this delegate too, for the same reason as the abort callback; it
-			/// gets the percentage and can ask to abort through its out parameter.
+			/// This delegate gets the percentage and can ask to abort through its out parameter.
 			/// </summary>
 			public void setPercentDoneCb(PercentDone callbackObj)
 			{
@@ -170,10 +168,6 @@ namespace Chilkat {
 				m_progressInfoCb = callbackObj;
 				CkTrustedRootsU_setFnProgressInfoW(m_pObj, callbackObj);
 			}
-			/// <summary>
-			/// Only the wrapper is passed on, so the delegate must stay referenced while
-			/// asynchronous tasks from this object may still complete.
-			/// </summary>
 			public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 			{
 				m_taskIdCompletedCb = callbackObj;

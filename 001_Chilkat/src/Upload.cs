@@ -81,9 +81,9 @@ namespace Chilkat {
         }
         
         /// <summary>
-        /// The callback delegates below are handed to native code as function pointers. This class
-        /// stores no reference to them, so the caller must keep each delegate alive while the
-        /// native side may still call it. Otherwise the garbage collector can reclaim it.
+        /// The callback delegates below are handed to native code as function pointers. Each setter
+        /// stores its delegate in a field so that it stays alive while the native side may still
+        /// call it.
         /// </summary>
         public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);
         

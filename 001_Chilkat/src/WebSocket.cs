@@ -195,9 +195,8 @@ public class WebSocket : CkObject
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
     public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);
     /// <summary>
-    /// The delegate is passed straight to native code and no managed reference to it is kept here,
-    /// so the caller must hold on to it for as long as callbacks can fire or the collector may
-    /// reclaim it.
+    /// The delegate is passed straight to native code and kept in a field here so that it stays
+    /// alive for as long as callbacks can fire.
     /// </summary>
     public void setAbortCheckCb(AbortCheck callbackObj)
     {

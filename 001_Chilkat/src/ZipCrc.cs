@@ -152,9 +152,8 @@ public class ZipCrc : CkObject
 
     public void setAbortCheckCb(AbortCheck callbackObj)
         {
-        // Only the delegate is passed to native code; the caller must keep the delegate referenced
-        // for as long as callbacks may fire, or the garbage collector can collect it while native
-        // code still holds the pointer.
+        // The delegate is kept in a field so that the garbage collector cannot collect it while
+        // native code still holds the pointer.
         m_abortCheckCb = callbackObj;
         CkZipCrcU_setFnAbortCheckW(m_pObj, callbackObj);
         }

@@ -232,9 +232,8 @@ namespace Chilkat {
 		// Setup a callback function.
 		public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);
 		/// <summary>
-		/// Only a function pointer for the delegate reaches native code, and this class keeps no
-		/// reference to it. The caller must keep the delegate alive for as long as the native side
-		/// may call it, or the garbage collector can reclaim it.
+		/// Only a function pointer for the delegate reaches native code, so this class keeps the
+		/// delegate in a field to keep it alive while the native side may call it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
@@ -245,8 +244,7 @@ namespace Chilkat {
 		// Setup a callback function.
 		public delegate void PercentDone([MarshalAs(UnmanagedType.I4)] int pctDone, [MarshalAs(UnmanagedType.Bool)] out bool abort);
 		/// <summary>
-		/// The same lifetime rule applies as for setAbortCheckCb. pctDone arrives as a 32-bit int,
-		/// and abort is returned through the out bool.
+		/// pctDone arrives as a 32-bit int, and abort is returned through the out bool.
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
@@ -257,7 +255,7 @@ namespace Chilkat {
 		// Setup a callback function.
 		public delegate void ProgressInfo([MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
 		/// <summary>
-		/// The same lifetime rule applies. name and value are marshalled as UTF-16 strings.
+		/// name and value are marshalled as UTF-16 strings.
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
@@ -268,7 +266,7 @@ namespace Chilkat {
 		// Setup a callback function.
 		public delegate void TaskIdCompleted(int taskId);
 		/// <summary>
-		/// The same lifetime rule applies. The delegate receives the native task id as an int.
+		/// The delegate receives the native task id as an int.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
@@ -279,7 +277,7 @@ namespace Chilkat {
 		// Setup a callback function.
 		public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] string data);
 		/// <summary>
-		/// The same lifetime rule applies. data is marshalled as a UTF-16 string.
+		/// data is marshalled as a UTF-16 string.
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
 		{

@@ -165,9 +165,8 @@ namespace Chilkat {
 
 
         /// <summary>
-        /// Only the delegate is handed to native code and no managed reference is kept here. The
-        /// caller must keep the delegate alive for as long as callbacks can fire, or the garbage
-        /// collector may reclaim it.
+        /// The delegate is handed to native code and kept in a field so that it stays alive while
+        /// callbacks can fire.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {

@@ -192,9 +192,8 @@ namespace Chilkat {
 				[MarshalAs(UnmanagedType.FunctionPtr)] AbortCheck fnAbortCheckCallback);
 
 		/// <summary>
-		/// Each setter hands a managed delegate to native code as a function pointer. The caller
-		/// must keep that delegate referenced for as long as native code may invoke it, because
-		/// this wrapper stores no reference.
+		/// Each setter hands a managed delegate to native code as a function pointer and keeps it
+		/// in a field for as long as native code may invoke it.
 		/// </summary>
 		[DllImport("chilkatMono-9_5_0", CharSet = CharSet.Unicode)]
 		private static extern void CkAuthAzureADU_setFnPercentDoneW(System.IntPtr objHandle, 
@@ -266,8 +265,7 @@ namespace Chilkat {
 		// Callback subclass event dispatcher.
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
-			// Replaces any previously registered abort check on the native object. Keep
-			// callbackObj alive while operations run.
+			// Replaces any previously registered abort check on the native object.
 			m_abortCheckCb = callbackObj;
 			CkAuthAzureADU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
@@ -276,7 +274,6 @@ namespace Chilkat {
 		// Callback subclass event dispatcher.
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
-			// Keep callbackObj alive while native operations may report progress.
 			m_percentDoneCb = callbackObj;
 			CkAuthAzureADU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
@@ -285,7 +282,6 @@ namespace Chilkat {
 		// Callback subclass event dispatcher.
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
-			// Keep callbackObj alive while native operations may report progress info.
 			m_progressInfoCb = callbackObj;
 			CkAuthAzureADU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
@@ -294,7 +290,6 @@ namespace Chilkat {
 		// Callback subclass event dispatcher.
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
-			// Keep callbackObj alive until every started task has completed.
 			m_taskIdCompletedCb = callbackObj;
 			CkAuthAzureADU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
@@ -303,7 +298,6 @@ namespace Chilkat {
 		// Callback subclass event dispatcher.
 		public void setTextDataCb(TextData callbackObj)
 		{
-			// Keep callbackObj alive while native code may deliver text data.
 			m_textDataCb = callbackObj;
 			CkAuthAzureADU_setFnTextDataW(m_pObj, callbackObj);
 		}

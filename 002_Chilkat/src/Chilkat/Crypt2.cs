@@ -615,9 +615,8 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// The delegate is marshalled as a native function pointer. This wrapper keeps no managed
-		/// reference to it, so the caller must keep the delegate reachable for as long as the
-		/// native side may invoke it.
+		/// The delegate is marshalled as a native function pointer. This wrapper keeps it in a field
+		/// so that it stays reachable for as long as the native side may invoke it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 				{

@@ -112,8 +112,8 @@ public class Dkim : CkObject
     static extern void CkDkimU_setFnAbortCheckW(IntPtr pObj, Chilkat.Dkim.AbortCheck delegateFn);
     /// <summary>
     /// Only a function pointer for the delegate reaches native code, and the garbage collector does
-    /// not track that reference. The caller must keep callbackObj referenced for as long as
-    /// callbacks can fire, or the delegate may be collected while native code still calls it.
+    /// not track that reference, so the wrapper keeps callbackObj in a field for as long as
+    /// callbacks can fire.
     /// </summary>
     public void setAbortCheckCb(Chilkat.Dkim.AbortCheck callbackObj)
       {
@@ -126,10 +126,6 @@ public class Dkim : CkObject
     ////////////////////////////////////
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnPercentDoneW(IntPtr pObj, Chilkat.Dkim.PercentDone delegateFn);
-    /// <summary>
-    /// Same lifetime rule as setAbortCheckCb: keep callbackObj alive while any operation can report
-    /// progress.
-    /// </summary>
     public void setPercentDoneCb(Chilkat.Dkim.PercentDone callbackObj)
       {
       m_percentDoneCb = callbackObj;
@@ -141,9 +137,6 @@ public class Dkim : CkObject
     ////////////////////////////////////
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnProgressInfoW(IntPtr pObj, Chilkat.Dkim.ProgressInfo delegateFn);
-    /// <summary>
-    /// Same lifetime rule as setAbortCheckCb applies to the info delegate.
-    /// </summary>
     public void setProgressInfoCb(Chilkat.Dkim.ProgressInfo callbackObj)
       {
       m_progressInfoCb = callbackObj;
@@ -156,8 +149,8 @@ public class Dkim : CkObject
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnTaskIdCompletedW(IntPtr pObj, Chilkat.Dkim.TaskIdCompleted delegateFn);
     /// <summary>
-    /// Same lifetime rule as setAbortCheckCb. This delegate can be invoked when a background task
-    /// finishes, possibly after the starting call has returned.
+    /// This delegate can be invoked when a background task finishes, possibly after the starting
+    /// call has returned.
     /// </summary>
     public void setTaskIdCompletedCb(Chilkat.Dkim.TaskIdCompleted callbackObj)
       {
@@ -170,9 +163,6 @@ public class Dkim : CkObject
     ////////////////////////////////////
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnTextDataW(IntPtr pObj, Chilkat.Dkim.TextData delegateFn);
-    /// <summary>
-    /// Same lifetime rule as setAbortCheckCb applies to the text delegate.
-    /// </summary>
     public void setTextDataCb(Chilkat.Dkim.TextData callbackObj)
       {
       m_textDataCb = callbackObj;

@@ -882,10 +882,9 @@ namespace Chilkat
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
-	        // Only a function pointer for the delegate reaches native code. The caller must hold a
-	        // reference to callbackObj for as long as callbacks can fire, or the garbage collector
-	        // may reclaim it while native code still calls it. Setting abort to true asks the
-	        // running operation to stop. The same rule applies to every set...Cb method below.
+	        // Only a function pointer for the delegate reaches native code, so the wrapper keeps
+	        // callbackObj in a field, as every set...Cb method below does, for as long as callbacks
+	        // can fire. Setting abort to true asks the running operation to stop.
 	        m_abortCheckCb = callbackObj;
 	        CkFtp2U_setFnAbortCheckW(m_pObj, callbackObj);
         }

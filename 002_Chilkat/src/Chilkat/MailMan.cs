@@ -103,41 +103,25 @@ namespace Chilkat
 		}
 		
 		/// <summary>
-		/// The delegate is handed to native code as a function pointer, and this class keeps no
-		/// reference to it. The caller must hold the delegate for as long as native code may call
-		/// it. If the garbage collector reclaims it while still registered, the callback target is
-		/// gone.
+		/// The delegate is handed to native code as a function pointer, and this class keeps it in a
+		/// field so that it stays alive while native code may call it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 			{ m_abortCheckCb = callbackObj; CkMailManU_setFnAbortCheckW(m_pObj,callbackObj); }
-		/// <summary>
-		/// Same lifetime rule as setAbortCheckCb: the caller must keep this delegate referenced
-		/// while it is registered.
-		/// </summary>
 		public void setEmailReceivedCb(EmailReceived callbackObj)
 			{ m_emailReceivedCb = callbackObj; CkMailManU_setFnEmailReceivedW(m_pObj,callbackObj); }
 		/// <summary>
-		/// Same lifetime rule as setAbortCheckCb. The abort out-parameter is marshalled as a 4-byte
-		/// Win32 BOOL.
+		/// The abort out-parameter is marshalled as a 4-byte Win32 BOOL.
 		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
 			{ m_percentDoneCb = callbackObj; CkMailManU_setFnPercentDoneW(m_pObj,callbackObj); }
-		/// <summary>
-		/// Same lifetime rule as setAbortCheckCb: keep the delegate referenced while it is
-		/// registered.
-		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 			{ m_progressInfoCb = callbackObj; CkMailManU_setFnProgressInfoW(m_pObj,callbackObj); }
 		/// <summary>
-		/// Same lifetime rule as setAbortCheckCb. This callback receives a task id as a plain
-		/// Int32.
+		/// This callback receives a task id as a plain Int32.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 			{ m_taskIdCompletedCb = callbackObj; CkMailManU_setFnTaskIdCompletedW(m_pObj,callbackObj); }
-		/// <summary>
-		/// Same lifetime rule as setAbortCheckCb: keep the delegate referenced while it is
-		/// registered.
-		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
 			{ m_textDataCb = callbackObj; CkMailManU_setFnTextDataW(m_pObj,callbackObj); }
 		public bool AbortCurrent

@@ -324,10 +324,9 @@ namespace Chilkat {
 
 
 		/// <summary>
-		/// The delegate is handed to native code as a function pointer, but nothing in this class
-		/// keeps a reference to it. The caller must hold the delegate alive for as long as the
-		/// native object may call it, or the garbage collector can reclaim it while it is still
-		/// registered. The same rule applies to every set...Cb method below.
+		/// The delegate is handed to native code as a function pointer, and this class keeps it in a
+		/// field so that it stays alive while the native object may call it. Every set...Cb method
+		/// below does the same.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{

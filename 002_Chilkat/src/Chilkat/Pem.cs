@@ -198,41 +198,32 @@ namespace Chilkat {
 
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
-            // The delegate is handed straight to native code, and this wrapper keeps no managed
-            // reference to it. The caller must keep the delegate alive for as long as native code
-            // may call it, or the garbage collector may reclaim it.
+            // The delegate is handed straight to native code, and this wrapper keeps it in a field so
+            // that it stays alive while native code may call it.
             m_abortCheckCb = callbackObj;
             CkPemU_setFnAbortCheckW(m_pObj,callbackObj);
         }
 
         public void setPercentDoneCb(PercentDone callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb. The caller must hold the delegate while any
-            // operation on this object can report progress.
             m_percentDoneCb = callbackObj;
             CkPemU_setFnPercentDoneW(m_pObj,callbackObj);
         }
 
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
-            // Same lifetime rule. The caller must keep the delegate referenced for as long as
-            // native code may call it.
             m_progressInfoCb = callbackObj;
             CkPemU_setFnProgressInfoW(m_pObj,callbackObj);
         }
 
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
-            // Same lifetime rule. The caller must keep the delegate referenced for as long as
-            // native code may call it.
             m_taskIdCompletedCb = callbackObj;
             CkPemU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
 
         public void setTextDataCb(TextData callbackObj)
         {
-            // Same lifetime rule. The caller must keep the delegate referenced for as long as
-            // native code may call it.
             m_textDataCb = callbackObj;
             CkPemU_setFnTextDataW(m_pObj,callbackObj);
         }

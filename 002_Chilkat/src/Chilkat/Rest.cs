@@ -365,8 +365,8 @@ public class Rest : CkObject {
     /// Register a callback to be fired when an abort check is performed.
     // Note: May be called from a different thread than the one making this method call.
     public void setAbortCheckCb(Rest.AbortCheck callbackObj) {
-     // The delegate is handed straight to native code and may be invoked on another thread. The
-     // caller keeps a reference to it for as long as it stays registered.
+     // The delegate is handed straight to native code and may be invoked on another thread. This
+     // wrapper keeps a reference to it for as long as it stays registered.
      m_abortCheckCb = callbackObj;
      CkRestU_setFnAbortCheckW(m_pObj,callbackObj);
     }
@@ -375,8 +375,7 @@ public class Rest : CkObject {
     // Note: May be called from a different thread than the one making this method call.
     // To have it fired while a request body is sent, set the PercentDoneOnSend property to true.
     public void setPercentDoneCb(Rest.PercentDone callbackObj) {
-     // The same reference rule applies. Per the note above, progress on sends is reported only
-     // when PercentDoneOnSend is true.
+     // Per the note above, progress on sends is reported only when PercentDoneOnSend is true.
      m_percentDoneCb = callbackObj;
      CkRestU_setFnPercentDoneW(m_pObj,callbackObj);
     }
@@ -385,7 +384,7 @@ public class Rest : CkObject {
     // This is intended for Chilkat support and can be ignored by the application developer.
     // Note: May be called from a different thread than the one making this method call.
     public void setProgressInfoCb(Rest.ProgressInfo callbackObj) {
-     // The delegate is passed to native as is; the caller keeps it referenced while it is
+     // The delegate is passed to native as is; this wrapper keeps it referenced while it is
      // registered.
      m_progressInfoCb = callbackObj;
      CkRestU_setFnProgressInfoW(m_pObj,callbackObj);
@@ -397,8 +396,7 @@ public class Rest : CkObject {
     // called immediately, just prior to returning to the caller.
     // Note: May be called from a different thread than the one making this method call.
     public void setTaskIdCompletedCb(Rest.TaskIdCompleted callbackObj) {
-     // Fired once per queued task, including synchronous ones, as described above. Keep the
-     // delegate referenced.
+     // Fired once per queued task, including synchronous ones, as described above.
      m_taskIdCompletedCb = callbackObj;
      CkRestU_setFnTaskIdCompletedW(m_pObj,callbackObj);
     }

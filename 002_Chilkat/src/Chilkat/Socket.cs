@@ -62,9 +62,9 @@ namespace Chilkat {
         }
         
         /// <summary>
-        /// Each callback setter hands a managed delegate to native code. The caller must keep that
-        /// delegate referenced for as long as the library may invoke it, because the marshaler does
-        /// not keep it alive after the call returns.
+        /// Each callback setter hands a managed delegate to native code and keeps it in a field
+        /// for as long as the library may invoke it, because the marshaler does not keep it alive
+        /// after the call returns.
         /// </summary>
         public void setAbortCheckCb(Socket.AbortCheck callbackObj)
         {

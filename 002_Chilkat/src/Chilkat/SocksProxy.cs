@@ -73,7 +73,7 @@ namespace Chilkat
 		}
 
 		/// <summary>
-		/// The same lifetime rule as setAbortCheckCb applies to this delegate.
+		/// Like setAbortCheckCb, this keeps the delegate in a field while it is registered.
 		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{

@@ -308,8 +308,8 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// Hands the delegate to the native object. The wrapper keeps no field that refers to it,
-		/// so whether it stays alive is up to the caller.
+		/// Hands the delegate to the native object and keeps it in a field so that it stays alive
+		/// while native code may call it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{

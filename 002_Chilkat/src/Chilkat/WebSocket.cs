@@ -201,36 +201,26 @@ namespace Chilkat {
 
 
 		/// <summary>
-		/// The delegate is handed to native code without a managed reference being kept here. The
-		/// caller must keep the delegate alive for as long as callbacks can fire, or the garbage
-		/// collector may collect it.
+		/// The delegate is handed to native code and kept in a field here so that it stays alive for
+		/// as long as callbacks can fire.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj) {
 			m_abortCheckCb = callbackObj;
 			CkWebSocketU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
-		/// <summary>
-		/// The same lifetime rule applies as for setAbortCheckCb. The caller must hold a reference
-		/// to the delegate.
-		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj) {
 			m_percentDoneCb = callbackObj;
 			CkWebSocketU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
-		/// <summary>
-		/// The same lifetime rule applies as for setAbortCheckCb. The caller must hold a reference
-		/// to the delegate.
-		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj) {
 			m_progressInfoCb = callbackObj;
 			CkWebSocketU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
 		/// <summary>
-		/// The same lifetime rule applies as for setAbortCheckCb. This callback fires when an async
-		/// task completes, so the delegate must outlive every pending task.
+		/// This callback fires when an async task completes.
 		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj) {
 			m_taskIdCompletedCb = callbackObj;
@@ -238,8 +228,7 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// The same lifetime rule applies as for setAbortCheckCb. This callback is only reached
-		/// during async reads.
+		/// This callback is only reached during async reads.
 		/// </summary>
 		public void setTextDataCb(TextData callbackObj) {
 			m_textDataCb = callbackObj;

@@ -248,9 +248,8 @@ public class ZipEntry  : CkObject
      */
     public void setAbortCheckCb(AbortCheck callbackObj)
     {
-        // Only the delegate is passed to native code. This wrapper keeps no reference to it, so
-        // the caller must keep it alive for as long as native code may call it. Otherwise the
-        // garbage collector can reclaim it while native code still holds it.
+        // This wrapper keeps the delegate in a field so that it stays alive while native code may
+        // call it.
         m_abortCheckCb = callbackObj;
         CkZipEntryU_setFnAbortCheckW(m_pObj, callbackObj);
     }
@@ -267,8 +266,6 @@ public class ZipEntry  : CkObject
      */
     public void setPercentDoneCb(PercentDone callbackObj)
     {
-        // Same lifetime rule as the abort callback: the caller must hold the delegate while native
-        // code may invoke it.
         m_percentDoneCb = callbackObj;
         CkZipEntryU_setFnPercentDoneW(m_pObj, callbackObj);
     }
@@ -284,7 +281,6 @@ public class ZipEntry  : CkObject
      */
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
-        // Same lifetime rule: the delegate must be kept reachable by the caller.
         m_progressInfoCb = callbackObj;
         CkZipEntryU_setFnProgressInfoW(m_pObj, callbackObj);
     }
@@ -300,8 +296,6 @@ public class ZipEntry  : CkObject
      */
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
-        // Same lifetime rule: the delegate must stay reachable until every task that may report
-        // completion has finished.
         m_taskIdCompletedCb = callbackObj;
         CkZipEntryU_setFnTaskIdCompletedW(m_pObj, callbackObj);
     }
@@ -314,7 +308,6 @@ public class ZipEntry  : CkObject
      */
     public void setTextDataCb(TextData callbackObj)
     {
-        // Same lifetime rule: the delegate must be kept reachable by the caller.
         m_textDataCb = callbackObj;
         CkZipEntryU_setFnTextDataW(m_pObj, callbackObj);
     }
