@@ -235,6 +235,11 @@ namespace Chilkat {
 		private static extern void CkCompressionU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
         public Compression()
         {
@@ -297,32 +302,36 @@ namespace Chilkat {
         }
 
         /// <summary>
-        /// The delegate is handed straight to native code, and this class keeps no managed
-        /// reference to it. The caller must keep the delegate alive for as long as native code may
-        /// invoke it, because the GC can collect an unreferenced delegate.
+        /// The delegate is handed straight to native code, and this class keeps a managed
+        /// reference to it in a field, because the GC can collect an unreferenced delegate.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkCompressionU_setFnAbortCheckW(m_pObj,callbackObj);
         }
 
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkCompressionU_setFnPercentDoneW(m_pObj,callbackObj);
         }
 
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkCompressionU_setFnProgressInfoW(m_pObj,callbackObj);
         }
 
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkCompressionU_setFnTaskIdCompletedW(m_pObj,callbackObj);
         }
 
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkCompressionU_setFnTextDataW(m_pObj,callbackObj);
         }
 

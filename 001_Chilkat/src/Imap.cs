@@ -908,48 +908,39 @@ namespace Chilkat {
 
         /// <summary>
         /// Registers a managed delegate as a native function pointer. The marshalled pointer stays
-        /// valid only while the delegate is reachable. If the native side keeps it beyond this
-        /// call, the caller must hold a reference to callbackObj for as long as callbacks may fire,
-        /// or the garbage collector may reclaim it.
+        /// valid only while the delegate is reachable, so the wrapper keeps callbackObj in a field.
         /// </summary>
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkImapU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
-        /// <summary>
-        /// Same lifetime rule as setAbortCheckCb: keep callbackObj referenced while percent-done
-        /// callbacks can arrive.
-        /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkImapU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
-        /// <summary>
-        /// Same lifetime rule as setAbortCheckCb: keep callbackObj referenced while progress
-        /// callbacks can arrive.
-        /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkImapU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
         /// <summary>
-        /// Same lifetime rule as setAbortCheckCb. Completion callbacks for async Tasks can arrive
-        /// on another thread after this call returns.
+        /// Completion callbacks for async Tasks can arrive on another thread after this call
+        /// returns.
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkImapU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
-        /// <summary>
-        /// Same lifetime rule as setAbortCheckCb: keep callbackObj referenced while text callbacks
-        /// can arrive.
-        /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkImapU_setFnTextDataW(m_pObj, callbackObj);
         }
 
@@ -982,6 +973,11 @@ namespace Chilkat {
         /// False until a native handle is owned. It guards disposeUnmanaged against double frees.
         /// </summary>
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
 
 

@@ -164,6 +164,11 @@ namespace Chilkat {
 	private static extern void CkOAuth2U_setFnTextDataW(IntPtr pObj, OAuth2.TextData delegateFn);
 
 	private bool m_needDisposal = false;
+	private OAuth2.AbortCheck m_abortCheckCb;
+	private OAuth2.PercentDone m_percentDoneCb;
+	private OAuth2.ProgressInfo m_progressInfoCb;
+	private OAuth2.TaskIdCompleted m_taskIdCompletedCb;
+	private OAuth2.TextData m_textDataCb;
 	public OAuth2()
 	{
 	    // The argument 1 is passed as bCallbackOwned. This instance owns the new handle and must
@@ -226,33 +231,37 @@ namespace Chilkat {
 	}
 
 	/// <summary>
-	/// The delegate is marshalled to a native function pointer, and no reference to it is stored
-	/// here. The caller must keep the delegate reachable for as long as native code may invoke it.
-	/// If the GC collects it, the native side would call into freed memory. The same rule applies
-	/// to the other set...Cb methods.
+	/// The delegate is marshalled to a native function pointer, and a reference to it is stored
+	/// in a field so that it stays reachable while native code may invoke it. The other
+	/// set...Cb methods do the same.
 	/// </summary>
 	public void setAbortCheckCb(OAuth2.AbortCheck callbackObj)
 	{
+	    m_abortCheckCb = callbackObj;
 	    CkOAuth2U_setFnAbortCheckW(m_pObj, callbackObj);
 	}
 
 	public void setPercentDoneCb(OAuth2.PercentDone callbackObj)
 	{
+	    m_percentDoneCb = callbackObj;
 	    CkOAuth2U_setFnPercentDoneW(m_pObj, callbackObj);
 	}
 
 	public void setProgressInfoCb(OAuth2.ProgressInfo callbackObj)
 	{
+	    m_progressInfoCb = callbackObj;
 	    CkOAuth2U_setFnProgressInfoW(m_pObj, callbackObj);
 	}
 
 	public void setTaskIdCompletedCb(OAuth2.TaskIdCompleted callbackObj)
 	{
+	    m_taskIdCompletedCb = callbackObj;
 	    CkOAuth2U_setFnTaskIdCompletedW(m_pObj, callbackObj);
 	}
 
 	public void setTextDataCb(OAuth2.TextData callbackObj)
 	{
+	    m_textDataCb = callbackObj;
 	    CkOAuth2U_setFnTextDataW(m_pObj, callbackObj);
 	}
 

@@ -559,6 +559,13 @@ namespace Chilkat {
         /// only disposeUnmanaged clears it.
         /// </summary>
         bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private DownloadRate m_downloadRateCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
+        private UploadRate m_uploadRateCb;
 
 		public SFtp()
 		{
@@ -653,70 +660,54 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// The delegate is marshaled to a native function pointer. This class keeps no reference to
-		/// it, so the caller must keep the delegate alive as long as native code may call it. Once
-		/// the garbage collector reclaims the delegate, the function pointer is no longer valid.
+		/// The delegate is marshaled to a native function pointer. This class keeps each registered
+		/// delegate in a field so that it stays alive as long as native code may call it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkSFtpU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced, as with setAbortCheckCb; this class stores
-		/// nothing.
-		/// </summary>
 		public void setDownloadRateCb(DownloadRate callbackObj)
 		{
+			m_downloadRateCb = callbackObj;
 			CkSFtpU_setFnDownloadRateW(m_pObj, callbackObj);
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced while operations run, because the wrapper
-		/// holds no copy.
-		/// </summary>
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkSFtpU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced, since native code holds only the marshaled
-		/// pointer.
-		/// </summary>
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkSFtpU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced until all tasks that may report completion
-		/// are done.
-		/// </summary>
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkSFtpU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced, because the wrapper does not.
-		/// </summary>
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkSFtpU_setFnTextDataW(m_pObj, callbackObj);
 		}
 
 
-		/// <summary>
-		/// The caller must keep the delegate referenced while uploads may report rates.
-		/// </summary>
 		public void setUploadRateCb(UploadRate callbackObj)
 		{
+			m_uploadRateCb = callbackObj;
 			CkSFtpU_setFnUploadRateW(m_pObj, callbackObj);
 		}
 

@@ -21,6 +21,11 @@ namespace Chilkat {
         /// this wrapper.
         /// </summary>
         private bool m_needDisposal = false;
+        private AbortCheck m_abortCheckCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         
         /// <summary>
@@ -117,8 +122,9 @@ namespace Chilkat {
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
             // The delegate is marshalled to a native function pointer. Under the usual P/Invoke
-            // rules, the caller must keep callbackObj referenced for as long as native code may
-            // invoke it, because this wrapper stores no reference to it.
+            // rules, it must stay referenced for as long as native code may invoke it, so this
+            // wrapper keeps it in a field.
+            m_abortCheckCb = callbackObj;
             CkSocketU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
@@ -129,8 +135,7 @@ namespace Chilkat {
         /// </summary>
         public void setPercentDoneCb(PercentDone callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
+            m_percentDoneCb = callbackObj;
             CkSocketU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
@@ -141,8 +146,7 @@ namespace Chilkat {
         /// </summary>
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
+            m_progressInfoCb = callbackObj;
             CkSocketU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
@@ -153,8 +157,7 @@ namespace Chilkat {
         /// </summary>
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
+            m_taskIdCompletedCb = callbackObj;
             CkSocketU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
@@ -165,8 +168,7 @@ namespace Chilkat {
         /// </summary>
         public void setTextDataCb(TextData callbackObj)
         {
-            // Same lifetime rule as setAbortCheckCb: this class keeps no managed reference to the
-            // delegate.
+            m_textDataCb = callbackObj;
             CkSocketU_setFnTextDataW(m_pObj, callbackObj);
         }
 

@@ -87,6 +87,11 @@ namespace Chilkat {
 			TextData delegateFn);
 
 		private bool m_needDisposal = false;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		// ----------------------------------------------------
 		// Constructors/Destructors
@@ -142,36 +147,35 @@ namespace Chilkat {
 		}
 
 			/// <summary>
-			/// The delegate is passed to native code, but the wrapper keeps no reference to it. The
-			/// caller must keep the delegate alive for as long as native code may invoke it, or the
-			/// garbage collector may reclaim it and the callback will fail.
+			/// The delegate is passed to native code, and the wrapper keeps it in a field so that it
+			/// stays alive while native code may invoke it.
 			/// </summary>
 			public void setAbortCheckCb(AbortCheck callbackObj)
 			{
+				m_abortCheckCb = callbackObj;
 				CkTrustedRootsU_setFnAbortCheckW(m_pObj, callbackObj);
 			}
 			/// <summary>
-			/// Keep a reference to this delegate too, for the same reason as the abort callback; it
-			/// gets the percentage and can ask to abort through its out parameter.
+			/// This delegate gets the percentage and can ask to abort through its out parameter.
 			/// </summary>
 			public void setPercentDoneCb(PercentDone callbackObj)
 			{
+				m_percentDoneCb = callbackObj;
 				CkTrustedRootsU_setFnPercentDoneW(m_pObj, callbackObj);
 			}
 			public void setProgressInfoCb(ProgressInfo callbackObj)
 			{
+				m_progressInfoCb = callbackObj;
 				CkTrustedRootsU_setFnProgressInfoW(m_pObj, callbackObj);
 			}
-			/// <summary>
-			/// Only the wrapper is passed on, so the delegate must stay referenced while
-			/// asynchronous tasks from this object may still complete.
-			/// </summary>
 			public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 			{
+				m_taskIdCompletedCb = callbackObj;
 				CkTrustedRootsU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 			}
 			public void setTextDataCb(TextData callbackObj)
 			{
+				m_textDataCb = callbackObj;
 				CkTrustedRootsU_setFnTextDataW(m_pObj, callbackObj);
 			}
 

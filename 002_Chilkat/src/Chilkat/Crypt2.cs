@@ -17,6 +17,11 @@ namespace Chilkat {
 
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		[DllImport(DLL_NAME, EntryPoint="CkCrypt2U_Create2W", CharSet=CharSet.Unicode)]
 		private static extern IntPtr CkCrypt2U_Create2W(int bCallbackOwned);
@@ -610,32 +615,36 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// The delegate is marshalled as a native function pointer. This wrapper keeps no managed
-		/// reference to it, so the caller must keep the delegate reachable for as long as the
-		/// native side may invoke it.
+		/// The delegate is marshalled as a native function pointer. This wrapper keeps it in a field
+		/// so that it stays reachable for as long as the native side may invoke it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 				{
+			m_abortCheckCb = callbackObj;
 			CkCrypt2U_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 				{
+			m_percentDoneCb = callbackObj;
 			CkCrypt2U_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 				{
+			m_progressInfoCb = callbackObj;
 			CkCrypt2U_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 				{
+			m_taskIdCompletedCb = callbackObj;
 			CkCrypt2U_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
 		public void setTextDataCb(TextData callbackObj)
 				{
+			m_textDataCb = callbackObj;
 			CkCrypt2U_setFnTextDataW(m_pObj, callbackObj);
 		}
 
@@ -759,13 +768,13 @@ namespace Chilkat {
 				}
 
 			// ckFromBytes fills bdValue and may return an extra unmanaged buffer, which is freed
-			// after the native put. bdValue itself is not passed to disposeCkByteData in this
-			// setter.
+			// after the native put. bdValue itself is then passed to disposeCkByteData.
 			set { IntPtr bdValue = newCkByteData();
 				  IntPtr skValue = ckFromBytes(value,bdValue);
 
 				  CkCrypt2U_putIVW(m_pObj, bdValue);
 				  if (skValue != IntPtr.Zero) Marshal.FreeHGlobal(skValue);
+				  disposeCkByteData(bdValue);
 				}
 		}
 
@@ -861,6 +870,7 @@ namespace Chilkat {
 
 				  CkCrypt2U_putSaltW(m_pObj, bdValue);
 				  if (skValue != IntPtr.Zero) Marshal.FreeHGlobal(skValue);
+				  disposeCkByteData(bdValue);
 				}
 		}
 
@@ -881,6 +891,7 @@ namespace Chilkat {
 
 				  CkCrypt2U_putSecretKeyW(m_pObj, bdValue);
 				  if (skValue != IntPtr.Zero) Marshal.FreeHGlobal(skValue);
+				  disposeCkByteData(bdValue);
 				}
 		}
 

@@ -14,6 +14,11 @@ public class Dkim : CkObject
     /// </summary>
     private bool m_needDisposal;
     private IntPtr m_pObj;
+    private Chilkat.Dkim.AbortCheck m_abortCheckCb;
+    private Chilkat.Dkim.PercentDone m_percentDoneCb;
+    private Chilkat.Dkim.ProgressInfo m_progressInfoCb;
+    private Chilkat.Dkim.TaskIdCompleted m_taskIdCompletedCb;
+    private Chilkat.Dkim.TextData m_textDataCb;
 
     ///////////////////////////////////////////////
     // Default constructor
@@ -107,11 +112,12 @@ public class Dkim : CkObject
     static extern void CkDkimU_setFnAbortCheckW(IntPtr pObj, Chilkat.Dkim.AbortCheck delegateFn);
     /// <summary>
     /// Only a function pointer for the delegate reaches native code, and the garbage collector does
-    /// not track that reference. The caller must keep callbackObj referenced for as long as
-    /// callbacks can fire, or the delegate may be collected while native code still calls it.
+    /// not track that reference, so the wrapper keeps callbackObj in a field for as long as
+    /// callbacks can fire.
     /// </summary>
     public void setAbortCheckCb(Chilkat.Dkim.AbortCheck callbackObj)
       {
+      m_abortCheckCb = callbackObj;
       CkDkimU_setFnAbortCheckW(m_pObj, callbackObj);
       }
 
@@ -120,12 +126,9 @@ public class Dkim : CkObject
     ////////////////////////////////////
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnPercentDoneW(IntPtr pObj, Chilkat.Dkim.PercentDone delegateFn);
-    /// <summary>
-    /// Same lifetime rule as setAbortCheckCb: keep callbackObj alive while any operation can report
-    /// progress.
-    /// </summary>
     public void setPercentDoneCb(Chilkat.Dkim.PercentDone callbackObj)
       {
+      m_percentDoneCb = callbackObj;
       CkDkimU_setFnPercentDoneW(m_pObj, callbackObj);
       }
 
@@ -134,11 +137,9 @@ public class Dkim : CkObject
     ////////////////////////////////////
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnProgressInfoW(IntPtr pObj, Chilkat.Dkim.ProgressInfo delegateFn);
-    /// <summary>
-    /// Same lifetime rule as setAbortCheckCb applies to the info delegate.
-    /// </summary>
     public void setProgressInfoCb(Chilkat.Dkim.ProgressInfo callbackObj)
       {
+      m_progressInfoCb = callbackObj;
       CkDkimU_setFnProgressInfoW(m_pObj, callbackObj);
       }
 
@@ -148,11 +149,12 @@ public class Dkim : CkObject
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnTaskIdCompletedW(IntPtr pObj, Chilkat.Dkim.TaskIdCompleted delegateFn);
     /// <summary>
-    /// Same lifetime rule as setAbortCheckCb. This delegate can be invoked when a background task
-    /// finishes, possibly after the starting call has returned.
+    /// This delegate can be invoked when a background task finishes, possibly after the starting
+    /// call has returned.
     /// </summary>
     public void setTaskIdCompletedCb(Chilkat.Dkim.TaskIdCompleted callbackObj)
       {
+      m_taskIdCompletedCb = callbackObj;
       CkDkimU_setFnTaskIdCompletedW(m_pObj, callbackObj);
       }
 
@@ -161,11 +163,9 @@ public class Dkim : CkObject
     ////////////////////////////////////
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
     static extern void CkDkimU_setFnTextDataW(IntPtr pObj, Chilkat.Dkim.TextData delegateFn);
-    /// <summary>
-    /// Same lifetime rule as setAbortCheckCb applies to the text delegate.
-    /// </summary>
     public void setTextDataCb(Chilkat.Dkim.TextData callbackObj)
       {
+      m_textDataCb = callbackObj;
       CkDkimU_setFnTextDataW(m_pObj, callbackObj);
       }
 

@@ -9,6 +9,11 @@ namespace Chilkat {
 	public class SshTunnel : CkObject {
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 		/// <summary>
 		/// Every import uses Unicode marshalling, so managed strings are passed as UTF-16. Native
 		/// string results come back as IntPtr and are converted through ckFromUni.
@@ -303,31 +308,36 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// Hands the delegate to the native object. The wrapper keeps no field that refers to it,
-		/// so whether it stays alive is up to the caller.
+		/// Hands the delegate to the native object and keeps it in a field so that it stays alive
+		/// while native code may call it.
 		/// </summary>
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkSshTunnelU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkSshTunnelU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkSshTunnelU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkSshTunnelU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkSshTunnelU_setFnTextDataW(m_pObj, callbackObj);
 		}
 
