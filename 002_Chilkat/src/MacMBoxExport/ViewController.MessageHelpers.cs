@@ -97,27 +97,27 @@ namespace MacMBoxExport
 			string strCSVString = string.Empty;
 
 			try {
-				// Despite the names, _comma is the double-quote delimiter and _comma_ is the field
+				// _quote is the double-quote delimiter and _comma is the field
 				// separator. Every field is written as "value", so each row ends with a trailing
 				// comma.
-				char _comma = '"';
-				char _comma_ = ',';
+				char _quote = '"';
+				char _comma = ',';
 				try {
 					//Get Email received time
 					DateTime dtRcvdTime = mapiMessageObj.DeliveryTime;
 					// Each field has its own try block, so a missing or null value writes an empty
 					// "" field and keeps the columns aligned.
-					strCSVString += _comma.ToString () + dtRcvdTime.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + dtRcvdTime.ToString () + _quote.ToString () + _comma.ToString ();
 				} catch {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 				}
 				//Get Subject
 				try {
 					// Quotes are removed rather than escaped, because a quote inside a field would
 					// end it early.
-					strCSVString += _comma.ToString () + mapiMessageObj.Subject.Replace ("\"", "") + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + mapiMessageObj.Subject.Replace ("\"", "") + _quote.ToString () + _comma.ToString ();
 				} catch {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 				}
 				//Get Email body
 				try {
@@ -128,9 +128,9 @@ namespace MacMBoxExport
 					if (strBody.Length > 32500) {
 						strBody = strBody.Remove (32500);
 					}
-					strCSVString += _comma.ToString () + strBody + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + strBody + _quote.ToString () + _comma.ToString ();
 				} catch {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 				}
 				//Get Sender email address
 				try {
@@ -139,27 +139,27 @@ namespace MacMBoxExport
 					// Commas become semicolons in address fields. The body and subject keep
 					// theirs, which is safe because those fields are quoted.
 					strSender = strSender.Replace (",", ";");
-					strCSVString += _comma.ToString () + strSender + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + strSender + _quote.ToString () + _comma.ToString ();
 				} catch {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 				}
 				//Get Reciever's email address
 				try {
 					string strReceiver = mapiMessageObj.DisplayTo;
 					strReceiver = strReceiver.Replace ("\"", "");
 					strReceiver = strReceiver.Replace (",", ";");
-					strCSVString += _comma.ToString () + strReceiver + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + strReceiver + _quote.ToString () + _comma.ToString ();
 				} catch {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 				}
 				//Get Reciever's cc address
 				try {
 					string strCc = mapiMessageObj.DisplayCc;
 					strCc = strCc.Replace ("\"", "");
 					strCc = strCc.Replace (",", ";");
-					strCSVString += _comma.ToString () + strCc + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + strCc + _quote.ToString () + _comma.ToString ();
 				} catch {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 				}
 
 				//Get Attachment details
@@ -204,9 +204,9 @@ namespace MacMBoxExport
 							}
 						}
 					}
-					strCSVString += _comma.ToString () + strAttachmentName + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + strAttachmentName + _quote.ToString () + _comma.ToString ();
 				} catch (Exception ex) {
-					strCSVString += _comma.ToString () + _comma.ToString () + _comma_.ToString ();
+					strCSVString += _quote.ToString () + _quote.ToString () + _comma.ToString ();
 					string strErrorLog = string.Format("{0} exception caught", ex);
 					Log.WriteErrorLog(" " + strErrorLog + " in ThreadRunFunc61 func");
 				}
@@ -216,7 +216,7 @@ namespace MacMBoxExport
 					// The path column is added only when at least one attachment name was listed,
 					// so rows without attachments have one fewer column.
 					if (strAttachmentName.Length > 0) {
-						strCSVString += _comma.ToString () + strFolderPath + _comma.ToString () + _comma_.ToString ();
+						strCSVString += _quote.ToString () + strFolderPath + _quote.ToString () + _comma.ToString ();
 					}
 				} catch (Exception ex) {
 					string strErrorLog = string.Format("{0} exception caught", ex);
@@ -540,7 +540,7 @@ namespace MacMBoxExport
 				//Reading using C#
 				byte[] bt = null;
 				FileStream fsStream = new FileStream (fileName, FileMode.Open, FileAccess.Read);
-				BinaryReader brBrikeader = new BinaryReader (fsStream);
+				BinaryReader brReader = new BinaryReader (fsStream);
 				FileInfo f = new FileInfo (fileName);
 				long l = f.Length;
 				// Files shorter than 5 bytes skip the signature test, so both compression flags
@@ -548,7 +548,7 @@ namespace MacMBoxExport
 				if ((l) >= 5) {
 					// Up to 10 bytes are read, but only the first three are compared below, so a
 					// 5-byte file still leaves enough bytes to index.
-					bt = brBrikeader.ReadBytes (10);//read the file content till the 10th byte
+					bt = brReader.ReadBytes (10);//read the file content till the 10th byte
 					//now check for the gzip or zstd signature
 
 					if ((bt[0] == 0x1F) && (bt[1] == 0x8B) && (bt[2] == 0x08))
@@ -562,7 +562,7 @@ namespace MacMBoxExport
 						blZstdCompress = true;
 					}
 				}
-				brBrikeader.Close ();
+				brReader.Close ();
 				fsStream.Close ();
 				// Gzip takes priority: if both signature checks matched, only the gzip branch
 				// runs.
@@ -627,12 +627,12 @@ namespace MacMBoxExport
 			try {
 				byte[] bt = null;
 				FileStream fsStream = new FileStream (strFile, FileMode.Open, FileAccess.Read);
-				BinaryReader brBrikeader = new BinaryReader (fsStream);
+				BinaryReader brReader = new BinaryReader (fsStream);
 				FileInfo f = new FileInfo (strFile);
 				long l = f.Length;
 				//check the first 3000 bytes for the headers
 				if (l > 3000) {
-					bt = brBrikeader.ReadBytes (3000);
+					bt = brReader.ReadBytes (3000);
 					string strBT = Encoding.UTF8.GetString (bt);
 					// Every branch of this check sets the result to true, so any file that can be
 					// opened and read returns true. The result is false only for .cache files or
@@ -656,7 +656,7 @@ namespace MacMBoxExport
 				} else {
 					// The cast to int is safe here because this branch runs only when the length
 					// is 3000 or less.
-					bt = brBrikeader.ReadBytes ((int)l);
+					bt = brReader.ReadBytes ((int)l);
 					string strBT = Encoding.UTF8.GetString (bt);
 					if ((strBT.IndexOf("From:", 0, StringComparison.OrdinalIgnoreCase) == -1)) {
 						//if from not found check for return path
@@ -670,7 +670,7 @@ namespace MacMBoxExport
 						retGetWinVal = true;
 					}
 				}
-				brBrikeader.Close ();
+				brReader.Close ();
 				fsStream.Close ();
 			} catch (Exception ex) {
 				string strErrorLog = string.Format("{0} exception caught", ex);
