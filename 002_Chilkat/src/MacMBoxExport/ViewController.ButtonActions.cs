@@ -498,7 +498,7 @@ namespace MacMBoxExport
                     NextButton.Hidden = true;
                     this.Tab4ProgressBar.DoubleValue = 0;
                     this.Tab4FileCount.DoubleValue = 0;
-                    this.Tab4StatusText.StringValue = "".ToString();
+                    this.Tab4StatusText.StringValue = "";
                     Progress = 0;
                     IntermediateProgress = 0;
                     // Integer division spreads 100 progress points over the selected items. With 3

@@ -37,11 +37,9 @@ namespace MacMBoxExport
 		public void IMAPAppendAlert(){
 			try {
 				//Calling System Alerts
-				int style = 0;
 				string Text = "Some problem encountered while saving the message, Connection lost. Try Again?";
-				// Set the interger to display corrosponding alert style
 				NSAlert alert = new NSAlert() {
-					AlertStyle = (NSAlertStyle)style,
+					AlertStyle = NSAlertStyle.Warning,
 					Icon = NSImage.ImageNamed(NSImageName.Caution),
 					InformativeText = Text,
 					MessageText = "Message Saving failed"
@@ -246,8 +244,8 @@ namespace MacMBoxExport
 			try {
 				// A null Subject or From throws here. The catch leaves that part empty, and the
 				// name is still built from the rest.
-				if (((Object)mailMessages.Subject).ToString().Length > 0) {
-					strSubject = ((Object)mailMessages.Subject).ToString ();
+				if (mailMessages.Subject.ToString().Length > 0) {
+					strSubject = mailMessages.Subject.ToString ();
 					strSubject.Trim ();
 					strSubject = strSubject.Replace (':', '_');
 					strSubject = strSubject.Replace ('*', '_');
@@ -268,8 +266,8 @@ namespace MacMBoxExport
 
 			//Get Sender email address
 			try {
-				if (((Object)mailMessages.From).ToString().Length > 0) {
-					strSender = ((Object)mailMessages.From).ToString ();
+				if (mailMessages.From.ToString().Length > 0) {
+					strSender = mailMessages.From.ToString ();
 					strSender.Trim ();
 					strSender = strSender.Replace (':', '_');
 					strSender = strSender.Replace ('*', '_');
@@ -521,7 +519,7 @@ namespace MacMBoxExport
 			case "AbtModalSegue":
 				//Notify parent View Controller that the Destination is Here
 				var dlgvc1 = (AboutUsDlg)segue.DestinationController;
-				dlgvc1.Presentor = (ViewController)this;
+				dlgvc1.Presentor = this;
 				break;
 			default: // unknown segue - pass to BaseClase
 				return;

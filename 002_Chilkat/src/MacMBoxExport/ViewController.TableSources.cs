@@ -1111,7 +1111,7 @@ namespace MacMBoxExport
                 // Appends one line per call to DirInfo.txt on the user's Desktop, opening and
                 // closing the file each time. Any failure returns false and is not logged.
                 FileStream objFilestream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/DirInfo.txt", FileMode.Append, FileAccess.Write);
-                StreamWriter objStreamWriter = new StreamWriter((Stream)objFilestream);
+                StreamWriter objStreamWriter = new StreamWriter(objFilestream);
                 objStreamWriter.WriteLine(strMessage);
                 objStreamWriter.Close();
                 objFilestream.Close();
