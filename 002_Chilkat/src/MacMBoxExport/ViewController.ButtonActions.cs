@@ -857,14 +857,13 @@ namespace MacMBoxExport
                     foreach (var i in files)
                     {
                         var filename = i.Path;
-                        var j = filename;
 
                         // Paths already in the input list are skipped, so adding the same file
                         // twice leaves a single entry.
                         if (this.FindFileInInputList(filename) == false)
                         {
                             this.inputList.Add(filename);
-                            Tab1DataSourceObj.Tab1TableList.Add(new Tab1Table(j));
+                            Tab1DataSourceObj.Tab1TableList.Add(new Tab1Table(filename));
                         }
                     }
                     if (FileValidationflg == 1)

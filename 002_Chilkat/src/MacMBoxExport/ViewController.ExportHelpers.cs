@@ -408,7 +408,7 @@ namespace MacMBoxExport
                             dirTemp += (imapClient.Delimiter + subDir);
                         else
                             dirTemp = subDir;
-                        string d1 = imapClient.CurrentFolder;
+                        _ = imapClient.CurrentFolder;
                         if (imapClient.ExistFolder(dirTemp) == false)
                         {
                             try

@@ -270,7 +270,7 @@ namespace MacMBoxExport
                             
                             try
                             {
-                                string tempStr = imapClient.AccessToken;
+                                _ = imapClient.AccessToken;
                             }
                             catch (Exception ex)
                             {

@@ -663,27 +663,26 @@ namespace MacMBoxExport
         /// </summary>
         public override nint GetChildrenCount(NSOutlineView outlineView, NSObject item)
         {
-            nint count;
             try
             {
                 if (item == null)
                 {
-                    return count = 1;
+                    return 1;
                 }
 
                 Node node = item as Node;
                 if (node != null)
                 {
-                    return count = node.NodeList.Count;
+                    return node.NodeList.Count;
                 }
-                return count = 0;
+                return 0;
             }
             catch (Exception es)
             {
                 string str = string.Format("{0} exception caught", es);
                 Log.WriteErrorLog(" " + str + " in T2TDS.GetChildrenCount");
             }
-            return count = 0;
+            return 0;
         }
 
         /// <summary>
@@ -717,20 +716,19 @@ namespace MacMBoxExport
         /// </summary>
         public override NSObject GetObjectValue(NSOutlineView outlineView, NSTableColumn tableColumn, NSObject item)
         {
-            NSObject obj;
             try
             {
                 if (item == null)
                 {
-                    return obj = new NSString(tdsNode.Name);
+                    return new NSString(tdsNode.Name);
                 }
 
                 Node node = item as Node;
                 if (node != null)
                 {
-                    return obj = new NSString(node.Name);
+                    return new NSString(node.Name);
                 }
-                return obj = new NSString();
+                return new NSString();
             }
             catch (Exception es)
             {
@@ -738,7 +736,7 @@ namespace MacMBoxExport
                 Log.WriteErrorLog(" " + str + " in T2TDS.GetObjectValue");
             }
 
-            return obj = new NSString(tdsNode.Name);
+            return new NSString(tdsNode.Name);
         }
 
         /// <summary>
@@ -836,13 +834,12 @@ namespace MacMBoxExport
         {
             try
             {
-                int var = state;
                 int trueValue = 0;
                 if (node.HasChildren)
                 {
                     foreach (Node x in node.leaf)
                     {
-                        if (var != x.State)
+                        if (state != x.State)
                         {
                             trueValue = 1;
                             break;
