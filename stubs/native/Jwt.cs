@@ -44,8 +44,8 @@ public class JwtObj : CkObj
     {
         JsonObject claims = Jose.Obj(Decode(Split(token)[1]));
         long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        if (claims["exp"] != null && now - leeway >= (long)Json.Int(claims["exp"])) return Fail("the token expired at " + Json.Text(claims["exp"]));
-        if (claims["nbf"] != null && now + leeway < (long)Json.Int(claims["nbf"])) return Fail("the token is not valid before " + Json.Text(claims["nbf"]));
+        if (claims["exp"] != null && now - leeway >= Json.Int(claims["exp"])) return Fail("the token expired at " + Json.Text(claims["exp"]));
+        if (claims["nbf"] != null && now + leeway < Json.Int(claims["nbf"])) return Fail("the token is not valid before " + Json.Text(claims["nbf"]));
         return true;
     }
 }

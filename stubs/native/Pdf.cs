@@ -108,7 +108,7 @@ public class PdfObj : CkObj
         MemoryStream signed = new MemoryStream();
         for (int i = 0; i < range.Length; i += 2)
         {
-            long off = (long)((NumericToken)Resolve(range.Data[i])).Long, len = (long)((NumericToken)Resolve(range.Data[i + 1])).Long;
+            long off = ((NumericToken)Resolve(range.Data[i])).Long, len = ((NumericToken)Resolve(range.Data[i + 1])).Long;
             signed.Write(Data, (int)off, (int)len);
         }
         SignedCms cms = new SignedCms(new ContentInfo(signed.ToArray()), true);
