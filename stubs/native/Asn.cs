@@ -127,8 +127,7 @@ public class AsnNode
     public static AsnNode Parse(byte[] data)
     {
         int pos = 0;
-        AsnNode n = Parse(data, ref pos, data.Length);
-        return n;
+        return Parse(data, ref pos, data.Length);
     }
 
     /// <summary>Reads one BER item at pos (definite or indefinite length).</summary>

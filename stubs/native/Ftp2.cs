@@ -389,8 +389,7 @@ public class Ftp2Obj : CkObj
     {
         FtpListItem i = Listing().FirstOrDefault(x => x.Name == name || x.FullName == name);
         if (i != null) return i;
-        FtpListItem info = C.GetObjectInfo(name);
-        return info ?? throw new FileNotFoundException("No remote file named " + name + ".");
+        return C.GetObjectInfo(name) ?? throw new FileNotFoundException("No remote file named " + name + ".");
     }
 
     /// <summary>A wildcard pattern (* and ?) as a regex; empty means everything.</summary>

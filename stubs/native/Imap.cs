@@ -229,8 +229,7 @@ public class ImapObj : MailNetObj
 
     public byte[] Raw(int id, bool uid, bool headerOnly)
     {
-        IMessageSummary s = Summary(id, uid);
-        return Raw(s, headerOnly);
+        return Raw(Summary(id, uid), headerOnly);
     }
 
     byte[] Raw(IMessageSummary s, bool headerOnly)

@@ -85,8 +85,7 @@ public class SshKeyObj : CkObj
     {
         R r = new R(blob);
         string alg = r.Text();
-        AsymmetricAlgorithm k = ReadKey(r, alg, false);
-        return k;
+        return ReadKey(r, alg, false);
     }
 
     /// <summary>Reads the parts of a key of type alg (public parts, then the private ones when priv) in openssh-key-v1 order.</summary>
