@@ -56,11 +56,10 @@ public static class StandIn
         };
         using Process p = Process.Start(psi);
         if (stdin != null) { p.StandardInput.Write(stdin); p.StandardInput.Close(); }
-        string err = "";
         System.Threading.Tasks.Task<string> errTask = p.StandardError.ReadToEndAsync();
         string outText = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
-        err = errTask.Result;
+        string err = errTask.Result;
         if (p.ExitCode != 0) throw new Exception(file + " " + args + " exited " + p.ExitCode + ": " + err);
         return outText;
     }
