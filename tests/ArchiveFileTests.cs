@@ -389,7 +389,7 @@ public class ArchiveFileTests
 
     /// <summary>Size and hex of a file's bytes, as python sees them.</summary>
     static string[] PySizeHex(string path) =>
-        StandIn.Sh("/usr/bin/python3", "-c \"import sys;b=open(sys.argv[1],'rb').read();print(len(b),b.hex())\" " + path).Split();
+        StandIn.Sh(Py, "-c \"import sys;b=open(sys.argv[1],'rb').read();print(len(b),b.hex())\" " + path).Split();
 
     /// <summary>"path|type|size" for every entry under dir, as find sees them (no size for directories).</summary>
     static string[] Find(string dir, string depth) =>
@@ -425,7 +425,7 @@ public class ArchiveFileTests
     {
         string d = StandIn.TempDir();
         string src = Path.Combine(d, "src.bin"), dst = Path.Combine(d, "dst.bin");
-        StandIn.Sh("/usr/bin/python3", "-c \"import os,sys;open(sys.argv[1],'wb').write(os.urandom(300000))\" " + src);
+        StandIn.Sh(Py, "-c \"import os,sys;open(sys.argv[1],'wb').write(os.urandom(300000))\" " + src);
         Chilkat.Stream copy = new Chilkat.Stream();
         copy.SourceFile = src;
         copy.SinkFile = dst;
