@@ -987,22 +987,16 @@ namespace Chilkat {
 			return ckFromUni(ptr);
 		}
 
-		/// <summary>
-		/// In this method and in the other "bd_out/sk_data" methods, sk_data holds the native
-		/// byte-data object and bd_data holds the unmanaged buffer returned by ckFromBytes. The
-		/// names are swapped compared with the single-input methods, so the FreeHGlobal and
-		/// disposeCkByteData pairs must follow the roles, not the names.
-		/// </summary>
 		public byte[] ByteSwap4321(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
 			// The native int status is discarded. A failed call still produces whatever bytes
 			// bd_out holds, so callers cannot tell failure from this return value alone.
-			CkCrypt2U_ByteSwap4321W(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			CkCrypt2U_ByteSwap4321W(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1049,13 +1043,13 @@ namespace Chilkat {
 		public byte[] CompressBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
 			// The native status is dropped here as well, so an empty or partial output array may
 			// mean failure.
-			CkCrypt2U_CompressBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			CkCrypt2U_CompressBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1171,11 +1165,11 @@ namespace Chilkat {
 		public byte[] DecryptBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
-			CkCrypt2U_DecryptBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
+			CkCrypt2U_DecryptBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1275,17 +1269,16 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// Same buffer roles as ByteSwap4321, with sk_data as the byte-data object. The native
-		/// status is not passed back.
+		/// Same buffer roles as ByteSwap4321. The native status is not passed back.
 		/// </summary>
 		public byte[] EncryptBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
-			CkCrypt2U_EncryptBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
+			CkCrypt2U_EncryptBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1487,11 +1480,11 @@ namespace Chilkat {
 		public byte[] HashBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
-			CkCrypt2U_HashBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
+			CkCrypt2U_HashBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1596,18 +1589,14 @@ namespace Chilkat {
 			return (CkCrypt2U_HasSignatureSigningTimeW(m_pObj, index) != 0);
 		}
 
-		/// <summary>
-		/// Uses the swapped names again: sk_inBytes is the byte-data object, and bd_inBytes is the
-		/// extra unmanaged buffer.
-		/// </summary>
 		public byte[] HmacBytes(byte[] inBytes)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_inBytes = newCkByteData();
-			IntPtr bd_inBytes = ckFromBytes(inBytes,sk_inBytes);
-			CkCrypt2U_HmacBytesW(m_pObj, sk_inBytes, bd_out);
-			if (bd_inBytes != IntPtr.Zero) Marshal.FreeHGlobal(bd_inBytes);
-			disposeCkByteData(sk_inBytes);
+			IntPtr bd_inBytes = newCkByteData();
+			IntPtr sk_inBytes = ckFromBytes(inBytes,bd_inBytes);
+			CkCrypt2U_HmacBytesW(m_pObj, bd_inBytes, bd_out);
+			if (sk_inBytes != IntPtr.Zero) Marshal.FreeHGlobal(sk_inBytes);
+			disposeCkByteData(bd_inBytes);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1649,16 +1638,16 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// Same swapped-name pattern. The native status of the inflate is not passed back.
+		/// The native status of the inflate is not passed back.
 		/// </summary>
 		public byte[] InflateBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
-			CkCrypt2U_InflateBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
+			CkCrypt2U_InflateBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1716,17 +1705,14 @@ namespace Chilkat {
 			return ckFromUni(ptr);
 		}
 
-		/// <summary>
-		/// Swapped-name buffer pattern, as in HmacBytes.
-		/// </summary>
 		public byte[] MacBytes(byte[] inBytes)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_inBytes = newCkByteData();
-			IntPtr bd_inBytes = ckFromBytes(inBytes,sk_inBytes);
-			CkCrypt2U_MacBytesW(m_pObj, sk_inBytes, bd_out);
-			if (bd_inBytes != IntPtr.Zero) Marshal.FreeHGlobal(bd_inBytes);
-			disposeCkByteData(sk_inBytes);
+			IntPtr bd_inBytes = newCkByteData();
+			IntPtr sk_inBytes = ckFromBytes(inBytes,bd_inBytes);
+			CkCrypt2U_MacBytesW(m_pObj, bd_inBytes, bd_out);
+			if (sk_inBytes != IntPtr.Zero) Marshal.FreeHGlobal(sk_inBytes);
+			disposeCkByteData(bd_inBytes);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1784,11 +1770,11 @@ namespace Chilkat {
 		public byte[] OpaqueSignBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
-			CkCrypt2U_OpaqueSignBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
+			CkCrypt2U_OpaqueSignBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -1870,17 +1856,16 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// Swapped-name buffer pattern. The verified content comes back in bd_out, and the native
-		/// status is not passed back.
+		/// The verified content comes back in bd_out, and the native status is not passed back.
 		/// </summary>
 		public byte[] OpaqueVerifyBytes(byte[] p7s)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_p7s = newCkByteData();
-			IntPtr bd_p7s = ckFromBytes(p7s,sk_p7s);
-			CkCrypt2U_OpaqueVerifyBytesW(m_pObj, sk_p7s, bd_out);
-			if (bd_p7s != IntPtr.Zero) Marshal.FreeHGlobal(bd_p7s);
-			disposeCkByteData(sk_p7s);
+			IntPtr bd_p7s = newCkByteData();
+			IntPtr sk_p7s = ckFromBytes(p7s,bd_p7s);
+			CkCrypt2U_OpaqueVerifyBytesW(m_pObj, bd_p7s, bd_out);
+			if (sk_p7s != IntPtr.Zero) Marshal.FreeHGlobal(sk_p7s);
+			disposeCkByteData(bd_p7s);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
@@ -2100,17 +2085,16 @@ namespace Chilkat {
 		}
 
 		/// <summary>
-		/// Swapped-name buffer pattern. The signature bytes come from bd_out, and the native status
-		/// is dropped.
+		/// The signature bytes come from bd_out, and the native status is dropped.
 		/// </summary>
 		public byte[] SignBytes(byte[] data)
 		{
 			IntPtr bd_out = newCkByteData();
-			IntPtr sk_data = newCkByteData();
-			IntPtr bd_data = ckFromBytes(data,sk_data);
-			CkCrypt2U_SignBytesW(m_pObj, sk_data, bd_out);
-			if (bd_data != IntPtr.Zero) Marshal.FreeHGlobal(bd_data);
-			disposeCkByteData(sk_data);
+			IntPtr bd_data = newCkByteData();
+			IntPtr sk_data = ckFromBytes(data,bd_data);
+			CkCrypt2U_SignBytesW(m_pObj, bd_data, bd_out);
+			if (sk_data != IntPtr.Zero) Marshal.FreeHGlobal(sk_data);
+			disposeCkByteData(bd_data);
 			byte[] outBytes = ckToBytes(bd_out);
 			disposeCkByteData(bd_out);
 			return outBytes;
