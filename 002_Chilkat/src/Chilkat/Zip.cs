@@ -27,8 +27,8 @@ namespace Chilkat {
       private WriteZipEnd m_cbWriteZipEnd;
       public Zip() {
         // A fresh native zip object is created here, and the wrapper owns it from construction.
-        // The constant 1 is passed as bCallbackOwned exactly as written.
-        IntPtr objH =  CkZipU_Create2W((int)1);
+        // The constant 1 is passed as bCallbackOwned.
+        IntPtr objH =  CkZipU_Create2W(1);
         m_pObj = objH;
         // Ownership is recorded so that disposeUnmanaged releases this handle. Without the flag
         // the native object would leak when the wrapper is dropped.
