@@ -143,8 +143,7 @@ namespace Chilkat {
 			// The native string is converted by ckFromUni, so the return follows whatever that
 			// helper yields for an out-of-range index.
 			IntPtr ptr = CkSFtpDirU_getFilenameW(m_pObj,index);
-			string str = ckFromUni(ptr);
-			return str;
+			return ckFromUni(ptr);
 		}
 
 

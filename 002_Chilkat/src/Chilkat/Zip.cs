@@ -28,8 +28,7 @@ namespace Chilkat {
       public Zip() {
         // A fresh native zip object is created here, and the wrapper owns it from construction.
         // The constant 1 is passed as bCallbackOwned.
-        IntPtr objH =  CkZipU_Create2W(1);
-        m_pObj = objH;
+        m_pObj = CkZipU_Create2W(1);
         // Ownership is recorded so that disposeUnmanaged releases this handle. Without the flag
         // the native object would leak when the wrapper is dropped.
         m_needDisposal = true;
