@@ -234,7 +234,7 @@ namespace Chilkat
         /// disposed. Callers must not free it or keep it beyond the wrapper's lifetime.
         /// </summary>
         public IntPtr getImpl() {
-            return (IntPtr) m_pObj;
+            return m_pObj;
         }
 
 

@@ -689,7 +689,7 @@ namespace Chilkat
             // The byte buffer from ckFromBytes is freed only after the native call returns, so the
             // native side must have finished reading or copied it by then; moving this free above
             // the call would hand it a released buffer.
-            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)jni1);
+            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(jni1);
             disposeCkByteData(t_sourceData);
             return (retVal != 0);
         }
@@ -742,7 +742,7 @@ namespace Chilkat
             // The byte buffer is freed after the native write returns and before the byte-data
             // holder is disposed, so each native allocation is released exactly once on both the
             // success and failure paths.
-            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)jni1);
+            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(jni1);
             disposeCkByteData(t_byteData);
             return (retVal != 0);
         }
@@ -757,7 +757,7 @@ namespace Chilkat
             // This frees the source bytes right after the async task is created but before it
             // runs, so the task can start only if the native side has already taken its own copy;
             // keep this order unless the native call's behaviour changes.
-            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)jni1);
+            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(jni1);
             disposeCkByteData(t_byteData);
             // The task handle is checked only after the cleanup above, so the temporary buffers
             // are released on both the success and failure paths.

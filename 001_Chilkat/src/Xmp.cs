@@ -190,7 +190,7 @@ namespace Chilkat {
             // A null Xml or StringArray is passed as a zero pointer rather than rejected here; how
             // the native side treats it is decided there.
             System.Int32 retval = CkXmpU_AddArrayW(m_pObj, (xml == null) ? System.IntPtr.Zero : xml.getImpl(), arrType, propName, (values == null) ? System.IntPtr.Zero : values.getImpl());
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method AddNsMapping
@@ -202,25 +202,25 @@ namespace Chilkat {
         // method AddSimpleInt
         public bool AddSimpleInt(Xml iXml, string propName, int propVal) {
             System.Int32 retval = CkXmpU_AddSimpleIntW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl(), propName, propVal);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method AddSimpleStr
         public bool AddSimpleStr(Xml iXml, string propName, string propVal) {
             System.Int32 retval = CkXmpU_AddSimpleStrW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl(), propName, propVal);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method AddStructProp
         public bool AddStructProp(Xml iChilkatXml, string structName, string propName, string propValue) {
             System.Int32 retval = CkXmpU_AddStructPropW(m_pObj, (iChilkatXml == null) ? System.IntPtr.Zero : iChilkatXml.getImpl(), structName, propName, propValue);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method Append
         public bool Append(Xml iXml) {
             System.Int32 retval = CkXmpU_AppendW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl());
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method GetArray
@@ -283,7 +283,7 @@ namespace Chilkat {
         // method LoadAppFile
         public bool LoadAppFile(string filename) {
             System.Int32 retval = CkXmpU_LoadAppFileW(m_pObj, filename);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method LoadFromBuffer
@@ -302,7 +302,7 @@ namespace Chilkat {
             // Disposed only after the native call has returned, since the native side reads from
             // this object during the call.
             disposeCkByteData(ckByteDataPtr0);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method NewXmp
@@ -318,13 +318,13 @@ namespace Chilkat {
         // method RemoveAllEmbedded
         public bool RemoveAllEmbedded() {
             System.Int32 retval = CkXmpU_RemoveAllEmbeddedW(m_pObj);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method RemoveArray
         public bool RemoveArray(Xml iXml, string propName) {
             System.Int32 retval = CkXmpU_RemoveArrayW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl(), propName);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method RemoveNsMapping
@@ -335,31 +335,31 @@ namespace Chilkat {
         // method RemoveSimple
         public bool RemoveSimple(Xml iXml, string propName) {
             System.Int32 retval = CkXmpU_RemoveSimpleW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl(), propName);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method RemoveStruct
         public bool RemoveStruct(Xml iXml, string structName) {
             System.Int32 retval = CkXmpU_RemoveStructW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl(), structName);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method RemoveStructProp
         public bool RemoveStructProp(Xml iXml, string structName, string propName) {
             System.Int32 retval = CkXmpU_RemoveStructPropW(m_pObj, (iXml == null) ? System.IntPtr.Zero : iXml.getImpl(), structName, propName);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method SaveAppFile
         public bool SaveAppFile(string filename) {
             System.Int32 retval = CkXmpU_SaveAppFileW(m_pObj, filename);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method SaveLastError
         public bool SaveLastError(string path) {
             System.Int32 retval = CkXmpU_SaveLastErrorW(m_pObj, path);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
         // method SaveToBuffer
@@ -380,7 +380,7 @@ namespace Chilkat {
             // Returns false when the native side rejects the code; details are then in
             // LastErrorText.
             System.Int32 retval = CkXmpU_UnlockComponentW(m_pObj, unlockCode);
-            bool boolRetVal = (bool)((retval == 0) ? false : true);
+            bool boolRetVal = (retval == 0) ? false : true;
             return boolRetVal;
         }
     }
