@@ -103,7 +103,7 @@ namespace Chilkat {
         /// </summary>
         bool m_needDisposal = false;
         // For internal use only.
-        public new IntPtr getImpl()
+        public IntPtr getImpl()
         {
             // Exposes the raw native handle so other wrappers can pass this array to native calls.
             // The handle becomes zero once this wrapper is disposed.
