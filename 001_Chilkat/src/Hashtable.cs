@@ -218,8 +218,7 @@ namespace Chilkat {
         // The native int is returned as is, with no separate found flag, so a missing key cannot
         // be told apart from a stored value here; check Contains or LastMethodSuccess when that
         // matters.
-        int retval = CkHashtableU_LookupIntW(m_pObj,key);
-        return retval;
+        return CkHashtableU_LookupIntW(m_pObj,key);
         }
 
     /// <summary>
