@@ -343,9 +343,9 @@ namespace Chilkat {
 			      return retval; }
 			// ckFromBytes may allocate a separate unmanaged block for the managed bytes. It is
 			// freed here only when a nonzero pointer came back.
-			set { IntPtr value_bytes = newCkByteData(); IntPtr value_mgdBytes = ckFromBytes(value,value_bytes);
+			set { IntPtr value_bytes = newCkByteData(); IntPtr value_unmgdBytes = ckFromBytes(value,value_bytes);
 			      CkGzipU_putExtraDataW(m_pObj,value_bytes);
-			      if (value_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(value_mgdBytes); }
+			      if (value_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(value_unmgdBytes); }
 			      disposeCkByteData(value_bytes); }
 		}
 
@@ -512,11 +512,11 @@ namespace Chilkat {
 			IntPtr outBytes = newCkByteData();
 			// Two native buffers are in play: one wraps the input bytes and one receives the
 			// output. Both must be disposed on every path.
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			CkGzipU_CompressMemoryW(m_pObj, inData_bytes, outBytes);
 			// The input buffers are released right after the native call returns and before the
 			// output is copied. The output buffer stays alive until ckToBytes has copied it.
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			byte[] retval = ckToBytes(outBytes);
 			disposeCkByteData(outBytes);
@@ -525,11 +525,11 @@ namespace Chilkat {
 
 		/////////////////////////////////////////////////////////////////////////////
 		public Task CompressMemoryAsync(byte[] inData) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			// The input buffers are freed as soon as the async call returns, before the task runs.
 			// The task cannot rely on this wrapper's copy of the bytes afterwards.
 			IntPtr retObj = CkGzipU_CompressMemoryAsyncW(m_pObj, inData_bytes);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retObj == IntPtr.Zero) ? null : new Task(retObj); 
 		}
@@ -538,20 +538,20 @@ namespace Chilkat {
 		//! GZip-compress memory bytes to a file. Returns true on success, false on failure.
 		/////////////////////////////////////////////////////////////////////////////
 		public bool CompressMemToFile(byte[] inData, string destPath) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			// The status is captured before the input buffers are freed, and it is returned after
 			// cleanup.
 			int retVal = CkGzipU_CompressMemToFileW(m_pObj, inData_bytes, destPath);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retVal != 0) ? true : false;
 		}
 
 		/////////////////////////////////////////////////////////////////////////////
 		public Task CompressMemToFileAsync(byte[] inData, string destPath) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			IntPtr retObj = CkGzipU_CompressMemToFileAsyncW(m_pObj, inData_bytes, destPath);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retObj == IntPtr.Zero) ? null : new Task(retObj); 
 		}
@@ -627,9 +627,9 @@ namespace Chilkat {
 		public string Encode(byte[] byteData, string encoding) {
 			// The input buffers are freed before the returned native string is converted. Only the
 			// string result is used after this point.
-			IntPtr byteData_bytes = newCkByteData(); IntPtr byteData_mgdBytes = ckFromBytes(byteData,byteData_bytes);
+			IntPtr byteData_bytes = newCkByteData(); IntPtr byteData_unmgdBytes = ckFromBytes(byteData,byteData_bytes);
 			IntPtr retVal = CkGzipU_encodeW(m_pObj, byteData_bytes, encoding);
-			if (byteData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(byteData_mgdBytes); } 
+			if (byteData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(byteData_unmgdBytes); } 
 			disposeCkByteData(byteData_bytes);
 			return ckFromUni(retVal);
 		}
@@ -648,9 +648,9 @@ namespace Chilkat {
 		//! Examines the Gzip header of an in-memory file and returns information from it.
 		/////////////////////////////////////////////////////////////////////////////
 		public bool ExamineMemory(byte[] inGzData) {
-			IntPtr inGzData_bytes = newCkByteData(); IntPtr inGzData_mgdBytes = ckFromBytes(inGzData,inGzData_bytes);
+			IntPtr inGzData_bytes = newCkByteData(); IntPtr inGzData_unmgdBytes = ckFromBytes(inGzData,inGzData_bytes);
 			int retVal = CkGzipU_ExamineMemoryW(m_pObj, inGzData_bytes);
-			if (inGzData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inGzData_mgdBytes); } 
+			if (inGzData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inGzData_unmgdBytes); } 
 			disposeCkByteData(inGzData_bytes);
 			return (retVal != 0) ? true : false;
 		}
@@ -794,9 +794,9 @@ namespace Chilkat {
 		/////////////////////////////////////////////////////////////////////////////
 		public byte[] UncompressMemory(byte[] inData) {
 			IntPtr outBytes = newCkByteData();
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			CkGzipU_UncompressMemoryW(m_pObj, inData_bytes, outBytes);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			byte[] retval = ckToBytes(outBytes);
 			disposeCkByteData(outBytes);
@@ -805,9 +805,9 @@ namespace Chilkat {
 
 		/////////////////////////////////////////////////////////////////////////////
 		public Task UncompressMemoryAsync(byte[] inData) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			IntPtr retObj = CkGzipU_UncompressMemoryAsyncW(m_pObj, inData_bytes);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retObj == IntPtr.Zero) ? null : new Task(retObj); 
 		}
@@ -816,18 +816,18 @@ namespace Chilkat {
 		//! Uncompress the supplied bytes and save to a file.
 		/////////////////////////////////////////////////////////////////////////////
 		public bool UncompressMemToFile(byte[] inData, string destPath) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			int retVal = CkGzipU_UncompressMemToFileW(m_pObj, inData_bytes, destPath);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retVal != 0) ? true : false;
 		}
 
 		/////////////////////////////////////////////////////////////////////////////
 		public Task UncompressMemToFileAsync(byte[] inData, string destPath) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			IntPtr retObj = CkGzipU_UncompressMemToFileAsyncW(m_pObj, inData_bytes, destPath);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retObj == IntPtr.Zero) ? null : new Task(retObj); 
 		}
@@ -836,19 +836,19 @@ namespace Chilkat {
 		//! Decompresses the data bytes to a string.
 		/////////////////////////////////////////////////////////////////////////////
 		public string UncompressString(byte[] inData, string inCharset) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			// inCharset is used to turn the decompressed bytes into the returned string.
 			IntPtr retVal = CkGzipU_uncompressStringW(m_pObj, inData_bytes, inCharset);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return ckFromUni(retVal);
 		}
 
 		/////////////////////////////////////////////////////////////////////////////
 		public Task UncompressStringAsync(byte[] inData, string inCharset) {
-			IntPtr inData_bytes = newCkByteData(); IntPtr inData_mgdBytes = ckFromBytes(inData,inData_bytes);
+			IntPtr inData_bytes = newCkByteData(); IntPtr inData_unmgdBytes = ckFromBytes(inData,inData_bytes);
 			IntPtr retObj = CkGzipU_UncompressStringAsyncW(m_pObj, inData_bytes, inCharset);
-			if (inData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_mgdBytes); } 
+			if (inData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(inData_unmgdBytes); } 
 			disposeCkByteData(inData_bytes);
 			return (retObj == IntPtr.Zero) ? null : new Task(retObj); 
 		}
@@ -893,9 +893,9 @@ namespace Chilkat {
 		public bool WriteFile(string path, byte[] binaryData) {
 			// The write status is kept while the buffers holding binaryData are freed, and it is
 			// returned after cleanup.
-			IntPtr binaryData_bytes = newCkByteData(); IntPtr binaryData_mgdBytes = ckFromBytes(binaryData,binaryData_bytes);
+			IntPtr binaryData_bytes = newCkByteData(); IntPtr binaryData_unmgdBytes = ckFromBytes(binaryData,binaryData_bytes);
 			int retVal = CkGzipU_WriteFileW(m_pObj, path, binaryData_bytes);
-			if (binaryData_mgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(binaryData_mgdBytes); } 
+			if (binaryData_unmgdBytes != IntPtr.Zero) { Marshal.FreeHGlobal(binaryData_unmgdBytes); } 
 			disposeCkByteData(binaryData_bytes);
 			return (retVal != 0) ? true : false;
 		}

@@ -947,11 +947,11 @@ namespace Chilkat {
 			// ckFromBytes copies bodyBytes into byteData2. A non-zero result is an unmanaged
 			// buffer that belongs to this method and must be freed with Marshal.FreeHGlobal once
 			// the native call has consumed the bytes.
-			IntPtr weakRef3 = ckFromBytes(bodyBytes,byteData2);
+			IntPtr bodyBuf = ckFromBytes(bodyBytes,byteData2);
 			IntPtr retStr = CkRestU_fullRequestBinaryW(m_pObj,httpVerb,uriPath,byteData2);
 			// The buffer is freed only after the native call returns. Freeing it any earlier would
 			// hand the native side a dangling pointer.
-			if (weakRef3 != IntPtr.Zero) Marshal.FreeHGlobal(weakRef3);
+			if (bodyBuf != IntPtr.Zero) Marshal.FreeHGlobal(bodyBuf);
 			// The byte-data holder is disposed here, after the unmanaged buffer is freed, so
 			// nothing is left pointing into that buffer when the holder goes.
 			disposeCkByteData(byteData2);
@@ -970,12 +970,12 @@ namespace Chilkat {
 			// returning the Task. The native task creation call must therefore take its own copy
 			// of the body; it cannot keep referencing this holder.
 			IntPtr byteData = newCkByteData();
-			IntPtr weakRef2 = ckFromBytes(bodyBytes,byteData);
+			IntPtr bodyBuf = ckFromBytes(bodyBytes,byteData);
 			System.IntPtr retObj = CkRestU_FullRequestBinaryAsyncW(m_pObj,httpVerb,uriPath,byteData);
 			// The buffer is freed as soon as the task has been created, not when the task
 			// finishes. This is only correct because the native side has already taken the bytes
 			// it needs.
-			if (weakRef2 != IntPtr.Zero) Marshal.FreeHGlobal(weakRef2);
+			if (bodyBuf != IntPtr.Zero) Marshal.FreeHGlobal(bodyBuf);
 			disposeCkByteData(byteData);
 		    // A zero handle means the native side could not create the task. Callers then get null
 		    // instead of a Task that wraps a null handle.
@@ -1434,11 +1434,11 @@ namespace Chilkat {
 			// Same temporary-buffer pattern as FullRequestBinary. The body bytes are marshalled
 			// into a native holder that exists only for the duration of the send.
 			IntPtr byteData = newCkByteData();
-			IntPtr weakRef2 = ckFromBytes(body,byteData);
+			IntPtr bodyBuf = ckFromBytes(body,byteData);
 			int methodResult = CkRestU_SendReqBinaryBodyW(m_pObj,httpVerb,uriPath,byteData);
 			// The buffer is released once the synchronous send has returned, on both the success
 			// and the failure path.
-			if (weakRef2 != IntPtr.Zero) Marshal.FreeHGlobal(weakRef2);
+			if (bodyBuf != IntPtr.Zero) Marshal.FreeHGlobal(bodyBuf);
 			disposeCkByteData(byteData);
 		    return (methodResult != 0);
 		}
@@ -1450,9 +1450,9 @@ namespace Chilkat {
 			// The temporaries are disposed right after the task is created. The native side must
 			// have copied the body by this point, because the Task outlives this method.
 			IntPtr byteData = newCkByteData();
-			IntPtr weakRef2 = ckFromBytes(body,byteData);
+			IntPtr bodyBuf = ckFromBytes(body,byteData);
 			System.IntPtr retObj = CkRestU_SendReqBinaryBodyAsyncW(m_pObj,httpVerb,uriPath,byteData);
-			if (weakRef2 != IntPtr.Zero) Marshal.FreeHGlobal(weakRef2);
+			if (bodyBuf != IntPtr.Zero) Marshal.FreeHGlobal(bodyBuf);
 			disposeCkByteData(byteData);
 		    if (retObj == System.IntPtr.Zero) {
 		        return null;
@@ -1678,11 +1678,11 @@ namespace Chilkat {
 			// The multipart part is set from a temporary native copy of bodyData. The Rest object
 			// keeps no reference to the managed array or to this holder afterwards.
 			IntPtr byteData2 = newCkByteData();
-			IntPtr weakRef3 = ckFromBytes(bodyData,byteData2);
+			IntPtr bodyBuf = ckFromBytes(bodyData,byteData2);
 		    int methodResult = CkRestU_SetMultipartBodyBinaryW(m_pObj,byteData2);
 			// This is freed after SetMultipartBodyBinary returns, so the part contents must
 			// already have been copied on the native side.
-			if (weakRef3 != IntPtr.Zero) Marshal.FreeHGlobal(weakRef3);
+			if (bodyBuf != IntPtr.Zero) Marshal.FreeHGlobal(bodyBuf);
 			disposeCkByteData(byteData2);
 		    return (methodResult != 0);
 		}

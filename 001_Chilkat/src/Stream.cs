@@ -684,12 +684,12 @@ namespace Chilkat
             System.IntPtr t_sourceData = newCkByteData();
             // ckFromBytes fills the holder and may return a separate unmanaged buffer that must be
             // freed with FreeHGlobal; a zero result means there is nothing extra to free.
-            System.IntPtr jni1 = ckFromBytes(sourceData, t_sourceData);
+            System.IntPtr dataBuf = ckFromBytes(sourceData, t_sourceData);
             int retVal = CkStreamU_SetSourceBytesW(m_pObj, t_sourceData);
             // The byte buffer from ckFromBytes is freed only after the native call returns, so the
             // native side must have finished reading or copied it by then; moving this free above
             // the call would hand it a released buffer.
-            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(jni1);
+            if (dataBuf != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(dataBuf);
             disposeCkByteData(t_sourceData);
             return (retVal != 0);
         }
@@ -737,12 +737,12 @@ namespace Chilkat
         public bool WriteBytes(byte[] byteData)
         {
             System.IntPtr t_byteData = newCkByteData();
-            System.IntPtr jni1 = ckFromBytes(byteData, t_byteData);
+            System.IntPtr dataBuf = ckFromBytes(byteData, t_byteData);
             int retVal = CkStreamU_WriteBytesW(m_pObj, t_byteData);
             // The byte buffer is freed after the native write returns and before the byte-data
             // holder is disposed, so each native allocation is released exactly once on both the
             // success and failure paths.
-            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(jni1);
+            if (dataBuf != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(dataBuf);
             disposeCkByteData(t_byteData);
             return (retVal != 0);
         }
@@ -751,13 +751,13 @@ namespace Chilkat
             // The byte data is converted before the async call, because native code needs the
             // holder while the task is being created.
             System.IntPtr t_byteData = newCkByteData();
-            System.IntPtr jni1 = ckFromBytes(byteData, t_byteData);
+            System.IntPtr dataBuf = ckFromBytes(byteData, t_byteData);
             IntPtr ptr0 = this.getImpl();
             IntPtr tmpVal0 = CkStreamU_WriteBytesAsyncW(ptr0, t_byteData);
             // This frees the source bytes right after the async task is created but before it
             // runs, so the task can start only if the native side has already taken its own copy;
             // keep this order unless the native call's behaviour changes.
-            if (jni1 != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(jni1);
+            if (dataBuf != System.IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(dataBuf);
             disposeCkByteData(t_byteData);
             // The task handle is checked only after the cleanup above, so the temporary buffers
             // are released on both the success and failure paths.
