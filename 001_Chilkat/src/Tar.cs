@@ -707,23 +707,23 @@ namespace Chilkat {
 		{
 			// Two native byte containers are created: one for the result and one to carry the
 			// input. Both are released below on every path that returns normally.
-			IntPtr m_outBytes = newCkByteData();
-			IntPtr m_tarFileBytes = newCkByteData();
+			IntPtr outBytes = newCkByteData();
+			IntPtr tarFileData = newCkByteData();
 			// The returned buffer holds the native copy of tarFileBytes. It must stay alive until
 			// the native call below returns, which is why it is freed only afterwards.
-			IntPtr m_tarFileBuf = ckFromBytes(tarFileBytes, m_tarFileBytes);
+			IntPtr tarFileBuf = ckFromBytes(tarFileBytes, tarFileData);
 			// The native return code is not checked. The returned array always comes from
-			// m_outBytes, so on failure it holds whatever that container still contains.
-			CkTarU_UntarFirstMatchingToMemoryW(m_pObj, m_tarFileBytes, matchPattern, m_outBytes);
+			// outBytes, so on failure it holds whatever that container still contains.
+			CkTarU_UntarFirstMatchingToMemoryW(m_pObj, tarFileData, matchPattern, outBytes);
 			// ckFromBytes can yield IntPtr.Zero, so only a non-zero buffer is freed.
-			if (m_tarFileBuf != IntPtr.Zero) {
-				Marshal.FreeHGlobal(m_tarFileBuf);
+			if (tarFileBuf != IntPtr.Zero) {
+				Marshal.FreeHGlobal(tarFileBuf);
 			}
-			disposeCkByteData(m_tarFileBytes);
+			disposeCkByteData(tarFileData);
 			// Copy the result into a managed array before the container is disposed. Reversing
 			// these two lines would read freed memory.
-			byte[] outBytesArr = ckToBytes(m_outBytes);
-			disposeCkByteData(m_outBytes);
+			byte[] outBytesArr = ckToBytes(outBytes);
+			disposeCkByteData(outBytes);
 			return outBytesArr;
 		}
 
@@ -732,14 +732,14 @@ namespace Chilkat {
 		{
 			// Same marshalling pattern as UntarFirstMatchingToMemory, but the native int result is
 			// passed through unchanged.
-			IntPtr m_tarFileBytes = newCkByteData();
-			IntPtr m_tarFileBuf = ckFromBytes(tarFileBytes, m_tarFileBytes);
-			int retval = CkTarU_UntarFromMemoryW(m_pObj, m_tarFileBytes);
+			IntPtr tarFileData = newCkByteData();
+			IntPtr tarFileBuf = ckFromBytes(tarFileBytes, tarFileData);
+			int retval = CkTarU_UntarFromMemoryW(m_pObj, tarFileData);
 			// Free the unmanaged input copy only after the native call has returned.
-			if (m_tarFileBuf != IntPtr.Zero) {
-				Marshal.FreeHGlobal(m_tarFileBuf);
+			if (tarFileBuf != IntPtr.Zero) {
+				Marshal.FreeHGlobal(tarFileBuf);
 			}
-			disposeCkByteData(m_tarFileBytes);
+			disposeCkByteData(tarFileData);
 			return retval;
 		}
 
@@ -748,16 +748,16 @@ namespace Chilkat {
 		// Untars from an in-memory tar image contained in tarFileBytes.
 		public Chilkat.Task UntarFromMemoryAsync(byte[] tarFileBytes)
 		{
-			IntPtr m_tarFileBytes = newCkByteData();
-			IntPtr m_tarFileBuf = ckFromBytes(tarFileBytes, m_tarFileBytes);
+			IntPtr tarFileData = newCkByteData();
+			IntPtr tarFileBuf = ckFromBytes(tarFileBytes, tarFileData);
 			// The input buffer and container are released right after this call returns, before
 			// the task pointer is even checked. Whatever the task reads later is what the native
 			// side has taken from them during the call.
-			IntPtr ptr = CkTarU_UntarFromMemoryAsyncW(m_pObj, m_tarFileBytes);
-			if (m_tarFileBuf != IntPtr.Zero) {
-				Marshal.FreeHGlobal(m_tarFileBuf);
+			IntPtr ptr = CkTarU_UntarFromMemoryAsyncW(m_pObj, tarFileData);
+			if (tarFileBuf != IntPtr.Zero) {
+				Marshal.FreeHGlobal(tarFileBuf);
 			}
-			disposeCkByteData(m_tarFileBytes);
+			disposeCkByteData(tarFileData);
 			// IntPtr.Zero means no task was created. Callers get null rather than a Task wrapping
 			// a null handle.
 			if (ptr == IntPtr.Zero) {
