@@ -1223,13 +1223,13 @@ namespace Chilkat {
 		public byte[] WriteToMemory() {
 			// An empty native byte-data object receives the archive, so the native engine
 			// allocates the result and not the caller.
-			IntPtr inData_ck = newCkByteData();
-			CkZipU_WriteToMemoryW(m_pObj, inData_ck);
+			IntPtr outData_ck = newCkByteData();
+			CkZipU_WriteToMemoryW(m_pObj, outData_ck);
 			// The bytes are copied into managed memory before the native object is released. Once
 			// disposeCkByteData runs, that data is gone.
-			byte[] outBytes = ckToBytes(inData_ck);
+			byte[] outBytes = ckToBytes(outData_ck);
 			// Released on every path. The managed copy in outBytes is all that remains afterwards.
-			disposeCkByteData(inData_ck);
+			disposeCkByteData(outData_ck);
 			return outBytes;
 		}
 
