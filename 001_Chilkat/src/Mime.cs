@@ -727,13 +727,13 @@ public class Mime : CkObject {
 		// Byte-array input pattern: a native byte container is created and filled from the managed
 		// array. ckFromBytes may also return an unmanaged buffer. Both must stay alive until the
 		// native call returns and are released only afterwards, buffer first and container second.
-		IntPtr nthis = newCkByteData();
-		IntPtr inthis = ckFromBytes(pfxFileData,nthis);
-		int retval = CkMimeU_AddPfxSourceDataW(m_pObj, nthis, pfxPassword);
+		IntPtr byteData = newCkByteData();
+		IntPtr dataBuf = ckFromBytes(pfxFileData,byteData);
+		int retval = CkMimeU_AddPfxSourceDataW(m_pObj, byteData, pfxPassword);
 		// Frees the unmanaged buffer only when ckFromBytes returned one. A zero pointer means
 		// there is nothing to free.
-		if (inthis != System.IntPtr.Zero) Marshal.FreeHGlobal(inthis);
-		disposeCkByteData(nthis);
+		if (dataBuf != System.IntPtr.Zero) Marshal.FreeHGlobal(dataBuf);
+		disposeCkByteData(byteData);
 		return (retval!=0) ? true : false;
 	}
 
@@ -881,11 +881,11 @@ public class Mime : CkObject {
 	{
 		// Same marshalling order as AddPfxSourceData: fill the container, call into native code,
 		// then free the buffer and the container.
-		IntPtr nthis = newCkByteData();
-		IntPtr inthis = ckFromBytes(pfxData,nthis);
-		int retval = CkMimeU_DecryptUsingPfxDataW(m_pObj, nthis, password);
-		if (inthis != System.IntPtr.Zero) Marshal.FreeHGlobal(inthis);
-		disposeCkByteData(nthis);
+		IntPtr byteData = newCkByteData();
+		IntPtr dataBuf = ckFromBytes(pfxData,byteData);
+		int retval = CkMimeU_DecryptUsingPfxDataW(m_pObj, byteData, password);
+		if (dataBuf != System.IntPtr.Zero) Marshal.FreeHGlobal(dataBuf);
+		disposeCkByteData(byteData);
 		return (retval!=0) ? true : false;
 	}
 
@@ -961,11 +961,11 @@ public class Mime : CkObject {
 		// Output pattern: the native call fills a temporary byte container, and its contents are
 		// copied into a managed array before the container is disposed. The return value of the
 		// native call is not examined here.
-		IntPtr nthis_pRetVal = newCkByteData();
-		CkMimeU_GetBodyBinaryW(m_pObj, nthis_pRetVal);
-		byte[] outp_pRetVal = ckToBytes(nthis_pRetVal);
-		disposeCkByteData(nthis_pRetVal);
-		return outp_pRetVal;
+		IntPtr byteData = newCkByteData();
+		CkMimeU_GetBodyBinaryW(m_pObj, byteData);
+		byte[] retBytes = ckToBytes(byteData);
+		disposeCkByteData(byteData);
+		return retBytes;
 	}
 
 	// ----------------------------
@@ -1079,11 +1079,11 @@ public class Mime : CkObject {
 	{
 		// Copies the serialized MIME bytes out of the temporary container before disposing it, so
 		// the returned array does not depend on native memory.
-		IntPtr nthis_pRetVal = newCkByteData();
-		CkMimeU_GetMimeBytesW(m_pObj, nthis_pRetVal);
-		byte[] outp_pRetVal = ckToBytes(nthis_pRetVal);
-		disposeCkByteData(nthis_pRetVal);
-		return outp_pRetVal;
+		IntPtr byteData = newCkByteData();
+		CkMimeU_GetMimeBytesW(m_pObj, byteData);
+		byte[] retBytes = ckToBytes(byteData);
+		disposeCkByteData(byteData);
+		return retBytes;
 	}
 
 	// ----------------------------
@@ -1354,11 +1354,11 @@ public class Mime : CkObject {
 	{
 		// The bytes are handed over through a temporary native container that is freed right after
 		// loading. The native object therefore must not keep a reference to that container.
-		IntPtr nthis = newCkByteData();
-		IntPtr inthis = ckFromBytes(binData,nthis);
-		int retval = CkMimeU_LoadMimeBytesW(m_pObj, nthis);
-		if (inthis != System.IntPtr.Zero) Marshal.FreeHGlobal(inthis);
-		disposeCkByteData(nthis);
+		IntPtr byteData = newCkByteData();
+		IntPtr dataBuf = ckFromBytes(binData,byteData);
+		int retval = CkMimeU_LoadMimeBytesW(m_pObj, byteData);
+		if (dataBuf != System.IntPtr.Zero) Marshal.FreeHGlobal(dataBuf);
+		disposeCkByteData(byteData);
 		return (retval!=0) ? true : false;
 	}
 
@@ -1508,11 +1508,11 @@ public class Mime : CkObject {
 	{
 		// Same fill, call, release sequence as the other byte-array inputs. Both allocations are
 		// released before the result is returned.
-		IntPtr nthis = newCkByteData();
-		IntPtr inthis = ckFromBytes(binData,nthis);
-		int retval = CkMimeU_SetBodyFromBinaryW(m_pObj, nthis);
-		if (inthis != System.IntPtr.Zero) Marshal.FreeHGlobal(inthis);
-		disposeCkByteData(nthis);
+		IntPtr byteData = newCkByteData();
+		IntPtr dataBuf = ckFromBytes(binData,byteData);
+		int retval = CkMimeU_SetBodyFromBinaryW(m_pObj, byteData);
+		if (dataBuf != System.IntPtr.Zero) Marshal.FreeHGlobal(dataBuf);
+		disposeCkByteData(byteData);
 		return (retval!=0) ? true : false;
 	}
 

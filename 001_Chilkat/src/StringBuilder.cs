@@ -236,15 +236,15 @@ namespace Chilkat {
         /// </summary>
         public bool AppendEncoded(byte[] binaryData, string encoding)
         {
-            IntPtr binaryData_m = newCkByteData();
-            IntPtr binaryData_mm = ckFromBytes(binaryData,binaryData_m);
-            int retval = CkStringBuilderU_AppendEncodedW(m_pObj, binaryData_m, encoding);
+            IntPtr byteData = newCkByteData();
+            IntPtr dataBuf = ckFromBytes(binaryData,byteData);
+            int retval = CkStringBuilderU_AppendEncodedW(m_pObj, byteData, encoding);
             // ckFromBytes may return IntPtr.Zero, so the global block is freed only when one was
             // actually allocated.
-            if (binaryData_mm != System.IntPtr.Zero) {
-                Marshal.FreeHGlobal(binaryData_mm);
+            if (dataBuf != System.IntPtr.Zero) {
+                Marshal.FreeHGlobal(dataBuf);
             }
-            disposeCkByteData(binaryData_m);
+            disposeCkByteData(byteData);
             return (retval != 0);
         }
 
