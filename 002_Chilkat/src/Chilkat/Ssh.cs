@@ -500,10 +500,10 @@ public class Ssh : CkObject
     /// </summary>
     public void setPercentDoneCb(PercentDone callbackObj)
     {
-		// The delegate is kept in a field and handed to the native side, which calls it back during long
-		// operations.
+		// The delegate is kept in a field and handed to the native side, which calls it back during
+		// long operations.
 		m_percentDoneCb = callbackObj;
-		CkSshU_setFnPercentDoneW(m_pObj, m_percentDoneCb);
+		CkSshU_setFnPercentDoneW(m_pObj, callbackObj);
     }
 
 

@@ -6,25 +6,25 @@ namespace Chilkat {
       private bool m_needDisposal;
       private IntPtr m_pObj;
       // Registered callbacks are kept here so they stay alive while the native side holds them.
-      private AbortCheck m_cbAbortCheck;
-      private AddFilesBegin m_cbAddFilesBegin;
-      private AddFilesEnd m_cbAddFilesEnd;
-      private DirToBeAdded m_cbDirToBeAdded;
-      private FileAdded m_cbFileAdded;
-      private FileUnzipped m_cbFileUnzipped;
-      private FileZipped m_cbFileZipped;
-      private PercentDone m_cbPercentDone;
-      private ProgressInfo m_cbProgressInfo;
-      private SkippedForUnzip m_cbSkippedForUnzip;
-      private TaskIdCompleted m_cbTaskIdCompleted;
-      private TextData m_cbTextData;
-      private ToBeAdded m_cbToBeAdded;
-      private ToBeUnzipped m_cbToBeUnzipped;
-      private ToBeZipped m_cbToBeZipped;
-      private UnzipBegin m_cbUnzipBegin;
-      private UnzipEnd m_cbUnzipEnd;
-      private WriteZipBegin m_cbWriteZipBegin;
-      private WriteZipEnd m_cbWriteZipEnd;
+      private AbortCheck m_abortCheckCb;
+      private AddFilesBegin m_addFilesBeginCb;
+      private AddFilesEnd m_addFilesEndCb;
+      private DirToBeAdded m_dirToBeAddedCb;
+      private FileAdded m_fileAddedCb;
+      private FileUnzipped m_fileUnzippedCb;
+      private FileZipped m_fileZippedCb;
+      private PercentDone m_percentDoneCb;
+      private ProgressInfo m_progressInfoCb;
+      private SkippedForUnzip m_skippedForUnzipCb;
+      private TaskIdCompleted m_taskIdCompletedCb;
+      private TextData m_textDataCb;
+      private ToBeAdded m_toBeAddedCb;
+      private ToBeUnzipped m_toBeUnzippedCb;
+      private ToBeZipped m_toBeZippedCb;
+      private UnzipBegin m_unzipBeginCb;
+      private UnzipEnd m_unzipEndCb;
+      private WriteZipBegin m_writeZipBeginCb;
+      private WriteZipEnd m_writeZipEndCb;
       public Zip() {
         // A fresh native zip object is created here, and the wrapper owns it from construction.
         // The constant 1 is passed as bCallbackOwned.
@@ -1770,115 +1770,115 @@ namespace Chilkat {
     /// </summary>
     public void setAbortCheckCb(Zip.AbortCheck callbackObj)
     {
-      m_cbAbortCheck = callbackObj;
+      m_abortCheckCb = callbackObj;
       CkZipU_setFnAbortCheckW(m_pObj,callbackObj);
     }
 
     public void setAddFilesBeginCb(Zip.AddFilesBegin callbackObj)
     {
-      m_cbAddFilesBegin = callbackObj;
+      m_addFilesBeginCb = callbackObj;
       CkZipU_setFnAddFilesBeginW(m_pObj,callbackObj);
     }
 
     public void setAddFilesEndCb(Zip.AddFilesEnd callbackObj)
     {
-      m_cbAddFilesEnd = callbackObj;
+      m_addFilesEndCb = callbackObj;
       CkZipU_setFnAddFilesEndW(m_pObj,callbackObj);
     }
 
     public void setDirToBeAddedCb(Zip.DirToBeAdded callbackObj)
     {
-      m_cbDirToBeAdded = callbackObj;
+      m_dirToBeAddedCb = callbackObj;
       CkZipU_setFnDirToBeAddedW(m_pObj,callbackObj);
     }
 
     public void setFileAddedCb(Zip.FileAdded callbackObj)
     {
-      m_cbFileAdded = callbackObj;
+      m_fileAddedCb = callbackObj;
       CkZipU_setFnFileAddedW(m_pObj,callbackObj);
     }
 
     public void setFileUnzippedCb(Zip.FileUnzipped callbackObj)
     {
-      m_cbFileUnzipped = callbackObj;
+      m_fileUnzippedCb = callbackObj;
       CkZipU_setFnFileUnzippedW(m_pObj,callbackObj);
     }
 
     public void setFileZippedCb(Zip.FileZipped callbackObj)
     {
-      m_cbFileZipped = callbackObj;
+      m_fileZippedCb = callbackObj;
       CkZipU_setFnFileZippedW(m_pObj,callbackObj);
     }
 
     public void setPercentDoneCb(Zip.PercentDone callbackObj)
     {
-      m_cbPercentDone = callbackObj;
+      m_percentDoneCb = callbackObj;
       CkZipU_setFnPercentDoneW(m_pObj,callbackObj);
     }
 
     public void setProgressInfoCb(Zip.ProgressInfo callbackObj)
     {
-      m_cbProgressInfo = callbackObj;
+      m_progressInfoCb = callbackObj;
       CkZipU_setFnProgressInfoW(m_pObj,callbackObj);
     }
 
     public void setSkippedForUnzipCb(Zip.SkippedForUnzip callbackObj)
     {
-      m_cbSkippedForUnzip = callbackObj;
+      m_skippedForUnzipCb = callbackObj;
       CkZipU_setFnSkippedForUnzipW(m_pObj,callbackObj);
     }
 
     public void setTaskIdCompletedCb(Zip.TaskIdCompleted callbackObj)
     {
-      m_cbTaskIdCompleted = callbackObj;
+      m_taskIdCompletedCb = callbackObj;
       CkZipU_setFnTaskIdCompletedW(m_pObj,callbackObj);
     }
 
     public void setTextDataCb(Zip.TextData callbackObj)
     {
-      m_cbTextData = callbackObj;
+      m_textDataCb = callbackObj;
       CkZipU_setFnTextDataW(m_pObj,callbackObj);
     }
 
     public void setToBeAddedCb(Zip.ToBeAdded callbackObj)
     {
-      m_cbToBeAdded = callbackObj;
+      m_toBeAddedCb = callbackObj;
       CkZipU_setFnToBeAddedW(m_pObj,callbackObj);
     }
 
     public void setToBeUnzippedCb(Zip.ToBeUnzipped callbackObj)
     {
-      m_cbToBeUnzipped = callbackObj;
+      m_toBeUnzippedCb = callbackObj;
       CkZipU_setFnToBeUnzippedW(m_pObj,callbackObj);
     }
 
     public void setToBeZippedCb(Zip.ToBeZipped callbackObj)
     {
-      m_cbToBeZipped = callbackObj;
+      m_toBeZippedCb = callbackObj;
       CkZipU_setFnToBeZippedW(m_pObj,callbackObj);
     }
 
     public void setUnzipBeginCb(Zip.UnzipBegin callbackObj)
     {
-      m_cbUnzipBegin = callbackObj;
+      m_unzipBeginCb = callbackObj;
       CkZipU_setFnUnzipBeginW(m_pObj,callbackObj);
     }
 
     public void setUnzipEndCb(Zip.UnzipEnd callbackObj)
     {
-      m_cbUnzipEnd = callbackObj;
+      m_unzipEndCb = callbackObj;
       CkZipU_setFnUnzipEndW(m_pObj,callbackObj);
     }
 
     public void setWriteZipBeginCb(Zip.WriteZipBegin callbackObj)
     {
-      m_cbWriteZipBegin = callbackObj;
+      m_writeZipBeginCb = callbackObj;
       CkZipU_setFnWriteZipBeginW(m_pObj,callbackObj);
     }
 
     public void setWriteZipEndCb(Zip.WriteZipEnd callbackObj)
     {
-      m_cbWriteZipEnd = callbackObj;
+      m_writeZipEndCb = callbackObj;
       CkZipU_setFnWriteZipEndW(m_pObj,callbackObj);
     }
   } 
